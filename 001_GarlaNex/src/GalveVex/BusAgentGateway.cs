@@ -1,0 +1,283 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+
+namespace GalveVex
+{
+    public static partial class BusAgentGateway
+    {
+       
+        static string ConnectionString
+        {
+            get
+            {
+                // The string is rebuilt on every read, so a change to CurrentDatabase applies to
+                // the next OpenConnection. The database name comes from CurrentDatabase only when
+                // DomainName equals "BRASATIA"; any other domain gets the fixed name.
+                string cs = "";
+                cs = "Server=" + AppShared.CurrentDatabase.HostName + ";Database="
+                    + (AppShared.DomainName == "BRASATIA" ?   AppShared.CurrentDatabase.Name : "ewaccc")+ ";User Id="+ AppShared.CurrentDatabase.User +";Password=" + 
+                    AppShared .CurrentDatabase.Password + ";"+AppShared.Currentexe_assemblyInfo+";Licensee=" + AppShared.SafeString(AppShared.RegistrationID) +
+                    ";SPID=" + AppShared .SafeString(AppShared .Agent_ID) ;
+                return cs;
+            }
+        }
+
+        /// <summary>
+        /// The passed connection is always replaced, so callers must use the returned one. If Open
+        /// fails, the returned connection is new and still closed, which is why callers check State
+        /// before use. Only SqlException is caught here; other exceptions reach the caller.
+        /// </summary>
+        public static SqlConnection OpenConnection(SqlConnection paraSQLCon)
+        {
+            try
+            {
+                GC.Collect();
+                paraSQLCon = new SqlConnection(BusAgentGateway.ConnectionString);
+                paraSQLCon.Open();
+                // Host names are compared as upper-case substrings, so a host with a port suffix
+                // or a different letter case still matches. If no name matches, OnDatabase keeps
+                // its previous value. The flag is set only after Open succeeds.
+                if (AppShared.CurrentDatabase.HostName.ToUpper().Contains("live-db-server.example".ToUpper()))
+                {
+                    AppShared.OnDatabase = AppShared.ConnectionType.Live;
+                }
+                else if (AppShared.CurrentDatabase.HostName.ToUpper().Contains("203.0.113.15".ToUpper()) || AppShared.CurrentDatabase.HostName.ToUpper().Contains("test-db-server.example".ToUpper()))
+                {
+                    AppShared.OnDatabase = AppShared.ConnectionType.Test;
+                }
+            }
+            catch (SqlException sex)
+            {
+                string s = sex.ToString();
+                string a = "It seems that system is unable to connect with database server.\r\nPlease check the network connectivity and may also verify the availability of database server then Retry.";
+                if (ITSMessageBox.Show(a, AppShared.MessageTitle, ITSMessageBox.MessageButtons.RetryCancel, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Error) == DialogResult.Retry)
+                {
+                    // Retry calls FetchServerDate, but this call still returns the unopened
+                    // connection created above.
+                    FetchServerDate();
+                }
+                else
+                {
+                    Application.Exit();
+                    // Cancel ends the whole process, so nothing after this point runs.
+                    System.Diagnostics.Process.GetCurrentProcess().Kill();
+                }
+            }
+            return paraSQLCon;
+        }
+
+        public static void CloseConnection(SqlConnection paraSQLCon)
+        {
+            try
+            {
+                if (paraSQLCon != null)
+                {
+                    // Close runs only on an open connection, but Dispose always runs.
+                    if (paraSQLCon.State == ConnectionState.Open)
+                    {
+                        paraSQLCon.Close();
+                    }
+                    paraSQLCon.Dispose();
+                    // This clears only the local copy; the caller's variable still refers to the
+                    // disposed connection.
+                    paraSQLCon = null;
+                }
+                GC.Collect();
+            }
+            catch (SqlException sex)
+            {
+                GC.Collect();
+                AppShared.ErrorLog("Problem in CloseConection :" + sex.ToString());
+            }
+        }
+
+        public static bool ExecuteStoreProcedure(String paraQry)
+        {
+            bool flag = false;
+            try
+            {
+                SqlConnection con = new SqlConnection();
+                con = OpenConnection(con);
+                if (con.State == ConnectionState.Open)
+                {
+                    SqlCommand cmd = new SqlCommand(paraQry, con);
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    // A timeout of 0 makes the command wait with no time limit.
+                    cmd.CommandTimeout = 0;
+                    int intAffectedRecord = cmd.ExecuteNonQuery();
+                    // True means the procedure ran without an exception. False covers both a
+                    // failed connection and a failed procedure, because errors are logged and not
+                    // rethrown.
+                    flag = true;
+                }
+                CloseConnection(con);
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog("Problem in Executing SP " + paraQry + "" + ex.ToString());
+            }
+            return flag;
+        }
+
+        public static bool ExecuteStoreProcedure(SqlCommand paraCmd)
+        {
+            bool flag = false;
+            try
+            {
+                // The caller owns the command and its connection. The connection must already be
+                // open, and it is left open.
+                paraCmd.CommandType = CommandType.StoredProcedure;
+                paraCmd.CommandTimeout = 0;
+                int intAffectedRecord = paraCmd.ExecuteNonQuery();
+                flag = true;
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog("Problem in Executing SP " + paraCmd.CommandText + "" + ex.ToString());
+            }
+            return flag;
+        }
+
+        public static DataTable GetDataTable(String paraQry)
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                SqlConnection con = new SqlConnection();
+                con = OpenConnection(con);
+                if (con.State == ConnectionState.Open)
+                {
+                    SqlCommand cmd = new SqlCommand(paraQry, con);
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.CommandTimeout = 0;
+                    using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))
+                    {
+                        int intAffectedRecord = adapter.Fill(dt);
+                    }
+                }
+                CloseConnection(con);
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog("Problem in GetDataTable Qry:" + paraQry + "" + ex.ToString());
+            }
+            // Failures return an empty table, never null, so callers cannot tell an error from a
+            // result with no rows.
+            return dt;
+        }
+
+        public static DataTable GetDataTable(SqlCommand paraCmd)
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                paraCmd.CommandType = CommandType.StoredProcedure;
+                paraCmd.CommandTimeout = 0;
+                // Fill opens a closed connection and closes it again afterwards, and it leaves an
+                // already open connection open.
+                using (SqlDataAdapter adapter = new SqlDataAdapter(paraCmd))
+                {
+                    int intAffectedRecord = adapter.Fill(dt);
+                }
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog("Problem in GetDataTable Qry:" + paraCmd.CommandText + "" + ex.ToString());
+            }
+            return dt;
+        }
+
+        public static DataTable GetDataTable(SqlCommand paraCmd, CommandType paraCommndType)
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                // This overload lets callers run plain text commands as well as stored procedures.
+                paraCmd.CommandType = paraCommndType;
+                paraCmd.CommandTimeout = 0;
+                using (SqlDataAdapter adapter = new SqlDataAdapter(paraCmd))
+                {
+                    int intAffectedRecord = adapter.Fill(dt);
+                }
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog("Problem in GetDataTable Qry:" + paraCmd.CommandText + "" + ex.ToString());
+            }
+            return dt;
+        }
+
+        public static void AddInParameter(SqlCommand paraCmd, string paraName, SqlDbType paraSqlDbType, Object paraValue)
+        {
+            try
+            {
+                SqlParameter sParam = new SqlParameter();
+                sParam.ParameterName = paraName;
+                sParam.Value = paraValue;
+                sParam.SqlDbType = paraSqlDbType;
+                sParam.Direction = ParameterDirection.Input;
+                SqlParameter sRtnVal = paraCmd.Parameters.Add(sParam);
+            }
+            catch (SqlException sex)
+            {
+                AppShared.ErrorLog("Problem in AddInParameter :" + sex.ToString());
+            }
+        }
+
+        public static void AddInParameter(SqlCommand paraCmd, string paraName, Object paraValue)
+        {
+            try
+            {
+                // The type is inferred from the value. A null value is not sent to the server, so
+                // callers pass DBNull.Value instead.
+                SqlParameter sRtnVal = paraCmd.Parameters.AddWithValue(paraName, paraValue);
+
+            }
+            catch (SqlException sex)
+            {
+                AppShared.ErrorLog("Problem in AddInParameter :" + sex.ToString());
+            }
+        }
+
+        public static SqlParameter AddOutParameter(SqlCommand paraCmd, string paraName, SqlDbType paraSqlDbType, int paraSize)
+        {
+            SqlParameter sRtn = new SqlParameter();
+            try
+            {
+                sRtn.ParameterName = paraName;
+                sRtn.SqlDbType = paraSqlDbType;
+                // Variable-length output types such as NVarChar need a Size. Without it, SqlClient
+                // rejects the command when it executes.
+                sRtn.Size = paraSize;
+                sRtn.Direction = ParameterDirection.Output;
+                SqlParameter sRtnVal = paraCmd.Parameters.Add(sRtn);
+            }
+            catch (SqlException sex)
+            {
+                AppShared.ErrorLog("Problem in AddOutParameter :" + sex.ToString());
+            }
+            return sRtn;
+        }
+
+        public static SqlParameter AddOutParameter(SqlCommand paraCmd, string paraName, SqlDbType paraSqlDbType)
+        {
+            // This overload suits fixed-length types only. The caller reads Value from the
+            // returned parameter after execution.
+            SqlParameter sRtn = new SqlParameter();
+            sRtn.ParameterName = paraName;
+            sRtn.SqlDbType = paraSqlDbType;
+            sRtn.Direction = ParameterDirection.Output;
+            SqlParameter sRtnVal = paraCmd.Parameters.Add(sRtn);
+            return sRtn;
+        }
+    }
+}

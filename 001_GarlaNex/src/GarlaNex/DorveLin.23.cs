@@ -1,0 +1,375 @@
+namespace GarlaNex
+{
+    using System;
+    using System.Data;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class DorveLin : Form
+    {
+        /// <summary>
+        /// Works in one of two modes. With the first flag set, it syncs the city combos from the
+        /// chosen route time and reselects a matching entry. Otherwise it loads the seat chart if a
+        /// load is pending.
+        /// </summary>
+        private void cmb_RouteTimeCount_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.ce95b18c2c7434a84bf70bc89dc720df5)
+            {
+                this.c15802a782a8374846b6abddc2834cf94.MainArragementID = 0;
+                int convertToInt = 0;
+                int convertToInt2 = 0;
+                int convertToInt3 = 0;
+                int convertToInt4 = 0;
+                // Filtering is done on a copy, so the shared table's default view is left
+                // unchanged.
+                DataTable table = this.ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+                int notUsed2 = 0;
+                // On an empty source, the id stays 0 and the filter matches nothing.
+                if (this.ceca1e8c285e48bf72d0f925ded3d9cc0.Rows.Count > 0)
+                {
+                    notUsed2 = AppShared.ConvertToInt32(this.cmb_RouteTimeCount.SelectedValue);
+                }
+                if (table.Rows.Count > 0)
+                {
+                    // A selected value of 12 gives "Wk_RouteTimeID=12".
+                    table.DefaultView.RowFilter = "Wk_RouteTimeID=" + notUsed2;
+                }
+                table = table.DefaultView.ToTable();
+                if (table.Rows.Count > 0)
+                {
+                    convertToInt = AppShared.ConvertToInt32(table.Rows[0]["FromCityID"]);
+                    convertToInt2 = AppShared.ConvertToInt32(table.Rows[0]["ToCityID"]);
+                    convertToInt4 = AppShared.ConvertToInt32(table.Rows[0]["RouteID"]);
+                    convertToInt3 = AppShared.ConvertToInt32(table.Rows[0]["TimingID"]);
+                    AppShared.SafeString(table.Rows[0]["TimeDesc"]);
+                    this.GenerateDataFromXML();
+                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    // 0 means the column was missing or not numeric, so the current city selection
+                    // is kept.
+                    if (convertToInt != 0)
+                    {
+                        this.cmb_fcity.SelectedValue = convertToInt;
+                    }
+                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    if (convertToInt != 0)
+                    {
+                        this.cmb_fcity_SelectedIndexChanged(this.cmb_fcity, new EventArgs());
+                    }
+                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    if (convertToInt2 != 0)
+                    {
+                        this.cmb_tocity.SelectedValue = convertToInt2;
+                    }
+                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    if (convertToInt2 != 0)
+                    {
+                        this.cmb_fcity_SelectedIndexChanged(this.cmb_fcity, new EventArgs());
+                    }
+                    if ((convertToInt != 0) && (convertToInt2 != 0))
+                    {
+                        this.FillRouteTimes(convertToInt, convertToInt2);
+                    }
+                    // The status column is refreshed on the shared table, so a new copy is taken;
+                    // the earlier copy is stale.
+                    this.ceca1e8c285e48bf72d0f925ded3d9cc0 = this.SetStatusToRouteTimeCount(this.ceca1e8c285e48bf72d0f925ded3d9cc0, "ProgramIndicator");
+                    table = this.ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+                    if (table.Rows.Count > 0)
+                    {
+                        DataView view = table.DefaultView;
+                        object[] objArray1 = new object[] { "ProgramIndicator='1' And FromCityID=", convertToInt, " And ToCityID=", convertToInt2, " And TimingID=", convertToInt4, " And RouteID=", convertToInt3 };
+                        view.RowFilter = string.Concat(objArray1);
+                    }
+                    table = table.DefaultView.ToTable();
+                    // Prefers the entry whose cities and timing match. Otherwise it falls back to
+                    // the first entry when the list is non-empty.
+                    if (table.Rows.Count > 0)
+                    {
+                        this.cmb_RouteTimeCount.SelectedValue = AppShared.ConvertToInt32(table.Rows[0]["Wk_RouteTimeID"]);
+                    }
+                    else if (this.ceca1e8c285e48bf72d0f925ded3d9cc0.Rows.Count > 0)
+                    {
+                        this.cmb_RouteTimeCount.SelectedIndex = 0;
+                    }
+                }
+                // A one-shot flag, cleared even when no route-time row matched.
+                this.ce95b18c2c7434a84bf70bc89dc720df5 = false;
+            }
+            else if (this.c9d9d24613b1efb5e187dd041ba00e8ca)
+            {
+                this.LoadArrangement();
+            }
+        }
+
+        /// <summary>
+        /// Loads the seat chart for the selected route time in stages. It works only while the
+        /// pending-load flag is set, and it consumes that flag.
+        /// </summary>
+        private void LoadArrangement()
+        {
+            if (this.c9d9d24613b1efb5e187dd041ba00e8ca)
+            {
+                // Returns before the flag is cleared, so for a "NEW" entry the load stays pending
+                // until a real route time is chosen.
+                if (this.cmb_RouteTimeCount.Text.ToString().Contains("NEW"))
+                {
+                    return;
+                }
+                // Cleared before any DoEvents call. A nested event that reaches LoadArrangement
+                // while the UI is pumped then returns at once instead of loading twice.
+                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                // Seven PerformStep calls follow with step 1, so the bar ends exactly at Maximum 7
+                // just before it is hidden. Adding or removing a stage means changing this value
+                // too.
+                this.ce59275003aeb805acd1b72c667fed361.Maximum = 7;
+                this.ce59275003aeb805acd1b72c667fed361.Minimum = 0;
+                this.ce59275003aeb805acd1b72c667fed361.Value = 0;
+                this.ce59275003aeb805acd1b72c667fed361.Step = 1;
+                this.ce59275003aeb805acd1b72c667fed361.Visible = true;
+                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
+                this.ce59275003aeb805acd1b72c667fed361.Update();
+                // Lets the progress bar repaint between stages. It also processes queued input,
+                // which is why the guard flag is already cleared.
+                Application.DoEvents();
+                int convertToInt = AppShared.ConvertToInt32(this.cmb_RouteTimeCount.SelectedValue);
+                int userId = 0;
+                DataTable table = this.ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+                if (table.Rows.Count > 0)
+                {
+                    table.DefaultView.RowFilter = "Wk_RouteTimeID=" + convertToInt;
+                }
+                table = table.DefaultView.ToTable();
+                // With no matching row, userId stays 0. Jurisdiction rights are then skipped and
+                // SetUserRights receives 0.
+                if (table.Rows.Count > 0)
+                {
+                    this.SetRouteTimeCount(table.Rows[0]);
+                    userId = AppShared.ConvertToInt32(table.Rows[0]["ReservationUserID"]);
+                }
+                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
+                this.ce59275003aeb805acd1b72c667fed361.Update();
+                Application.DoEvents();
+                this.BusArrangement(this.c81c4ed73547a08f9719833ebc84d5f47, this.ccb637d27e3704a558a6a01442afab287, this.c15802a782a8374846b6abddc2834cf94.MainArragementID, true);
+                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
+                this.ce59275003aeb805acd1b72c667fed361.Update();
+                Application.DoEvents();
+                this.ApplyColorCode();
+                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
+                this.ce59275003aeb805acd1b72c667fed361.Update();
+                Application.DoEvents();
+                this.EnableDisableButton();
+                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
+                this.ce59275003aeb805acd1b72c667fed361.Update();
+                Application.DoEvents();
+                if (table.Rows.Count > 0)
+                {
+                    this.ControlRights_Jurisdiction(table.Rows[0]);
+                }
+                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
+                this.ce59275003aeb805acd1b72c667fed361.Update();
+                Application.DoEvents();
+                AppShared.SetUserRights(userId);
+                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
+                this.ce59275003aeb805acd1b72c667fed361.Update();
+                Application.DoEvents();
+                this.ce59275003aeb805acd1b72c667fed361.Visible = false;
+                this.cbf7ae05646f751cf150054c5624a0ebe = false;
+                if (this.c8685ec10e960a4bab951a225e07ce60e == AppShared.LoadChart.LoadSingle)
+                {
+                    bool flag = this.ced0e3fea6ace2167feca21729f26436e.Focus();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The open-list handlers load the chart at most once until a shortcut key clears the
+        /// once-only flag.
+        /// </summary>
+        private void cmb_fcity_DropDown(object sender, EventArgs e)
+        {
+            this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+            if (!this.c4fb1901ab4e3ba6ed6e65842a3a5087c)
+            {
+                this.c8685ec10e960a4bab951a225e07ce60e = AppShared.LoadChart.FromCityChanged;
+                this.LoadArrangement();
+                this.c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
+            }
+        }
+
+        private void cmb_tocity_DropDown(object sender, EventArgs e)
+        {
+            // Restores the to-city remembered on Enter before the list opens.
+            this.cmb_tocity.SelectedValue = this.cbfe83f30d510acc140c9d53c371428cc;
+            this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+            if (!this.c4fb1901ab4e3ba6ed6e65842a3a5087c)
+            {
+                this.c8685ec10e960a4bab951a225e07ce60e = AppShared.LoadChart.ToCityChanged;
+                this.LoadArrangement();
+                this.c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
+            }
+        }
+
+        private void cmbJourneyDate_DropDown(object sender, EventArgs e)
+        {
+            if (!this.c4fb1901ab4e3ba6ed6e65842a3a5087c)
+            {
+                this.c8685ec10e960a4bab951a225e07ce60e = AppShared.LoadChart.JourneyDateChanged;
+                this.LoadArrangement();
+                // This handler does not set the once-only flag, so every open tries a load.
+                // LoadArrangement still acts only while a load is pending.
+                this.cbf7ae05646f751cf150054c5624a0ebe = false;
+            }
+        }
+
+        private void cmbJourneyDate_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!this.c4fb1901ab4e3ba6ed6e65842a3a5087c && !this.c5016afec846634ba62eec9649d68c879)
+            {
+                this.c1a68c36b8315e2d44438fb5b6dc3bcfb = false;
+                int num = AppShared.ConvertToInt32(this.cmbJourneyDate.SelectedValue);
+                DataTable table = new DataTable();
+                // A value of 0 means no usable date. The list is rebound and the entry for the
+                // company-hour date is selected instead.
+                if (num == 0)
+                {
+                    ITSMessageBox.Show("Date selection wrong.\nPlease select again.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.FutureDate);
+                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    this.cmbJourneyDate.DataSource = this.cc45277572883c95b7f755aa18b19b4e0;
+                    this.cmbJourneyDate.DisplayMember = "Fare_Type";
+                    this.cmbJourneyDate.ValueMember = "FareID";
+                    this.cmbJourneyDate.MaxDropDownItems = this.cc45277572883c95b7f755aa18b19b4e0.Rows.Count;
+                    table = this.cc45277572883c95b7f755aa18b19b4e0.Copy();
+                    DataView view = table.DefaultView;
+                    // For 5 March 2024 the filter reads "IsActive =1 And FareDay = 5 And FareMonth
+                    // = 3 And FareYear =2024".
+                    object[] objArray1 = new object[] { "IsActive =1 And FareDay = ", this.DateByCompanyHour.Day, " And FareMonth = ", this.DateByCompanyHour.Month, " And FareYear =", this.DateByCompanyHour.Year };
+                    view.RowFilter = string.Concat(objArray1);
+                    table = table.DefaultView.ToTable();
+                    if (table.Rows.Count > 0)
+                    {
+                        this.cmbJourneyDate.SelectedValue = AppShared.ConvertToInt32(table.Rows[0]["FareID"]);
+                    }
+                }
+                else
+                {
+                    // Set while this branch runs, so selection events raised by the work below do
+                    // not re-enter it. Reset at the end.
+                    this.c5016afec846634ba62eec9649d68c879 = true;
+                    this.c15802a782a8374846b6abddc2834cf94.RTM_FromCityID = AppShared.ConvertToInt32(this.cmb_fcity.SelectedValue);
+                    this.c15802a782a8374846b6abddc2834cf94.RTM_ToCityID = AppShared.ConvertToInt32(this.cmb_tocity.SelectedValue);
+                    try
+                    {
+                        // CancelAsync only requests cancellation, so RunWorkerAsync can still
+                        // throw while the worker is busy. The catch absorbs this and the chart
+                        // load below still runs.
+                        if (this.c12d9b8351f1999ccf5cc24c8d079774d.IsBusy)
+                        {
+                            this.c12d9b8351f1999ccf5cc24c8d079774d.CancelAsync();
+                        }
+                        this.c12d9b8351f1999ccf5cc24c8d079774d.RunWorkerAsync();
+                    }
+                    catch
+                    {
+                    }
+                    if (this.ce95b18c2c7434a84bf70bc89dc720df5)
+                    {
+                        // Arms the pending-load flag so LoadArrangement actually runs.
+                        this.c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                        this.c8685ec10e960a4bab951a225e07ce60e = AppShared.LoadChart.JourneyDateChanged;
+                        this.LoadArrangement();
+                    }
+                    this.c5016afec846634ba62eec9649d68c879 = false;
+                    this.ce95b18c2c7434a84bf70bc89dc720df5 = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// F11 and F3 clear the load flags, so the next dropdown or selection can load the chart
+        /// again.
+        /// </summary>
+        private void Frm_Booking_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F11)
+            {
+                this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                this.ce95b18c2c7434a84bf70bc89dc720df5 = false;
+                // In add mode, F11 is refused until an existing order has been loaded.
+                if (!this.cd7f56d90bd37eef116b332d5f50fd317 && (this.ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.AddRecord))
+                {
+                    string message = "To update existing order, first load order.";
+                    ITSMessageBox.Show(message, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
+                }
+                else
+                {
+                    this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    Application.DoEvents();
+                    Cursor.Position = new Point(0, 0);
+                    bool notUsed = this.cmb_RouteTimeCount.Focus();
+                }
+            }
+            if (e.KeyCode == Keys.F3)
+            {
+                this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                bool flag2 = this.cmb_tocity.Focus();
+            }
+        }
+
+        private void Frm_Booking_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F4)
+            {
+                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+                this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                this.cbf7ae05646f751cf150054c5624a0ebe = false;
+                // Remembers the from-city before re-running its handler, then moves on to the
+                // to-city.
+                this.c452391b8fc1044a0839b01b9a76a3be4 = AppShared.ConvertToInt32(this.cmb_fcity.SelectedValue);
+                this.cmb_fcity_SelectedIndexChanged(this.cmb_fcity, new EventArgs());
+                bool focused = this.cmb_tocity.Focus();
+            }
+            // F5 focuses the control, clears its text and drops any pending load.
+            if (e.KeyCode == Keys.F5)
+            {
+                bool menuFocused = this.c6b483dbccd419e754c175ebe8deb00ac.Focus();
+                this.c6b483dbccd419e754c175ebe8deb00ac.Text = "";
+                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+            }
+        }
+
+        /// <summary>
+        /// Enter commits the to-city and moves to the journey date. Escape goes back to the
+        /// from-city.
+        /// </summary>
+        private void cmb_tocity_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                this.cbf7ae05646f751cf150054c5624a0ebe = false;
+                int toCityId = AppShared.ConvertToInt32(this.cmb_tocity.SelectedValue);
+                // This value is read back when the to-city list next opens.
+                this.cbfe83f30d510acc140c9d53c371428cc = toCityId;
+                this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+                // Clearing the tag makes the route-time list start without a carried-over marker.
+                this.cmb_RouteTimeCount.Tag = "";
+                bool focused = this.cmbJourneyDate.Focus();
+            }
+            if (e.KeyCode == Keys.Escape)
+            {
+                this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+                bool fromFocused = this.cmb_fcity.Focus();
+            }
+        }
+    }
+}

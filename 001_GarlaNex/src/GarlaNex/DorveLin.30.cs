@@ -1,0 +1,377 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GarlaNex
+{
+    public partial class DorveLin : Form
+    {
+        /// <summary>
+        /// Shows the suggestion strip only when the stored text splits into at least three
+        /// space-separated tokens. The argument is used only as the caption's search text.
+        /// </summary>
+        private bool HighLightBus(string cBusNos)
+        {
+            bool functionReturnValue = false;
+            // The split result is never null and always has at least one element, so the real gate
+            // is the token count below.
+            string[] strInput = c443ea17daf0c4c1da9100a49a8c88e61.Split(' ');
+            if (strInput != null && strInput.Length > 0)
+            {
+                if (c443ea17daf0c4c1da9100a49a8c88e61.Trim() != "" && strInput.Length >= 3)
+                {
+                    this.c6b90cb8a673995b237930beb98f5f6c2.Visible = true;
+                    // Base width before ShowAllBusNos widens it. Example: 14 tokens gives links at
+                    // indices 0 and 7. Only index 0 adds 50, then the trailing link adds 100, so
+                    // the width is 675 + 50 + 100 = 825.
+                    this.c6b90cb8a673995b237930beb98f5f6c2.Width = 675;
+                    this.c6b90cb8a673995b237930beb98f5f6c2.Height = 30;
+                    // This must run after the width is reset to 675, because ShowAllBusNos only
+                    // adds to the current width.
+                    ShowAllBusNos(strInput, cBusNos);
+                    // Docks the strip against the right edge of that control, at the same Y.
+                    c6b90cb8a673995b237930beb98f5f6c2.Location = new Point(this.c3b3520a42047a08888e5c49bc878ff19.Location.X + this.c3b3520a42047a08888e5c49bc878ff19.Width, this.c3b3520a42047a08888e5c49bc878ff19.Location.Y);
+                    c6b90cb8a673995b237930beb98f5f6c2.BringToFront();
+                    functionReturnValue = true;
+                }
+            }
+            return functionReturnValue;
+        }
+
+        private void ShowAllBusNos(string[] cBusNos, string cSearchText)
+        {
+            // Clears the links from any earlier call so repeated searches don't stack up.
+            this.c6b90cb8a673995b237930beb98f5f6c2.Controls.Clear();
+            int X1 = 10;
+            int Y1 = 8;
+            Label objLabel = new Label();
+            objLabel.Location = new Point(X1, Y1);
+            objLabel.Name = "pnlControllableBus";
+            objLabel.ForeColor = Color.White;
+            objLabel.AutoSize = true;
+            objLabel.ForeColor = Color.Red;
+            objLabel.Size = new Size(13, 13);
+            objLabel.Text = "Bus Nos : " + "" + cSearchText + ". Do you mean...";
+            objLabel.Font = new Font("Microsoft Sans Serif", (float)8.25, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            c6b90cb8a673995b237930beb98f5f6c2.Controls.Add(objLabel);
+            X1 = 45;
+            Y1 = 30;
+            // Only every seventh token becomes a link, starting at index 0. With 14 tokens,
+            // indices 0 and 7 are shown.
+            for (int i = 0; i < cBusNos.Length; i = (i + 7))
+            {
+                LinkLabel lnkBusNo;
+                lnkBusNo = new LinkLabel();
+                lnkBusNo.LinkBehavior = LinkBehavior.SystemDefault;
+                lnkBusNo.LinkColor = Color.White;
+                lnkBusNo.Location = new Point(X1, Y1);
+                lnkBusNo.Name = "lnkBusNo" + i;
+                lnkBusNo.Size = new Size(44, 19);
+                lnkBusNo.Text = cBusNos[i];
+                // Null characters are stripped so the text can be converted to a number when
+                // clicked.
+                lnkBusNo.Text = lnkBusNo.Text.ToString().Replace("\0" + "", "");
+                lnkBusNo.LinkClicked += new LinkLabelLinkClickedEventHandler(cmbItems_LinkClicked);
+                c6b90cb8a673995b237930beb98f5f6c2.Controls.Add(lnkBusNo);
+                // The link at index Length-7 adds no width. When Length is not a multiple of 7, no
+                // index matches and every link adds 50.
+                if (i != cBusNos.Length - 7)
+                {
+                    c6b90cb8a673995b237930beb98f5f6c2.Width = c6b90cb8a673995b237930beb98f5f6c2.Width + 50;
+                }
+                Point locBusNo = lnkBusNo.Location;
+                // Links sit 50 px apart on one row: 45, 95, 145 and so on.
+                X1 = (locBusNo.X + 50);
+                Y1 = (lnkBusNo.Location.Y);
+            }
+            LinkLabel lnk10Rows;
+            lnk10Rows = new LinkLabel();
+            lnk10Rows.LinkBehavior = LinkBehavior.SystemDefault;
+            lnk10Rows.LinkColor = Color.Red;
+            // Placed after the last bus link, 18 px above that row. With no bus links it lands at
+            // (45, 12).
+            lnk10Rows.Location = new Point(X1, (Y1 - 18));
+            lnk10Rows.Name = "lnk10Rows";
+            lnk10Rows.Size = new Size(62, 19);
+            lnk10Rows.Text = "...10 Buses";
+            // The "New" tag is what the click handler checks to tell this link apart from bus
+            // numbers.
+            lnk10Rows.Tag = "New";
+            lnk10Rows.Font = new Font("Microsoft Sans Serif", (float)8.25, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            lnk10Rows.LinkClicked += new LinkLabelLinkClickedEventHandler(cmbItems_LinkClicked);
+            c6b90cb8a673995b237930beb98f5f6c2.Controls.Add(lnk10Rows);
+            c6b90cb8a673995b237930beb98f5f6c2.Width = c6b90cb8a673995b237930beb98f5f6c2.Width + 100;
+        }
+
+
+        private void cmbItems_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            // Lets pending paint and input messages finish before a possibly long lookup.
+            Application.DoEvents();
+            try
+            {
+                LinkLabel oLink = sender as LinkLabel;
+                // The "New" link restarts the search instead of treating its text as a number.
+                if (AppShared.SafeString(oLink.Tag) == "New")
+                {
+                    ResetPessangerSearch(true);
+                    c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
+                    c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                    cmb_tocity.Focus();
+                    return;
+                }
+                else
+                {
+                    // The link text is used as the booking number for the mode-specific action
+                    // below.
+                    int nPNRNO = AppShared.ConvertToInt32(oLink.Text);
+                    if (cf666243839d256bb9012a49d76b041be == "New")
+                    {
+                        MakeBooking(nPNRNO, true);
+                    }
+                    if (cf666243839d256bb9012a49d76b041be == "CheckTicket")
+                    {
+                        DataTable objDataTable = ITSBGW.FetchAllBookingDataByPNRNO(nPNRNO, AppShared.Agent_ID);
+
+                        // When no row comes back, both checks are skipped and the print prompt
+                        // still appears.
+                        if (objDataTable.Rows.Count > 0)
+                        {
+                            var canShowTicket = AppShared.ConvertToInt32(objDataTable.Rows[0]["PNRNO"]);
+                            // The flow continues only when the returned row's PNRNO column equals
+                            // 1.
+                            if (canShowTicket != 1)
+                            {
+                                CloseThisForm();
+                                ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                                cmb_tocity.Focus();
+                                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                                c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                                return;
+                            }
+
+                            // A booking that belongs to another agent cannot be printed.
+                            if (AppShared.ConvertToInt32(objDataTable.Rows[0]["AgentID"]) != AppShared.Agent_ID)
+                            {
+                                ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                                c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                                cmb_tocity.Focus();
+                                return;
+                            }
+                        }
+
+                        var drResult = ITSMessageBox.Show("Do you want take print?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Question);
+
+                        if (drResult == ITSMessageBox.MessageResult.Yes)
+                        {
+                            Application.DoEvents();
+                            ITSMarkUp objMarkups = new ITSMarkUp();
+                            // The markup dialog is modal, so printing waits until it closes.
+                            objMarkups.ShowDialog();
+                            Application.DoEvents();
+                            bool blnPrint = PrintLocalTicket(nPNRNO);
+                        }
+                    }
+                    if (cf666243839d256bb9012a49d76b041be == "LowestFare")
+                    {
+                        DataTable dtTicketSource = ITSBGW.FetchAllBookingDataByPNRNO(nPNRNO, AppShared.Agent_ID);
+                        ResetPessangerSearch(false);
+                        // This flag chooses the GDS path, which returns straight away. The non-GDS
+                        // path falls through to the remaining mode checks.
+                        if (c6b76ec5030eb3ade97172d3e6a94dd55 == true)
+                        {
+                            SearchByBookingLowestFare_GDS(nPNRNO);
+                            return;
+                        }
+                        else
+                        {
+                            SearchByBookingLowestFare(nPNRNO);
+                        }
+                    }
+                    if (cf666243839d256bb9012a49d76b041be == "ChangeBookingLowestFare")
+                    {
+                        SearchByBookingLowestFare_GDS(nPNRNO);
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                ITSMessageBox.Show("Error:", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                AppShared.ErrorLog(ex.Message);
+            }
+            // The mode is cleared after a normal finish or a caught error, so the next click needs
+            // it set again. The early returns above skip this line and leave the mode as it was.
+            cf666243839d256bb9012a49d76b041be = "";
+        }
+
+        private void cmbBusNOLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Application.DoEvents();
+            try
+            {
+                // Cleared first so a failed highlight never leaves an old mode behind.
+                cf666243839d256bb9012a49d76b041be = "";
+
+
+                if (HighLightBus("BusNo"))
+                {
+                    // A link click on the strip now runs the lowest-fare flow with the clicked
+                    // number.
+                    cf666243839d256bb9012a49d76b041be = "LowestFare";
+                }
+                else
+                {
+                    // When there is no strip, the stored text itself is taken as the booking
+                    // number.
+                    c443ea17daf0c4c1da9100a49a8c88e61 = c443ea17daf0c4c1da9100a49a8c88e61.Replace("\0" + "", "");
+                    c6b483dbccd419e754c175ebe8deb00ac.Text = AppShared.SafeString(c443ea17daf0c4c1da9100a49a8c88e61);
+                    SearchByBookingLowestFare(AppShared.ConvertToInt32(c6b483dbccd419e754c175ebe8deb00ac.Text));
+                    Application.DoEvents();
+                }
+            }
+            catch (System.Exception ex)
+            {
+                ITSMessageBox.Show("Error:" + ex.Message, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                AppShared.ErrorLog(ex.Message);
+            }
+            Application.DoEvents();
+        }
+
+        private void SearchByBookingLowestFare(int nPNRNo)
+        {
+            ResetPessangerSearch(true);
+
+            // Rows[0] is read without a count check, so an empty result throws here.
+            DataTable dtAllData = ITSBGW.FetchAllBookingDataByPNRNO(nPNRNo, AppShared.Agent_ID);
+            var x = AppShared.ConvertToInt32(dtAllData.Rows[0]["PNRNO"]);
+            if (x != 1)
+            {
+                CloseThisForm();
+                ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                cmb_tocity.Focus();
+                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                return;
+            }
+            if (AppShared.ConvertToInt32(dtAllData.Rows[0]["AgentID"]) != AppShared.Agent_ID)
+            {
+                ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                cmb_tocity.Focus();
+                return;
+            }
+
+            var nBusId = AppShared.ConvertToInt32(dtAllData.Rows[0]["BusID"]);
+            // The default button is No, so pressing Enter does not cancel the booking.
+            var rstCancel = ITSMessageBox.Show("This Booking will be Cancelled and Show Bus list. ARE YOU SURE TO CANCEL THIS BOOKING ?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question);
+            if (rstCancel == ITSMessageBox.MessageResult.No)
+            {
+                ResetPessangerSearch(true);
+                c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                cmb_tocity.Focus();
+                return;
+            }
+            ResetPessangerSearch(true);
+            // Picks which of the two values becomes the active one before binding.
+            if (cd51ba1b33d3b0885f4cbc37b6a92e173)
+            {
+                cf7040c0dbdb1a0a666ec969e16680968 = ccb637d27e3704a558a6a01442afab287;
+            }
+            else
+            {
+                cf7040c0dbdb1a0a666ec969e16680968 = c81c4ed73547a08f9719833ebc84d5f47;
+            }
+
+            // BindData is given the table under this name.
+            dtAllData.TableName = "BookingSource";
+
+            BindData(dtAllData);
+
+            ResetPessangerSearch(true);
+
+            ced0e3fea6ace2167feca21729f26436e.Focus();
+        }
+
+        /// <summary>
+        /// Same binding as the numeric overload, but there are no authorization checks or cancel
+        /// prompt. The caller supplies a table with at least one row.
+        /// </summary>
+        private void SearchByBookingLowestFare(DataTable dtAllData)
+        {
+            var nBusId = AppShared.ConvertToInt32(dtAllData.Rows[0]["BusID"]);
+            Application.DoEvents();
+
+            if (cd51ba1b33d3b0885f4cbc37b6a92e173)
+            {
+                cf7040c0dbdb1a0a666ec969e16680968 = ccb637d27e3704a558a6a01442afab287;
+            }
+            else
+            {
+                cf7040c0dbdb1a0a666ec969e16680968 = c81c4ed73547a08f9719833ebc84d5f47;
+            }
+
+            dtAllData.TableName = "BookingSource";
+
+            BindData(dtAllData);
+
+            cfed84366beb5bff1199fd6a6011298b6.Focus();
+
+            int nTimeCount = AppShared.ConvertToInt32(cmb_RouteTimeCount.SelectedValue);
+            DataTable dtSource = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            if (dtSource.Rows.Count > 0)
+            {
+                // Keeps only rows for the selected route time. The filter is skipped on an empty
+                // copy, and ToTable then just returns an empty table.
+                dtSource.DefaultView.RowFilter = "TimeCount = " + nTimeCount;
+            }
+            dtSource = dtSource.DefaultView.ToTable();
+
+            // The seat layout is redrawn and colored only when some row matches the selected time.
+            if (dtSource.Rows.Count > 0)
+            {
+                Application.DoEvents();
+                BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, c15802a782a8374846b6abddc2834cf94.MainArragementID, true);
+                Application.DoEvents();
+                ApplyColorCode();
+            }
+            Application.DoEvents();
+        }
+
+        private void cmbBusNOLink_LinkClicked2(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Application.DoEvents();
+            try
+            {
+                // When suggestions are shown, the search waits for a link click in lowest-fare
+                // mode.
+                if (HighLightBus("BOOKING"))
+                {
+                    cf666243839d256bb9012a49d76b041be = "LowestFare";
+                    return;
+                }
+
+                int nOrderByBooking = 0;
+                // Clicking the control whose text is "BOOKING" sorts the search by booking.
+                string strVal = AppShared.SafeString((sender as Control).Text).ToUpper();
+                if (strVal == "BOOKING")
+                {
+                    nOrderByBooking = 1;
+                }
+
+                bool blnRes = ProcessSearchText(false, nOrderByBooking);
+            }
+            catch (System.Exception ex)
+            {
+                ITSMessageBox.Show("Error:" + ex.Message, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                AppShared.ErrorLog(ex.Message);
+            }
+            // The form closes after the search even if it failed, but not when suggestions were
+            // shown.
+            CloseThisForm();
+        }
+
+    }
+}

@@ -1,0 +1,361 @@
+using System;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using System.Drawing;
+using System.Diagnostics;
+using System.Net.NetworkInformation;
+using CrystalDecisions.Windows.Forms;
+using System.Security.Cryptography;
+
+
+
+
+
+
+namespace GarlaNex
+{
+    public partial class DorveLin : Form
+    {
+
+        private void linkLabelCollection_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+
+            // DoEvents lets the new link text paint before the collection load blocks the UI
+            // thread, and again afterwards to flush pending updates.
+            linkCollection.Text = Language.getMessage(29298);
+            Application.DoEvents();
+            User_Collection();
+            Application.DoEvents();
+
+            // These two flags are cleared after the load so later validation and menu logic start
+            // from a clean state.
+            c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+            c9d9d24613b1efb5e187dd041ba00e8ca = false;
+
+            cmb_tocity.Focus();
+        }
+
+        private void linkLabelUnlockForbidden_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            // These four controls are enabled here for the restricted actions.
+            c556e09a96607549be3b75c3d0fb6b39f.Enabled = true;
+            c81c4ed73547a08f9719833ebc84d5f47.Enabled = true;
+            ccb637d27e3704a558a6a01442afab287.Enabled = true;
+            c801eafa3c61961d37d2baa199745ff51.Enabled = true;
+
+            c9d9d24613b1efb5e187dd041ba00e8ca = false;
+            c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+
+            cmb_tocity.Focus();
+            bool bool1;
+            bool1 = this.Focus();
+        }
+
+        private void linkLabelWebStatistics_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+
+            // Without a key the credentials cannot be encrypted, so no page opens and an error is
+            // shown.
+            if (AppShared.SecretKey != "")
+            {
+
+                string s1 = AppShared.EncryptString(AppShared.CurrentUserName, AppShared.SecretKey);
+                string s2 = AppShared.EncryptString(AppShared.CurrentUserPassword, AppShared.SecretKey);
+                // The user name and password go into the address only in encrypted form, each
+                // after its own query text.
+                string URLString = AppShared.DomainName + Language.getMessage(33756) + s1 + Language.getMessage(42006) + s2;
+                Process p = Process.Start(URLString);
+            }
+            else
+            {
+                ITSMessageBox.Show(Language.getMessage(29048), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
+                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                bool bool1;
+                bool1 = cmb_tocity.Focus();
+            }
+        }
+
+        private void linkLabelWebStatisticsForbidden_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void btnShowSearch_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            // Hiding this control before the search result is shown keeps the two views from
+            // overlapping.
+            cb40f624059c2694ec2a90e195a8ad047.Visible = (0 != 0);
+            PerformShowSearchingResultOnly();
+            Application.DoEvents();
+            bool bool1;
+            bool1 = cmb_tocity.Focus();
+        }
+
+        private void linkLabelHideResult_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+
+            PerformShowSearchingResultOnly();
+            cb40f624059c2694ec2a90e195a8ad047.Visible = (1 != 0);
+            // Clearing the data source drops the old result rows once the results are hidden.
+            cba82b0b89c5dee4f331ee3684b8598a4.DataSource = null;
+        }
+
+        private void linkToChangeCompany_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+
+            // The chart is reloaded only when a company filter is active; clearing an already
+            // empty filter just moves focus.
+            if (AppShared.CM_CompanyIDCSV != "")
+            {
+                AppShared.CM_CompanyIDCSV = "";
+                // The link shows a progress text while the chart reloads and is set back
+                // afterwards; DoEvents paints the progress text before the blocking reload.
+                cd8bc326d8a0ad6a579dbc6d89a7fad33.Text = Language.getMessage(19342);
+                Application.DoEvents();
+                // The chart is refilled for the selected from and to cities with the company
+                // filter now empty.
+                SeatFillup_For_DateChange(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
+                cd8bc326d8a0ad6a579dbc6d89a7fad33.Text = Language.getMessage(19340);
+                cd8bc326d8a0ad6a579dbc6d89a7fad33.LinkColor = Color.LightYellow;
+                PerformChangeColor();
+            }
+            bool bool1;
+            bool1 = cmb_RouteTimeCount.Focus();
+        }
+
+        private void DorveLin_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+
+        }
+
+
+        private void cmb_RouteTimeCount_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // The default text is written back only when the field is empty or holds the
+            // placeholder and the route text lacks the marker; a field tagged with the given value
+            // is left unchanged.
+            if (ced0e3fea6ace2167feca21729f26436e.Text.Trim() == Language.getMessage(3261) || ced0e3fea6ace2167feca21729f26436e.Text.Trim() == "")
+            {
+                if (!cmb_RouteTimeCount.Text.ToString().Contains(Language.getMessage(48483)))
+                {
+                    if (AppShared.SafeString(ced0e3fea6ace2167feca21729f26436e.Tag) == Language.getMessage(28739))
+                        return;
+                    ced0e3fea6ace2167feca21729f26436e.Text = Language.getMessage(3247);
+                }
+            }
+        }
+
+        private void dtp_date_ValueChanged(System.Object sender, System.EventArgs e)
+        {
+
+            // While this flag is set, date changes are ignored, so the date picker can be set from
+            // code without resetting the booking state.
+            if (cb2da8946bbabe70c74799c61f5f75d0f)
+            {
+                return;
+            }
+
+            int Day = 0;
+            int Month = 0;
+            int Year = 0;
+
+            System.DateTime horaActual;
+            Day = dtp_date.Value.Day;
+            Month = dtp_date.Value.Month;
+            Year = dtp_date.Value.Year;
+
+            // A new date clears the chosen arrangement and the selection flags, so no seat picked
+            // for the old date carries over.
+            c15802a782a8374846b6abddc2834cf94.MainArragementID = 0;
+
+            // The date is rebuilt from day, month and year alone, which drops the picker's time of
+            // day before it is shown.
+            horaActual = new DateTime(Year, Month, Day);
+            cb89404c5896e78971c3cb107af706516.Text = string.Format(Language.getMessage(45410), horaActual);
+
+            c14361132982cbc6b5f537c9cba545934 = false;
+            c67b9370d2549261566cebc0c2c786bb2 = 0;
+            c9d9d24613b1efb5e187dd041ba00e8ca = false;
+            cd7f56d90bd37eef116b332d5f50fd317 = false;
+            c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+
+            ToogleControlsHabilty(true);
+
+            ce95b18c2c7434a84bf70bc89dc720df5 = false;
+        }
+
+        private void panel8_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+
+            // The empty-field check is skipped while this flag is set, so handlers that clear it
+            // switch the check back on.
+            if (!c4fb1901ab4e3ba6ed6e65842a3a5087c)
+            {
+                TextBox txtPassedControl;
+                string ControlName;
+                // Sender must be a TextBox; any other control makes this cast null and the Tag
+                // read fails.
+                txtPassedControl = sender as TextBox;
+                ControlName = AppShared.SafeString(txtPassedControl.Tag);
+                // An empty field shows an error and selects the whole text for retyping; the event
+                // is not cancelled, so focus is only pulled back.
+                if (txtPassedControl.Text.Trim() == "")
+                {
+                    ITSMessageBox.Show(Language.getMessage(29300) + ControlName + Language.getMessage(26996), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
+                    txtPassedControl.SelectionStart = 0;
+                    txtPassedControl.SelectionLength = txtPassedControl.Text.Length;
+                    bool bool1;
+                    bool1 = txtPassedControl.Focus();
+                }
+            }
+        }
+
+        private void groupBoxControlInOutPerson_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+        }
+
+        private void seatName_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+
+            if (e.Button == System.Windows.Forms.MouseButtons.Left)
+            {
+                Button btnPassedControl;
+                btnPassedControl = sender as Button;
+                // In view mode the agent must confirm leaving the search result before picking a
+                // seat; answering No returns focus and stops here.
+                if ((ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.VIEW))
+                {
+                    DialogResult a = ITSMessageBox.Show(Language.getMessage(29343), AppShared.MessageTitle, (ITSMessageBox.MessageButtons)(ITSMessageBox.MessageButtons.YesNo), (ITSMessageBox.MessageDefaultButton)(ITSMessageBox.MessageDefaultButton.defaultButton1), (ITSMessageBox.MessageIcon)(ITSMessageBox.MessageIcon.Warning));
+
+                    if (a == System.Windows.Forms.DialogResult.Yes)
+                    {
+                        PerformShowSearchingResultOnly();
+                    }
+                    else
+                    {
+                        bool bool1;
+                        bool1 = cfed84366beb5bff1199fd6a6011298b6.Focus();
+                        return;
+                    }
+                }
+
+                setAllMenu((0 == 1), (0 == 1));
+
+                // A seat still showing the chart's default back colour, or the colour held in this
+                // field, is rejected before the status check runs.
+                if ((btnPassedControl.BackColor == AppShared.ChartSeatBackColor) || (btnPassedControl.BackColor == ce9cce097917ad3ddd47a4f865ebe2437))
+                {
+                    ITSMessageBox.Show(Language.getMessage(29344) + btnPassedControl.Text.Trim() + Language.getMessage(26996), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
+                    setAllMenu((0 == 1), (0 == 1));
+                }
+                else
+                {
+
+                    // The seat colour is mapped back to a status code; only Green, NotAvailable
+                    // and Reserved seats can be picked, and any other status is refused with a
+                    // message.
+                    int browniedCode = GetBrownieCode(btnPassedControl.BackColor);
+
+                    if (browniedCode != (int)seatColor.Green && browniedCode != (int)seatColor.NotAvailable && browniedCode != (int)seatColor.Reserved)
+                    {
+                        ITSMessageBox.Show(Language.getMessage(43807), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
+                        bool bool1;
+                        bool1 = cmb_tocity.Focus();
+                        c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                        c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                        setAllMenu((0 == 1), (0 == 1));
+                    }
+                    else
+                    {
+
+                        c97cf7ab9db465d8e855ec391ef90457f = btnPassedControl.Text;
+                        c97cf7ab9db465d8e855ec391ef90457f = c97cf7ab9db465d8e855ec391ef90457f.Replace(Language.getMessage(5495), "");
+                        c97cf7ab9db465d8e855ec391ef90457f = c97cf7ab9db465d8e855ec391ef90457f.Replace(Language.getMessage(43149), "");
+                        c97cf7ab9db465d8e855ec391ef90457f = c97cf7ab9db465d8e855ec391ef90457f.Replace(Language.getMessage(24132), "");
+                        c443ea17daf0c4c1da9100a49a8c88e61 = AppShared.SafeString(btnPassedControl.Tag);
+                        c443ea17daf0c4c1da9100a49a8c88e61 = c443ea17daf0c4c1da9100a49a8c88e61.Replace(Language.getMessage(43187), "");
+                        // The tag must still parse as a number once the marker text is removed;
+                        // otherwise the seat is refused and the menus are reset.
+                        if (!SafeDouble(c443ea17daf0c4c1da9100a49a8c88e61))
+                        {
+                            ITSMessageBox.Show(Language.getMessage(29345), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
+                            setAllMenu((0 == 1), (0 == 1));
+                        }
+                        else
+                        {
+                            
+                            int n;
+                            bool isNumeric = int.TryParse(c443ea17daf0c4c1da9100a49a8c88e61, out n);
+                            int s;
+                            if (isNumeric)
+                            {
+                                s = AppShared.ConvertToInt32(c443ea17daf0c4c1da9100a49a8c88e61);
+                            }
+
+                            // The seat number comes from the button name with its first three
+                            // characters dropped, so every seat button name needs a
+                            // three-character prefix followed by a number.
+                            ca4077132e0e32b8eb0755a10061474b0 = ConvertToDouble(btnPassedControl.Name.Substring(3, (btnPassedControl.Name.Length - 3)));
+                            c65536811fd73af592bc0216f5c1114c7.FlatStyle = btnPassedControl.FlatStyle;
+                            c65536811fd73af592bc0216f5c1114c7.Text = btnPassedControl.Text;
+                            c65536811fd73af592bc0216f5c1114c7.Location = btnPassedControl.Location;
+                            c65536811fd73af592bc0216f5c1114c7.Size = btnPassedControl.Size;
+                            c65536811fd73af592bc0216f5c1114c7.BackColor = btnPassedControl.BackColor;
+                            c65536811fd73af592bc0216f5c1114c7.ForeColor = btnPassedControl.ForeColor;
+                            c65536811fd73af592bc0216f5c1114c7.Visible = true;
+                            c65536811fd73af592bc0216f5c1114c7.BringToFront();
+                            // This flag lets the matching MouseUp handler run; it is set only
+                            // after every check above has passed.
+                            c6b76ec5030eb3ade97172d3e6a94dd55 = true;
+                        }
+
+                    }
+
+
+                }
+            }
+        }
+
+        private void seatName_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            // MouseUp does nothing unless MouseDown set the flag, so a press that failed
+            // validation leaves the overlay untouched.
+            if (c6b76ec5030eb3ade97172d3e6a94dd55)
+            {
+                Button btnPassedControl;
+                btnPassedControl = sender as Button;
+                caa1e7cf65987c41477683e1453353b2e = btnPassedControl.Text;
+                c44fe168f1c7578c547c6c630e8df38ce = false;
+                // Any seat whose colour differs from the chart's default back colour sets this
+                // flag.
+                if ((btnPassedControl.BackColor != AppShared.ChartSeatBackColor))
+                {
+                    c44fe168f1c7578c547c6c630e8df38ce = true;
+                }
+
+                // The same three-character prefix rule as in MouseDown applies to the released
+                // button's name.
+                c5d1b63b2dac57f7bc932698d983a6542 = ConvertToDouble(btnPassedControl.Name.Substring(3, (btnPassedControl.Name.Length - 3)));
+
+                c65536811fd73af592bc0216f5c1114c7.Font = new System.Drawing.Font(Language.getMessage(24219), (float)(12), (System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular), (System.Drawing.GraphicsUnit)(System.Drawing.GraphicsUnit.Point), ((byte)(178)));
+                c65536811fd73af592bc0216f5c1114c7.ForeColor = System.Drawing.Color.AntiqueWhite;
+                c65536811fd73af592bc0216f5c1114c7.Text = caa1e7cf65987c41477683e1453353b2e;
+                // The overlay sits 40 pixels below the seat when this flag is set and 3 pixels
+                // below otherwise, with a 1 pixel right shift either way; for a seat at (100, 200)
+                // that gives (101, 240) or (101, 203).
+                if ((c338108008e3e3bcf6bd9a623f735ffb0 == true))
+                {
+                    c65536811fd73af592bc0216f5c1114c7.Location = new System.Drawing.Point((btnPassedControl.Location.X + 1), (btnPassedControl.Location.Y + 40));
+                }
+                else
+                {
+                    c65536811fd73af592bc0216f5c1114c7.Location = new System.Drawing.Point((btnPassedControl.Location.X + 1), (btnPassedControl.Location.Y + 3));
+                }
+
+                c65536811fd73af592bc0216f5c1114c7.Size = btnPassedControl.Size;
+                c65536811fd73af592bc0216f5c1114c7.BackColor = btnPassedControl.BackColor;
+            }
+
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using ITS_Bus_Agent.Thermal_Print;
+using ITS_Bus_Agent;
+using TelsaRio.Class;
+using ITS_Bus_Agent.Class.PROP;
+using TelsaRio.Class.PROP;
+using System.IO.Ports;
+
+namespace GarlaNex
+{
+    public partial class DorveLin : Form
+    {
+        /// <summary>
+        /// Sets the city enabling.
+        /// </summary>
+        /// <param name="Enabling">if set to <c>true</c> [enabling].</param>
+        void SetEnabling(bool Enabling)
+        {
+            // Only a new booking changes the pickers; editing leaves them as they are.
+            if (ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.AddNew)
+            {
+                if (c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID == 2 || c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID == 3)
+                {
+                    cmb_fcity.Enabled = Enabling;
+                    cmb_tocity.Enabled = Enabling;
+                }
+                else if (c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID == 4)
+                {
+                    // Type 4 always fixes the origin and opens only the destination, whatever
+                    // Enabling is.
+                    cmb_fcity.Enabled = (false);
+                    cmb_tocity.Enabled = (true);
+                }
+            }
+        }
+
+        void SaveSMS(PROP_SaveTicket opropSaveTicket)
+        {
+            try
+            {
+                PROP_SMS opropSms = new PROP_SMS();
+                List<PROP_SMS> lstPropSms = new List<PROP_SMS>();
+                // Arrays are walked in step: passenger i's phone is read from the same index as
+                // its PNR, so PassengerPhoneAry must be at least as long as PNRNoAry or indexing
+                // throws.
+                for (int i = 0; i < opropSaveTicket.PNRNoAry.Length; i++)
+                {
+                    // Empty PNR slots are skipped, so the list can hold fewer entries than the
+                    // array, or none at all.
+                    if (opropSaveTicket.PNRNoAry[i] != "")
+                    {
+                        opropSms = new PROP_SMS();
+                        int PNRNo = AppShared.ConvertToInt32(opropSaveTicket.PNRNoAry[i]);
+                        string MobileNo = opropSaveTicket.PassengerPhoneAry[i];
+                        AppShared.AgentRights _RetAryRights = new AppShared.AgentRights();
+                        opropSms.RIGHTS = c15802a782a8374846b6abddc2834cf94.CurrentAgentRIGHTS;
+                        opropSms.PNRNO = PNRNo;
+                        opropSms.MobileNo = MobileNo;
+                        opropSms.CM_CompanyID = opropSaveTicket.CM_CompanyID;
+                        opropSms.CM_CompanyName = opropSaveTicket.CM_CompanyName;
+                        opropSms.PrintStatus = opropSaveTicket.PrintStatus;
+                        opropSms.CustomerEmail = opropSaveTicket.JM_EmailID;
+                        opropSms.TranType = opropSaveTicket.TranType;
+                        opropSms.BookingTypeID_Cur = opropSaveTicket.BTM_BookingTypeID;
+                        opropSms.PickUpID_Cur = opropSaveTicket.PM_PickupID;
+                        if (opropSms.TranType == AppShared.TransactionType.Modify)
+                        {
+                            // On Modify, the form's current booking still holds the values from
+                            // before the edit, so they are kept as the previous booking type and
+                            // pickup.
+                            opropSms.BookingTypeID_Prev = c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID;
+                            opropSms.PickUpID_Prev = c048866b9fcb3b987d77092b571a558e2.PM_PickupID;
+                        }
+
+                        lstPropSms.Add(opropSms);
+                    }
+                }
+                // If the worker is still busy, this batch is dropped rather than queued and no
+                // notice is sent for it.
+                if (!c03539bf1f6eb2f3790adf364f830298f.IsBusy)
+                {
+                    c03539bf1f6eb2f3790adf364f830298f.RunWorkerAsync(lstPropSms);
+                }
+
+            }
+            catch (Exception Ex)
+            {
+                // Any failure is logged and swallowed so saving a ticket never fails because of
+                // messaging.
+                AppShared.ErrorLog(Ex.ToString());
+            }
+        }
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+using ITSBUS_AgentUI.Class;
+using ITSBUS_AgentUI.Class.SalesReportClass;
+using ITSBUS_AgentUI.ReportPrint;
+using ITSBUS_AgentUI.ReportPrint.UserSrc;
+
+
+using System.Net.Mail;
+
+
+using TelsaRio.Class;
+using TelsaRio.Class.BALC;
+using TelsaRio.Class.IFace;
+using TelsaRio.Class.PROP;
+using TelsaRio.Class.BAL;
+
+
+using ZendeDex_BALManager = TelsaRio.Class.BAL.ZendeDex_BALManager;
+using GarlaNex;
+
+namespace GarlaNex
+{
+    public partial class DorveLin : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Looks up the route row whose SOURCEID is the given destination, then finds the matching
+        /// reverse row and reads its VIA and ROUTEIDS. Both outputs stay empty when either lookup
+        /// finds nothing.
+        /// </summary>
+        private void GetRouteRefForNextPrv(string strDestinationID, out string strNext, out string strPrev)
+        {
+            strNext = "";
+            strPrev = "";
+
+
+            // Filters run on a copy, so the shared route table's DefaultView filter is never
+            // changed.
+            DataTable dtFiltered = m_dtAllRoutePoints.Copy();
+
+            // The id is put into the filter expression as it stands, so it must be numeric text or
+            // the filter fails to parse.
+            dtFiltered.DefaultView.RowFilter = "SOURCEID=" + strDestinationID + "";
+            dtFiltered = dtFiltered.DefaultView.ToTable();
+
+            int iSource = 0;
+            int iSourceSeq = -1;
+            int iNewSouce = 0;
+
+            if (dtFiltered.Rows.Count > 0)
+            {
+                iSource = AppShared.ConvertToInt32(dtFiltered.Rows[0]["DESTINATIONID"].ToString());
+                iSourceSeq = AppShared.ConvertToInt32(dtFiltered.Rows[0]["SEQNO"].ToString());
+
+                AppShared.ConvertToInt32(dtFiltered.Rows[0]["VIA"].ToString());
+                iNewSouce = AppShared.ConvertToInt32(dtFiltered.Rows[0]["SOURCEID"].ToString());
+
+                // The second search starts again from the full table, not from the single filtered
+                // row.
+                dtFiltered = m_dtAllRoutePoints.Copy();
+
+                string rowFilter = "";
+                rowFilter += " SOURCEID=" + iSource;
+                rowFilter += " AND  SEQNO=" + iSourceSeq;
+                rowFilter += " and  DESTINATIONID=" + iNewSouce;
+                rowFilter += " AND VIA IS NOT NULL";
+                rowFilter += " AND ROUTEIDS IS NOT NULL";
+                // This repeats the source check against the original id, so SOURCEID must equal
+                // both the first row's DESTINATIONID and the given id. A row is found only when
+                // that destination routes back to itself.
+                rowFilter += " and SOURCEID=" + strDestinationID + "";
+
+                dtFiltered.DefaultView.RowFilter = rowFilter;
+                dtFiltered = dtFiltered.DefaultView.ToTable();
+
+                if (dtFiltered.Rows.Count > 0)
+                {
+
+                    strNext = dtFiltered.Rows[0]["VIA"].ToString();
+                    strPrev = dtFiltered.Rows[0]["ROUTEIDS"].ToString();
+                }
+            }
+
+
+        }
+
+        private void DispostFormData(object sender, System.EventArgs e)
+        {
+        }
+
+        private void toolStripLogout_Click(object sender, System.EventArgs e)
+        {
+            // The panel is shown only when the session logout option is enabled.
+            PnlSessionInfo.Visible = (MYGLOBAL.IsToIncludeSessionLogout == true);
+
+            txtSessionTextField.Text = "";
+            FitSessionTimeOutContainer(true, false);
+
+            txtSessionTextField.Focus();
+            Show();
+
+            // The text box is cleared first, then filled with the route caption once the form is
+            // shown.
+            txtSessionTextField.Text = labRoute.Text.Replace("ROUTE:", "").Trim();
+        }
+
+        /// <summary>
+        /// Returns -1 both when the user has no rights row and when the lookup throws.
+        /// </summary>
+        private int GetOperatorIDByName(int UserID)
+        {
+            try
+            {
+                DataTable dtFiltered = ITSCache.ds_AgentUserRights.Tables[0].Copy();
+                dtFiltered.DefaultView.RowFilter = "USERID=" + UserID;
+
+                dtFiltered = dtFiltered.DefaultView.ToTable();
+                if (dtFiltered.Rows.Count > 0)
+                {
+                    return AppShared.ConvertToInt32(dtFiltered.Rows[0]["OPERATORID"]);
+                }
+                else
+                {
+                    return -1;
+                }
+            }
+            catch (Exception e)
+            {
+                AppShared.ErrorLog("DorveLin.cs: GetOperatorIDByName: " + e.ToString());
+            }
+            return -1;
+        }
+
+        private void toolStripLabel2_Click(object sender, System.EventArgs e)
+        {
+            PROP_GST Obj = new PROP_GST();
+            frmFetchGSTDetail Fecth_Gst = new frmFetchGSTDetail(ref Obj);
+            Fecth_Gst.ShowDialog();
+        }
+
+        private string RemoveButtonText(Button btnSeat)
+        {
+            string strInfo = "";
+            // Strips the seat caption in brackets, then every comma, from the button details.
+            strInfo = GetButtonInfo(btnSeat).Replace("(" + btnSeat.Text + ")", "");
+            strInfo = strInfo.Replace(",", "");
+            return strInfo;
+        }
+    }
+}
