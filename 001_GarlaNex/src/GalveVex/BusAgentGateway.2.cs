@@ -126,7 +126,7 @@ namespace GalveVex
                     if (paraObjSAVE.TranType == AppConstants.TranState.INSERT)
                     {
                         AddInParameter(DbCommand, "@PrimoPNR", SqlDbType.VarChar, paraObjSAVE.JM_PNRNO);
-                        objparameterPNRNO = AddOutParameter(DbCommand, "@PNRNO", SqlDbType.VarChar);
+                        objparameterPNRNO = AddOutParameter(DbCommand, "@PNRNO", SqlDbType.VarChar, 20);
                     }
                     SqlParameter objparameterReturnMsg = AddOutParameter(DbCommand, "@ReturnMsg", SqlDbType.VarChar, AppConstants.SP_PARAM.STRING);
                     SqlParameter objparameterRouteTimeActive = AddOutParameter(DbCommand, "@RouteTimeActive", SqlDbType.Bit);

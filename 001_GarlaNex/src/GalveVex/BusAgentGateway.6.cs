@@ -362,9 +362,9 @@ namespace GalveVex
                         SqlParameter paraMessageOutput = AddOutParameter(cmd, "@messageOutput", SqlDbType.VarChar, 20);
                         // The message output is sized 20 characters, so a longer text from the
                         // procedure reaches paraMessage cut to that length.
-                        SqlParameter paraIsRouteTimeInActive_Output = AddOutParameter(cmd, "@isRouteTimeInActive_Output", SqlDbType.VarChar);
-                        SqlParameter paraIsArrangementChanged_Output = AddOutParameter(cmd, "@IsArrangementChanged_Output", SqlDbType.VarChar);
-                        SqlParameter paraIsTimeChanged_Output = AddOutParameter(cmd, "@IsTimeChanged_Output", SqlDbType.VarChar);
+                        SqlParameter paraIsRouteTimeInActive_Output = AddOutParameter(cmd, "@isRouteTimeInActive_Output", SqlDbType.VarChar, 10);
+                        SqlParameter paraIsArrangementChanged_Output = AddOutParameter(cmd, "@IsArrangementChanged_Output", SqlDbType.VarChar, 10);
+                        SqlParameter paraIsTimeChanged_Output = AddOutParameter(cmd, "@IsTimeChanged_Output", SqlDbType.VarChar, 10);
 
                         //execute store procedure
                         result = ExecuteStoreProcedure(cmd);

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using TelsaRio.Class.PROP;
-using TelsaRio.Class.DAC;
 
 namespace GalveVex
 {
@@ -37,7 +36,7 @@ namespace GalveVex
                         AddInParameter(scmd, "@SMSType", SqlDbType.Int, paraSMSType);
                         AddInParameter(scmd, "JM_PNRNO", SqlDbType.Int, jm_PNRNO);
                         SqlParameter p_message = AddOutParameter(scmd, "@Message_QS", SqlDbType.VarChar, 500);
-                        SqlParameter p_flgPNRType = AddOutParameter(scmd, "@o_flgPNRType", SqlDbType.VarChar);
+                        SqlParameter p_flgPNRType = AddOutParameter(scmd, "@o_flgPNRType", SqlDbType.VarChar, 10);
 
                         DataTable dt = GetDataTable(scmd);
                         // Credentials come from the first row of the result set. The message comes

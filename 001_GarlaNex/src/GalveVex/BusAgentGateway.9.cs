@@ -55,7 +55,22 @@ namespace GalveVex
             Collection_JDate = 2,
             Refund_Jdate = 3,
             Recharge = 4,
-            AllDayAgentMemo = 5
+            AllDayAgentMemo = 5,
+            BookingTicketInfoByAgentId,
+            GroupBookingTicketInfoByAgentId,
+            RejectedGroupBookingTicketInfoByAgentId,
+            AgentPaymentInfoByAgentId,
+            UserDataInfoByUserID,
+            UserOnlineInfo,
+            SearchbookedtickbyAgent,
+            BookingTicketInfoByAgentId_New_Report,
+            // The agent-report form's kinds (ITSAgentReport).
+            Tkts_Booked_BookedTkts,
+            Tkts_Booked_CancelledTkts,
+            Tkts_Booked_But_Not_Closed_Tkts,
+            Tkts_Booked_But_Not_Closed_CancelledTkts,
+            Tkts_Booked_SelfTkts,
+            Tkts_Booked_SeatPlanwise
         }
 
         /// <summary>

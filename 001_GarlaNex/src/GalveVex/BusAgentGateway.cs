@@ -1,3 +1,6 @@
+global using ITSBGW = GalveVex.BusAgentGateway;
+global using GarlaNex;
+global using TelsaRio.Class.PROP;
 using System;
 using System.Data;
 using System.Linq;
@@ -25,8 +28,8 @@ namespace GalveVex
                 string cs = "";
                 cs = "Server=" + AppShared.CurrentDatabase.HostName + ";Database="
                     + (AppShared.DomainName == "BRASATIA" ?   AppShared.CurrentDatabase.Name : "ewaccc")+ ";User Id="+ AppShared.CurrentDatabase.User +";Password=" + 
-                    AppShared .CurrentDatabase.Password + ";"+AppShared.Currentexe_assemblyInfo+";Licensee=" + AppShared.SafeString(AppShared.RegistrationID) +
-                    ";SPID=" + AppShared .SafeString(AppShared .Agent_ID) ;
+                    AppShared .CurrentDatabase.Password + ";"+AppShared.Currentexe_assemblyInfo+";Workstation ID=" + AppShared.SafeString(AppShared.RegistrationID) +
+                    ";Application Name=" + AppShared .SafeString(AppShared .Agent_ID) ;
                 return cs;
             }
         }
@@ -48,18 +51,18 @@ namespace GalveVex
                 // its previous value. The flag is set only after Open succeeds.
                 if (AppShared.CurrentDatabase.HostName.ToUpper().Contains("live-db-server.example".ToUpper()))
                 {
-                    AppShared.OnDatabase = AppShared.ConnectionType.Live;
+                    AppShared.OnDatabase = AppShared.ConnectionType.Production;
                 }
                 else if (AppShared.CurrentDatabase.HostName.ToUpper().Contains("203.0.113.15".ToUpper()) || AppShared.CurrentDatabase.HostName.ToUpper().Contains("test-db-server.example".ToUpper()))
                 {
-                    AppShared.OnDatabase = AppShared.ConnectionType.Test;
+                    AppShared.OnDatabase = AppShared.ConnectionType.UAT;
                 }
             }
             catch (SqlException sex)
             {
                 string s = sex.ToString();
                 string a = "It seems that system is unable to connect with database server.\r\nPlease check the network connectivity and may also verify the availability of database server then Retry.";
-                if (ITSMessageBox.Show(a, AppShared.MessageTitle, ITSMessageBox.MessageButtons.RetryCancel, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Error) == DialogResult.Retry)
+                if (ITSMessageBox.Show(a, AppShared.MessageTitle, ITSMessageBox.MessageButtons.RetryCancel, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Error) == ITSMessageBox.DialogResult.Retry)
                 {
                     // Retry calls FetchServerDate, but this call still returns the unopened
                     // connection created above.
@@ -214,6 +217,120 @@ namespace GalveVex
                 AppShared.ErrorLog("Problem in GetDataTable Qry:" + paraCmd.CommandText + "" + ex.ToString());
             }
             return dt;
+        }
+
+        /// <summary>
+        /// Command timeout, in seconds, of the calls that report a timeout; InsertBooking raises it
+        /// by SP_TIMEOUT_INCREMENT before it retries.
+        /// </summary>
+        public static int SP_TIMEOUT = AppConstants.SP_PARAM.SP_TIMEOUT_INCREMENT;
+
+        /// <summary>
+        /// Names of the result sets that callers read by name, in the order the procedure returns
+        /// them. Sets past the listed names keep their default names (Table1, Table2 ...).
+        /// </summary>
+        static readonly System.Collections.Generic.Dictionary<string, string[]> ResultSetNames = new System.Collections.Generic.Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "spGenerateAgent_AllXML", new[] { "tblAgentUsers", "tblRTPickUpDrop", "tblCompanyMarquee", "tblITSMarquee", "tblBusArrangement", "tblBooingType", "tblStopBooking", "tblMinutes4Route", "tblExtraRouteRuleForAll", "tblState", "tblExtraSubRouteRuleForAll", "tblIDProof", "tblOtherStateTax" } },
+            { "BSP_Validate_Re_Arrange_Seat_CountNew", new[] { "FareDetail" } }
+        };
+
+        /// <summary>
+        /// True for the failures worth another attempt: a command timeout or a broken connection.
+        /// </summary>
+        static bool IsRetryError(SqlException paraEx)
+        {
+            return paraEx.Number == -2 || paraEx.Class >= 20;
+        }
+
+        public static bool ExecuteStoreProcedure(SqlCommand paraCmd, out bool paraIsTimeout)
+        {
+            bool flag = false;
+            paraIsTimeout = false;
+            try
+            {
+                paraCmd.CommandType = CommandType.StoredProcedure;
+                paraCmd.CommandTimeout = SP_TIMEOUT;
+                int intAffectedRecord = paraCmd.ExecuteNonQuery();
+                flag = true;
+            }
+            catch (SqlException sex)
+            {
+                paraIsTimeout = IsRetryError(sex);
+                AppShared.ErrorLog("Problem in Executing SP " + paraCmd.CommandText + "" + sex.ToString());
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog("Problem in Executing SP " + paraCmd.CommandText + "" + ex.ToString());
+            }
+            return flag;
+        }
+
+        public static DataTable GetDataTable(SqlCommand paraCmd, out bool paraIsDBError)
+        {
+            return GetDataTable(paraCmd, CommandType.StoredProcedure, out paraIsDBError);
+        }
+
+        public static DataTable GetDataTable(SqlCommand paraCmd, CommandType paraCommndType, out bool paraIsDBError)
+        {
+            DataTable dt = new DataTable();
+            paraIsDBError = false;
+            try
+            {
+                paraCmd.CommandType = paraCommndType;
+                paraCmd.CommandTimeout = 0;
+                using (SqlDataAdapter adapter = new SqlDataAdapter(paraCmd))
+                {
+                    int intAffectedRecord = adapter.Fill(dt);
+                }
+            }
+            catch (SqlException sex)
+            {
+                paraIsDBError = IsRetryError(sex);
+                AppShared.ErrorLog("Problem in GetDataTable Qry:" + paraCmd.CommandText + "" + sex.ToString());
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog("Problem in GetDataTable Qry:" + paraCmd.CommandText + "" + ex.ToString());
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// All result sets of the procedure, named from ResultSetNames where callers read them by
+        /// name. Like GetDataTable, a failure returns what was read so far, never null.
+        /// </summary>
+        public static DataSet GetDataSet(SqlCommand paraCmd, out bool paraIsDBError)
+        {
+            DataSet ds = new DataSet();
+            paraIsDBError = false;
+            try
+            {
+                paraCmd.CommandType = CommandType.StoredProcedure;
+                paraCmd.CommandTimeout = 0;
+                using (SqlDataAdapter adapter = new SqlDataAdapter(paraCmd))
+                {
+                    string[] names;
+                    if (ResultSetNames.TryGetValue(paraCmd.CommandText, out names))
+                    {
+                        for (int i = 0; i < names.Length; i++)
+                        {
+                            adapter.TableMappings.Add(i == 0 ? "Table" : "Table" + i, names[i]);
+                        }
+                    }
+                    int intAffectedRecord = adapter.Fill(ds);
+                }
+            }
+            catch (SqlException sex)
+            {
+                paraIsDBError = IsRetryError(sex);
+                AppShared.ErrorLog("Problem in GetDataSet Qry:" + paraCmd.CommandText + "" + sex.ToString());
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog("Problem in GetDataSet Qry:" + paraCmd.CommandText + "" + ex.ToString());
+            }
+            return ds;
         }
 
         public static void AddInParameter(SqlCommand paraCmd, string paraName, SqlDbType paraSqlDbType, Object paraValue)

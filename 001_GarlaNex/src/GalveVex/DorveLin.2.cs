@@ -5,10 +5,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ITSBus;
-using TelsaRio.Class.DAL;
 
-namespace GalveVex
+namespace GarlaNex
 {
     public partial class DorveLin : Form
     {

@@ -5,30 +5,18 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ITSBus;
 using TelsaRio.Class;
-using ITSBus.BGW;
-using ITSBus.OtherFormUse;
-using ITSBus.OtherFormUse.GST;
-using AppShared;
-using AppEventsController;
-using AppComman.ApplicationClass;
-using ITSControl;
+using static GarlaNex.AppShared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using GalveVex;
-using ITSBus.Print_Report;
-using CommanControl;
-using AppComman.BookingClass;
-using ITSBus.OtherFormUse.CancelClass;
 
 using System.Text.RegularExpressions;
 
 using System.IO.Compression;
-using TelsaRio.Class.ClassActionCheck;
 
 
-namespace GalveVex
+namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
@@ -318,10 +306,9 @@ namespace GalveVex
                         }
 
                         AgentId = AppShared.ConvertToInt32(dt.Rows[0]["B_AgentID"]);
-                        // B_AgentID is compared with DefaultCitySelect, not with Agent_ID. A
-                        // mismatch clears the tax panel and sets the flag below before the lookup
-                        // stops.
-                        if (AgentId != AppShared.DefaultCitySelect)
+                        // A booking of another agent clears the tax panel and sets the flag below
+                        // before the lookup stops.
+                        if (AgentId != AppShared.Agent_ID)
                         {
                             ResetGSTDetail();
                             ITSMessageBox.Show("Record is not of this agent..." + Environment.NewLine + "Invoice is not generated for thi record, So...user can not be modified....!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
@@ -447,5 +434,66 @@ namespace GalveVex
                 cbx_SearchByType_TextChanged(cbfc7ab6cf835e35f3792e45c639c7399, new EventArgs());
             }
         }
+
+        /// <summary>
+        /// Enables or disables the GST search controls.
+        /// </summary>
+        private void setAccessToControlGST(bool p_Enable, bool p_ShowList)
+        {
+            c115dff4f931fb73c53981378294baa89.Enabled = p_Enable;
+            c31865be07ae9f07de8af5c7a035c07a8.Enabled = p_Enable;
+            c6ee4bb0eddd06365481a10043952bc27.Visible = p_ShowList;
+        }
+
+        /// <summary>
+        /// Clears the GST search and hides the GST panel.
+        /// </summary>
+        private void ResetGSTDetail()
+        {
+            c115dff4f931fb73c53981378294baa89.Text = "";
+            c443ea17daf0c4c1da9100a49a8c88e61 = "";
+            c074932f32cfdcf470b6afc143dcc6f2c.Visible = false;
+            setAccessToControlGST(true, false);
+        }
+
+        /// <summary>
+        /// Loads the pick-up (boarding) and drop points of the selected service.
+        /// </summary>
+        private void LoadBordingDropingList()
+        {
+            PROP_CurBookingVars cv = GetSelectedRouteDetails();
+            c82e5ecbadfcc3b7cb3896259300c7686 = ITSBGW.FetchPickUpDrop(cv.CM_CompanyID, cv.RTM_FromCityID, cv.RTM_ToCityID, cv.RM_RouteID, cv.RT_RouteTimeID, cv.JM_JourneyStartDate.ToString(AppComman.ApplicationClass.Application_Format.DATE_FormatMMDDYYYY), cv.RTM_ISSameDay);
+        }
+
+        /// <summary>
+        /// Selects the booking's cities, date and service from the booking row.
+        /// </summary>
+        private void LoadDetailDetailByPnr(DataTable dt)
+        {
+            cmb_fcity.SelectedValue = AppShared.ConvertToInt32(dt.Rows[0]["JM_JourneyFrom"]);
+            cmb_tocity.SelectedValue = AppShared.ConvertToInt32(dt.Rows[0]["JM_JourneyTo"]);
+            c0263ff7a57aa07685a1a4a16a94b0efd(Convert.ToDateTime(dt.Rows[0]["JM_JourneyStartDate"]));
+            cmb_RouteTimeCount.SelectedValue = AppShared.ConvertToInt32(dt.Rows[0]["RT_RouteTimeID"]);
+        }
+    }
+
+    public static class AppComman
+    {
+        public static class ApplicationClass
+        {
+            public static class Application_Format
+            {
+                public const string DATE_FormatMMDDYYYY = "MM/dd/yyyy";
+            }
+        }
+    }
+
+    /// <summary>
+    /// Resource lookups that give the route and company row filters.
+    /// </summary>
+    public static class AppEvents
+    {
+        public static System.Resources.ResourceManager ObjRM = new System.Resources.ResourceManager("GarlaNex.DorveLin", typeof(DorveLin).Assembly);
+        public static System.Resources.ResourceManager ObjCM = ObjRM;
     }
 }

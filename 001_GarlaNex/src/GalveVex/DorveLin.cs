@@ -8,7 +8,7 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 
-namespace GalveVex
+namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
@@ -48,7 +48,7 @@ namespace GalveVex
             {
                 _RouteTimeID = AppShared.ConvertToInt32(cmb_RouteTimeCount.SelectedValue);
 
-                PROP_CurBookingVars ls = GetSearchCriteria();                
+                PROP_CurBookingVars ls = GetSelectedRouteDetails();                
 
                 _dtBookingDTable = ITSBGW.FetchBookingData(ls.CM_CompanyID, ls.RTM_FromCityID, ls.RTM_ToCityID, ls.JM_JourneyStartDate.ToString(AppShared.DATE_FORMAT_BY_CODE), ls.JM_JourneyStartTime, ls.RM_RouteID, ls.RT_RouteTimeID, ls.MainArragementID, AppShared.propBkgDisplaySameDayDepature, ls.RTM_ISSameDay, ls.JM_BookedBy_CM_CompanyID);
 
@@ -127,5 +127,18 @@ namespace GalveVex
             }
         }
 
+    }
+
+    public static class IntDef
+    {
+        public const int c_Zero = 0;
+    }
+
+    /// <summary>
+    /// Booking status colour of the company list.
+    /// </summary>
+    public static class BOOK
+    {
+        public const string STATUS_BOOKED = "Booked";
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-namespace GalveVex
+namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {

@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Net;
 using System.Text.RegularExpressions;
 
-using ITSMessageBox = TelsaRio.Class.ITSMessageBox;
 using System.Net.NetworkInformation;
 
 namespace GarlaNex
@@ -1192,11 +1191,53 @@ namespace GarlaNex
 
         }
 
+        /// <summary>
+        /// The connection on which the agent reports fetch their missing layouts from the web.
+        /// </summary>
+        public static class OnDatabaseOrFile
+        {
+            public const ConnectionType OnDatabase = ConnectionType.Production;
+        }
+
+        /// <summary>
+        /// Report ids of the booking screen's report list (PROP_CurBookingVars.ReportID).
+        /// </summary>
+        public enum AgentWiseReports
+        {
+            Tkts_Booked_Today = 1,
+            Tkts_Booked_But_Not_Closed = 2,
+            Self_Tkts_Today = 3,
+            Business_Target = 4,
+            Tkts_Booked_SeatPlanwise = 5,
+            Daywise_Report = 6,
+            Journeywise_Report = 7,
+            BookingSummary = 8
+        }
+
+        /// <summary>
+        /// Theme ids (Theme_Id) that the report form colours differently.
+        /// </summary>
+        public enum ThemeColour
+        {
+            Theme_Green = 1,
+            Theme_Company = 2
+        }
+
+        /// <summary>
+        /// The cache build's names for the servers, as ConnectionType values.
+        /// </summary>
+        public static class DatabaseServer
+        {
+            public const ConnectionType ProductionITS = ConnectionType.Production;
+            public const ConnectionType TestITS = ConnectionType.UAT;
+        }
+
         public enum EmailSms
         {
             Email = 0,
             SMS = 1,
-            None = 2
+            None = 2,
+            Sms = SMS
 
         }
 
@@ -1220,7 +1261,11 @@ namespace GarlaNex
             To = 1,
             JDate = 2,
             Route = 3,
-            None = 4
+            None = 4,
+            FromCityChanged = From,
+            ToCityChanged = To,
+            JourneyDateChanged = JDate,
+            LoadSingle = 5
 
         }
 
@@ -1249,7 +1294,10 @@ namespace GarlaNex
         public enum SearchBy
         {
             PNRNO = 1,
-            ChangeGSTDetail = 11
+            ChangeGSTDetail = 11,
+            PNR = PNRNO,
+            Day = 12,
+            EPNR = 13
         }
 
         public enum TransactionType
@@ -1258,7 +1306,29 @@ namespace GarlaNex
             Update = 1,
             Cancel = 2,
             Reprint = 3,
-            None = 5
+            None = 5,
+            // A new booking is saved as Insert and a modified one as Update (AppConstants.TranState).
+            Save = Insert,
+            NewBooking = Insert,
+            Modify = Update,
+            AGENTBLOCKSEATTICKET,
+            ActionTypeSelectDeactivationUI,
+            AddNew,
+            AddRecord,
+            AddUI,
+            BOOK,
+            BOOK_NEW,
+            Booking,
+            Busy,
+            Issue,
+            Load,
+            NA,
+            Normal,
+            R,
+            Recommended,
+            ReservedSeatFreeSeat,
+            TypeBooked,
+            VIEW
         }
         #endregion
 
@@ -1776,6 +1846,48 @@ namespace GarlaNex
 
         public static bool HasToolTip = false;
 
+        /// <summary>
+        /// File name of the cached bus-arrangement data read through Decrypt_ReadXml.
+        /// </summary>
+        public static string XMLPath = "App_BusArrangement.xml";
+
+        /// <summary>
+        /// Date format of the journey date sent to the booking-data fetch.
+        /// </summary>
+        public static string DATE_FORMAT_BY_CODE = "yyyy-MM-dd";
+
+        /// <summary>
+        /// Date format of report dates sent to the database, and the one shown to the agent.
+        /// </summary>
+        public static string DateDBFieldFormat = "yyyy-MM-dd";
+        public static string DateShowFormat = "dd-MMM-yyyy";
+
+        /// <summary>
+        /// Format of a number written with two digits.
+        /// </summary>
+        public static string TwoDigitFormat = "00";
+
+        /// <summary>
+        /// Whether the booking data of the same day's departures is fetched for display.
+        /// </summary>
+        public static bool propBkgDisplaySameDayDepature = false;
+
+        /// <summary>
+        /// Key sent by SendKeys to move the focus to the next control.
+        /// </summary>
+        public const string messageTab = "{TAB}";
+
+        /// <summary>
+        /// Text shown where a value is not available.
+        /// </summary>
+        public static string MessageNA = "NA";
+
+        /// <summary>
+        /// How many more times a call is tried when the database reports a broken connection or a
+        /// timeout.
+        /// </summary>
+        public static int MaxDBConnectRetryCount = 3;
+
 
         #region "Agent Screen Color"
 
@@ -1899,6 +2011,29 @@ namespace GarlaNex
         #region "GET RESPECTIVE REG ID"
 
         public static int RegistrationID = 0;
+
+        /// <summary>
+        /// Machine key of this computer (GetNewGuid_SysName), sent with the registration lookup.
+        /// </summary>
+        public static string MachineID = "";
+
+        // Columns of the registered company/branch list (ITSBA_P_CMR_selectBranchANDCompany) that
+        // the login reads by name; the same columns ITSLogin.Compnay_BranchSelection and
+        // ITSRegistration read.
+        public const string PrimaryKeyName = "CompanyCode";
+        public const string CompanyManagement_CompanyId = "CompanyCode";
+        public const string BRM_ID = "BranchCode";
+        public const string BRM_CityId = "CityID";
+        public const string BRM_IsActive = "IsActive";
+
+        /// <summary>
+        /// Value and display columns of the same list: the registration row id and the branch name.
+        /// </summary>
+        public static class TableColumns
+        {
+            public const string ValueMember_DatabaseColumn = "ID";
+            public const string DisplayMember_DatabaseColumn = "BranchName";
+        }
 
         #endregion
 

@@ -87,8 +87,7 @@ namespace GarlaNex
                             }
                         }
                     }
-                    // Shared Memory=False keeps the client off the local shared-memory protocol,
-                    // so it connects through the server address given.
+                    // The client connects over TCP to the server address given.
                     string[] connstrbuilder = {
 						"server=",
 						server,
@@ -97,8 +96,7 @@ namespace GarlaNex
 						";user id=",
 						uID,
 						";password=",
-						pwd,
-						";Shared Memory=False"
+						pwd
 					};
                     connectionString = string.Concat(connstrbuilder);
                 }

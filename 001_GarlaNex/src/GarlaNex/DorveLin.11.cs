@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using ITSSERVERLib;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Linq;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using TelsaRio.Class;
 using TelsaRio.Class.PROP;
 using CrystalDecisions.CrystalReports.Engine;
-using TelsaRio.Class.GWT;
 
 namespace GarlaNex
 {

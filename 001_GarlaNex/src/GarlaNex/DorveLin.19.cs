@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
-using ITSCache = AppShared.InMemDB;
-using AppShared;
+using static GarlaNex.AppShared;
 using System.Web;
 using System.Data;
-using ITSBGW;
 using TelsaRio.Class;
 using TelsaRio.Class.PROP;
 using CrystalDecisions.CrystalReports.Engine;

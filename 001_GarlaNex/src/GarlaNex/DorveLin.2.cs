@@ -200,7 +200,7 @@ namespace GarlaNex
             User_Collection();
             // Calls the click handler directly with an empty link, so the collection view loads on
             // opening as if the agent had clicked it.
-            linkCollection_LinkClicked(linkCollection, new LinkLabelLinkClickedEventArgs(new LinkLabel.Link()));
+            linkLabelCollection_LinkClicked(linkCollection, new LinkLabelLinkClickedEventArgs(new LinkLabel.Link()));
             ToolTipMouseHover.ToolTipIcon = ToolTipIcon.Info;
             ToolTipMouseHover.ShowAlways = A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(56744) != 0;
             ToolTipMouseHover.IsBalloon = A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(56748) != 0;
@@ -297,6 +297,47 @@ namespace GarlaNex
             // Other event handlers, including ones on this form, can run inside this call, so
             // callers must allow for state changing before it returns.
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Shows the company logos centred inside their picture boxes.
+        /// </summary>
+        private void PictureviewIntheCenterOfPictureBox()
+        {
+            this.PB_Logo.SizeMode = PictureBoxSizeMode.CenterImage;
+            this.LogoBW.SizeMode = PictureBoxSizeMode.CenterImage;
+        }
+
+        /// <summary>
+        /// Shows or hides the right-hand pane (service list and ticket details).
+        /// </summary>
+        private void ShowHideRightPane(bool isShow)
+        {
+            this.pnlSummary.Visible = isShow;
+        }
+
+        /// <summary>
+        /// Shows the company remark (or else the ITS remark) in the terminal-message label while
+        /// the given company date has not passed the server date.
+        /// </summary>
+        private void ShowHideDIRemark(DateTime p_CompanyDate)
+        {
+            string remark = sRemarkForCompany != "" ? sRemarkForCompany : sRemarkForITS;
+            this.lblTerminalMsg.Text = remark;
+            this.lblTerminalMsg.Visible = remark != "" && p_CompanyDate.Date >= ServerDateTime.Date;
+        }
+
+        /// <summary>
+        /// Sets the company flags of the screen: checks whether the agent has more than one
+        /// company (shows or hides the company controls) and whether TV stock access is allowed.
+        /// </summary>
+        private void SetCompanyFlags(bool p_CheckMultipleCompany, bool p_AllowTVStockAccess)
+        {
+            if (p_CheckMultipleCompany)
+            {
+                CheckMultipleCompany();
+            }
+            ST_isAllowTVStockAccess = p_AllowTVStockAccess;
         }
     }
 }

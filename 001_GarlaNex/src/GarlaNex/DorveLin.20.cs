@@ -2,12 +2,8 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using GalveVex.BookingCon;
 
-using ITSBCRBO;
 using Microsoft.Win32;
-using ITSBCRBO.Common;
-using BRIDATORBus.Class.PROP;
 
 
 

@@ -6,7 +6,6 @@ namespace GarlaNex
     using System.Drawing;
     using System.Windows.Forms;
     using System.Web.Security;
-    using GalveVex.Properties;
     using CrystalDecisions.CrystalReports.Engine;
     using System.Windows.Forms.Design;
     using CrystalDecisions.Shared;

@@ -375,5 +375,76 @@ namespace GarlaNex
             c3f79ed632a93167a54d3a29c6eadc1fd = new DataTable();
             c3f79ed632a93167a54d3a29c6eadc1fd = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[4].Clone();
         }
+
+        /// <summary>
+        /// Keeps the company's SMS setting for the messages of this screen.
+        /// </summary>
+        private void SaveSMSInfoToTab()
+        {
+            oEmailSms = AppShared.CompanySMSActive ? AppShared.EmailSms.SMS : AppShared.EmailSms.Email;
+        }
+
+        /// <summary>
+        /// Fills the working tables from the loaded route data: cities (table 0), services
+        /// (table 2) and routes (table 3), and binds the from-city list.
+        /// </summary>
+        private void BindDefaultValuesToRoutes(DataSet p_ds)
+        {
+            if (p_ds.Tables.Count < 4)
+            {
+                return;
+            }
+            c2de2d759cf71cf299894f7cfa88eef36 = p_ds.Tables[0].Copy();
+            ceca1e8c285e48bf72d0f925ded3d9cc0.Merge(p_ds.Tables[2], false, MissingSchemaAction.Ignore);
+            ccd15cb533960dc0a3195d880dcad1458.Merge(p_ds.Tables[3], false, MissingSchemaAction.Ignore);
+            cb2da8946bbabe70c74799c61f5f75d0f = true;
+            cmb_fcity.DataSource = c2de2d759cf71cf299894f7cfa88eef36;
+            cmb_fcity.DisplayMember = c2de2d759cf71cf299894f7cfa88eef36.Columns.Contains("cityname") ? "cityname" : "cityid";
+            cmb_fcity.ValueMember = "cityid";
+            cb2da8946bbabe70c74799c61f5f75d0f = false;
+        }
+
+        /// <summary>
+        /// Binds the services of the selected cities to the service list.
+        /// </summary>
+        private void Bind_Routes()
+        {
+            c499365736b31dd3ec1227867790ecd27(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
+        }
+
+        /// <summary>
+        /// Binds the services again with the filter check boxes applied: the return, transit,
+        /// multi-stage and multi-axle flags of table 2.
+        /// </summary>
+        private void Bind_RouteDetails()
+        {
+            DataTable dt = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            string filter = "";
+            if (chkReturn.Checked) filter += (filter == "" ? "" : " AND ") + "is_return='1'";
+            if (chkTransit.Checked) filter += (filter == "" ? "" : " AND ") + "is_transit='1'";
+            if (chkMultiStage.Checked) filter += (filter == "" ? "" : " AND ") + "is_multistage='1'";
+            if (chkMultiAxle.Checked) filter += (filter == "" ? "" : " AND ") + "is_multiaxle='1'";
+            if (chkAC.Checked) filter += (filter == "" ? "" : " AND ") + "is_ac=true";
+            if (dt.Columns.Contains("is_return"))
+            {
+                dt.DefaultView.RowFilter = filter;
+                dt = dt.DefaultView.ToTable();
+            }
+            cb2da8946bbabe70c74799c61f5f75d0f = true;
+            cmb_RouteTimeCount.DataSource = dt;
+            cmb_RouteTimeCount.DisplayMember = dt.Columns.Contains("Stype") ? "Stype" : "services_id";
+            cmb_RouteTimeCount.ValueMember = dt.Columns.Contains("RT_RouteTimeID") ? "RT_RouteTimeID" : "services_id";
+            cb2da8946bbabe70c74799c61f5f75d0f = false;
+        }
+
+        /// <summary>
+        /// Shows in the seat label how many seats are typed in the number-of-seats box, with the
+        /// given seat names.
+        /// </summary>
+        private void UpdateSeatCount(string p_SeatNames)
+        {
+            int seats = AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text);
+            lbl_SeatCount_Total.Text = seats.ToString() + (p_SeatNames != "" ? " : " + p_SeatNames : "");
+        }
     }
 }

@@ -1,7 +1,3 @@
-using GarlaNex.Models;
-using AdminBooking;
-using AdminDashboard;
-using AminBookingFare;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data.SqlClient;
-using TicketPrinting.DsReports;
-using TicketPrinting;
 using System.Drawing;
 using System.Net.Mail;
 using System.Drawing.Drawing2D;
@@ -256,5 +254,53 @@ namespace GarlaNex
                 AppShared.ErrorLog(ex.ToString());
             }
         }
+
+        /// <summary>
+        /// Binds the to-city list.
+        /// </summary>
+        private void cc4856679710ef66fe9de635119a7da1e(DataTable p_ToCities)
+        {
+            cb2da8946bbabe70c74799c61f5f75d0f = true;
+            cmb_tocity.DataSource = p_ToCities;
+            cmb_tocity.DisplayMember = p_ToCities.Columns.Contains("cityname") ? "cityname" : "cityid";
+            cmb_tocity.ValueMember = "cityid";
+            cb2da8946bbabe70c74799c61f5f75d0f = false;
+        }
+
+        /// <summary>
+        /// Loads the services between the two cities into the service list.
+        /// </summary>
+        private void c499365736b31dd3ec1227867790ecd27(int p_FromCityID, int p_ToCityID)
+        {
+            DataTable dt = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            if (dt.Columns.Contains("RTM_FromCityID") && dt.Columns.Contains("RTM_ToCityID"))
+            {
+                dt.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
+                dt = dt.DefaultView.ToTable();
+            }
+            cb2da8946bbabe70c74799c61f5f75d0f = true;
+            cmb_RouteTimeCount.DataSource = dt;
+            cmb_RouteTimeCount.DisplayMember = dt.Columns.Contains("Stype") ? "Stype" : "services_id";
+            cmb_RouteTimeCount.ValueMember = dt.Columns.Contains("RT_RouteTimeID") ? "RT_RouteTimeID" : "services_id";
+            cb2da8946bbabe70c74799c61f5f75d0f = false;
+            c2183e55357704ec809a9952367447805.Text = (dt.Rows.Count > 0 ? "1" : "0") + " / " + dt.Rows.Count;
+        }
+
+        /// <summary>
+        /// Marks the journey date as changed and reloads the services of the selected cities.
+        /// </summary>
+        private void ca2b41885861d88445693ad17780bc388(bool p_DateChanged)
+        {
+            _IsJorneyDateChanged = p_DateChanged;
+            c499365736b31dd3ec1227867790ecd27(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
+        }
+    }
+
+    /// <summary>
+    /// Blank value of the agent-commission icon and the service pickers' "Select" row.
+    /// </summary>
+    public static class AboutAgent
+    {
+        public const int BLANK = 0;
     }
 }

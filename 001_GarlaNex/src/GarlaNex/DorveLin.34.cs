@@ -225,9 +225,9 @@ namespace GarlaNex
                 // seat; answering No returns focus and stops here.
                 if ((ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.VIEW))
                 {
-                    DialogResult a = ITSMessageBox.Show(Language.getMessage(29343), AppShared.MessageTitle, (ITSMessageBox.MessageButtons)(ITSMessageBox.MessageButtons.YesNo), (ITSMessageBox.MessageDefaultButton)(ITSMessageBox.MessageDefaultButton.defaultButton1), (ITSMessageBox.MessageIcon)(ITSMessageBox.MessageIcon.Warning));
+                    ITSMessageBox.DialogResult a = ITSMessageBox.Show(Language.getMessage(29343), AppShared.MessageTitle, (ITSMessageBox.MessageButtons)(ITSMessageBox.MessageButtons.YesNo), (ITSMessageBox.MessageDefaultButton)(ITSMessageBox.MessageDefaultButton.defaultButton1), (ITSMessageBox.MessageIcon)(ITSMessageBox.MessageIcon.Warning));
 
-                    if (a == System.Windows.Forms.DialogResult.Yes)
+                    if (a == ITSMessageBox.DialogResult.Yes)
                     {
                         PerformShowSearchingResultOnly();
                     }
@@ -357,5 +357,87 @@ namespace GarlaNex
             }
 
         }
+
+        /// <summary>
+        /// Hides the search result (ticket details) and gives the screen back to booking.
+        /// </summary>
+        private void PerformShowSearchingResultOnly()
+        {
+            cba82b0b89c5dee4f331ee3684b8598a4.DataSource = null;
+            cb40f624059c2694ec2a90e195a8ad047.Visible = false;
+            ce31da12173444a5cf6c9ed3c75b4de0f = AppShared.TransactionType.Insert;
+        }
+
+        /// <summary>
+        /// Reloads the cities and services after the journey date or company filter changed.
+        /// </summary>
+        private void SeatFillup_For_DateChange(int p_FromCityID, int p_ToCityID)
+        {
+            GenerateDataFromXML();
+            c499365736b31dd3ec1227867790ecd27(p_FromCityID, p_ToCityID);
+        }
+
+        /// <summary>
+        /// Colours the company-filter link by whether a company filter is set.
+        /// </summary>
+        private void PerformChangeColor()
+        {
+            cd8bc326d8a0ad6a579dbc6d89a7fad33.LinkColor = AppShared.CM_CompanyIDCSV != "" ? Color.Red : Color.LightYellow;
+        }
+
+        /// <summary>
+        /// Enables or disables the booking inputs (cities, date, service, seats).
+        /// </summary>
+        private void ToogleControlsHabilty(bool p_Enable)
+        {
+            cmb_fcity.Enabled = p_Enable;
+            cmb_tocity.Enabled = p_Enable;
+            cmbJourneyDate.Enabled = p_Enable;
+            cmb_RouteTimeCount.Enabled = p_Enable;
+            ced0e3fea6ace2167feca21729f26436e.Enabled = p_Enable;
+        }
+
+        /// <summary>
+        /// Enables the seat-chart parts and shows or hides the dragged-seat copy.
+        /// </summary>
+        private void setAllMenu(bool p_EnableMenu, bool p_ShowDragSeat)
+        {
+            c81c4ed73547a08f9719833ebc84d5f47.Enabled = p_EnableMenu;
+            ccb637d27e3704a558a6a01442afab287.Enabled = p_EnableMenu;
+            c65536811fd73af592bc0216f5c1114c7.Visible = p_ShowDragSeat;
+        }
+
+        /// <summary>
+        /// Seat status code of a seat colour.
+        /// </summary>
+        private int GetBrownieCode(Color p_SeatColor)
+        {
+            if (p_SeatColor == AppShared.ChartSeatBackColor) return (int)seatColor.Green;
+            if (p_SeatColor == LockedSeatColor || p_SeatColor == CompanyLockSeatColor || p_SeatColor == ITSLockSeatColor) return (int)seatColor.Reserved;
+            if (p_SeatColor == NoSaleColor) return (int)seatColor.NotAvailable;
+            return (int)seatColor.Booked;
+        }
+
+        private bool SafeDouble(string p_Value)
+        {
+            double d;
+            return double.TryParse(p_Value, out d);
+        }
+
+        private double ConvertToDouble(string p_Value)
+        {
+            return AppShared.ConvertToDouble(p_Value);
+        }
+    }
+
+    /// <summary>
+    /// Seat status codes of the seat chart.
+    /// </summary>
+    public enum seatColor
+    {
+        Green = 0,
+        Reserved = 1,
+        NotAvailable = 2,
+        Booked = 3
     }
 }

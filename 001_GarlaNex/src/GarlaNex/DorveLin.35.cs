@@ -9,8 +9,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 
-using IBASEntityLibrary;
-using AppMod;
 
 namespace GarlaNex
 {
@@ -260,5 +258,92 @@ namespace GarlaNex
                 AppShared.ErrorLog(error.ToString());
             }
         }
+
+        private void c8d31f8db27b047bbacfe9253764eecfb(bool p_EnableMenu, bool p_ShowDragSeat)
+        {
+            setAllMenu(p_EnableMenu, p_ShowDragSeat);
+        }
+
+        /// <summary>
+        /// True when the seat link is in the given mode.
+        /// </summary>
+        private bool ca7e706aad748368b03396be22100d5e2(string p_Mode)
+        {
+            return cf666243839d256bb9012a49d76b041be == p_Mode;
+        }
+
+        /// <summary>
+        /// Puts the seat count taken from the seat into the number-of-seats box.
+        /// </summary>
+        private void cc36a54393d58e6c6e8290a26d5a18e5c(int p_SeatCount)
+        {
+            ced0e3fea6ace2167feca21729f26436e.Text = p_SeatCount.ToString();
+            ced0e3fea6ace2167feca21729f26436e.Focus();
+        }
+
+        private void ca6dbe012a2c11ac36c98d3194f12c068()
+        {
+            this.Cursor = Cursors.WaitCursor;
+            System.Windows.Forms.Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Makes the service row the current one: selects it and refreshes the current trip.
+        /// </summary>
+        private void cdbbe34d7e05d91cca8c43f33f0843407(DataRow p_Row)
+        {
+            if (p_Row.Table.Columns.Contains("RT_RouteTimeID"))
+            {
+                cmb_RouteTimeCount.SelectedValue = p_Row["RT_RouteTimeID"];
+            }
+            cbd4fbc3c0f1d67baf51cc8fc7349e5dc();
+        }
+
+        private PROP_CurBookingVars cbd4fbc3c0f1d67baf51cc8fc7349e5dc()
+        {
+            return GetSelectedRouteDetails();
+        }
+
+        /// <summary>
+        /// Fills the journey-date list and selects the company business date.
+        /// </summary>
+        private void c83af05570ea8c5ccbe006c30a2f53558()
+        {
+            cb2da8946bbabe70c74799c61f5f75d0f = true;
+            AppShared.FillJourneyDateDropDown(out dtJourneyDate);
+            cc45277572883c95b7f755aa18b19b4e0 = dtJourneyDate.Copy();
+            cb2da8946bbabe70c74799c61f5f75d0f = false;
+        }
+
+        /// <summary>
+        /// Clears the passenger and seat selection of the previous booking.
+        /// </summary>
+        private void c9dc6c39f24fd1aa9030a4d4f002846e3()
+        {
+            ced0e3fea6ace2167feca21729f26436e.Text = "";
+            cfed84366beb5bff1199fd6a6011298b6.Text = "";
+            arr_allSeatsfromServer = null;
+            c65536811fd73af592bc0216f5c1114c7.Visible = false;
+        }
+
+        /// <summary>
+        /// Sets the journey date of the screen.
+        /// </summary>
+        private void c0263ff7a57aa07685a1a4a16a94b0efd(DateTime p_JourneyDate)
+        {
+            SetJourneyDate(p_JourneyDate);
+        }
 	}
+
+    /// <summary>
+    /// Report ids of the agent reports (ReportID of the report list).
+    /// </summary>
+    public static class AppConstant
+    {
+        public static class AgentReport
+        {
+            public const int AgentPaymentReports = 6;
+            public const int BalanceReport = 7;
+        }
+    }
 }

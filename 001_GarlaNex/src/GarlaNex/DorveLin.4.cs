@@ -48,7 +48,7 @@ namespace GarlaNex
         }
         private void DorveLin_Load(object sender, EventArgs e)
         {
-            Initialize_Booking();
+            LoadBookingForm();
         }
         /// <summary>
         /// worker thread used to send SMS & Email for the queued bookings
@@ -277,7 +277,7 @@ namespace GarlaNex
 
                     // Apply_Theme takes its colours by position, so the argument order must stay 1
                     // to 16 even though the assignments above are listed in a different order.
-                    Apply_Theme(p_Color1, p_Color2, p_Color3, p_Color4, p_Color5, p_Color6, p_Color7, p_Color8, p_Color9, p_Color10, p_Color11, p_Color12, p_Color13, p_Color14, p_Color15, p_Color16);
+                    LoadFormTheme(p_Color1, p_Color2, p_Color3, p_Color4, p_Color5, p_Color6, p_Color7, p_Color8, p_Color9, p_Color10, p_Color11, p_Color12, p_Color13, p_Color14, p_Color15, p_Color16);
                 }
                 if (AppShared.Theme_Id == EncodedNumbers.Get(22732))
                 {
@@ -299,7 +299,7 @@ namespace GarlaNex
                     p_Color10 = EncodedStrings.Get(31597);
                     p_Color11 = EncodedStrings.Get(31597);
 
-                    Apply_Theme(p_Color1, p_Color2, p_Color3, p_Color4, p_Color5, p_Color6, p_Color7, p_Color8, p_Color9, p_Color10, p_Color11, p_Color12, p_Color13, p_Color14, p_Color15, p_Color16);
+                    LoadFormTheme(p_Color1, p_Color2, p_Color3, p_Color4, p_Color5, p_Color6, p_Color7, p_Color8, p_Color9, p_Color10, p_Color11, p_Color12, p_Color13, p_Color14, p_Color15, p_Color16);
                 }
                 if (AppShared.Theme_Id == EncodedNumbers.Get(22736))
                 {
@@ -321,7 +321,7 @@ namespace GarlaNex
                     p_Color10 = EncodedStrings.Get(31571);
                     p_Color11 = EncodedStrings.Get(31571);
 
-                    Apply_Theme(p_Color1, p_Color2, p_Color3, p_Color4, p_Color5, p_Color6, p_Color7, p_Color8, p_Color9, p_Color10, p_Color11, p_Color12, p_Color13, p_Color14, p_Color15, p_Color16);
+                    LoadFormTheme(p_Color1, p_Color2, p_Color3, p_Color4, p_Color5, p_Color6, p_Color7, p_Color8, p_Color9, p_Color10, p_Color11, p_Color12, p_Color13, p_Color14, p_Color15, p_Color16);
                 }
             }
             catch (Exception ex)
@@ -329,5 +329,49 @@ namespace GarlaNex
                 AppShared.ErrorLog(EncodedStrings.Get(41650) + ex.ToString());
             }
         }
+
+        /// <summary>
+        /// Cancels the given PNR through the gateway (company and booking type read from the booking);
+        /// true when the gateway cancelled it.
+        /// </summary>
+        private bool CancelPNR(int p_PNRNO)
+        {
+            try
+            {
+                DataTable dt = ITSBGW.FetchAllBookingDataByPNRNO(p_PNRNO, AppShared.Agent_ID);
+                if (dt.Rows.Count == 0)
+                {
+                    return false;
+                }
+                int p_CancelStatus;
+                string p_ModifyBranchUser;
+                return ITSBGW.BookingCancel(AppShared.ConvertToInt32(dt.Rows[0]["CM_CompanyID"]), p_PNRNO, AppShared.ConvertToInt32(dt.Rows[0]["BTM_BookingTypeID"]),
+                    AppShared.Branch_User_Id, AppShared.Branch_Id, AppShared.AgentBranchID, AppShared.AgentBranchUserID, 0, out p_CancelStatus, out p_ModifyBranchUser);
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog(ex.ToString());
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Booking type under which the company's messages are fetched: the value of the company's
+        /// row in the lookup table, or the default when the company has none.
+        /// </summary>
+        private int GetSubBookingType(int p_CM_CompanyID)
+        {
+            int p_BookingTypeID_Cur;
+            GetPickUpIDFromGUID(p_CM_CompanyID, out p_BookingTypeID_Cur);
+            return p_BookingTypeID_Cur;
+        }
+    }
+
+    /// <summary>
+    /// Message types of the queued SMS/e-mail items, compared with PROP_SMS.TranType.
+    /// </summary>
+    public static class EnumMessageType
+    {
+        public const AppShared.TransactionType TICKET_BOOKED = AppShared.TransactionType.Insert;
     }
 }

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Drawing;
 using System.Windows.Forms;
-using ITSConnect;
 using System.Data.SqlClient;
 using TelsaRio.Class;
 using TelsaRio.Class.PROP;

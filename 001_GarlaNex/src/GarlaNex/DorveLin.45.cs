@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using ITS_Bus_Agent.Thermal_Print;
-using ITS_Bus_Agent;
 using TelsaRio.Class;
-using ITS_Bus_Agent.Class.PROP;
 using TelsaRio.Class.PROP;
 using System.IO.Ports;
 

@@ -1,18 +1,13 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using TelsaRio.Class.BLL;
 using TelsaRio.Class.PROP;
-using TelsaRio.Class.DAL;
-using ITSDbHelper;
 using System.Web;
 using System.Web.Security;
 using System.Net.Mail;
 using System.Security.Cryptography;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Net.Mime;
-using TelsaRio.Class.SHARED;
-using ITSBus.WebServices.ToBPM;
 
 
 namespace GarlaNex

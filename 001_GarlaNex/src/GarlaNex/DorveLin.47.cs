@@ -1,9 +1,5 @@
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
-using DAL.ITSWebServices;
-using NGSDAC.NGSBA;
-using ReportAndPrinting;
-using ReportAndPrinting.ITS_Report;
 using System;
 using System.ComponentModel;
 using System.Data;

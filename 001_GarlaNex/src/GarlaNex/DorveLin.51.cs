@@ -280,4 +280,17 @@ namespace GarlaNex
             return BookingTable;
         }
     }
+
+    /// <summary>
+    /// Booking modes (JBM_BookingMode) of a ticket.
+    /// </summary>
+    public static class Constants
+    {
+        public static class BookingTypes
+        {
+            public const string AGENT = "AGENT";
+            public const string AGENTPHONE = "AGENTPHONE";
+            public const string CARD = "CARD";
+        }
+    }
 }

@@ -2,23 +2,15 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using ITSBUS_AgentUI.Class;
-using ITSBUS_AgentUI.Class.SalesReportClass;
-using ITSBUS_AgentUI.ReportPrint;
-using ITSBUS_AgentUI.ReportPrint.UserSrc;
 
 
 using System.Net.Mail;
 
 
 using TelsaRio.Class;
-using TelsaRio.Class.BALC;
-using TelsaRio.Class.IFace;
 using TelsaRio.Class.PROP;
-using TelsaRio.Class.BAL;
 
 
-using ZendeDex_BALManager = TelsaRio.Class.BAL.ZendeDex_BALManager;
 using GarlaNex;
 
 namespace GarlaNex

@@ -8,30 +8,18 @@ using System.Timers;
 using System.Web.Security;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
-using A;
 
 namespace GarlaNex
 {
 	public partial class DorveLin : System.Windows.Forms.Form
 	{
-        public System.DateTime ServerDateTime;
-        public DateTime DateByCompanyHour;
         bool isFillSourceCity;  // Used to fill fcity if user_city_id is not available in data base
         bool IsFillCitiesFromDate;
         DataTable drFilteredRow, TempFillSourceCities;
 
-        Panel panel13;
-        public System.Windows.Forms.ComboBox cmb_Reports;
-        public System.Windows.Forms.DateTimePicker dtp_date;
-        /// <summary>
-        /// Holds the source city id; SetDefaults selects either the agent's own city or the first
-        /// row of TempFillSourceCities.
-        /// </summary>
-        public System.Windows.Forms.ComboBox cmb_fcity;
         Panel BodP_SPL_cancel_captcha;
         Panel BodP_SPL_Seats;
         Label BodL_ActualDateYear;
-        GroupBox groupBox3;
         GroupBox GroupSPL_Agent;
         GroupBox BodG_SPL_Filter;
         GroupBox BodG_SPL_PrintTickerType;
@@ -41,10 +29,7 @@ namespace GarlaNex
         Panel BodP_SPL_name;
         Panel BodP_SPL_mobile;
         Panel BodP_SPL_pobile;
-        public LinkLabel linkCollection;
-        Panel panel4;
         Panel pnlMainInput;
-        public ComboBox cmbJourneyDate;
 
         /// <summary>
         /// Input controls follow enable while the buttons in BodP_SPL_pobile, pnlMainInput and
@@ -238,6 +223,14 @@ namespace GarlaNex
             {
                 AppShared.ErrorLog(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(45710) + ex.ToString());
             }
+        }
+
+        /// <summary>
+        /// Reloads the services of the selected cities.
+        /// </summary>
+        private void RefreshServices()
+        {
+            c499365736b31dd3ec1227867790ecd27(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
         }
 	}
 }

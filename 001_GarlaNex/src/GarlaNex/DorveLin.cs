@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using TelsaRio.Class.PROP;
-using AppShared;
+using static GarlaNex.AppShared;
 using System.Diagnostics;
 using System.Text;
 
@@ -226,6 +226,66 @@ namespace GarlaNex
         /// This stays null unless code creates a container. Disposal has to tolerate null here.
         /// </summary>
         private IContainer components = null;
+
+        #region Booking screen state
+        bool _OnceTowards, _OnceLD_LTDBRoute, _OnceLoadLtdBus, _OQLoadBus, _IsJorneyDateChanged, _OnceLoadJourneyDate;
+        bool ST_isAllowTVStockAccess;
+        bool _isPanelControlEvent;
+        bool IsFromMOB;
+        Stopwatch _WatchSwitchBus, _WatchLoadData, _WatchLoadSeat, _WatchSwitchJrnyGrd, _WatchSwitchJrnyPanel, _WatchLoadLtdBus, _WatchLoadLtdRoute, _WatchLoadJourneyDate;
+        PROP_ModifyData oPROP_ModifyData;
+        EmailSms oEmailSms;
+        LoadChart oLoadChart;
+        PROP_CurBookingVars objCurBookingVars;
+        string sHelpLine, sTerminalMsg, sHotLineNo, sMarqueeText, sITSMarqueeText, sCompanyMarqueeText, sRemarkForITS, sRemarkForCompany, sNoBusListMsg;
+        prop_DIProof oCompanyAdvertisement;
+        Color SoldSeatColor, CompanySoldSeatColor, LockedSeatColor, CompanyLockSeatColor, ITSLockSeatColor, OnlineSoldColor, CanceledColor, NoSaleColor;
+        Color FemaleSeatSelectedColor = Color.Pink;
+        Color dtRUpSmallIndicator;
+        DataTable dtFulFilled, dtBusinessVariable, dtData, dtBusProviderData, dtGrdDepatureWayPoints, dtGrdArrivalWayPoints, dtJourneyDate;
+        DataSet ds;
+        DataTable dtData_OB, dtData_IB, dtDataInfo, dtBusDetail, dtTicketDtl, dtPairedTkts, dtTrip, dtEMDNo, dtJourneyDetail, dsSoldSeats, dtOffLocRemarks, dtForTL, dtPsBuses;
+        string sBFName, sSearchText, TransQRWith, s_ChartFilePath;
+        AgentRights oAgentRights;
+        /// <summary>
+        /// The agent's online settings (OS_AllowToFetchAllPaxDetail) under the two names the parts
+        /// use.
+        /// </summary>
+        AgentRights Session = new AgentRights();
+        AgentRights agentSettings = new AgentRights();
+        string[] oBorder, BGWriteLines;
+        SearchBy srch;
+        StringBuilder sTerminalInfo;
+        string SelSeatBT_ServerOnly = "Maximum 20 seats can be selected.";
+        string onlyslectmax4allowed = "Maximum 4 seats can be selected.";
+        string[] arr_allSeatsfromServer, arrFemaleName, arrMobileNoSeats, arrPaxName, arrGenderSeats;
+        int _RouteTimeID;
+        DataTable _dtMainDataTable = new DataTable();
+        DataTable _dtBookingDTable = new DataTable();
+        DataTable _dtCompanyWiseDataTable = new DataTable();
+        DataTable c1392873774fab2ebeffad71812232a53 = new DataTable();
+        DataTable c2de2d759cf71cf299894f7cfa88eef36 = new DataTable();
+        DataTable cc16eef0db4cc57526c106e703b77976b = new DataTable();
+        DataTable cc45277572883c95b7f755aa18b19b4e0 = new DataTable();
+        DataTable ceca1e8c285e48bf72d0f925ded3d9cc0 = new DataTable();
+        DataTable ccd15cb533960dc0a3195d880dcad1458 = new DataTable();
+        DataTable c3f79ed632a93167a54d3a29c6eadc1fd = new DataTable();
+        DataTable c82e5ecbadfcc3b7cb3896259300c7686 = new DataTable();
+        DataTable c819b6d70f14a0e00c643e365363e63e9 = new DataTable();
+        DataTable ce283ebcb5ff4869d9b8d1b5218d37b83 = new DataTable();
+        DataSet c3849d5aa1cc71a80cc53a3ea2a38acd1 = new DataSet();
+        PROP_CurBookingVars c15802a782a8374846b6abddc2834cf94 = new PROP_CurBookingVars();
+        TransactionType ce31da12173444a5cf6c9ed3c75b4de0f;
+        SearchBy c1f9037d53f2ade0e0aff2a7d42e7f25b;
+        int c0affa9c953d3b0763485b7674ebbbbd1, c452391b8fc1044a0839b01b9a76a3be4, cbfe83f30d510acc140c9d53c371428cc, c67b9370d2549261566cebc0c2c786bb2, cf727e28edc02b7637edbc4f61b216aec;
+        double ca4077132e0e32b8eb0755a10061474b0, c5d1b63b2dac57f7bc932698d983a6542;
+        bool c14361132982cbc6b5f537c9cba545934, c1a68c36b8315e2d44438fb5b6dc3bcfb, c338108008e3e3bcf6bd9a623f735ffb0, c3f5e3b7d84e057b54297c660464f0738, c44fe168f1c7578c547c6c630e8df38ce;
+        bool c4fb1901ab4e3ba6ed6e65842a3a5087c, c6b76ec5030eb3ade97172d3e6a94dd55, c9d9d24613b1efb5e187dd041ba00e8ca, caea515a6c107918aae2ef5735cafa438, cb2da8946bbabe70c74799c61f5f75d0f;
+        bool cb362a66b87d8775dcdcec33b52b0c8f8, cbf7ae05646f751cf150054c5624a0ebe, cd51ba1b33d3b0885f4cbc37b6a92e173, cd7f56d90bd37eef116b332d5f50fd317, ce95b18c2c7434a84bf70bc89dc720df5, cf91f37fae7d4a05cf0e488099a06b965;
+        string c443ea17daf0c4c1da9100a49a8c88e61 = "", c97cf7ab9db465d8e855ec391ef90457f = "", ca37f59893ff32ee334b8dd18934c6116 = "", caa1e7cf65987c41477683e1453353b2e = "", cf666243839d256bb9012a49d76b041be = "";
+        Color ce9cce097917ad3ddd47a4f865ebe2437;
+        object cbfc7ab6cf835e35f3792e45c639c7399;
+        #endregion
         #endregion
 
         /// <summary>
@@ -473,5 +533,51 @@ namespace GarlaNex
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
         private Panel panel25;
+    }
+
+    /// <summary>
+    /// Label that scrolls its text one character to the left on every tick of its timer.
+    /// </summary>
+    public class MarqueeLabel : Label
+    {
+        private Timer tmrScroll = new Timer();
+
+        public MarqueeLabel()
+        {
+            tmrScroll.Tick += new EventHandler(tmrScroll_Tick);
+        }
+
+        public int Interval
+        {
+            get { return tmrScroll.Interval; }
+            set { tmrScroll.Interval = value; }
+        }
+
+        public void Start()
+        {
+            tmrScroll.Start();
+        }
+
+        public void Stop()
+        {
+            tmrScroll.Stop();
+        }
+
+        private void tmrScroll_Tick(object sender, EventArgs e)
+        {
+            if (this.Text.Length > 1)
+            {
+                this.Text = this.Text.Substring(1) + this.Text.Substring(0, 1);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tmrScroll.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -507,5 +507,10 @@ namespace GarlaNex
                 AppShared.ErrorLog("Form != LoadFormTheme !" + ex.ToString());
             }
         }
+
+        private Color StringToColor(string colorString)
+        {
+            return GetColorFromString(colorString);
+        }
     }
 }

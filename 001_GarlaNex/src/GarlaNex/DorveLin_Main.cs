@@ -355,7 +355,7 @@ namespace GarlaNex
                 }
                 else
                 {
-                    objDs_CompanyMarquee = AppShared.Decrypt_ReadXml(AppShared.XMLFilePath + "CompanyMarquee.xml");
+                    objDs_CompanyMarquee = AppShared.Decrypt_ReadXml("CompanyMarquee.xml");
                 }
 
                 if (objDs_CompanyMarquee.Tables.Count > 0)
@@ -392,7 +392,7 @@ namespace GarlaNex
                 }
                 else
                 {
-                    objDs_ITSMarquee = AppShared.Decrypt_ReadXml(AppShared.XMLFilePath + "ITSMarquee.xml");
+                    objDs_ITSMarquee = AppShared.Decrypt_ReadXml("ITSMarquee.xml");
                 }
 
                 if (objDs_ITSMarquee.Tables.Count > 0)
@@ -431,7 +431,7 @@ namespace GarlaNex
                 }
                 else
                 {
-                    objDs_BookingType = AppShared.Decrypt_ReadXml(AppShared.XMLFilePath + "BookingType.xml");
+                    objDs_BookingType = AppShared.Decrypt_ReadXml("BookingType.xml");
                 }
 
                 if (objDs_BookingType.Tables.Count > 0)
@@ -469,7 +469,7 @@ namespace GarlaNex
                 }
                 else
                 {
-                    objDs_BookingType = AppShared.Decrypt_ReadXml(AppShared.XMLFilePath + "BookingType.xml");
+                    objDs_BookingType = AppShared.Decrypt_ReadXml("BookingType.xml");
                 }
 
                 if (objDs_BookingType.Tables.Count > 0)
@@ -489,7 +489,7 @@ namespace GarlaNex
                     {
                         // An empty booking-type table is fatal: the user is told and the process
                         // is killed, because the booking combo cannot be filled.
-                        ITSMessageBox.Show("Contact your system administrator there is some problem. " + AppShared.CompanyName + ". " + "Helpline No. "+ AppShared.CompanyHelpLine +" Click ok to Exit ", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
+                        ITSMessageBox.Show("Contact your system administrator there is some problem. " + AppShared.CompanyName + ". " + "Helpline No. "+ AppShared.HelpLineNo +" Click ok to Exit ", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                         Application.Exit();
                         Process.GetCurrentProcess().Kill();
                         return;
@@ -510,6 +510,118 @@ namespace GarlaNex
             {
                 AppShared.ErrorLog("Error While executing GenerateBookingType:" + ex.ToString());
             }
+        }
+
+        /// <summary>
+        /// True when the passenger details of all seats are fetched on one screen: the agent's
+        /// online setting is on and the given passenger panel is the full one.
+        /// </summary>
+        private bool IsOneScreenFetchPaxDetailsAllowed(Panel pnlPassenger)
+        {
+            return Session.OS_AllowToFetchAllPaxDetail && pnlPassenger == Blocks;
+        }
+
+        /// <summary>
+        /// Builds the seat records of the selected seats: 2 slots per seat (seat, passenger) in
+        /// local mode, 13 per seat in server-only mode; the released seat is left out.
+        /// </summary>
+        private string[] fn_SetSelection_OfServerSeats(int iTotalSeats, Panel pnlSeats, string sReleasedSeat)
+        {
+            int width = CB_MOB_ServerOnly.Checked ? 13 : 2;
+            System.Collections.Generic.List<string> seats = new System.Collections.Generic.List<string>();
+            foreach (Control ctl in pnlSeats.Controls)
+            {
+                if (ctl is TextBox && AppShared.SafeString(ctl.Tag) != "" && AppShared.SafeString(ctl.Tag) != sReleasedSeat && seats.Count < iTotalSeats * width)
+                {
+                    seats.Add(AppShared.SafeString(ctl.Tag));
+                    seats.Add(ctl.Text);
+                    for (int i = 2; i < width; i++)
+                    {
+                        seats.Add("");
+                    }
+                }
+            }
+            return seats.Count > 0 ? seats.ToArray() : new string[iTotalSeats * width];
+        }
+
+        /// <summary>
+        /// Shows the number of selected seats; the no-seat label shows when none is selected.
+        /// </summary>
+        private void fn_show_Counter(int iTotalSeats, Panel pnlSeats)
+        {
+            lbl_SeatCount_Total.Text = iTotalSeats.ToString();
+            lbl_NoSeat_disp.Visible = iTotalSeats == 0 || pnlSeats.Controls.Count == 0;
+        }
+
+        /// <summary>
+        /// Sets the seat's tool-tip to the released seat's name.
+        /// </summary>
+        private void fn_Set_Dynamic_Menu(string sSeatName)
+        {
+            ToolTipMouseHover.SetToolTip(Blocks_MOB, sSeatName);
+        }
+
+        /// <summary>
+        /// A seat can be added while it is not already in the seat records; sResult carries the
+        /// message when it cannot.
+        /// </summary>
+        private bool CanAddMore(string sSeatName, out string sResult)
+        {
+            sResult = "";
+            if (arr_allSeatsfromServer != null && Array.IndexOf(arr_allSeatsfromServer, sSeatName) >= 0)
+            {
+                sResult = sSeatName;
+            }
+            return sResult == "";
+        }
+
+        /// <summary>
+        /// Removes the passenger row of a seat that is no longer selected.
+        /// </summary>
+        private void fn_nonselected_seats(string sSeatName)
+        {
+            for (int i = Blocks_MOB.Controls.Count - 1; i >= 0; i--)
+            {
+                if (AppShared.SafeString(Blocks_MOB.Controls[i].Tag) == sSeatName && FemaleSeatSelectedColor != Color.Empty)
+                {
+                    Blocks_MOB.Controls.RemoveAt(i);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds a passenger-name box for the selected seat to the customer panel.
+        /// </summary>
+        private void fn_Customers_Seats(Panel pnlCustomers, string sSeatName)
+        {
+            TextBox txtPax = new TextBox();
+            txtPax.Tag = sSeatName;
+            txtPax.Name = "txtPax_" + sSeatName;
+            txtPax.Width = pnlCustomers.Width - 12;
+            txtPax.Location = new Point(6, 6 + pnlCustomers.Controls.Count * (txtPax.Height + 4));
+            pnlCustomers.Controls.Add(txtPax);
+            lbl_NoSeat_disp.Visible = false;
+        }
+
+        /// <summary>
+        /// Clears the customer panels when no seat is selected.
+        /// </summary>
+        private void fn_Clear_Customers_Seats()
+        {
+            if (AppShared.ConvertToInt32(txt_pax_tot.Text) == 0)
+            {
+                Blocks.Controls.Clear();
+                Blocks_MOB.Controls.Clear();
+                lbl_NoSeat_disp.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// Updates the seat count shown for payment after a seat selection changed.
+        /// </summary>
+        private void PaymentSelected()
+        {
+            UpdateSeatCount("");
         }
         
 

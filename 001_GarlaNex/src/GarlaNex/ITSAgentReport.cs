@@ -7,7 +7,6 @@ using System.IO;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
-using RProperties;
 
 namespace GarlaNex
 {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Diagnostics;
+using GarlaNex.Properties;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
@@ -356,7 +357,7 @@ namespace GarlaNex
 
             string strValue = AppDomain.CurrentDomain.BaseDirectory + AppShared.DownloadableFile;
 
-            if (AppShared.OnDatabase == false)
+            if (AppShared.OnDatabase == AppShared.ConnectionType.Production)
             {
                 if (!File.Exists(strValue))
                 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using GarlaNex.Screens;
 using System.Net.NetworkInformation;
 using GarlaNex;
 
@@ -182,10 +181,11 @@ namespace GarlaNex
                 AppShared.XK_AgentCargoLoginURL = AppShared.SafeString(dt_Login.Rows[0]["XK_AgentCargoLoginURL"]);
                 AppShared.CargoLabelText = AppShared.SafeString(dt_Login.Rows[0]["CargoLabelText"]);
                 // Theme_Id is 1-based, so the first theme (index 0) gives 1. IsSetCurrentDate is
-                // true only when the first date type is chosen.
+                // true only when the second date type ("Current date") is chosen, the order
+                // ITSLogin_Load and ITSChangeSetting use.
                 AppShared.Theme_Id = AppShared.ConvertToInt32(cbThemes.SelectedIndex + 1);
                 AppShared.DefaultBookingType = 0;
-                AppShared.IsSetCurrentDate = (cbDateType.SelectedIndex == 0 ? true : false);
+                AppShared.IsSetCurrentDate = (cbDateType.SelectedIndex == 1 ? true : false);
                 AppShared.PrintReportID = cbPrintType.SelectedIndex;
                 // The booking executable is started before the version check, the database login
                 // and the usage record below, so those steps run after it has been launched.
@@ -221,7 +221,7 @@ namespace GarlaNex
                 int ver_Revision = AppShared.ConvertToInt32(ver1.Revision.ToString());
                 // VersionOK starts true and is set false both when the service reports false and
                 // when the check throws, so a failed check also starts the download.
-                AppShared.VersionOK = ITSBGW.ITSVersionStatus(AppShared.SafeString(ver1), ver_Build, ver_Revision);
+                AppShared.VersionOK = ITSBGW.ITSVersionStatus(AppShared.ConvertToInt32(ver1.Major.ToString()), ver_Build, ver_Revision);
                 AppShared.CurrentGalveVexAssembly = AppShared.SafeString(ver1);
             }
             catch (Exception ex)
@@ -242,7 +242,7 @@ namespace GarlaNex
             // The database login is fetched only for SQL Server. A blank user or password ends the
             // application, but Application.Exit does not stop this method, so the steps below
             // still run.
-            if ((AppShared.OnDatabase == DatabaseServer.SqlSever) == true)
+            if ((AppShared.OnDatabase == AppShared.ConnectionType.Production) == true)
             {
                 ITSBGW.GetDeskAppUser_Password(AppShared.Company_Id, 1869, out UserName, out Password);
 
@@ -336,6 +336,25 @@ namespace GarlaNex
         private static string SqlText(string value)
         {
             return value == null ? "" : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Starts the given program when its file exists; a missing file is skipped and a failed
+        /// start is only logged, so the login carries on either way.
+        /// </summary>
+        private void RunApplication(string paraFileName)
+        {
+            try
+            {
+                if (System.IO.File.Exists(paraFileName))
+                {
+                    System.Diagnostics.Process.Start(paraFileName);
+                }
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog("Login (RunApplication): " + ex.ToString());
+            }
         }
 
         private void CloseLogin_FormClosed(object sender, FormClosedEventArgs e)

@@ -225,13 +225,6 @@ namespace GarlaNex
             }
         }
 
-        private void ITSLogin_Load(object sender, EventArgs e)
-        {
-            // Flips the control's visibility from whatever the designer set, so loading the form a
-            // second time shows the opposite state.
-            c4f0b5332b42b3cf48e6c82d649ea3b47.Visible = c4f0b5332b42b3cf48e6c82d649ea3b47.Visible ? false : true;
-        }
-
         private void txtPasshh_LostFocus(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up)

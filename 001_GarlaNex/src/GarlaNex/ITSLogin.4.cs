@@ -15,10 +15,8 @@ namespace GarlaNex
         {
             container1 = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ITSLogin));
-            DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
             pictureBox3 = new PictureBox();
             pictureBox2 = new PictureBox();
-            button4 = new Button();
             panel2 = new Panel();
             label11 = new Label();
             label4 = new Label();
@@ -31,41 +29,65 @@ namespace GarlaNex
             label3 = new Label();
             label2 = new Label();
             timer1 = new System.Windows.Forms.Timer(container1);
-            timer2 = new System.Windows.Forms.Timer(container1);
             usertxt = new TextBox();
             passtxt = new TextBox();
-            ctxt = new ComboBox();
             label14 = new Label();
-            schemelist = new ComboBox();
             label13 = new Label();
-            compcode = new Label();
             label15 = new Label();
             label12 = new Label();
-            menulist = new ComboBox();
-            label16 = new Label();
             btnRefresh = new Button();
             cancelbtn = new Button();
             pictureBox4 = new PictureBox();
             pictureBox1 = new PictureBox();
-            servername = new ComboBox();
-            label17 = new Label();
             panel3 = new Panel();
             panel4 = new Panel();
             pictureBox6 = new PictureBox();
-            HelpTopicGridView = new DataGridView();
-            Topics = new DataGridViewTextBoxColumn();
-            label22 = new Label();
             label1 = new Label();
             label5 = new Label();
             label9 = new Label();
             backcomp = new ComboBox();
-            button1 = new Button();
-            button2 = new Button();
-            label10 = new Label();
             pictureBox7 = new PictureBox();
-            label18 = new Label();
-            label19 = new Label();
-            timer3 = new System.Windows.Forms.Timer(container1);
+            cmbBranch = new ComboBox();
+            label7 = new Label();
+            cbTheme = new ComboBox();
+            cmbIsSetCurrentDayAsLogInDate = new ComboBox();
+            cmbPrintReportID = new ComboBox();
+            lblCompanyAlis = new Label();
+            lblUserDetails_LastBranch = new Label();
+            lblCode = new Label();
+            lblDestkTopHelpLineNo = new Label();
+            lblCopyRightYear = new Label();
+            pnlUpdate = new Panel();
+            pnlLoading = new Panel();
+            pbUpdate = new PictureBox();
+            lblUpdate = new Label();
+            pnlTextPopUp = new Panel();
+            TextPopUp1 = new DataGridView();
+            pbImgUrl = new PictureBox();
+            c4bfe2004663073137579180146f789f2 = new Panel();
+            c83e1b95c7631294558d4410c50567252 = new Label();
+            c43183b9361404f6cb5d6ab936d40d65e = new ProgressBar();
+            timerOpeningForm = new System.Windows.Forms.Timer(container1);
+            ClosingTimer = new System.Windows.Forms.Timer(container1);
+            tmrUpdate = new System.Windows.Forms.Timer(container1);
+            c5d2ed78755526578ebeff0a90022039e = new System.Windows.Forms.Timer(container1);
+            // The code parts of this form reach some of these objects under other names.
+            c07526ae4f4ed817167a84f1216e2b29c = container1;
+            txtUserName = usertxt;
+            txtPassword = passtxt;
+            txtUserPassword = passtxt;
+            cmbCompany = backcomp;
+            cbCompanyCode = backcomp;
+            cbCompanyName = cmbBranch;
+            c63ba885de53b4452ee1cae346ed0274f = cmbBranch;
+            c4b694e887e844a2fc7397a8c1206466d = lblCompanyAlis;
+            cbThemes = cbTheme;
+            cbDateType = cmbIsSetCurrentDayAsLogInDate;
+            cbPrintType = cmbPrintReportID;
+            btnLogin = btnRefresh;
+            cac758a4e697789c3b9e97128465d4ae4 = btnRefresh;
+            c5845573865b7abb4dbae065403dcfda1 = cancelbtn;
+            cb5b3fa4fc56cb500ebf6f5ebb6894c2c = tmrUpdate;
             ((System.ComponentModel.ISupportInitialize)pictureBox3).BeginInit();
             ((System.ComponentModel.ISupportInitialize)pictureBox2).BeginInit();
             panel2.SuspendLayout();
@@ -76,8 +98,14 @@ namespace GarlaNex
             panel3.SuspendLayout();
             panel4.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)pictureBox6).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)HelpTopicGridView).BeginInit();
             ((System.ComponentModel.ISupportInitialize)pictureBox7).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)pbUpdate).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)TextPopUp1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)pbImgUrl).BeginInit();
+            pnlUpdate.SuspendLayout();
+            pnlLoading.SuspendLayout();
+            pnlTextPopUp.SuspendLayout();
+            c4bfe2004663073137579180146f789f2.SuspendLayout();
             SuspendLayout();
             // 
             // pictureBox3
@@ -99,19 +127,6 @@ namespace GarlaNex
             pictureBox2.SizeMode = PictureBoxSizeMode.Zoom;
             pictureBox2.TabIndex = 3;
             pictureBox2.TabStop = false;
-            // 
-            // button4
-            // 
-            button4.BackColor = Color.FromArgb(255, 255, 255);
-            button4.Enabled = false;
-            button4.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            button4.ForeColor = Color.White;
-            button4.Location = new System.Drawing.Point(6, 131);
-            button4.Name = "button4";
-            button4.Size = new Size(938, 36);
-            button4.TabIndex = 11;
-            button4.TextAlign = ContentAlignment.MiddleLeft;
-            button4.UseVisualStyleBackColor = false;
             // 
             // panel2
             // 
@@ -188,6 +203,8 @@ namespace GarlaNex
             panel1.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
             panel1.BackColor = Color.FromArgb(60, 179, 113);
             panel1.Controls.Add(linkLabel1);
+            panel1.Controls.Add(lblDestkTopHelpLineNo);
+            panel1.Controls.Add(lblCopyRightYear);
             panel1.Controls.Add(pictureBox5);
             panel1.Controls.Add(label3);
             panel1.Controls.Add(label2);
@@ -202,13 +219,13 @@ namespace GarlaNex
             linkLabel1.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             linkLabel1.ForeColor = Color.White;
             linkLabel1.LinkColor = Color.White;
-            linkLabel1.Location = new System.Drawing.Point(873, 38);
+            linkLabel1.Location = new System.Drawing.Point(860, 38);
             linkLabel1.Name = "linkLabel1";
             linkLabel1.Size = new Size(59, 18);
             linkLabel1.TabIndex = 21;
             linkLabel1.TabStop = true;
             linkLabel1.Text = "SUPPORT";
-            linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel1_LinkClicked);
+            linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(LinkLabel_LinkClicked);
             // 
             // pictureBox5
             // 
@@ -239,59 +256,32 @@ namespace GarlaNex
             label2.ForeColor = Color.White;
             label2.Location = new System.Drawing.Point(666, 3);
             label2.Name = "label2";
-            label2.Size = new Size(140, 18);
+            label2.Size = new Size(190, 18);
             label2.TabIndex = 1;
             label2.Text = "Version Date: 25/07/10";
             label2.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // timer1
-            // 
-            timer1.Tick += new EventHandler(timer1_Tick);
-            // 
-            // timer2
-            // 
-            timer2.Interval = 30000;
-            timer2.Tick += new EventHandler(timer2_Tick_1);
             // 
             // usertxt
             // 
             usertxt.BackColor = Color.Honeydew;
             usertxt.Font = new System.Drawing.Font("Tahoma", 14.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            usertxt.Location = new System.Drawing.Point(477, 63);
+            usertxt.Location = new System.Drawing.Point(124, 150);
             usertxt.MaxLength = 50;
             usertxt.Name = "usertxt";
-            usertxt.Size = new Size(188, 32);
-            usertxt.TabIndex = 0;
-            usertxt.KeyDown += new KeyEventHandler(usertxt_KeyDown);
-            usertxt.Enter += new EventHandler(usertxt_Enter);
+            usertxt.Size = new Size(240, 32);
+            usertxt.TabIndex = 2;
+            usertxt.KeyDown += new KeyEventHandler(txtUserName_KeyDown);
             // 
             // passtxt
             // 
             passtxt.BackColor = Color.Honeydew;
             passtxt.Font = new System.Drawing.Font("Tahoma", 14.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            passtxt.Location = new System.Drawing.Point(477, 111);
+            passtxt.Location = new System.Drawing.Point(124, 188);
             passtxt.MaxLength = 50;
             passtxt.Name = "passtxt";
             passtxt.PasswordChar = '*';
-            passtxt.Size = new Size(188, 32);
-            passtxt.TabIndex = 1;
-            passtxt.KeyDown += new KeyEventHandler(passtxt_KeyDown);
-            passtxt.Enter += new EventHandler(passtxt_Enter);
-            // 
-            // ctxt
-            // 
-            ctxt.BackColor = Color.Honeydew;
-            ctxt.DropDownStyle = ComboBoxStyle.DropDownList;
-            ctxt.FlatStyle = FlatStyle.Flat;
-            ctxt.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            ctxt.ForeColor = Color.MediumVioletRed;
-            ctxt.FormattingEnabled = true;
-            ctxt.Items.AddRange(new object[] { "ITSLogin", "Windows Login", "BI Login/RDL Access" });
-            ctxt.Location = new System.Drawing.Point(136, 13);
-            ctxt.Name = "ctxt";
-            ctxt.Size = new Size(218, 21);
-            ctxt.TabIndex = 0;
-            ctxt.KeyDown += new KeyEventHandler(ctxt_KeyDown);
+            passtxt.Size = new Size(240, 32);
+            passtxt.TabIndex = 3;
             // 
             // label14
             // 
@@ -299,27 +289,11 @@ namespace GarlaNex
             label14.BackColor = Color.FromArgb(255, 255, 128);
             label14.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             label14.ForeColor = Color.Black;
-            label14.Location = new System.Drawing.Point(11, 143);
+            label14.Location = new System.Drawing.Point(6, 155);
             label14.Name = "label14";
             label14.Size = new Size(112, 18);
             label14.TabIndex = 30;
-            label14.Text = "Select Scheme :";
-            // 
-            // schemelist
-            // 
-            schemelist.BackColor = Color.Honeydew;
-            schemelist.DropDownStyle = ComboBoxStyle.DropDownList;
-            schemelist.FlatStyle = FlatStyle.Flat;
-            schemelist.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            schemelist.ForeColor = Color.MediumVioletRed;
-            schemelist.FormattingEnabled = true;
-            schemelist.Items.AddRange(new object[] { "ITSLogin", "", "", "", "" });
-            schemelist.Location = new System.Drawing.Point(136, 139);
-            schemelist.Name = "schemelist";
-            schemelist.Size = new Size(218, 21);
-            schemelist.TabIndex = 4;
-            schemelist.SelectedIndexChanged += new EventHandler(schemelist_SelectedIndexChanged);
-            schemelist.KeyDown += new KeyEventHandler(schemelist_KeyDown);
+            label14.Text = "User Name :";
             // 
             // label13
             // 
@@ -327,23 +301,11 @@ namespace GarlaNex
             label13.BackColor = Color.FromArgb(255, 255, 128);
             label13.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             label13.ForeColor = Color.Black;
-            label13.Location = new System.Drawing.Point(25, 170);
+            label13.Location = new System.Drawing.Point(6, 89);
             label13.Name = "label13";
             label13.Size = new Size(98, 18);
             label13.TabIndex = 29;
             label13.Text = "Company :";
-            // 
-            // compcode
-            // 
-            compcode.AutoSize = true;
-            compcode.BackColor = Color.FromArgb(255, 255, 128);
-            compcode.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            compcode.ForeColor = Color.Black;
-            compcode.Location = new System.Drawing.Point(133, 170);
-            compcode.Name = "compcode";
-            compcode.Size = new Size(14, 18);
-            compcode.TabIndex = 28;
-            compcode.Text = "";
             // 
             // label15
             // 
@@ -351,11 +313,11 @@ namespace GarlaNex
             label15.BackColor = Color.FromArgb(255, 255, 128);
             label15.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             label15.ForeColor = Color.Black;
-            label15.Location = new System.Drawing.Point(39, 200);
+            label15.Location = new System.Drawing.Point(6, 193);
             label15.Name = "label15";
             label15.Size = new Size(84, 18);
             label15.TabIndex = 31;
-            label15.Text = "All Menus :";
+            label15.Text = "Password :";
             // 
             // label12
             // 
@@ -363,38 +325,11 @@ namespace GarlaNex
             label12.BackColor = Color.FromArgb(255, 255, 128);
             label12.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             label12.ForeColor = Color.Black;
-            label12.Location = new System.Drawing.Point(39, 228);
+            label12.Location = new System.Drawing.Point(250, 385);
             label12.Name = "label12";
             label12.Size = new Size(84, 18);
             label12.TabIndex = 26;
             label12.Text = "";
-            // 
-            // menulist
-            // 
-            menulist.BackColor = Color.Honeydew;
-            menulist.DropDownStyle = ComboBoxStyle.DropDownList;
-            menulist.FlatStyle = FlatStyle.Flat;
-            menulist.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            menulist.ForeColor = Color.MediumVioletRed;
-            menulist.FormattingEnabled = true;
-            menulist.Items.AddRange(new object[] { "", "" });
-            menulist.Location = new System.Drawing.Point(136, 195);
-            menulist.Name = "menulist";
-            menulist.Size = new Size(218, 21);
-            menulist.TabIndex = 27;
-            menulist.KeyDown += new KeyEventHandler(menulist_KeyDown);
-            // 
-            // label16
-            // 
-            label16.AutoSize = true;
-            label16.BackColor = Color.FromArgb(255, 255, 128);
-            label16.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            label16.ForeColor = Color.Black;
-            label16.Location = new System.Drawing.Point(9, 415);
-            label16.Name = "label16";
-            label16.Size = new Size(150, 18);
-            label16.TabIndex = 32;
-            label16.Text = "Shift+S : ITSLogin Mode";
             // 
             // btnRefresh
             // 
@@ -403,17 +338,17 @@ namespace GarlaNex
             btnRefresh.BackgroundImageLayout = ImageLayout.Stretch;
             btnRefresh.FlatStyle = FlatStyle.Flat;
             btnRefresh.Font = new System.Drawing.Font("Tahoma", 14.25F, FontStyle.Regular);
-            btnRefresh.ForeColor = Color.Gainsboro;
-            btnRefresh.Location = new System.Drawing.Point(699, 94);
+            btnRefresh.ForeColor = Color.Black;
+            btnRefresh.Location = new System.Drawing.Point(124, 328);
             btnRefresh.Name = "btnRefresh";
-            btnRefresh.Size = new Size(130, 45);
+            btnRefresh.Size = new Size(115, 45);
             btnRefresh.TabIndex = 7;
+            btnRefresh.Text = "Login";
             btnRefresh.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnRefresh.UseVisualStyleBackColor = false;
-            btnRefresh.MouseLeave += new EventHandler(btnRefresh_MouseLeave);
-            btnRefresh.Click += new EventHandler(btnRefresh_Click_2);
-            btnRefresh.MouseHover += new EventHandler(btnRefresh_MouseHover);
-            btnRefresh.KeyDown += new KeyEventHandler(btnRefresh_KeyDown);
+            btnRefresh.MouseLeave += new EventHandler(btnContinue_Leave);
+            btnRefresh.Click += new EventHandler(btnLogin_Click);
+            btnRefresh.MouseHover += new EventHandler(btnContinue_Enter);
             // 
             // cancelbtn
             // 
@@ -422,22 +357,22 @@ namespace GarlaNex
             cancelbtn.BackgroundImageLayout = ImageLayout.Stretch;
             cancelbtn.FlatStyle = FlatStyle.Flat;
             cancelbtn.Font = new System.Drawing.Font("Tahoma", 14.25F, FontStyle.Regular);
-            cancelbtn.ForeColor = Color.Gainsboro;
-            cancelbtn.Location = new System.Drawing.Point(699, 147);
+            cancelbtn.ForeColor = Color.Black;
+            cancelbtn.Location = new System.Drawing.Point(249, 328);
             cancelbtn.Name = "cancelbtn";
-            cancelbtn.Size = new Size(130, 45);
-            cancelbtn.TabIndex = 6;
+            cancelbtn.Size = new Size(115, 45);
+            cancelbtn.TabIndex = 8;
+            cancelbtn.Text = "Exit";
             cancelbtn.TextImageRelation = TextImageRelation.ImageBeforeText;
             cancelbtn.UseVisualStyleBackColor = false;
-            cancelbtn.MouseLeave += new EventHandler(cancelbtn_MouseLeave);
-            cancelbtn.Click += new EventHandler(cancelbtn_Click);
-            cancelbtn.MouseHover += new EventHandler(exitbtn_MouseHover);
-            cancelbtn.KeyDown += new KeyEventHandler(cancelbtn_KeyDown);
+            cancelbtn.MouseLeave += new EventHandler(btnCancel_Leave);
+            cancelbtn.Click += new EventHandler(btnCancel_Click);
+            cancelbtn.MouseHover += new EventHandler(btnCancel_Enter);
             // 
             // pictureBox4
             // 
             pictureBox4.Image = (Image)resources.GetObject("pictureBox4.Image");
-            pictureBox4.Location = new System.Drawing.Point(859, 0);
+            pictureBox4.Location = new System.Drawing.Point(289, 0);
             pictureBox4.Name = "pictureBox4";
             pictureBox4.Size = new Size(85, 80);
             pictureBox4.TabIndex = 6;
@@ -446,75 +381,46 @@ namespace GarlaNex
             // pictureBox1
             // 
             pictureBox1.Image = (Image)resources.GetObject("pictureBox1.Image");
-            pictureBox1.Location = new System.Drawing.Point(350, 36);
+            pictureBox1.Location = new System.Drawing.Point(6, 6);
             pictureBox1.Name = "pictureBox1";
-            pictureBox1.Size = new Size(125, 155);
+            pictureBox1.Size = new Size(75, 75);
             pictureBox1.TabIndex = 20;
             pictureBox1.TabStop = false;
-            // 
-            // servername
-            // 
-            servername.BackColor = Color.Honeydew;
-            servername.DropDownStyle = ComboBoxStyle.DropDownList;
-            servername.FlatStyle = FlatStyle.Flat;
-            servername.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            servername.ForeColor = Color.MediumVioletRed;
-            servername.FormattingEnabled = true;
-            servername.Items.AddRange(new object[] { "", "", "" });
-            servername.Location = new System.Drawing.Point(477, 13);
-            servername.Name = "servername";
-            servername.Size = new Size(188, 21);
-            servername.TabIndex = 4;
-            servername.KeyDown += new KeyEventHandler(servername_KeyDown);
-            // 
-            // label17
-            // 
-            label17.AutoSize = true;
-            label17.BackColor = Color.FromArgb(255, 192, 192);
-            label17.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            label17.ForeColor = Color.Black;
-            label17.Location = new System.Drawing.Point(524, -1);
-            label17.Name = "label17";
-            label17.Size = new Size(85, 18);
-            label17.TabIndex = 35;
-            label17.Text = "Server List";
             // 
             // panel3
             // 
             panel3.Controls.Add(panel4);
-            panel3.Controls.Add(label22);
+            panel3.Controls.Add(lblCompanyAlis);
+            panel3.Controls.Add(lblUserDetails_LastBranch);
+            panel3.Controls.Add(lblCode);
+            panel3.Controls.Add(label7);
+            panel3.Controls.Add(cmbBranch);
+            panel3.Controls.Add(cbTheme);
+            panel3.Controls.Add(cmbIsSetCurrentDayAsLogInDate);
+            panel3.Controls.Add(cmbPrintReportID);
             panel3.Controls.Add(label1);
             panel3.Controls.Add(label5);
             panel3.Controls.Add(label9);
             panel3.Controls.Add(backcomp);
-            panel3.Controls.Add(label17);
-            panel3.Controls.Add(servername);
             panel3.Controls.Add(pictureBox1);
             panel3.Controls.Add(pictureBox4);
             panel3.Controls.Add(cancelbtn);
             panel3.Controls.Add(btnRefresh);
-            panel3.Controls.Add(label16);
-            panel3.Controls.Add(menulist);
             panel3.Controls.Add(label12);
             panel3.Controls.Add(label15);
-            panel3.Controls.Add(compcode);
             panel3.Controls.Add(label13);
-            panel3.Controls.Add(schemelist);
             panel3.Controls.Add(label14);
-            panel3.Controls.Add(ctxt);
             panel3.Controls.Add(passtxt);
             panel3.Controls.Add(usertxt);
-            panel3.Controls.Add(button1);
-            panel3.Location = new System.Drawing.Point(570, 101);
+            panel3.Location = new System.Drawing.Point(570, 6);
             panel3.Name = "panel3";
-            panel3.Size = new Size(950, 310);
+            panel3.Size = new Size(374, 412);
             panel3.TabIndex = 37;
             // 
             // panel4
             // 
             panel4.BackColor = Color.FromArgb(255, 255, 192);
             panel4.Controls.Add(pictureBox6);
-            panel4.Controls.Add(HelpTopicGridView);
             panel4.Location = new System.Drawing.Point(793, 52);
             panel4.Name = "panel4";
             panel4.Size = new Size(126, 79);
@@ -532,81 +438,41 @@ namespace GarlaNex
             pictureBox6.TabStop = false;
             pictureBox6.Visible = false;
             // 
-            // HelpTopicGridView
-            // 
-            HelpTopicGridView.AllowUserToAddRows = false;
-            HelpTopicGridView.BackgroundColor = Color.FromArgb(255, 255, 192);
-            HelpTopicGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            HelpTopicGridView.ColumnHeadersVisible = false;
-            HelpTopicGridView.Columns.AddRange(new DataGridViewColumn[] { Topics });
-            HelpTopicGridView.GridColor = Color.FromArgb(255, 224, 192);
-            HelpTopicGridView.Location = new System.Drawing.Point(0, 37);
-            HelpTopicGridView.Name = "HelpTopicGridView";
-            HelpTopicGridView.RowHeadersVisible = false;
-            dataGridViewCellStyle1.BackColor = Color.FromArgb(255, 255, 192);
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            dataGridViewCellStyle1.ForeColor = Color.Black;
-            dataGridViewCellStyle1.SelectionBackColor = Color.FromArgb(255, 255, 192);
-            dataGridViewCellStyle1.SelectionForeColor = Color.Black;
-            dataGridViewCellStyle1.WrapMode = DataGridViewTriState.True;
-            HelpTopicGridView.RowsDefaultCellStyle = dataGridViewCellStyle1;
-            HelpTopicGridView.Size = new Size(126, 86);
-            HelpTopicGridView.TabIndex = 34;
-            HelpTopicGridView.Visible = false;
-            // 
-            // Topics
-            // 
-            Topics.DataPropertyName = "Topics";
-            Topics.HeaderText = "";
-            Topics.Name = "Topics";
-            // 
-            // label22
-            // 
-            label22.AutoSize = true;
-            label22.BackColor = Color.FromArgb(255, 255, 192);
-            label22.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            label22.ForeColor = Color.Black;
-            label22.Location = new System.Drawing.Point(30, 16);
-            label22.Name = "label22";
-            label22.Size = new Size(43, 18);
-            label22.TabIndex = 33;
-            label22.Text = "Help";
-            // 
             // label1
             // 
             label1.AutoSize = true;
-            label1.BackColor = Color.FromArgb(255, 192, 255);
-            label1.Font = new System.Drawing.Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            label1.ForeColor = Color.Red;
-            label1.Location = new System.Drawing.Point(372, 368);
+            label1.BackColor = Color.FromArgb(255, 255, 128);
+            label1.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            label1.ForeColor = Color.Black;
+            label1.Location = new System.Drawing.Point(6, 231);
             label1.Name = "label1";
             label1.Size = new Size(207, 15);
             label1.TabIndex = 32;
-            label1.Text = "Configure Backup Reference Server";
+            label1.Text = "Theme :";
             // 
             // label5
             // 
             label5.AutoSize = true;
-            label5.BackColor = Color.FromArgb(255, 192, 192);
+            label5.BackColor = Color.FromArgb(255, 255, 128);
             label5.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            label5.ForeColor = Color.Red;
-            label5.Location = new System.Drawing.Point(511, 42);
+            label5.ForeColor = Color.Black;
+            label5.Location = new System.Drawing.Point(6, 263);
             label5.Name = "label5";
             label5.Size = new Size(103, 18);
             label5.TabIndex = 15;
-            label5.Text = "Configure Backup Reference Server";
+            label5.Text = "Login Date :";
             // 
             // label9
             // 
             label9.AutoSize = true;
-            label9.BackColor = Color.FromArgb(255, 192, 255);
-            label9.Font = new System.Drawing.Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            label9.ForeColor = Color.Red;
-            label9.Location = new System.Drawing.Point(372, 389);
+            label9.BackColor = Color.FromArgb(255, 255, 128);
+            label9.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            label9.ForeColor = Color.Black;
+            label9.Location = new System.Drawing.Point(6, 295);
             label9.Name="label9";
             label9.Size = new Size(199, 15);
             label9.TabIndex = 31;
-            label9.Text = "Configure Backup Reference Server";
+            label9.Text = "Print Report :";
             // 
             // backcomp
             // 
@@ -616,90 +482,250 @@ namespace GarlaNex
             backcomp.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             backcomp.ForeColor = Color.MediumVioletRed;
             backcomp.FormattingEnabled = true;
-            backcomp.Location = new System.Drawing.Point(136, 167);
+            backcomp.Location = new System.Drawing.Point(124, 86);
             backcomp.Name = "backcomp";
-            backcomp.Size = new Size(218, 21);
-            backcomp.TabIndex = 5;
-            backcomp.SelectedIndexChanged += new EventHandler(backcomp_SelectedIndexChanged);
-            backcomp.KeyDown += new KeyEventHandler(backcomp_KeyDown);
-            // 
-            // button1
-            // 
-            button1.BackColor = Color.FromArgb(255, 255, 192);
-            button1.Enabled = false;
-            button1.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            button1.ForeColor = Color.Yellow;
-            button1.Location = new System.Drawing.Point(7, 11);
-            button1.Name = "button1";
-            button1.Size = new Size(145, 25);
-            button1.TabIndex = 37;
-            button1.UseVisualStyleBackColor = false;
-            // 
-            // button2
-            // 
-            button2.BackColor = Color.White;
-            button2.Enabled = false;
-            button2.Font = new System.Drawing.Font("Tahoma", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            button2.ForeColor = Color.White;
-            button2.Location = new System.Drawing.Point(163, 287);
-            button2.Name = "button2";
-            button2.Size = new Size(174, 35);
-            button2.TabIndex = 36;
-            button2.TextAlign = ContentAlignment.MiddleLeft;
-            button2.UseVisualStyleBackColor = false;
-            // 
-            // label10
-            // 
-            label10.AutoSize = true;
-            label10.BackColor = Color.FromArgb(60, 179, 113);
-            label10.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            label10.ForeColor = Color.White;
-            label10.Location = new System.Drawing.Point(38, 17);
-            label10.Name = "label10";
-            label10.Size = new Size(99, 18);
-            label10.TabIndex = 16;
-            label10.Text = "Login Type :";
+            backcomp.Size = new Size(240, 21);
+            backcomp.TabIndex = 0;
+            backcomp.SelectedIndexChanged += new EventHandler(cbCompanyCode_SelectedIndexChanged);
+            backcomp.KeyDown += new KeyEventHandler(cbCompanyCode_KeyDown);
             // 
             // pictureBox7
             // 
             pictureBox7.BackColor = Color.FromArgb(255, 255, 192);
             pictureBox7.Image = (Image)resources.GetObject("pictureBox7.Image");
-            pictureBox7.Location = new System.Drawing.Point(870, 131);
+            pictureBox7.Location = new System.Drawing.Point(485, 322);
             pictureBox7.Name = "pictureBox7";
             pictureBox7.Size = new Size(78, 74);
             pictureBox7.SizeMode = PictureBoxSizeMode.StretchImage;
             pictureBox7.TabIndex = 34;
             pictureBox7.TabStop = false;
             // 
-            // label18
+            // label7
             // 
-            label18.BackColor = Color.White;
-            label18.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            label18.ForeColor = Color.FromArgb(255, 0, 0);
-            label18.Location = new System.Drawing.Point(510, 17);
-            label18.Name = "label18";
-            label18.Size = new Size(105, 18);
-            label18.TabIndex = 36;
-            label18.Text = "Server Name";
-            label18.TextAlign = ContentAlignment.MiddleLeft;
+            label7.AutoSize = true;
+            label7.BackColor = Color.FromArgb(255, 255, 128);
+            label7.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            label7.ForeColor = Color.Black;
+            label7.Location = new System.Drawing.Point(6, 121);
+            label7.Name = "label7";
+            label7.TabIndex = 38;
+            label7.Text = "Branch :";
             // 
-            // label19
+            // cmbBranch
             // 
-            label19.BackColor = Color.White;
-            label19.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            label19.ForeColor = Color.Maroon;
-            label19.Location = new System.Drawing.Point(139, 128);
-            label19.Name = "label19";
-            label19.Size = new Size(714, 35);
-            label19.TabIndex = 33;
-            label19.Text = "   Select Login Scheme for your Company";
-            label19.TextAlign = ContentAlignment.MiddleLeft;
+            cmbBranch.BackColor = Color.Honeydew;
+            cmbBranch.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbBranch.FlatStyle = FlatStyle.Flat;
+            cmbBranch.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            cmbBranch.ForeColor = Color.MediumVioletRed;
+            cmbBranch.FormattingEnabled = true;
+            cmbBranch.Location = new System.Drawing.Point(124, 118);
+            cmbBranch.Name = "cmbBranch";
+            cmbBranch.Size = new Size(240, 21);
+            cmbBranch.TabIndex = 1;
+            cmbBranch.SelectedIndexChanged += new EventHandler(ComboBranch_SelectedIndexChanged);
             // 
-            // timer3
+            // cbTheme
             // 
-            timer3.Enabled = true;
-            timer3.Interval = 250;
-            timer3.Tick += new EventHandler(timer3_Tick_4);
+            cbTheme.BackColor = Color.Honeydew;
+            cbTheme.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbTheme.FlatStyle = FlatStyle.Flat;
+            cbTheme.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            cbTheme.ForeColor = Color.MediumVioletRed;
+            cbTheme.FormattingEnabled = true;
+            cbTheme.Items.AddRange(new object[] { "Theme 1", "Theme 2", "Theme 3", "Theme 4", "Theme 5" });
+            cbTheme.Location = new System.Drawing.Point(124, 228);
+            cbTheme.Name = "cbTheme";
+            cbTheme.Size = new Size(240, 21);
+            cbTheme.TabIndex = 4;
+            // 
+            // cmbIsSetCurrentDayAsLogInDate
+            // 
+            cmbIsSetCurrentDayAsLogInDate.BackColor = Color.Honeydew;
+            cmbIsSetCurrentDayAsLogInDate.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbIsSetCurrentDayAsLogInDate.FlatStyle = FlatStyle.Flat;
+            cmbIsSetCurrentDayAsLogInDate.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            cmbIsSetCurrentDayAsLogInDate.ForeColor = Color.MediumVioletRed;
+            cmbIsSetCurrentDayAsLogInDate.FormattingEnabled = true;
+            cmbIsSetCurrentDayAsLogInDate.Items.AddRange(new object[] { "Keep last date", "Current date" });
+            cmbIsSetCurrentDayAsLogInDate.Location = new System.Drawing.Point(124, 260);
+            cmbIsSetCurrentDayAsLogInDate.Name = "cmbIsSetCurrentDayAsLogInDate";
+            cmbIsSetCurrentDayAsLogInDate.Size = new Size(240, 21);
+            cmbIsSetCurrentDayAsLogInDate.TabIndex = 5;
+            // 
+            // cmbPrintReportID
+            // 
+            cmbPrintReportID.BackColor = Color.Honeydew;
+            cmbPrintReportID.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbPrintReportID.FlatStyle = FlatStyle.Flat;
+            cmbPrintReportID.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            cmbPrintReportID.ForeColor = Color.MediumVioletRed;
+            cmbPrintReportID.FormattingEnabled = true;
+            cmbPrintReportID.Items.AddRange(new object[] { "Preview", "Print directly", "Ask every time" });
+            cmbPrintReportID.Location = new System.Drawing.Point(124, 292);
+            cmbPrintReportID.Name = "cmbPrintReportID";
+            cmbPrintReportID.Size = new Size(240, 21);
+            cmbPrintReportID.TabIndex = 6;
+            // 
+            // lblCompanyAlis
+            // 
+            lblCompanyAlis.AutoSize = true;
+            lblCompanyAlis.BackColor = Color.Transparent;
+            lblCompanyAlis.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            lblCompanyAlis.ForeColor = Color.MediumVioletRed;
+            lblCompanyAlis.Location = new System.Drawing.Point(88, 10);
+            lblCompanyAlis.Name = "lblCompanyAlis";
+            lblCompanyAlis.TabIndex = 39;
+            lblCompanyAlis.Text = "";
+            // 
+            // lblUserDetails_LastBranch
+            // 
+            lblUserDetails_LastBranch.AutoSize = true;
+            lblUserDetails_LastBranch.BackColor = Color.Transparent;
+            lblUserDetails_LastBranch.Font = new System.Drawing.Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            lblUserDetails_LastBranch.ForeColor = Color.Black;
+            lblUserDetails_LastBranch.Location = new System.Drawing.Point(88, 40);
+            lblUserDetails_LastBranch.Name = "lblUserDetails_LastBranch";
+            lblUserDetails_LastBranch.TabIndex = 40;
+            lblUserDetails_LastBranch.Text = "";
+            // 
+            // lblCode
+            // 
+            lblCode.AutoSize = true;
+            lblCode.BackColor = Color.Transparent;
+            lblCode.Font = new System.Drawing.Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            lblCode.ForeColor = Color.Black;
+            lblCode.Location = new System.Drawing.Point(6, 385);
+            lblCode.Name = "lblCode";
+            lblCode.TabIndex = 41;
+            lblCode.Text = "";
+            // 
+            // lblDestkTopHelpLineNo
+            // 
+            lblDestkTopHelpLineNo.AutoSize = true;
+            lblDestkTopHelpLineNo.BackColor = Color.Transparent;
+            lblDestkTopHelpLineNo.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            lblDestkTopHelpLineNo.ForeColor = Color.White;
+            lblDestkTopHelpLineNo.Location = new System.Drawing.Point(180, 6);
+            lblDestkTopHelpLineNo.Name = "lblDestkTopHelpLineNo";
+            lblDestkTopHelpLineNo.TabIndex = 22;
+            lblDestkTopHelpLineNo.Text = "";
+            // 
+            // lblCopyRightYear
+            // 
+            lblCopyRightYear.AutoSize = true;
+            lblCopyRightYear.BackColor = Color.Transparent;
+            lblCopyRightYear.Font = new System.Drawing.Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            lblCopyRightYear.ForeColor = Color.White;
+            lblCopyRightYear.Location = new System.Drawing.Point(180, 33);
+            lblCopyRightYear.Name = "lblCopyRightYear";
+            lblCopyRightYear.TabIndex = 23;
+            lblCopyRightYear.Text = "";
+            // 
+            // pnlUpdate
+            // 
+            pnlUpdate.Controls.Add(pnlLoading);
+            pnlUpdate.Enabled = false;
+            pnlUpdate.Location = new System.Drawing.Point(2, 122);
+            pnlUpdate.Name = "pnlUpdate";
+            pnlUpdate.Size = new Size(222, 296);
+            pnlUpdate.TabIndex = 42;
+            // 
+            // pnlLoading
+            // 
+            pnlLoading.BorderStyle = BorderStyle.FixedSingle;
+            pnlLoading.Controls.Add(pnlTextPopUp);
+            pnlLoading.Controls.Add(lblUpdate);
+            pnlLoading.Controls.Add(pbUpdate);
+            pnlLoading.Dock = DockStyle.Fill;
+            pnlLoading.Name = "pnlLoading";
+            pnlLoading.TabIndex = 0;
+            // 
+            // pbUpdate
+            // 
+            pbUpdate.Location = new System.Drawing.Point(0, 0);
+            pbUpdate.Name = "pbUpdate";
+            pbUpdate.Size = new Size(220, 294);
+            pbUpdate.SizeMode = PictureBoxSizeMode.CenterImage;
+            pbUpdate.TabIndex = 0;
+            pbUpdate.TabStop = false;
+            // 
+            // lblUpdate
+            // 
+            lblUpdate.BackColor = Color.White;
+            lblUpdate.Location = new System.Drawing.Point(0, 0);
+            lblUpdate.Name = "lblUpdate";
+            lblUpdate.Size = new Size(220, 294);
+            lblUpdate.TabIndex = 1;
+            lblUpdate.Visible = false;
+            // 
+            // pnlTextPopUp
+            // 
+            pnlTextPopUp.Controls.Add(TextPopUp1);
+            pnlTextPopUp.Controls.Add(pbImgUrl);
+            pnlTextPopUp.Location = new System.Drawing.Point(25, 0);
+            pnlTextPopUp.Name = "pnlTextPopUp";
+            pnlTextPopUp.Size = new Size(170, 294);
+            pnlTextPopUp.TabIndex = 2;
+            // 
+            // TextPopUp1
+            // 
+            TextPopUp1.AllowUserToAddRows = false;
+            TextPopUp1.BackgroundColor = Color.White;
+            TextPopUp1.Location = new System.Drawing.Point(0, 0);
+            TextPopUp1.Name = "TextPopUp1";
+            TextPopUp1.ReadOnly = true;
+            TextPopUp1.RowHeadersVisible = false;
+            TextPopUp1.Size = new Size(170, 294);
+            TextPopUp1.TabIndex = 0;
+            TextPopUp1.Visible = false;
+            // 
+            // pbImgUrl
+            // 
+            pbImgUrl.Location = new System.Drawing.Point(0, 0);
+            pbImgUrl.Name = "pbImgUrl";
+            pbImgUrl.Size = new Size(170, 294);
+            pbImgUrl.SizeMode = PictureBoxSizeMode.Zoom;
+            pbImgUrl.TabIndex = 1;
+            pbImgUrl.TabStop = false;
+            pbImgUrl.Visible = false;
+            // 
+            // c4bfe2004663073137579180146f789f2
+            // 
+            c4bfe2004663073137579180146f789f2.BackColor = Color.White;
+            c4bfe2004663073137579180146f789f2.Controls.Add(c83e1b95c7631294558d4410c50567252);
+            c4bfe2004663073137579180146f789f2.Controls.Add(c43183b9361404f6cb5d6ab936d40d65e);
+            c4bfe2004663073137579180146f789f2.Location = new System.Drawing.Point(570, 6);
+            c4bfe2004663073137579180146f789f2.Name = "c4bfe2004663073137579180146f789f2";
+            c4bfe2004663073137579180146f789f2.Size = new Size(374, 76);
+            c4bfe2004663073137579180146f789f2.TabIndex = 43;
+            c4bfe2004663073137579180146f789f2.Visible = false;
+            // 
+            // c83e1b95c7631294558d4410c50567252
+            // 
+            c83e1b95c7631294558d4410c50567252.Dock = DockStyle.Top;
+            c83e1b95c7631294558d4410c50567252.Font = new System.Drawing.Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            c83e1b95c7631294558d4410c50567252.ForeColor = Color.Black;
+            c83e1b95c7631294558d4410c50567252.Name = "c83e1b95c7631294558d4410c50567252";
+            c83e1b95c7631294558d4410c50567252.Size = new Size(374, 40);
+            c83e1b95c7631294558d4410c50567252.TabIndex = 0;
+            // 
+            // c43183b9361404f6cb5d6ab936d40d65e
+            // 
+            c43183b9361404f6cb5d6ab936d40d65e.Dock = DockStyle.Bottom;
+            c43183b9361404f6cb5d6ab936d40d65e.Name = "c43183b9361404f6cb5d6ab936d40d65e";
+            c43183b9361404f6cb5d6ab936d40d65e.Size = new Size(374, 22);
+            c43183b9361404f6cb5d6ab936d40d65e.TabIndex = 1;
+            // 
+            // tmrUpdate
+            // 
+            tmrUpdate.Interval = 100;
+            tmrUpdate.Tick += new EventHandler(timerGIF_Tick);
+            // 
+            // c5d2ed78755526578ebeff0a90022039e
+            // 
+            c5d2ed78755526578ebeff0a90022039e.Interval = 100;
+            c5d2ed78755526578ebeff0a90022039e.Tick += new EventHandler(PerformCaching);
             // 
             // ITSLogin
             // 
@@ -708,19 +734,16 @@ namespace GarlaNex
             BackColor = Color.White;
             BackgroundImageLayout = ImageLayout.Stretch;
             ClientSize = new Size(950, 498);
-            Controls.Add(label18);
-            Controls.Add(label19);
+            Controls.Add(c4bfe2004663073137579180146f789f2);
+            Controls.Add(pnlUpdate);
             Controls.Add(pictureBox7);
-            Controls.Add(label10);
             Controls.Add(panel1);
             Controls.Add(label8);
             Controls.Add(panel3);
             Controls.Add(pictureBox3);
             Controls.Add(pictureBox2);
-            Controls.Add(button4);
             Controls.Add(panel2);
             Controls.Add(label6);
-            Controls.Add(button2);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             Icon = (Icon)resources.GetObject("$this.Icon");
             MaximizeBox = false;
@@ -729,7 +752,7 @@ namespace GarlaNex
             StartPosition = FormStartPosition.CenterScreen;
             Text = "ITS 1.2 Logins";
             Load += new EventHandler(ITSLogin_Load);
-            FormClosed += new FormClosedEventHandler(ITSLogin_FormClosed);
+            FormClosed += new FormClosedEventHandler(CloseLogin_FormClosed);
             ((System.ComponentModel.ISupportInitialize)pictureBox3).EndInit();
             ((System.ComponentModel.ISupportInitialize)pictureBox2).EndInit();
             panel2.ResumeLayout(false);
@@ -743,10 +766,55 @@ namespace GarlaNex
             panel3.PerformLayout();
             panel4.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)pictureBox6).EndInit();
-            ((System.ComponentModel.ISupportInitialize)HelpTopicGridView).EndInit();
             ((System.ComponentModel.ISupportInitialize)pictureBox7).EndInit();
+            ((System.ComponentModel.ISupportInitialize)pbUpdate).EndInit();
+            ((System.ComponentModel.ISupportInitialize)TextPopUp1).EndInit();
+            ((System.ComponentModel.ISupportInitialize)pbImgUrl).EndInit();
+            pnlUpdate.ResumeLayout(false);
+            pnlLoading.ResumeLayout(false);
+            pnlTextPopUp.ResumeLayout(false);
+            c4bfe2004663073137579180146f789f2.ResumeLayout(false);
             ResumeLayout(false);
             PerformLayout();
         }
+
+        private System.ComponentModel.IContainer container1;
+        private System.ComponentModel.IContainer c07526ae4f4ed817167a84f1216e2b29c;
+        private TextBox usertxt;
+        private TextBox passtxt;
+        private TextBox txtUserPassword;
+        private ComboBox backcomp;
+        private ComboBox cbCompanyCode;
+        private ComboBox cbCompanyName;
+        private ComboBox c63ba885de53b4452ee1cae346ed0274f;
+        private ComboBox cbThemes;
+        private ComboBox cbDateType;
+        private ComboBox cbPrintType;
+        private Button btnRefresh;
+        private Button cancelbtn;
+        private Button btnLogin;
+        private Button cac758a4e697789c3b9e97128465d4ae4;
+        private Button c5845573865b7abb4dbae065403dcfda1;
+        private Label lblCode;
+        private Label c4b694e887e844a2fc7397a8c1206466d;
+        private Panel pnlUpdate;
+        private Panel pnlLoading;
+        private PictureBox pbUpdate;
+        private Label lblUpdate;
+        private Panel pnlTextPopUp;
+        private DataGridView TextPopUp1;
+        private PictureBox pbImgUrl;
+        private Panel c4bfe2004663073137579180146f789f2;
+        private Label c83e1b95c7631294558d4410c50567252;
+        private ProgressBar c43183b9361404f6cb5d6ab936d40d65e;
+        private Timer tmrUpdate;
+        private Timer cb5b3fa4fc56cb500ebf6f5ebb6894c2c;
+        private Timer c5d2ed78755526578ebeff0a90022039e;
+        private Control c804581e8a2cbd0177d781c37e27f3088;
+        private Control c5f7898b0eaea9adb778892f24ea6a2d7;
+        private Control cb1b12a8d6e9af16c42f13a92cdf5275d;
+        private Control c92d504295255596d05e79eeda5e41e12;
+        private TextBox c3e3bc090cffd0cbf6e956bde2b6657fe;
+        private TextBox c6613200199d99ba0c8a165d7be4da851;
     }
 }

@@ -20,6 +20,12 @@ namespace GarlaNex
         DataTable dtUsers;
         DataSet ds;
         BackgroundWorker bgwORWHomeText;
+        DataTable dtCompanyData;
+        DataTable dtBranchData;
+        Boolean IsCompanyExists;
+        Boolean IsitAutoUpdateEnable;
+        Boolean cb2da8946bbabe70c74799c61f5f75d0f;
+        Boolean c8b9474518feb20906764c0278388d246;
 
         private IContainer components;
         private PictureBox pictureBox1;
@@ -83,6 +89,8 @@ namespace GarlaNex
             dtUsers = new DataTable();
             ds = new DataSet();
             bgwORWHomeText = new BackgroundWorker();
+            dtCompanyData = new DataTable();
+            dtBranchData = new DataTable();
 
             InitializeComponent();
 

@@ -50,7 +50,15 @@ namespace GarlaNex
             /// </summary>
             YesYes_PrintEditNo,
             YesPrintNo,
-            RetryCancel
+            RetryCancel,
+            // The dialog form's own layouts; OK is the same layout as Ok.
+            OK = Ok,
+            OKCancel,
+            YesNoCancel,
+            YesNoIgnore,
+            AbortRetryIgnore,
+            Default,
+            None
         }
 
         public enum MessageDefaultButton
@@ -74,14 +82,33 @@ namespace GarlaNex
             /// <summary>
             /// Yes And Print will be default button in Dialog Box
             /// </summary>
-            YesPrint
+            YesPrint,
+            // Button1 is the first button (Yes), Button2 the second (No); OK is Ok.
+            Button1 = Yes,
+            defaultButton1 = Yes,
+            Button2 = No,
+            OK = Ok,
+            Cancel,
+            Default,
+            Retry,
+            TextBox
         }
 
         public enum MessageIcon
         {
             Information,
             Exclamation,
-            Error
+            Error,
+            Question,
+            // Spelling variants of the icons above.
+            Info = Information,
+            INFORMATION = Information,
+            SUCCESS = Information,
+            Warning = Exclamation,
+            Warnning = Exclamation,
+            FAILURE = Error,
+            FutureDate,
+            fmtCustomerIcon
         }
 
 

@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using TelsaRio.Class.PROP;
-using AgentMaster.DataSet;
-using AppShared;
-using TelsaRio.CLASS;
-using AgentMaster.UserControls;
-using GarlaNex.UserControls;
+using static GarlaNex.AppShared;
 
 namespace GarlaNex
 {

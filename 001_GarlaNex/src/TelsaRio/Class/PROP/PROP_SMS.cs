@@ -1,4 +1,4 @@
-using GarlaNex.AppShared;
+using static GarlaNex.AppShared;
 
 namespace TelsaRio.Class.PROP
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
-using GarlaNex.AppShared;
+using static GarlaNex.AppShared;
 
 namespace TelsaRio.Class.PROP
 {

@@ -1,0 +1,48 @@
+// Points the client's database settings at the SQL Server stand-in for the tests that go
+// through the gateway, as the loader's parameter file would.
+using System;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
+using GarlaNex;
+using Xunit;
+
+namespace Tests
+{
+    public class DatabaseFixture : IDisposable
+    {
+        private readonly Process sql;
+
+        public DatabaseFixture()
+        {
+            int port;
+            sql = StandIns.StartSql(out port);
+            AppShared.CurrentDatabase.HostName = "127.0.0.1," + port;
+            AppShared.CurrentDatabase.Name = "ITSDB";
+            AppShared.CurrentDatabase.User = "itsuser";
+            AppShared.CurrentDatabase.Password = "itspwd";
+        }
+
+        public void Dispose()
+        {
+            StandIns.Stop(sql);
+        }
+    }
+
+    [CollectionDefinition("database")]
+    public class DatabaseCollection : ICollectionFixture<DatabaseFixture> { }
+
+    public static class Ui
+    {
+        /// <summary>Runs a piece of form code on its own STA thread, as the program's UI thread is.</summary>
+        public static void RunSta(Action action)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the form code did not finish");
+            if (error != null) throw new Exception("form code failed", error);
+        }
+    }
+}
