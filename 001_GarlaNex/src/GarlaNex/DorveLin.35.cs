@@ -336,14 +336,15 @@ namespace GarlaNex
 	}
 
     /// <summary>
-    /// Report ids of the agent reports (ReportID of the report list).
+    /// Report ids of the payment and balance reports in the report list (ReportID), next to the
+    /// ids that ITSAgentReport shows (AppShared.AgentWiseReports).
     /// </summary>
     public static class AppConstant
     {
         public static class AgentReport
         {
-            public const int AgentPaymentReports = 6;
-            public const int BalanceReport = 7;
+            public const int AgentPaymentReports = 9;
+            public const int BalanceReport = 10;
         }
     }
 }

@@ -516,7 +516,7 @@ namespace GarlaNex
 
                     ds_Minutes4Route = AppShared.ConvertDataTabelToDataSet(dsXML.Tables["tblMinutes4Route"].Copy());
                     DataTable dtMinutes = ds_Minutes4Route.Tables["tblMinutes4Route"].Copy();
-                    dtMinutes.DefaultView.RowFilter = "AM_AgentID=" + AppShared.Company_Id;
+                    dtMinutes.DefaultView.RowFilter = "AM_AgentID=" + AppShared.Agent_ID;
                     dtMinutes = dtMinutes.DefaultView.ToTable();
                     if (dtMinutes.Rows.Count > 0)
                         AppShared.OS_IsChangePassword = AppShared.ConvertToBoolean(dtMinutes.Rows[0]["AM_IsChangePassword"]);
