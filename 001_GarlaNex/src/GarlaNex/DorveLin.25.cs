@@ -430,6 +430,15 @@ namespace GarlaNex
                 dt.DefaultView.RowFilter = filter;
                 dt = dt.DefaultView.ToTable();
             }
+            BindRouteTimeCount(dt);
+        }
+
+        /// <summary>
+        /// Binds the given services to the service list; the flag tells the list's handlers that
+        /// the change comes from binding.
+        /// </summary>
+        private void BindRouteTimeCount(DataTable dt)
+        {
             cb2da8946bbabe70c74799c61f5f75d0f = true;
             cmb_RouteTimeCount.DataSource = dt;
             cmb_RouteTimeCount.DisplayMember = dt.Columns.Contains("Stype") ? "Stype" : "services_id";

@@ -278,11 +278,7 @@ namespace GarlaNex
                 dt.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
                 dt = dt.DefaultView.ToTable();
             }
-            cb2da8946bbabe70c74799c61f5f75d0f = true;
-            cmb_RouteTimeCount.DataSource = dt;
-            cmb_RouteTimeCount.DisplayMember = dt.Columns.Contains("Stype") ? "Stype" : "services_id";
-            cmb_RouteTimeCount.ValueMember = dt.Columns.Contains("RT_RouteTimeID") ? "RT_RouteTimeID" : "services_id";
-            cb2da8946bbabe70c74799c61f5f75d0f = false;
+            BindRouteTimeCount(dt);
             c2183e55357704ec809a9952367447805.Text = (dt.Rows.Count > 0 ? "1" : "0") + " / " + dt.Rows.Count;
         }
 
