@@ -68,6 +68,36 @@ namespace Tests
         }
 
         [Fact]
+        public void Login_OnAnUnregisteredComputer_SaysSoAndLoadsNoCompany()
+        {
+            Ui.RunSta(() =>
+            {
+                string shown = null;
+                Timer timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (!(form is ITSMessage)) continue;
+                        timer.Stop();
+                        shown = (string)typeof(ITSMessage).GetField("m_MessageName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                        form.Close();
+                        return;
+                    }
+                };
+                timer.Start();
+                using (ITSLogin login = new ITSLogin())
+                {
+                    login.Show();
+                    timer.Dispose();
+                    Assert.Equal("This Computer Is Not Registered, So You Can't Use This Desk Top Agent", shown);
+                    ComboBox company = (ComboBox)typeof(ITSLogin).GetField("cmbCompany", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(login);
+                    Assert.Equal(0, company.Items.Count);
+                }
+            });
+        }
+
+        [Fact]
         public void ClientDecryptsWhatTheUpdaterEncrypts()
         {
             string cipher = DownloadITS.AppShared.EncryptString("1.0.0.0", "Qm7vX2pL9sT4wZ8c");
