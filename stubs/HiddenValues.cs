@@ -61,3 +61,13 @@ namespace A
         public static double c3623ddfc0ba43f8f112b2365bd39d178(int id) { return id; }
     }
 }
+
+namespace GarlaNex
+{
+    // The two lookups nested in AppShared (AppShared.cs is a partial class for them).
+    public static partial class AppShared
+    {
+        public static class Messages { public static string GetMessageByCulture(int id) { return ""; } }
+        public static class SMS { public static string GetCaption(int id) { return ""; } }
+    }
+}

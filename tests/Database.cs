@@ -2,6 +2,7 @@
 // through the gateway, as the loader's parameter file would.
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using GarlaNex;
@@ -43,6 +44,32 @@ namespace Tests
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the form code did not finish");
             if (error != null) throw new Exception("form code failed", error);
+        }
+
+        /// <summary>Runs form code like RunSta and closes every message box it shows meanwhile (ITSMessage
+        /// or the framework's MessageBox); returns the texts they showed.</summary>
+        public static System.Collections.Generic.List<string> RunStaClosingMessages(Action action)
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            RunSta(() =>
+            {
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                            if (form is ITSMessage || form.GetType().Name.Contains("MessageBox")) { shown.Add(Texts(form)); form.Close(); }
+                    };
+                    timer.Start();
+                    action();
+                }
+            });
+            return shown;
+        }
+
+        private static string Texts(Control control)
+        {
+            return string.Join(" ", new[] { control.Text }.Concat(control.Controls.Cast<Control>().Select(Texts)).Where(t => t != ""));
         }
     }
 }

@@ -17,14 +17,16 @@ namespace Tests
     public class GatewayTests
     {
         #region Data of the stand-in (stubs/SqlServerStandIn/data.txt)
-        private const int Company = 1, Branch = 11, Agent = 501, CompanyAgent = 7001, AgentCity = 1;
-        private const int AgentBranch = 21, AgentBranchUser = 41, BranchUser = 31;
-        private const int Route = 201, RouteTime = 401, Arrangement = 301, Mumbai = 1, Panaji = 3;
-        private const double SeatFare = 902.5;   // SRTM_Amount + SRTM_STax + SRTM_ServiceCharges
+        internal const int Company = 1, Branch = 11, Agent = 501, CompanyAgent = 7001, AgentCity = 1;
+        internal const int AgentBranch = 21, AgentBranchUser = 41, BranchUser = 31;
+        internal const int Route = 201, RouteTime = 401, Arrangement = 301, Mumbai = 1, Panaji = 3;
+        internal const double SeatFare = 902.5;   // SRTM_Amount + SRTM_STax + SRTM_ServiceCharges
         #endregion
 
         /// <summary>The session values that a login of agent1 into company 1 leaves behind.</summary>
-        public GatewayTests()
+        public GatewayTests() { Session(); }
+
+        internal static void Session()
         {
             AppShared.Company_Id = Company;
             AppShared.Branch_Id = Branch;
@@ -37,11 +39,11 @@ namespace Tests
         }
 
         #region Helpers
-        private static string Day(DateTime date) { return date.ToString("yyyy-MM-dd"); }
+        internal static string Day(DateTime date) { return date.ToString("yyyy-MM-dd"); }
 
-        /// <summary>Sells the seats on the 21:30 Mumbai - Panaji service of that date as the booking
-        /// screen does (DorveLin.17.cs builds Parameters the same way) and returns the PNR.</summary>
-        private static int Book(DateTime date, params string[] seats)
+        /// <summary>A sale of the seats on the 21:30 Mumbai - Panaji service of that date as the booking
+        /// screen builds it (DorveLin.17.cs builds Parameters the same way).</summary>
+        internal static PROP_SaveTicket NewTicket(DateTime date, params string[] seats)
         {
             PROP_SaveTicket ticket = new PROP_SaveTicket(Agent, AgentCity, AgentBranch, AgentBranchUser);
             ticket.TranType = AppShared.TransactionType.Insert;
@@ -55,13 +57,21 @@ namespace Tests
             ticket.JM_TotalPassengers = ticket.ABI_TotalSeat = seats.Length;
             ticket.JM_PayableAmount = SeatFare * seats.Length;
             ticket.Parameters = string.Join(",", seats.Select(s => "Mumbai|" + s + "|" + SeatFare.ToString(System.Globalization.CultureInfo.InvariantCulture) + "|||C|"));
+            return ticket;
+        }
+
+        /// <summary>Saves the ticket (by default: agent1 sells the seats on the 21:30 service) and returns the PNR.</summary>
+        internal static int Book(DateTime date, params string[] seats) { return Book(NewTicket(date, seats)); }
+
+        internal static int Book(PROP_SaveTicket ticket)
+        {
             string message = ITSBGW.InsertBooking(ticket);
             int pnr;
             Assert.True(int.TryParse(message, out pnr), "the booking was not saved: " + message);
             return pnr;
         }
 
-        private static string[] Column(DataTable table, string column)
+        internal static string[] Column(DataTable table, string column)
         {
             return table.Rows.Cast<DataRow>().Select(r => AppShared.SafeString(r[column])).OrderBy(s => s).ToArray();
         }

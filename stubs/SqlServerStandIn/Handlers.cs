@@ -268,7 +268,7 @@ namespace SqlServerStandIn
                     "BoardingPointName", "CompanyCoulmn_31", "LicenceNo", "PS_SeatNo", "RTM_Time", "TicketNo", "WaitingList", "CurrentArrangedSeatTotalAmount:dbl");
                 DateTime date = ToDate(c.V("PM_JourneyStartDate"), true);
                 DataRow[] seats = ActiveSeats(c.I("PM_CompanyID"), c.I("PM_RouteID"), c.I("PM_JourneyTime"), date);
-                DataRow rt = Where("RouteTime", "RT_RouteTimeID", c.I("PM_JourneyTime")).FirstOrDefault();
+                DataRow rt = Where("RouteTime", "RT_RouteTimeID", c.I("PM_JourneyTime"), "RM_RouteID", c.I("PM_RouteID"), "RT_IsActive", 1).FirstOrDefault();
                 if (rt != null)
                     t.Rows.Add(rt["RT_RouteTimeID"], "1", seats.Length.ToString(), seats.Length.ToString(), "", CityName(c.I("PM_CityID")), CityName(c.I("PM_ToCityID")), "", "", "",
                         string.Join(",", seats.Select(s => ToStr(s["SM_SeatName"]))), rt["RT_Time"], string.Join(",", seats.Select(s => ToStr(s["JM_PNRNO"])).Distinct()), "0",
@@ -413,7 +413,9 @@ namespace SqlServerStandIn
                     DataRow b = seats[0];
                     double fare = (double)seats.Sum(s => ToDec(s["SeatFare"]));
                     DataRow co = Where("Company", "CM_CompanyID", b["CM_CompanyID"]).FirstOrDefault();
-                    t.Rows.Add(b["JM_PNRNO"], ToInt(co?["CM_CompanyCode"]), seats.Length, fare, 0, 0.0, 0, "", "", fare, b["JM_PassengerName"], b["JM_Phone1"],
+                    // adultconcat: adults ° fare of one seat ° fare of all ° additional seat fare (none here).
+                    string adults = string.Join("\u00b0", seats.Length, fare / seats.Length, fare, 0);
+                    t.Rows.Add(b["JM_PNRNO"], ToInt(co?["CM_CompanyCode"]), seats.Length, fare, 0, 0.0, 0, adults, "", fare, b["JM_PassengerName"], b["JM_Phone1"],
                         string.Join(",", seats.Select(s => ToStr(s["SM_SeatName"]))), CityName(ToInt(b["RTM_FromCityID"])), CityName(ToInt(b["RTM_ToCityID"])),
                         b["JM_JourneyStartDate"], b["JM_JourneyStartTime"], RouteName(ToInt(b["RM_RouteID"])), co?["CM_CompanyName"] ?? "");
                 }
@@ -604,7 +606,7 @@ namespace SqlServerStandIn
                     "BTM_BookingTypeID", "AM_AgentID", "ABI_AgentCityID", "BM_BranchID", "UM_UserID", "ABM_BranchID", "ABUM_UserID", "JM_TotalPassengers", "GST_StateID" })
                     r[col] = c.I(col);
                 foreach (string col in new[] { "JM_JourneyStartTime", "JM_JourneyCityTime", "JM_PassengerName", "JM_Phone1", "JM_Phone2", "JM_EmailID", "JM_Remarks",
-                    "PH_CardHolderName", "PH_CardID", "GST_RegName", "GST_RegNo", "RegistrationID" })
+                    "PH_CardHolderName", "PH_CardID", "GST_RegName", "GST_RegNo", "RegistrationID", "ProofTypeString" })
                     r[col] = c.S(col);
                 foreach (string col in new[] { "JM_PayableAmount", "ServiceTax", "RoundUP" })
                     r[col == "JM_PayableAmount" ? col : "JM_" + col] = c.M(col);
@@ -665,6 +667,9 @@ namespace SqlServerStandIn
                 r["JM_ServiceTaxOrg"] = r["JM_ServiceTax"]; r["JM_IsTaxInclude"] = 0; r["ABI_AgentTicketNo"] = r["ABI_TicketNo"];
                 r["JM_TotalPassengers"] = active;
                 if (seat != null && ToStr(r["SM_SeatID"]) == "") r["SM_SeatID"] = ToStr(seat["SM_SeatID"]);
+                // @ProofTypeString of spSaveTicket (frmFetchIdProof): "seat,typeId,number" per seat, joined by "~"
+                string[] proof = ToStr(r["ProofTypeString"]).Split('~').Select(p => p.Split(',')).FirstOrDefault(p => p.Length >= 3 && Same(p[0], r["SM_SeatName"]));
+                if (proof != null) { r["IDPRoofID"] = proof[1]; r["CardNumber"] = proof[2]; }
             }
             foreach (string q in new[] { "RM_ACSeatRate", "RM_ACSlumberRate", "RM_ACSleeperRate", "RM_NonACSeatRate", "RM_NonACSleeperRate", "RM_NonAcSlumberRate" })
                 foreach (DataRow r in t.Rows) r[q] = 0m;

@@ -10,6 +10,28 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        bool AllowOffline;
+        AppShared.EmailSms SMSNOTIFYOPTION;
+        string SingleReturn;
+        bool allowGds;
+        bool isCustomerLoaded;
+        bool isDateSelected;
+        bool isEditMode;
+        bool isPaymentDone;
+        bool isSeatSelected;
+        bool is_resticket;
+        TelsaRio.Class.PROP.PROP_ModifyData modifyData = new TelsaRio.Class.PROP.PROP_ModifyData();
+        bool refuneable;
+        string selectedRouteId;
+        string selectedScheduleId;
+        string selectedSeats;
+        double totalDiscount;
+        AppShared.TransactionType trans_type;
+        System.Text.StringBuilder Email_To = new System.Text.StringBuilder();
+        DataTable seatLayoutData;
+        #endregion
+
         /// <summary>
         /// blnChecked decides which pair of controls gets repositioned. True moves pnl_rdate and
         /// rdgdaterange, and false moves rdgarea and grddettimes. rdgseat's visibility and both
@@ -78,6 +100,33 @@ namespace GarlaNex
             btnCancel.Visible = blnshow;
         }
 
+
+        /// <summary>
+        /// Binds the services of the selected cities (route) and applies the facility filters
+        /// (return, transit, multi-stage, multi-axle, AC) to them.
+        /// </summary>
+        private void Bind_routeandfacility(bool blnRoute, bool blnFacility)
+        {
+            if (blnRoute) Bind_Routes();
+            if (blnFacility) Bind_RouteDetails();
+        }
+
+        /// <summary>
+        /// Clears the error message that the booking form shows in its loading message label.
+        /// </summary>
+        private void frm_booking_Error()
+        {
+            lbl_loadingmsg.Text = "";
+            tmr_bloading.Enabled = false;
+        }
+
+        /// <summary>
+        /// Turns the booking inputs on or off; their buttons follow the inputs.
+        /// </summary>
+        private void ToggleBookingControls(bool blnEnable)
+        {
+            EnableControls(blnEnable, !blnEnable);
+        }
 
         /// <summary>
         /// Returns the screen to an empty booking state after a sale. Any exception is only logged,
@@ -260,7 +309,7 @@ namespace GarlaNex
                 // Called with false, so rdgarea and rdgseat are hidden and repositioned and the
                 // loading timer is left alone.
                 ShowStatusPanel(false);
-                LoadBookingDefaults();
+                SetDefaults();
             }
             catch (Exception ex)
             {

@@ -105,14 +105,6 @@ namespace GarlaNex
             }
         }
 
-        private void cmb_FromCity_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Space)
-            {
-                cfed84366beb5bff1199fd6a6011298b6.Focus();
-            }
-        }
-
         private void bgw_GetAllToolTip_DoWork(object sender, DoWorkEventArgs e)
         {
             try

@@ -5,6 +5,14 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        DataTable bookingTable = new DataTable();
+        string[] firstParts;
+        string[] inputParts;
+        string[] matchedValues;
+        string[] secondParts;
+        #endregion
+
         private string JoinMatchingValues(string strComputer, DataTable dtSeatList, string strReturnValue)
         {
             string strRet = "";
@@ -238,6 +246,25 @@ namespace GarlaNex
             // 100 - 6 = 4.
             roundingAMT = result - totalAMT - totalAMT * (rate / 100.0d);
             return result;
+        }
+
+        /// <summary>
+        /// Each backtick-separated cancellation reason starts with its remark character; the
+        /// characters and the remark texts come back as two backtick-separated lists in the same
+        /// order.
+        /// </summary>
+        private void ExtTranCacellationRemarks(string cancelReason, out string remarkchar, out string remark)
+        {
+            string[] reasons = cancelReason.Split('`');
+            string[] chars = new string[reasons.Length];
+            string[] texts = new string[reasons.Length];
+            for (int i = 0; i < reasons.Length; i++)
+            {
+                chars[i] = reasons[i].Length > 0 ? reasons[i].Substring(0, 1) : "";
+                texts[i] = reasons[i].Length > 1 ? reasons[i].Substring(1).Trim() : "";
+            }
+            remarkchar = string.Join("`", chars);
+            remark = string.Join("`", texts);
         }
 
         private void SplitInputIntoParts(string cancelReason)

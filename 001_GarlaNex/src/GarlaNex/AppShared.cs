@@ -16,7 +16,7 @@ using System.Net.NetworkInformation;
 
 namespace GarlaNex
 {
-    public static class AppShared
+    public static partial class AppShared
     {
         #region "ENCRYPTION FUNCTION"
 
@@ -1300,6 +1300,40 @@ namespace GarlaNex
             EPNR = 13
         }
 
+        /// <summary>
+        /// Booking type ids (BTM_BookingTypeID) whose create, modify and cancel rights are checked
+        /// one by one. 1 is the booked (agent) ticket and 2 the phone booking, as the ticket list
+        /// titles them (DorveLin.36.cs); 6 is the company-card booking, the type whose card id is
+        /// read back when a ticket is edited (DorveLin.29.cs).
+        /// </summary>
+        public static class BookingType
+        {
+            public const int CardBooking = 1;
+            public const int PhoneBooking = 2;
+            public const int CompanyAc = 6;
+        }
+
+        /// <summary>
+        /// Status of a booking (BP_Status) as the PNR action panel reads it.
+        /// </summary>
+        public enum Status
+        {
+            Confirmed,
+            Confirmed_To_Be_Paid,
+            InTransit,
+            Cancelled
+        }
+
+        /// <summary>
+        /// Longest text the send-to box takes, by channel: a 10-digit mobile number or an e-mail
+        /// address of up to 100 characters (the same limits as the recharge form's boxes).
+        /// </summary>
+        public enum SendToLength
+        {
+            SMS = 10,
+            EMAIL = 100
+        }
+
         public enum TransactionType
         {
             Insert = 0,
@@ -1888,6 +1922,93 @@ namespace GarlaNex
         /// </summary>
         public static int MaxDBConnectRetryCount = 3;
 
+        /// <summary>
+        /// Joins the values of the recharge request before they are encrypted into the pay link.
+        /// </summary>
+        public const string stringSeparator = "|";
+
+        /// <summary>
+        /// Theme ids (Theme_Id) of the named themes; the same ids the booking screen's theme
+        /// painter (DorveLinBusAgent.LoadFormTheme) tells apart.
+        /// </summary>
+        public const int THEME_DEFAULT = 22;
+        public const int THEME_akashWhite = 23;
+        public const int THEME_AshanBlack = 24;
+        public const int THEME_LaWhite = 25;
+        public const int THEME_AshanWhite = 26;
+        public const int THEME_LaBlack = 27;
+
+        /// <summary>
+        /// Format of an amount shown to the agent, of a journey date sent to the database, and of
+        /// a journey date shown in the last-booking summary.
+        /// </summary>
+        public static string gCurrencyFormat = "0.00";
+        public static string gSystemDateFormat = "yyyy-MM-dd";
+        public static string DateFormat = "dd-MMM-yyyy";
+
+        /// <summary>
+        /// Font family of the large seat and caption labels.
+        /// </summary>
+        public static string Font = "Microsoft Sans Serif";
+
+        /// <summary>
+        /// Colour of a free seat on the chart.
+        /// </summary>
+        public static Color BlankSeatColor = Color.White;
+
+        /// <summary>
+        /// Marks a route time whose family number is blocked.
+        /// </summary>
+        public const string BellIcon = "\U0001F514";
+
+        /// <summary>
+        /// Passenger count the box falls back to when the count entered is not allowed.
+        /// </summary>
+        public static string MinSeatPassengers = "1";
+
+        /// <summary>
+        /// Tag of the mark-up agent combo, Tag of the destination combo and Name of the origin
+        /// combo, which the type-ahead search tells apart.
+        /// </summary>
+        public const string MarkUpAgent = "MarkUpAgent";
+        public const string ToCityShow = "cmb_tocity";
+        public const string FromCityShow = "cmb_fcity";
+
+        /// <summary>
+        /// Web site the missing ticket layouts are downloaded from, and the user-agent prefix of
+        /// those downloads.
+        /// </summary>
+        public static string ITSBGW_Url = DomainName;
+        public static string AppPlatform = "GalveVex/";
+
+        /// <summary>
+        /// Booking types for which a changed booking offers to print the ticket (the same types,
+        /// 1 and 2, for which a new booking offers it in DorveLin.44.cs).
+        /// </summary>
+        public const int BookingType_ONLINE_ID = 1;
+        public const int BookingType_API_ID = 2;
+
+        /// <summary>
+        /// Texts of the seat change (DorveLin.46.cs).
+        /// </summary>
+        public const string MsgYesPrint = "Do you want to print ticket?";
+        public const string _EMPTY = "";
+        public const string _ROUTE = "Route";
+        public const string _JOURNEY_TIME = "Journey Time";
+        public const string _NOT_AVAILABLE_ALL_SEAT = "All seats of the ticket are selected. At least one seat must stay unselected.";
+        public const string _SELECT_ATLEAST_ONE_SEAT = "Please select at least one seat.";
+        public const string _PNR_NO_NOT_AVAILABLE = "PNR No. not available.";
+        public const string _SEAT_NAME_DISPLAY_LENGTH_ALLOWED = "The seat names are longer than the ticket can display.";
+        public const string _ARRANGEMENT_CHANGE_DISPLAY = "The bus arrangement has changed. The seat chart is reloaded.";
+        public const string _BOOKING_TIME_CHANGE_DISPLAY = "The booking time has changed. The seat chart is reloaded.";
+        public const string _MSG_OPERATION_TIME_CHANGED = "The operation time of this service has changed. The seat chart is reloaded.";
+
+        /// <summary>
+        /// Text in the seat-change reply (@messageOutput, VarChar(20)) that says the operation
+        /// time was extended.
+        /// </summary>
+        public const string _AN_OPERATION_TIME_EXTENDED = "TIME EXTENDED";
+
 
         #region "Agent Screen Color"
 
@@ -1933,6 +2054,25 @@ namespace GarlaNex
         public static int Agent_CityID = 0;
         public static string Agent_CityName = "";
         public static double AddMarkUpAmount = 0.0;
+        #endregion
+
+        #region "CITY NAME"
+
+        /// <summary>
+        /// Name of the city with the given id, from the cached route cities; "" when it is not
+        /// there.
+        /// </summary>
+        public static string CityName(int paraCityID)
+        {
+            DataSet dsCities = XmlSourceMemory ? ITSCache.ds_RTPickUpDrop : Decrypt_ReadXml("RoutePickupDrop.xml");
+            if (dsCities.Tables.Count == 0 || !dsCities.Tables[0].Columns.Contains("cityname"))
+            {
+                return "";
+            }
+            DataRow[] rows = dsCities.Tables[0].Select("cityid = " + paraCityID);
+            return rows.Length > 0 ? SafeString(rows[0]["cityname"]) : "";
+        }
+
         #endregion
 
         #region "GET HELPLINE NO"

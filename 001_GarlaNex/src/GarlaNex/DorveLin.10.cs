@@ -54,6 +54,18 @@ namespace GarlaNex
 
         }
 
+        /// <summary>
+        /// Entering a passenger field whose name starts with namePrefix marks its row (bold)
+        /// through ResetControl.
+        /// </summary>
+        private void Frm_Load(object ctrl, string namePrefix)
+        {
+            if (ctrl is Control && ((Control)ctrl).Name.StartsWith(namePrefix))
+            {
+                ResetControl((Control)ctrl);
+            }
+        }
+
         private bool ValidatePassengerDetail(Panel panelToValidatePax)
         {
             bool flag = false;

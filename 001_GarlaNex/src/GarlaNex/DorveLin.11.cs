@@ -14,6 +14,19 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        bool bIsDateChanging;
+        DataSet dsVehicleTypes = new DataSet();
+        DataTable dtAllCities = new DataTable();
+        DataTable dtCities = new DataTable();
+        DataTable dtVehicleTypes = new DataTable();
+        bool hdnEditstatus;
+        int nCallTimeID;
+        int nFromID;
+        int nToID;
+        string[] nameList;
+        #endregion
+
         /// <summary>
         /// Re-reads the chosen route time and rebuilds the from/to cities and trip times. Only when
         /// AppShared.IsSetCurrentDate is set are the cities reset toward the agent's home city;
@@ -419,7 +432,7 @@ namespace GarlaNex
                 {
                     if (txt_NoOfSeat.Text.ToString() != "")
                     {
-                        FillSeatNumber(nlength, panelcontrol);
+                        FillSeatNumber(panelcontrol, strSelectedSeat);
                     }
 
                 }
@@ -434,7 +447,7 @@ namespace GarlaNex
                                 txt_NoOfSeat.Text = "1";
                                 nlength = 1;
                                 nameList = ClearSeatPrice(nlength, panelcontrol, "");
-                                FillSeatNumber(nlength, panelcontrol);
+                                FillSeatNumber(panelcontrol, strSelectedSeat);
                             }
                         }
                     }
@@ -498,5 +511,37 @@ namespace GarlaNex
                 AppShared.ErrorLog("Error Postion on NewSeatButton_Click" + Ex.ToString());
             }
         }
+
+        #region Trip Times And Vehicle Types
+        /// <summary>
+        /// Sets the journey date and reloads the departures of the selected cities for it.
+        /// </summary>
+        private void fn_GetTimes(DateTime p_JourneyDate)
+        {
+            c0263ff7a57aa07685a1a4a16a94b0efd(p_JourneyDate);
+            c499365736b31dd3ec1227867790ecd27(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
+        }
+
+        /// <summary>
+        /// Enables the two entry panels (fares and cash collected) only when vehicle-type data is
+        /// loaded for the trip.
+        /// </summary>
+        private void EnableDisableTwo(DataSet dsTypes)
+        {
+            bool hasTypes = dsTypes.Tables.Count > 0;
+            pnlCheaps.Enabled = hasTypes;
+            pnlCashCollected.Enabled = hasTypes;
+        }
+
+        /// <summary>
+        /// Draws the seat layout of the vehicle type's arrangement and shows its seat colours.
+        /// </summary>
+        private void VehicleWiseSeatAndTime(DataRow drVehicleType)
+        {
+            c15802a782a8374846b6abddc2834cf94.MainArragementID = AppShared.ConvertToInt32(drVehicleType["vehicletypeid"]);
+            BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, c15802a782a8374846b6abddc2834cf94.MainArragementID, true);
+            ApplyColorCode();
+        }
+        #endregion Trip Times And Vehicle Types
     }
 }

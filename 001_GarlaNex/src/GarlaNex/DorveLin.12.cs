@@ -10,6 +10,21 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        TelsaRio.Class.PROP.PROP_ModifyData c048866b9fcb3b987d77092b571a558e2 = new TelsaRio.Class.PROP.PROP_ModifyData();
+        string[] c375282adec48c7ac4c5482c0a9d0227c;
+        bool c675b141f5d6c493f1146f0f2bb88c685;
+        string c8cbc8401c7822f4e767d0ebc1d1ef51a;
+        string[] cd84d14a8895a95925df8a64faf66d950;
+        /// <summary>
+        /// Rights of the company of the selected service (set by GetSelectedRouteDetails).
+        /// </summary>
+        AppShared.AgentRights cea57c95a1c5fbce8f0fcdf5dabcff346
+        {
+            get { return c15802a782a8374846b6abddc2834cf94.CurrentAgentRIGHTS ?? new AppShared.AgentRights(); }
+        }
+        #endregion
+
         #region Methods
 
         #region Private
@@ -67,6 +82,11 @@ namespace GarlaNex
                 c375282adec48c7ac4c5482c0a9d0227c = new string[intArrLength];
                 c6074fa915c626e80cfcc52bfe80996f3 = new string[intArrLength];
                 cd84d14a8895a95925df8a64faf66d950 = new string[intArrLength];
+                // Slots UpdatefareNdcount fills for each assigned seat.
+                strSeatCode = new string[intArrLength];
+                strSeatCode1 = new string[intArrLength];
+                strSeatRate = new string[intArrLength];
+                strSeatType = new string[intArrLength];
 
                 Control.ControlCollection _ButtonCollection = cf7040c0dbdb1a0a666ec969e16680968.Controls;
                 int intIndex = 0;
@@ -115,7 +135,7 @@ namespace GarlaNex
                                         // intIndex is passed in and returned so that each
                                         // assignment writes to the next free slot after the
                                         // previous one.
-                                        intIndex = JourneyTypeAssignment(strOpenName, strTextBoxText,
+                                        intIndex = UpdatefareNdcount(strOpenName, strTextBoxText,
                                                                          intIndex, out strMessage
                                                                          );
                                         // A non-empty message stops the scan. It records which
@@ -261,7 +281,7 @@ namespace GarlaNex
 
                 // The route minutes and other-state tables are copied before being filtered by
                 // company. This leaves the shared cached tables unchanged.
-                PROP_CurBookingVars _propCurBookingVars = SetValue();
+                PROP_CurBookingVars _propCurBookingVars = GetSelectedRouteDetails();
                 DataTable _dtMinutes4Route = ITSCache.ds_Minutes4Route.Tables[ClassConstants.CONST_KEY_TABLE_NAME_0].Copy();
                 _dtMinutes4Route.DefaultView.RowFilter = ClassConstants.CONST_KEY_COMPANY_ID + _propCurBookingVars.CM_CompanyID;
                 _dtMinutes4Route = _dtMinutes4Route.DefaultView.ToTable();
@@ -498,6 +518,88 @@ namespace GarlaNex
                 cdee9b3119c925b10f21f51e68dc65718.Text = ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2;
                 cdee9b3119c925b10f21f51e68dc65718.Tag = ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2;
             }
+        }
+        /// <summary>
+        /// The per-seat agent commission (Tag of the commission picture) is added only when the
+        /// service carries a fare item and the commission picture is shown for it.
+        /// </summary>
+        private void CheckRightsReleventBusType(string seatNo, string itemId)
+        {
+            c675b141f5d6c493f1146f0f2bb88c685 = seatNo != "" && !string.IsNullOrEmpty(itemId) && cf107639a8926b1eb9466dd0bf46824f5.Visible;
+        }
+
+        /// <summary>
+        /// Lists every seat type filled so far with its net rate in the cash-detail builder.
+        /// </summary>
+        private void BillingEntryPopup()
+        {
+            c1fc6c089f3f473e695e9855363f9f97f.Length = 0;
+            for (int i = 0; strSeatType != null && i < strSeatType.Length; i++)
+            {
+                if (!string.IsNullOrEmpty(strSeatType[i]))
+                {
+                    BusScheduleSubItemLINK(strSeatType[i], AppShared.SafeString(strSeatRate[i]));
+                }
+            }
+        }
+
+        /// <summary>
+        /// An open ticket cannot reuse a PNR that was cancelled on the same bus and the same
+        /// journey date: the agent is told and the PNR box is cleared.
+        /// </summary>
+        private void LT90UserCancelledForSameBookingAndSameBusAndSameDate(string pnrNo)
+        {
+            DataTable dtPNR = ITSBGW.FetchAllBookingDataByPNRNO(AppShared.ConvertToInt32(pnrNo), AppShared.Agent_ID);
+            PROP_CurBookingVars curVars = GetSelectedRouteDetails();
+            if (dtPNR.Rows.Count > 0 && AppShared.ConvertToInt32(dtPNR.Rows[0]["RT_RouteTimeID"]) == curVars.RT_RouteTimeID
+                && Convert.ToDateTime(dtPNR.Rows[0]["JM_JourneyStartDate"]).Date == curVars.JM_JourneyStartDate.Date)
+            {
+                ITSMessageBox.Show("PNR " + pnrNo + " was cancelled for the same bus and date.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
+                c00b569f17576cbf782676e007fadf065.Text = "";
+            }
+        }
+
+        /// <summary>
+        /// Other-state booking-charge tax of the selected company on the given amount.
+        /// </summary>
+        private double OtherStateTaxPer(double amount)
+        {
+            DataTable dtState = AppShared.dt_OtherStateTax.Copy();
+            dtState.DefaultView.RowFilter = "RT_ID = " + GetSelectedRouteDetails().CM_CompanyID;
+            dtState = dtState.DefaultView.ToTable();
+            if (dtState.Rows.Count == 0)
+                return 0;
+            return amount * AppShared.ConvertToDouble(dtState.Rows[0]["BkgChargeServiceTax"]) / 100;
+        }
+
+        /// <summary>
+        /// Splits one fare into base amount, service tax and total by the AC / non-AC settings of
+        /// the company: an included tax is taken out of the fare, any other is added on top, and
+        /// the tax is rounded up to a multiple of roundUp when that is set. Returns the tax.
+        /// </summary>
+        private double CalculateServiceTax(double amount, int busCategoryID, bool isRouteServiceTax, bool isACTax, bool isACTaxIncluded, double acTaxPer,
+            bool isNonACTax, bool isNonACTaxIncluded, double nonACTaxPer, bool isSTLogin, int bookingTypeID,
+            ref double subTotal, ref double serviceTax, ref double grandTotal, int roundUp, bool isSTNonAcLoginAgent)
+        {
+            bool isAC = busCategoryID == (int)AppShared.ITSBusType.Ac;
+            bool applies = isRouteServiceTax && (isAC ? isACTax && isSTLogin : isNonACTax && isSTNonAcLoginAgent);
+            double taxPer = applies ? (isAC ? acTaxPer : nonACTaxPer) : 0;
+            if (isAC ? isACTaxIncluded : isNonACTaxIncluded)
+            {
+                subTotal = amount * 100 / (100 + taxPer);
+                serviceTax = amount - subTotal;
+            }
+            else
+            {
+                subTotal = amount;
+                serviceTax = amount * taxPer / 100;
+            }
+            if (roundUp > 0)
+            {
+                serviceTax = Math.Ceiling(serviceTax / roundUp) * roundUp;
+            }
+            grandTotal = subTotal + serviceTax;
+            return serviceTax;
         }
         #endregion
         #endregion

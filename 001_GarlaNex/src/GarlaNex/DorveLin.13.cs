@@ -19,6 +19,16 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        string[] Seatrcode;
+        string ncity_id;
+        string[] strSeatCode;
+        string[] strSeatCode1;
+        string[] strSeatRate;
+        string[] strSeatType;
+        System.Collections.Generic.Dictionary<string, string> BankRateVersions = new System.Collections.Generic.Dictionary<string, string>();
+        #endregion
+
         /// <summary>
         /// Fills slot iCountV of the parallel arrays strSeatCode, strSeatRate and strSeatType for
         /// SeatType, then collects each passenger's selected option into Seatrcode. Returns the
@@ -612,7 +622,7 @@ namespace GarlaNex
 
             // Group bookings, or settings that fetch details for every passenger, keep their
             // passenger fields in the group panel. Every other booking uses the individual panel.
-            var g = (chkbx_ticketallown.Checked || _ObjPostDataGS.OS_AllowToFetchAllPaxDetail) ? pnl_BookingForGroup : pnl_BookingForIndividual;
+            var g = (chkbx_ticketallown.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_BookingForGroup : pnl_BookingForIndividual;
             foreach (Control ctrl in g.Controls)
             {
                 if (ctrl is TextBox)
@@ -687,6 +697,14 @@ namespace GarlaNex
 
 
             return iCountV;
+        }
+        /// <summary>
+        /// Keeps the bank-rate version of the seat-wise fare taken for a commission code; a later
+        /// fare for the same code replaces it.
+        /// </summary>
+        private void AddBankRateVersion(string commissionCode, string bankRateVersion)
+        {
+            BankRateVersions[commissionCode] = bankRateVersion;
         }
     }
 }

@@ -1,11 +1,19 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        string[] c59ad65836ce2d1b17e13140303d9ca0e;
+        string[] c6074fa915c626e80cfcc52bfe80996f3;
+        string[] c6e1ba3ce430220fa2964e8d50e421e4b;
+        string[] c89fd228cb672d6a2219c069b47e12a7f;
+        #endregion
+
         private int FillTextBox(string sourceCtrl, string buttonString, int lastTextboxIndex)
         {
             try
@@ -371,6 +379,46 @@ namespace GarlaNex
             {
                 AppShared.ErrorLog("BookingForm .SetNextTextBoxFocus.Error : " + ex.ToString());
             }
+        }
+        /// <summary>
+        /// Seat buttons still in the selection colour whose seat is no longer in the passenger
+        /// seat array go back to the chart colours.
+        /// </summary>
+        private void ClearUnlockedSeat()
+        {
+            foreach (Control item in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+            {
+                if (!(item is Button) || item.BackColor != ce9cce097917ad3ddd47a4f865ebe2437)
+                {
+                    continue;
+                }
+                string text = item.Text.Replace("O\r\n", "").Replace("S\r\n", "").Replace("F\r\n", "");
+                if (Array.IndexOf(c6e1ba3ce430220fa2964e8d50e421e4b, text) < 0)
+                {
+                    item.BackColor = AppShared.ChartSeatBackColor;
+                    item.ForeColor = Color.Black;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Seat numbers typed in the passenger rows of the panel, one block per row (8 slots a row
+        /// in the short layout, 1 otherwise); releasedSeat, when given, is left out.
+        /// </summary>
+        private string[] LoadLockedSeat(int seatCapacity, Panel panel, string releasedSeat)
+        {
+            int stride = (!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? 8 : 1;
+            string[] blocks = Enumerable.Repeat("", seatCapacity * stride).ToArray();
+            int slot = 0;
+            foreach (Control control in panel.Controls)
+            {
+                if (control is TextBox && AppShared.SafeString(control.Tag) == ClassConstants.CONST_TAG_GENERATE_PASSENGER_TEXTBOX && slot < blocks.Length)
+                {
+                    blocks[slot] = control.Text.Trim() == releasedSeat ? "" : control.Text.Trim();
+                    slot += stride;
+                }
+            }
+            return blocks;
         }
     }
 }

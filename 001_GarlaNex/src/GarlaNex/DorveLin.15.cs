@@ -6,13 +6,17 @@ namespace GarlaNex
 {
 	public partial class DorveLin : Form
 	{
+        #region Fields
+        int CSS_LastSeatPos;
+        #endregion
+
 		private void FareDetail(DataRow dr)
 		{
 			try
 			{
 				// Fare data is fetched only when a company is set. Otherwise the data set stays
 				// empty and every fare box falls through to "0.00".
-				PROP_CurBookingVars curBookingVars = this.GetCurrentRouteTrip();
+				PROP_CurBookingVars curBookingVars = this.GetSelectedRouteDetails();
 				DataSet ds = new DataSet();
 				DataTable dt = new DataTable();
 				if (curBookingVars.CM_CompanyID != 0)
@@ -408,5 +412,41 @@ namespace GarlaNex
 			}
 			return result;
 		}
+
+		#region Fare Helpers
+		/// <summary>
+		/// Lets the agent edit the service's fare and tax boxes only when allowed.
+		/// </summary>
+		private void EnableDisableFareDetails(bool allowFareChange)
+		{
+			this.c886f00ed8bd72b0044fad0ba8cef849b.ReadOnly = !allowFareChange;
+			this.c97305c24bc034428b12ec2e3ec055fe9.ReadOnly = !allowFareChange;
+			this.c684c50b5796039b57cda93f9c2dbad77.ReadOnly = !allowFareChange;
+			this.cfd37a142f914ce5e13e843f9293e6275.ReadOnly = !allowFareChange;
+			this.c633dc173cfe8716ef6406bb2fb7ed290.ReadOnly = !allowFareChange;
+			this.ce87f1e114c80737769d9dc3fd3d219e0.ReadOnly = !allowFareChange;
+		}
+
+		/// <summary>
+		/// Returns "fare/GBS tax/fare plus tax" for the seat: the seat-wise tariff when the seat has
+		/// one, else the service fare, with the service's GBS tax.
+		/// </summary>
+		private string PendingAmountGbsTax(Button seat)
+		{
+			double fare = AppShared.ConvertToDouble(this.cfd37a142f914ce5e13e843f9293e6275.Text);
+			DataTable seatFare = ITSCache.dtSeatWiseFare.Copy();
+			if (seatFare.Rows.Count > 0)
+			{
+				seatFare.DefaultView.RowFilter = "CE_SeatNo = '" + seat.Text + "'";
+				seatFare = seatFare.DefaultView.ToTable();
+				if (seatFare.Rows.Count > 0)
+				{
+					fare = AppShared.ConvertToDouble(seatFare.Rows[0]["CE_TotalTariff"]);
+				}
+			}
+			double gbsTax = AppShared.ConvertToDouble(this.c97305c24bc034428b12ec2e3ec055fe9.Text);
+			return fare.ToString("0.00") + "/" + gbsTax.ToString("0.00") + "/" + (fare + gbsTax).ToString("0.00");
+		}
+		#endregion Fare Helpers
 	}
 }

@@ -7,6 +7,10 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        bool c34f7c48cab8fa1514107de1cd5145622;
+        #endregion
+
         /// <summary>
         /// Function to Get Alternatve Seat
         /// </summary>
@@ -424,7 +428,7 @@ namespace GarlaNex
                 {
                     // The shared flag picks which argument the numeric search receives, so its
                     // value from earlier searches affects this call.
-                    alternateSeat = GetNextAvailableSeat(seatNo, seatNo, c34f7c48cab8fa1514107de1cd5145622 ? "UNREADABLE_3581" : "UNREADABLE_5485");
+                    alternateSeat = FindNextAvailableSeat(seatNo, seatNo, c34f7c48cab8fa1514107de1cd5145622 ? "UNREADABLE_3581" : "UNREADABLE_5485");
                     if (alternateSeat == "")
                     {
                         // Fallback: scan from the start of the single-letter seats ("U" gives a
@@ -440,7 +444,7 @@ namespace GarlaNex
                         // Set before the numeric fallback so GetAlternativeSeat, if reached,
                         // searches backward only.
                         c34f7c48cab8fa1514107de1cd5145622 = true;
-                        alternateSeat = GetNextAvailableSeat("UNREADABLE_3247", "UNREADABLE_3247", "UNREADABLE_5485");
+                        alternateSeat = FindNextAvailableSeat("UNREADABLE_3247", "UNREADABLE_3247", "UNREADABLE_5485");
                     }
                     if (alternateSeat == "")
                     {
@@ -463,7 +467,7 @@ namespace GarlaNex
                         // Single-letter seat with no free letter found; the flag is set before the
                         // numeric search is tried.
                         c34f7c48cab8fa1514107de1cd5145622 = true;
-                        alternateSeat = GetNextAvailableSeat("UNREADABLE_3247", "UNREADABLE_35704", "UNREADABLE_5485");
+                        alternateSeat = FindNextAvailableSeat("UNREADABLE_3247", "UNREADABLE_35704", "UNREADABLE_5485");
                     }
                 }
                 else
@@ -478,7 +482,7 @@ namespace GarlaNex
                     if (alternateSeat == "")
                     {
                         c34f7c48cab8fa1514107de1cd5145622 = true;
-                        alternateSeat = GetNextAvailableSeat("UNREADABLE_3247", "UNREADABLE_35704", "UNREADABLE_5485");
+                        alternateSeat = FindNextAvailableSeat("UNREADABLE_3247", "UNREADABLE_35704", "UNREADABLE_5485");
                     }
                 }
             }
@@ -513,13 +517,38 @@ namespace GarlaNex
                     // The checkbox or the fetch-all-passenger-details option selects which panel
                     // the seat blocks are read from.
                     Panel seatPanel = c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail ? c19b85662a1667095370d2b5ab9b1a19a : c308c9179022b7f4f87f77b8aa60a7077;
-                    c89fd228cb672d6a2219c069b47e12a7f = GetSelectedSeatBlocks(seatCount, seatPanel, "");
+                    c89fd228cb672d6a2219c069b47e12a7f = LoadLockedSeat(seatCount, seatPanel, "");
                 }
             }
             catch (Exception ex)
             {
                 AppShared.ErrorLog("UNREADABLE_50186" + ex.ToString());
             }
+        }
+        /// <summary>
+        /// True when the text is empty (StringIsEmpty) or holds something (StringIsNotEmpty).
+        /// </summary>
+        bool StringCheckEmpty(string text, StringEnmType checkType)
+        {
+            bool isEmpty = string.IsNullOrEmpty(text) || text.Trim() == "";
+            return checkType == StringEnmType.StringIsEmpty ? isEmpty : !isEmpty;
+        }
+
+        /// <summary>
+        /// The first seat box of the passenger rows that is still empty, or null when all are
+        /// filled.
+        /// </summary>
+        TextBox GetNextSeatTextBox()
+        {
+            Panel seatPanel = c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail ? c19b85662a1667095370d2b5ab9b1a19a : c308c9179022b7f4f87f77b8aa60a7077;
+            foreach (Control control in seatPanel.Controls)
+            {
+                if (control is TextBox && AppShared.SafeString(control.Tag) == ClassConstants.CONST_TAG_GENERATE_PASSENGER_TEXTBOX && control.Text.Trim() == "")
+                {
+                    return (TextBox)control;
+                }
+            }
+            return null;
         }
     }
 }

@@ -11,6 +11,19 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        TelsaRio.Class.PROP.prop_DIProof IdProofDetail = new TelsaRio.Class.PROP.prop_DIProof();
+        bool IsBoardingChanged;
+        bool IsPNRLoad;
+        bool IsSeatVacant;
+        string[] arrCurrentStationSeats;
+        string[] arrpublicFromCity;
+        string[] arrseatnos;
+        bool boolFlag;
+        string public_from_city;
+        string public_from_city1;
+        #endregion
+
         /// <summary>
         /// Loads the booking for the given PNR, confirms it is an agent booking that belongs to
         /// this agent, and asks before moving the boarding station. Once confirmed, it rebuilds the
@@ -33,7 +46,7 @@ namespace GarlaNex
                 {
                     txtPNRNo.Focus();
                     AddTicket.TranType = AppShared.TransactionType.Issue;
-                    DorveLin.TranType = AppShared.TransactionType.Issue;
+                    this.TranType = AppShared.TransactionType.Issue;
                     AddTicket.CAM_CompanyAgentID = AppShared.ConvertToInt32(dtPNRSeats.Rows[0][IFC.CAM_CompanyAgentID]);
                     AddTicket.CM_CompanyID = AppShared.ConvertToInt32(dtPNRSeats.Rows[0][IFC.CM_CompanyID]);
                     AddTicket.JM_JourneyStartDate = Convert.ToDateTime(dtPNRSeats.Rows[0][IFC.JM_JourneyStartDate]);
@@ -45,11 +58,11 @@ namespace GarlaNex
                     string StrMsg = "";
                     // Validation runs on the journey fields copied so far, before the ownership
                     // checks, so a failing PNR reloads routes and stops here.
-                    if (HasError(AddTicket, out StrMsg))
+                    if (!ValidateRecord(AddTicket, out StrMsg))
                     {
                         string strmsg = "PNR \r\n" + (StrMsg != "" ? "\r\n" + StrMsg : "");
                         ITSMessageBox.Show(strmsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                        LoadRoutes();
+                        GenerateDataFromXML();
                         return;
                     }
 
@@ -62,7 +75,7 @@ namespace GarlaNex
                         ITSMessageBox.Show("Invalid PNR NO.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                         cmb_tocity.Focus();
                         IsPNRLoad = true;
-                        SetControlsEnabled(true);
+                        ToogleControlsHabilty(true);
                         IsSeatVacant = true;
                         return;
                     }
@@ -83,7 +96,7 @@ namespace GarlaNex
                     ITSMessageBox.Show("INVALID PNR NO.......", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                     cmb_tocity.Focus();
                     IsSeatVacant = true;
-                    LoadRoutes();
+                    GenerateDataFromXML();
                     IsPNRLoad = true;
                     return;
                 }
@@ -156,7 +169,7 @@ namespace GarlaNex
                         if (ITSMessageBox.Show("Are you sure about switching current boarding station\n from " +
                             Str_From + "\n to " + public_from_city1 + "?"
                             , AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo,
-                            ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.MessageResult.Yes)
+                            ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.Yes)
                         {
                             AddTicket.JM_JourneyStatus = 1;
                             // Lets the form repaint after the dialog closes, before the controls
@@ -446,14 +459,14 @@ namespace GarlaNex
                                     ITSMessageBox.Show("Arrangemnet for this service is changed,  Please select seats again!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                                     boolFlag = true;
                                     ResetValues(true, true);
-                                    LoadSeatChart("");
+                                    c9d9d24613b1efb5e187dd041ba00e8ca = true; LoadArrangement();
                                 }
 
                                 if (AppShared.IsTimeChanged)
                                 {
                                     ITSMessageBox.Show("Departure time for this service is changed,  Please select seats again!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                                     boolFlag = true;
-                                    LoadSeatChart("");
+                                    c9d9d24613b1efb5e187dd041ba00e8ca = true; LoadArrangement();
                                 }
 
                                 // A non-empty, non-numeric status is shown as it is. A numeric or
@@ -489,12 +502,12 @@ namespace GarlaNex
                             ResetValues(true, true);
                             IsSeatVacant = true;
                             cmb_tocity.Focus();
-                            LastBooking_info(PNRBook);
+                            ShowLastBooking(PNRBook);
                         }
                     }
                     // Also runs when the user answers No, so routes are reloaded and
                     // IsBoardingChanged is set even though nothing was submitted.
-                    LoadRoutes();
+                    GenerateDataFromXML();
                     IsBoardingChanged = true;
                 }
                 else
@@ -513,6 +526,45 @@ namespace GarlaNex
                 IsPNRLoad = true;
                 IsSeatVacant = true;
                 AppShared.ErrorLog("DorveLin.SaveTicket :: " + ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// True when the seats of the PNR board at more than one city (a connecting journey): such
+        /// a booking cannot be moved to one boarding station, so the agent is told and the screen
+        /// is left ready for another PNR. strCities is the pipe-separated boarding city per seat.
+        /// </summary>
+        private bool ConnectingCities(string strCities)
+        {
+            string[] arrCities = strCities.TrimEnd('|').Split('|');
+            foreach (string strCity in arrCities)
+            {
+                if (strCity != arrCities[0])
+                {
+                    ITSMessageBox.Show("Seats of this PNR board at different stations (" + strCities.TrimEnd('|').Replace("|", ", ") + "), boarding station can't be switched", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
+                    cmb_tocity.Focus();
+                    IsPNRLoad = true;
+                    IsSeatVacant = true;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Clears the booking entry: blnPassenger empties the contact fields and the seat rows,
+        /// blnFare empties the fare summary.
+        /// </summary>
+        private void ResetValues(bool blnPassenger, bool blnFare)
+        {
+            if (blnPassenger)
+            {
+                resetControls();
+                resetPassengerPanel();
+            }
+            if (blnFare)
+            {
+                ResetValue();
             }
         }
     }

@@ -121,6 +121,25 @@ namespace GarlaNex
         }
         #endregion Get Minutes By Route ID
 
+        /// <summary>
+        /// Reads the route's row of the cached minutes table: isODBMinute (MSM_IsODBMinute) lifts
+        /// the minutes cut-off, allowDuplicate is IsAllowDuplicateRoute. Both are false without
+        /// a row.
+        /// </summary>
+        void IMRvOrFlag(int RouteID, out bool isODBMinute, out bool allowDuplicate)
+        {
+            isODBMinute = false;
+            allowDuplicate = false;
+            DataTable dtbl = ITSCache.ds_Minutes4Route.Tables[0].Copy();
+            dtbl.DefaultView.RowFilter = "RouteID=" + RouteID;
+            dtbl = dtbl.DefaultView.ToTable();
+            if (dtbl.Rows.Count > 0)
+            {
+                isODBMinute = AppShared.ConvertToBoolean(dtbl.Rows[0]["MSM_IsODBMinute"]);
+                allowDuplicate = AppShared.ConvertToBoolean(dtbl.Rows[0]["IsAllowDuplicateRoute"]);
+            }
+        }
+
         #region Delays Info
         /// <summary>
         /// Rewrites TimeSlot to 24-hour text, fills AMPM and diffTime1, and sets DelayYesNo per

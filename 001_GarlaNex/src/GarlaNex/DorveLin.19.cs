@@ -21,7 +21,7 @@ namespace GarlaNex
         /// is reset to 0 first, so it holds 0 whenever fewer than two stop rows come back or the
         /// fetch throws.
         /// </summary>
-        bool _UOW { get { bool _bStatus = false; try { c67b9370d2549261566cebc0c2c786bb2 = 0; DataTable dt_StopData; PROP_CurBookingVars cv = _SelectedBookingData(); int _CompID = cv.CM_CompanyID; 
+        bool _UOW { get { bool _bStatus = false; try { c67b9370d2549261566cebc0c2c786bb2 = 0; DataTable dt_StopData; PROP_CurBookingVars cv = GetSelectedRouteDetails(); int _CompID = cv.CM_CompanyID; 
                 // The journey date is passed as a "dd/MM/yyyy" string. A single row only makes the
                 // result true; the message, the flag and the city ID need at least two rows, and
                 // the name shown is taken from Rows[1] while the city ID is taken from Rows[0].
@@ -36,7 +36,7 @@ namespace GarlaNex
                 this.Cursor = Cursors.Default;c14361132982cbc6b5f537c9cba545934 = _bStatus; ccb66519cb631b1bf8ba5f0a42d085a92.Visible = c14361132982cbc6b5f537c9cba545934; } catch (Exception ex) { AppShared
                 .ErrorLog("Method _UOW" + ex.ToString()); } return _bStatus; }  }
 
-        private void _ClearBookingPreference() { _PopulateTicketType(); _ClearTicketingChildControl(); c4fb1901ab4e3ba6ed6e65842a3a5087c = false; 
+        private void _ClearBookingPreference() { GenerateBookingType(); resetControls(); c4fb1901ab4e3ba6ed6e65842a3a5087c = false; 
         c9d9d24613b1efb5e187dd041ba00e8ca = false; cmb_tocity.Focus(); }
 
         /// <summary>
@@ -70,9 +70,9 @@ namespace GarlaNex
         /// </summary>
         private void _ValidateAgentTicketAvailability(bool _bSliderHide)
         {   try { c9d9d24613b1efb5e187dd041ba00e8ca = false; c4fb1901ab4e3ba6ed6e65842a3a5087c = false; if (cbf7ae05646f751cf150054c5624a0ebe) { return; } cbf7ae05646f751cf150054c5624a0ebe = false; ServerDateTime = AppShared.GetServerDateTime;
-            DateByCompanyHour = ITSBGW.FetchDateByCompanyDayHour(AppShared.Company_Id); c9d9d24613b1efb5e187dd041ba00e8ca = false; _PopulateSAType(false, false); c3b3520a42047a08888e5c49bc878ff19.Enabled = false; c6b90cb8a673995b237930beb98f5f6c2.Enabled = 
+            DateByCompanyHour = ITSBGW.FetchDateByCompanyDayHour(AppShared.Company_Id); c9d9d24613b1efb5e187dd041ba00e8ca = false; ManageVisibility(false, false); c3b3520a42047a08888e5c49bc878ff19.Enabled = false; c6b90cb8a673995b237930beb98f5f6c2.Enabled = 
             false; c3d1f89a34529bb2d084819668e3c8fcf.Visible = false; c3d1f89a34529bb2d084819668e3c8fcf.BringToFront(); Application.DoEvents(); this.Cursor = Cursors.WaitCursor; ITSCache.CacheAllXMLData
-            (false, c43183b9361404f6cb5d6ab936d40d65e, c83e1b95c7631294558d4410c50567252); _SetDBSourceAndBindDropDown(); Application.DoEvents(); _CommonRecallFunctionality(_bSliderHide); } catch (Exception ex)
+            (false, c43183b9361404f6cb5d6ab936d40d65e, c83e1b95c7631294558d4410c50567252); GenerateDataFromXML(); Application.DoEvents(); _CommonRecallFunctionality(_bSliderHide); } catch (Exception ex)
             { AppShared.ErrorLog(GlobalMessages.MSG_METHODERRORLOG + ex.ToString()); } }
 
         /// <summary>
@@ -94,8 +94,22 @@ namespace GarlaNex
         /// is passed as "dd/MM/yyyy".
         /// </summary>
         private bool _IsArrangementTransferred()
-        {   bool _bStatus = false; PROP_CurBookingVars cv = _SelectedBookingData(); DataTable dt_Xfer = ITSBGW.CheckArrangementXfer(cv.CM_CompanyID, 
+        {   bool _bStatus = false; PROP_CurBookingVars cv = GetSelectedRouteDetails(); DataTable dt_Xfer = ITSBGW.CheckArrangementXfer(cv.CM_CompanyID, 
             cv.JM_JourneyStartDate.ToString("dd/MM/yyyy"), cv.JM_JourneyStartTime, cv.RM_RouteID, cv.RT_RouteTimeID); 
             if (dt_Xfer.Rows.Count == 0) { _bStatus = false; } else { _bStatus = true; } return _bStatus; }
+
+        /// <summary>
+        /// Puts the screen back after the availability refresh of _ValidateAgentTicketAvailability:
+        /// the seat chart and passenger entry, the seat marker and the bus-number strip are opened
+        /// again, the slider panel stays hidden when _bSliderHide, and the wait cursor ends.
+        /// </summary>
+        private void _CommonRecallFunctionality(bool _bSliderHide)
+        {
+            ManageVisibility(true, true);
+            c3b3520a42047a08888e5c49bc878ff19.Enabled = true;
+            c6b90cb8a673995b237930beb98f5f6c2.Enabled = true;
+            c3d1f89a34529bb2d084819668e3c8fcf.Visible = !_bSliderHide;
+            this.Cursor = Cursors.Default;
+        }
     }
 }

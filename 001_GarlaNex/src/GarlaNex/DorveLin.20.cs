@@ -211,11 +211,11 @@ namespace GarlaNex
             // refreshes the route details.
             if (pString == "BusOpeing")
             {
-                btnOpenBus_Click(c7162fea24f0b12b41d6bbfe4b4b6a585, new EventArgs());
+                c9d9d24613b1efb5e187dd041ba00e8ca = true; LoadArrangement();
             }
             else if (pString == "FillClick")
             {
-                btnFill_Click(AppShared.ConvertToInt32(c6b483dbccd419e754c175ebe8deb00ac.Text));
+                SearchByBookingLowestFare(AppShared.ConvertToInt32(c6b483dbccd419e754c175ebe8deb00ac.Text));
             }
 
 
@@ -265,5 +265,35 @@ namespace GarlaNex
             return mvalue = false;
         }
         
+
+        /// <summary>
+        /// Shows or hides the seat chart (blnShow) and opens or locks the passenger entry
+        /// (blnEnable); the entered details stay.
+        /// </summary>
+        private void ManageVisibility(bool blnShow, bool blnEnable)
+        {
+            cf7040c0dbdb1a0a666ec969e16680968.Visible = blnShow;
+            enablePaxPanel(blnEnable, false);
+        }
+
+        /// <summary>
+        /// Stop data of the given route-time row: the stop-level bookings of the selected service
+        /// are checked (_UOW sets the stop flags and panel) and, when it has stops, the route's
+        /// condition is shown as the service tooltip.
+        /// </summary>
+        private void SetStopRoute(DataRow drRouteTime)
+        {
+            bool blnHasStops = _UOW;
+            ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(cmb_RouteTimeCount, blnHasStops ? AppShared.SafeString(drRouteTime["Condition"]) : "");
+        }
+
+        /// <summary>
+        /// Pre-booking of the chosen service: while it is on, the cities, date and service stay
+        /// fixed; off opens them for a new selection.
+        /// </summary>
+        private void chkPreBook_Click(bool blnPreBook)
+        {
+            ToogleControlsHabilty(!blnPreBook);
+        }
     }
 }

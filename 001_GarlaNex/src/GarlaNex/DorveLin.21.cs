@@ -256,5 +256,33 @@ namespace GarlaNex
         private DataGridView bookingGrid;
         private LinkLabel moreLinkLabel;
         private bool seatsLoaded;
+
+        /// <summary>
+        /// Enables the booking grid with its action columns and shows or hides the more link.
+        /// </summary>
+        private void SetActionButtons(bool p_Enable, bool p_ShowMore)
+        {
+            this.bookingGrid.Enabled = p_Enable;
+            this.moreLinkLabel.Visible = p_ShowMore;
+        }
+
+        /// <summary>
+        /// Shows the seats of the table in the seat info panel, one label per row (first column),
+        /// p_SeatsPerLine to a line; an empty table leaves the panel empty and hidden.
+        /// </summary>
+        private void ShowSeatGrid(int p_SeatsPerLine, DataTable p_Seats)
+        {
+            this.seatInfoPanel.Controls.Clear();
+            int perLine = p_SeatsPerLine > 0 ? p_SeatsPerLine : 1;
+            for (int i = 0; i < p_Seats.Rows.Count; i++)
+            {
+                Label lblSeat = new Label();
+                lblSeat.AutoSize = true;
+                lblSeat.Text = AppShared.SafeString(p_Seats.Rows[i][0]);
+                lblSeat.Location = new Point((i % perLine) * 50, (i / perLine) * 20);
+                this.seatInfoPanel.Controls.Add(lblSeat);
+            }
+            this.seatInfoPanel.Visible = p_Seats.Rows.Count > 0;
+        }
     }
 }

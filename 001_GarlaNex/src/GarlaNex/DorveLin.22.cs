@@ -7,6 +7,11 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        DataTable c57d8750df2a726c5bd7d3e1e1d0aeb4c = new DataTable();
+        bool c8988b8de3493397b76de72f79761a8f8;
+        #endregion
+
         System.Windows.Forms.Panel SeatPanel = null;
 
         /// <summary>
@@ -318,12 +323,12 @@ namespace GarlaNex
             if (cb362a66b87d8775dcdcec33b52b0c8f8 == false)
                 if (c4fb1901ab4e3ba6ed6e65842a3a5087c == false)
                 {
-                    PROP_CurBookingVars _clsPropBookingVars = this.get_ClsPropBookingVars();
+                    PROP_CurBookingVars _clsPropBookingVars = this.GetSelectedRouteDetails();
                     if (cfed84366beb5bff1199fd6a6011298b6.Text.Trim() != "")
                     {
                         String PassName = "";
                         String Backup_PassName = c7662f4fa7a762ca83547d8be0f289ac3.Text;
-                        if (Validation_Phone_No(cfed84366beb5bff1199fd6a6011298b6.Text.Trim(), out PassName))
+                        if (AppShared.ValidatePhoneNo(cfed84366beb5bff1199fd6a6011298b6.Text.Trim(), out PassName))
                         {
                             c57d8750df2a726c5bd7d3e1e1d0aeb4c = ITSBGW.FetchPassengerName(PassName, _clsPropBookingVars.CM_CompanyID);
                             if (c57d8750df2a726c5bd7d3e1e1d0aeb4c.Rows.Count > 0)
@@ -337,6 +342,33 @@ namespace GarlaNex
                         }
                     }
                 }
+        }
+        /// <summary>
+        /// Rebuilds the passenger rows for the seat count: per row a seat box (filled from the
+        /// comma-separated seatNos), the name, the age and the gender, each with its caption.
+        /// </summary>
+        private void Fill_PassengerPanel(string seatNos)
+        {
+            System.Windows.Forms.Panel p = (c262b6b2258fca277b2bb60a3b0797ae5.Checked || this.cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ?
+                                                    c19b85662a1667095370d2b5ab9b1a19a : c308c9179022b7f4f87f77b8aa60a7077;
+            p.Controls.Clear();
+            string[] seats = seatNos.Split(',');
+            for (int i = 0; i < AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text); i++)
+            {
+                int top = 4 + i * 26;
+                TextBox txtSeat = new TextBox { Name = "txtSeat" + i, Tag = ClassConstants.CONST_TAG_GENERATE_PASSENGER_TEXTBOX, Text = i < seats.Length ? seats[i].Trim() : "", Location = new Point(40, top), Width = 40 };
+                TextBox txtName = new TextBox { Name = "txtName" + i, Tag = "PaxName", Location = new Point(130, top), Width = 160 };
+                TextBox txtAge = new TextBox { Name = "txtAge" + i, MaxLength = 3, Location = new Point(330, top), Width = 35 };
+                ComboBox cmbGender = new ComboBox { Name = "cmbName" + i, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(420, top), Width = 45 };
+                cmbGender.Items.AddRange(new object[] { "M", "F" });
+                cmbGender.SelectedIndex = 0;
+                txtAge.KeyPress += new KeyPressEventHandler(t_Age_KeyPress);
+                p.Controls.AddRange(new Control[] {
+                    new Label { Text = "Seat", Location = new Point(2, top + 3), AutoSize = true }, txtSeat,
+                    new Label { Text = "Name", Location = new Point(88, top + 3), AutoSize = true }, txtName,
+                    new Label { Text = "Age", Location = new Point(298, top + 3), AutoSize = true }, txtAge,
+                    new Label { Text = "Gender", Location = new Point(372, top + 3), AutoSize = true }, cmbGender });
+            }
         }
     }
 }

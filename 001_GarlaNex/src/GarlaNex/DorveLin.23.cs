@@ -7,12 +7,17 @@ namespace GarlaNex
 
     public partial class DorveLin : Form
     {
+        #region Fields
+        bool c5016afec846634ba62eec9649d68c879;
+        AppShared.LoadChart c8685ec10e960a4bab951a225e07ce60e = AppShared.LoadChart.None;
+        #endregion
+
         /// <summary>
         /// Works in one of two modes. With the first flag set, it syncs the city combos from the
         /// chosen route time and reselects a matching entry. Otherwise it loads the seat chart if a
         /// load is pending.
         /// </summary>
-        private void cmb_RouteTimeCount_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmb_RouteTimeCount_LoadChart(object sender, EventArgs e)
         {
             if (this.ce95b18c2c7434a84bf70bc89dc720df5)
             {
@@ -68,7 +73,7 @@ namespace GarlaNex
                     }
                     if ((convertToInt != 0) && (convertToInt2 != 0))
                     {
-                        this.FillRouteTimes(convertToInt, convertToInt2);
+                        this.c499365736b31dd3ec1227867790ecd27(convertToInt, convertToInt2);
                     }
                     // The status column is refreshed on the shared table, so a new copy is taken;
                     // the earlier copy is stale.
@@ -221,7 +226,7 @@ namespace GarlaNex
             }
         }
 
-        private void cmbJourneyDate_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbJourneyDate_LoadChart(object sender, EventArgs e)
         {
             if (!this.c4fb1901ab4e3ba6ed6e65842a3a5087c && !this.c5016afec846634ba62eec9649d68c879)
             {
@@ -371,5 +376,64 @@ namespace GarlaNex
                 bool fromFocused = this.cmb_fcity.Focus();
             }
         }
+
+        #region Chart Load Steps
+        /// <summary>
+        /// Makes the picked route time the current service: its booking variables, the seat
+        /// arrangement of that run (the arrangement of the row when none is fetched) and the
+        /// "n of m" count.
+        /// </summary>
+        private void SetRouteTimeCount(DataRow drRouteTime)
+        {
+            PROP_CurBookingVars vars = this.GetSelectedRouteDetails();
+            DataTable dt = ITSBGW.FetchNewArrangementData(vars.CM_CompanyID, vars.RTM_FromCityID, vars.JM_JourneyStartDate.ToString("yyyy-MM-dd"), vars.JM_JourneyStartTime, vars.RM_RouteID, vars.RT_RouteTimeID, vars.RTM_ISSameDay);
+            if (dt.Rows.Count > 0)
+                vars.MainArragementID = AppShared.ConvertToInt32(dt.Rows[0]["ArrangementId"]);
+            else
+                vars.MainArragementID = AppShared.ConvertToInt32(drRouteTime["MainArrangementID"]);
+            this.lbl_RouteCount.Text = (this.cmb_RouteTimeCount.SelectedIndex + 1).ToString() + " of " + this.cmb_RouteTimeCount.Items.Count;
+        }
+
+        /// <summary>
+        /// Returns a copy of the route times with the status column set to "1" on the times of the
+        /// selected from/to cities and "0" on the others.
+        /// </summary>
+        private DataTable SetStatusToRouteTimeCount(DataTable dtRouteTimes, string statusColumn)
+        {
+            DataTable dt = dtRouteTimes.Copy();
+            if (!dt.Columns.Contains(statusColumn))
+                dt.Columns.Add(statusColumn, typeof(string));
+            int fromCityId = AppShared.ConvertToInt32(this.cmb_fcity.SelectedValue);
+            int toCityId = AppShared.ConvertToInt32(this.cmb_tocity.SelectedValue);
+            foreach (DataRow dr in dt.Rows)
+            {
+                dr[statusColumn] = (AppShared.ConvertToInt32(dr["FromCityID"]) == fromCityId && AppShared.ConvertToInt32(dr["ToCityID"]) == toCityId) ? "1" : "0";
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// The chart's buttons work only when a real service (not the "Select" row) is chosen.
+        /// </summary>
+        private void EnableDisableButton()
+        {
+            bool hasService = !AppShared.SafeString(this.cmb_RouteTimeCount.Text).Contains("Select");
+            this.btn_save.Enabled = hasService;
+            this.btn_print.Enabled = hasService;
+            this.btn_Refresh.Enabled = hasService;
+        }
+
+        /// <summary>
+        /// Booking, changing and cancelling on the service follow the agent's rights on the
+        /// service's company.
+        /// </summary>
+        private void ControlRights_Jurisdiction(DataRow drRouteTime)
+        {
+            AppShared.AgentRights rights = AppShared.SetUserRights(this.c15802a782a8374846b6abddc2834cf94.CM_CompanyID);
+            this.btn_save.Enabled = this.btn_save.Enabled && rights.CreateAgentTKT;
+            this.btn_updateticket.Enabled = rights.ModifyAgentTKT;
+            this.btn_cancelticket.Enabled = rights.CancelAgentTKT;
+        }
+        #endregion Chart Load Steps
     }
 }

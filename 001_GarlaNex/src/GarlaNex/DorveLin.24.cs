@@ -6,6 +6,25 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        int companyId;
+        int discountAmount;
+        DataTable dtPassenger = new DataTable();
+        bool formModified;
+        bool keyNavigation;
+        bool mobileLookup;
+        int netAmount;
+        string[] passengerAges;
+        string[] passengerGenders;
+        string[] passengerNames;
+        bool routeChanging;
+        int routeTimeId;
+        int seatCount;
+        bool seatEntryLocked;
+        string[] seatNumbers;
+        double totalFare;
+        #endregion
+
         /// <summary>
         /// Handles the route combo: one key loads the chosen route's company, rights, settings,
         /// seat layout, booked seats, fares and boarding points, and another key steps back to the
@@ -31,7 +50,7 @@ namespace GarlaNex
                 this.routeTimeId = AppShared.ConvertToInt32(this.cmb_RouteTimeCount.SelectedValue);
                 // Filters a copy, so the shared route-times table keeps its own default view and
                 // filter untouched.
-                DataTable table1 = this.dtRouteTimes.Copy();
+                DataTable table1 = this.ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
                 if (table1.Rows.Count > IntConstants.Get(31300))
                     table1.DefaultView.RowFilter = StringConstants.Get(48099) + this.routeTimeId;
                 // ToTable materialises only the rows that pass the filter; when no row matches,
@@ -61,15 +80,15 @@ namespace GarlaNex
                     // load, so the later steps see the new rights.
                     this.agentRights = AppShared.SetUserRights(this.companyId);
                     this.LoadCompanySettings(agentCompanyId);
-                    this.SetRouteDetails(table2.Rows[IntConstants.Get(31336)]);
+                    this.Select_from_Route(table2.Rows[IntConstants.Get(31336)]);
                     this.progressBar.PerformStep();
                     this.progressBar.Update();
                     Application.DoEvents();
                     this.formModified = IntConstants.Get(31340) != 0;
                     // The seat layout is built before the booked seats load and before colours are
                     // applied, because both of those work on the seats this call creates.
-                    this.BusArrangement(this.seatLayoutPanel, this.seatLayoutTable, this.selectedRoute.MainArragementID, IntConstants.Get(31344) != 0);
-                    this.LoadBookedSeats();
+                    this.BusArrangement(this.c81c4ed73547a08f9719833ebc84d5f47, this.ccb637d27e3704a558a6a01442afab287, this.curRouteVars.MainArragementID, IntConstants.Get(31344) != 0);
+                    this.LoadBookingTypeColors((int)this.ce31da12173444a5cf6c9ed3c75b4de0f);
                     this.progressBar.PerformStep();
                     this.progressBar.Update();
                     Application.DoEvents();
@@ -82,17 +101,17 @@ namespace GarlaNex
                     this.progressBar.PerformStep();
                     this.progressBar.Update();
                     Application.DoEvents();
-                    this.SetFareDetails(table2.Rows[IntConstants.Get(31348)]);
+                    this.FareDetail(table2.Rows[IntConstants.Get(31348)]);
                     this.progressBar.PerformStep();
                     this.progressBar.Update();
                     Application.DoEvents();
-                    this.SetBoardingDetails(table2.Rows[IntConstants.Get(31352)]);
+                    this.FillAddress(table2.Rows[IntConstants.Get(31352)]);
                     // In this booking mode, a route that belongs to another company is reported
                     // and focus goes back to the route combo; the route data loaded above stays in
                     // place.
-                    if ((int)this.bookingMode == IntConstants.Get(31356))
+                    if ((int)this.ce31da12173444a5cf6c9ed3c75b4de0f == IntConstants.Get(31356))
                     {
-                        if (this.companyId != this.loginCompany.CM_CompanyID)
+                        if (this.companyId != AppShared.Company_Id)
                         {
                             ITSMessageBox.Show(StringConstants.Get(55790), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)IntConstants.Get(31360));
                             this.cmb_RouteTimeCount.Focus();
@@ -112,11 +131,11 @@ namespace GarlaNex
                 this.cmbJourneyDate.Focus();
                 // Focus has already moved to the journey date; the booking is reset only when
                 // bookingMode is zero, and every other mode keeps its entered data.
-                if ((int)this.bookingMode != 0)
+                if ((int)this.ce31da12173444a5cf6c9ed3c75b4de0f != 0)
                     return;
                 // After the reset, seat count, fare, discount and net amount go back to their
                 // start values together with their labels, so the display matches the fields.
-                this.ResetBooking();
+                this.c9dc6c39f24fd1aa9030a4d4f002846e3();
                 this.keyNavigation = IntConstants.Get(31384) != 0;
                 this.seatEntryLocked = IntConstants.Get(31388) != 0;
                 this.lblSelectedSeats.Text = StringConstants.Get(42557);
@@ -211,7 +230,7 @@ namespace GarlaNex
                 this.passengerAges = new string[AppShared.ConvertToInt32(this.txtNoOfSeats.Text.ToString())];
                 // The passenger rows are built after the arrays are sized, since the rows depend
                 // on the new seat count.
-                this.CreatePassengerRows(string.Empty);
+                this.Fill_PassengerPanel(string.Empty);
                 // Passenger details come first when fetching is on, either by the checkbox or by
                 // the agent right; otherwise entry moves straight on to the contact fields.
                 if (this.chkFetchPaxDetail.Checked || this.agentRights.OS_AllowToFetchAllPaxDetail)
@@ -377,11 +396,55 @@ namespace GarlaNex
                 // Shows the save button as pressed, then calls its click handler directly, so a
                 // key press saves the same way a mouse click does.
                 this.picSave.BorderStyle = (BorderStyle)IntConstants.Get(31596);
-                this.picSave_Click(this.picSave, new EventArgs());
+                this.btn_save_Click(this.picSave, new EventArgs());
             }
             if ((int)e.KeyCode != IntConstants.Get(31600))
                 return;
             this.txtRemarks.Focus();
         }
+
+        #region Entry Helpers
+        /// <summary>
+        /// Makes the route's company the current one: its id and rights go on the booking
+        /// variables, and the fare boxes follow its fare-change right.
+        /// </summary>
+        private void LoadCompanySettings(int p_CompanyID)
+        {
+            this.c15802a782a8374846b6abddc2834cf94.CM_CompanyID = p_CompanyID;
+            this.c15802a782a8374846b6abddc2834cf94.CurrentAgentRIGHTS = this.agentRights;
+            this.EnableDisableFareDetails(this.agentRights.AllowFareChange);
+        }
+
+        /// <summary>
+        /// Focuses the passenger row at the given index of the panel the rows were created in
+        /// (the same fetch rule as txtNoOfSeats_KeyDown).
+        /// </summary>
+        private void FocusPassengerRow(int index)
+        {
+            Panel panel;
+            if (!this.chkFetchPaxDetail.Checked && !this.agentRights.OS_AllowToFetchAllPaxDetail)
+                panel = this.pnlPassengerGrid;
+            else
+                panel = this.pnlPassengerDetail;
+            if (index >= 0 && index < panel.Controls.Count)
+                panel.Controls[index].Focus();
+        }
+
+        private void FocusFirstPassenger()
+        {
+            this.FocusPassengerRow(0);
+        }
+
+        /// <summary>
+        /// True when the text is a phone number of at least ten digits once spaces and a leading
+        /// "+" are removed; mobileNo gets that cleaned number.
+        /// </summary>
+        private static bool TryGetMobileNo(string text, out string mobileNo)
+        {
+            mobileNo = text.Replace(" ", "").TrimStart('+');
+            long number;
+            return mobileNo.Length >= 10 && long.TryParse(mobileNo, out number);
+        }
+        #endregion Entry Helpers
     }
 }

@@ -67,6 +67,7 @@ namespace GarlaNex
         {
             cf91f37fae7d4a05cf0e488099a06b965 = false;
             c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+            c262b6b2258fca277b2bb60a3b0797ae5.FlatStyle = FlatStyle.System;
             Bind_RouteDetails();
             this.Cursor = Cursors.Default;
         }
@@ -83,13 +84,6 @@ namespace GarlaNex
             c9d9d24613b1efb5e187dd041ba00e8ca = false;
             this.Cursor = Cursors.Default;
             Bind_RouteDetails();
-        }
-
-        private void chkreturn_CheckedChanged(System.Object sender, System.EventArgs e)
-        {
-            c262b6b2258fca277b2bb60a3b0797ae5.FlatStyle = FlatStyle.System;
-            Bind_RouteDetails();
-
         }
 
         private void chkAC_CheckedChanged(object sender, EventArgs e)

@@ -6,6 +6,18 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        DataSet cs_loc = new DataSet();
+        PROP_CurBookingVars curRouteVars = new PROP_CurBookingVars();
+        DataTable dtFromCityList = new DataTable();
+        DataTable dtToCityList = new DataTable();
+        DataTable dt_address = new DataTable();
+        DataTable dt_pickupAddress = new DataTable();
+        int fromsearch;
+        bool isFromLoadedFirstTime;
+        string vCompanyId;
+        #endregion
+
         private void FillConnectingCity(DataSet ds)
         {
             dtFromCityList.Rows.Clear();
@@ -118,7 +130,7 @@ namespace GarlaNex
         {
             try
             {
-                PROP_CurBookingVars vars = CurBookingVars();
+                PROP_CurBookingVars vars = GetSelectedRouteDetails();
                 dt_address = ITSBGW.FetchPickUpDrop(vars.CM_CompanyID, vars.RTM_FromCityID, vars.RTM_ToCityID, vars.RM_RouteID, vars.RT_RouteTimeID, vars.JM_JourneyStartDate.ToString("yyyy-MM-dd"), vars.RTM_ISSameDay);
                 // The Text and Value columns are added empty before filtering. The table returned
                 // by the fetch must not already contain columns with these names.
@@ -251,6 +263,16 @@ namespace GarlaNex
                 }
             }
             catch (Exception ex) { AppShared.ErrorLog("DorveLin.Select_from_Route()::SystemException= " + ex.ToString()); }
+        }
+
+        /// <summary>
+        /// A pick-up or drop list that holds only the "Counter" row (value 0, no real point) is
+        /// locked on that row.
+        /// </summary>
+        private void CheckCounterOption()
+        {
+            cmb_pointname.Enabled = cmb_pointname.Items.Count > 1 || AppShared.ConvertToInt32(cmb_pointname.SelectedValue) != 0;
+            cmb_tname.Enabled = cmb_tname.Items.Count > 1 || AppShared.ConvertToInt32(cmb_tname.SelectedValue) != 0;
         }
     }
 }

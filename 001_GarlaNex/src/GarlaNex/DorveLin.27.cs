@@ -16,6 +16,10 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        bool ca13e04b10a6cc8daa7d199433322f06d;
+        #endregion
+
         /// <summary>
         /// Builds a SELECT over dbo.ServiceTime limited to the free, unsold times of one service on
         /// the date picked in dtp_date; returns an empty string when no time qualifies, so callers

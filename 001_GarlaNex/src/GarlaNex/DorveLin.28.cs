@@ -14,6 +14,7 @@ namespace GarlaNex
     {
         private void cmbJourneyDate_SelectedIndexChanged(object sender, EventArgs e)
         {
+            cmbJourneyDate_LoadChart(sender, e);
             // Returns while a handler is setting a combo value itself, or when the date table is
             // empty, since there is nothing to filter.
             if (cb2da8946bbabe70c74799c61f5f75d0f || cc45277572883c95b7f755aa18b19b4e0.Rows.Count == 0) return;
@@ -130,6 +131,7 @@ namespace GarlaNex
 
         private void cmb_RouteTimeCount_SelectedIndexChanged(object sender, EventArgs e)
         {
+            cmb_RouteTimeCount_LoadChart(sender, e);
             int count = AppShared.ConvertToInt32(cmb_RouteTimeCount.SelectedValue);
             cf107639a8926b1eb9466dd0bf46824f5.Visible = false;
             cf107639a8926b1eb9466dd0bf46824f5.Tag = AboutAgent.BLANK;

@@ -7,6 +7,26 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        TelsaRio.Class.PROP.PROP_ModifyData BookingRequest = new TelsaRio.Class.PROP.PROP_ModifyData();
+        bool IsLoad;
+        bool IsPnrLoading;
+        bool IsSeatLoading;
+        TelsaRio.Class.PROP.prop_DIProof contr = new TelsaRio.Class.PROP.prop_DIProof();
+        DataTable dtBookingRouteTime = new DataTable();
+        DataTable dtToCity = new DataTable();
+        string[] idproof_id_s;
+        string[] idproof_ids;
+        string[] idproof_name;
+        string[] idproof_names;
+        string[] idproof_num;
+        string[] idproofids_new;
+        AppShared.TransactionType intTransactionType;
+        bool loadinginprocess;
+        string totalamount;
+        AppShared.AgentRights ucSettings = new AppShared.AgentRights();
+        #endregion
+
         /// <summary>
         /// Fills the booking screen from a PNR lookup. dt holds one row per passenger. Header
         /// fields such as route, fares, contacts and booking type come from the first row only, and
@@ -239,11 +259,11 @@ namespace GarlaNex
                         btn_idproof.Enabled = true;
                         BookingRequest.PH_CardID = dt.Rows[0]["JD_CardID"].ToString();
                         txt_pno.Text = BookingRequest.PH_CardID;
-                        txtCardIDTextChanged(BookingRequest.PH_CardID);
+                        GetCompanyCardDetailData(BookingRequest.PH_CardID);
                     }
 
                     //Load data of MainArragementID in dropdown
-                    ucrequestreserved1.MainArragementID = BookingRequest.MainArragementID;
+                    c15802a782a8374846b6abddc2834cf94.MainArragementID = BookingRequest.MainArragementID;
                     //Load data of PickupID in dropdown
                     cmb_pickuppoint.SelectedValue = BookingRequest.PM_PickupID;
                     //Load data of DropID in dropdown
@@ -276,7 +296,7 @@ namespace GarlaNex
                     idproof_id_s = new string[50];
                     idproof_name = new string[AppShared.ConvertToInt32(txt_total_pax.Text)];
                     idproof_ids = new string[BookingRequest.JM_TotalPassengers];
-                    seats = new string[AppShared.ConvertToInt32(txt_total_pax.Text)];
+                    string[] seats = new string[AppShared.ConvertToInt32(txt_total_pax.Text)];
                     idproofids_new = new string[AppShared.ConvertToInt32(txt_total_pax.Text)];
                     idproof_num = new string[AppShared.ConvertToInt32(txt_total_pax.Text)];
                     idproof_names = new string[AppShared.ConvertToInt32(txt_total_pax.Text)];
@@ -406,5 +426,171 @@ namespace GarlaNex
                 AppShared.ErrorLog("DorveLin.DoBooking(DataTable dt)" + dt.TableName + " -- " + ex.ToString());
             }
         }
+
+        #region Load PNR helpers
+        /// <summary>
+        /// Binds the from-city list to the city table (table 0) of the route data set.
+        /// </summary>
+        private void FillCity(DataSet p_ds)
+        {
+            if (p_ds == null || p_ds.Tables.Count == 0)
+            {
+                return;
+            }
+            loadinginprocess = true;
+            cmb_fcity.DataSource = p_ds.Tables[0].Copy();
+            cmb_fcity.DisplayMember = p_ds.Tables[0].Columns.Contains("cityname") ? "cityname" : "cityid";
+            cmb_fcity.ValueMember = "cityid";
+            loadinginprocess = false;
+        }
+
+        /// <summary>
+        /// Binds the to-city list to the routes leaving the selected from-city.
+        /// </summary>
+        private void FillTocity(DataTable p_dtToCity)
+        {
+            loadinginprocess = true;
+            cmb_tocity.DataSource = p_dtToCity;
+            cmb_tocity.ValueMember = p_dtToCity.Columns.Contains("RM_ToCityID") ? "RM_ToCityID" : "cityid";
+            cmb_tocity.DisplayMember = p_dtToCity.Columns.Contains("cityname") ? "cityname" : cmb_tocity.ValueMember;
+            loadinginprocess = false;
+        }
+
+        /// <summary>
+        /// Keeps the route times of the city pair in dtBookingRouteTime and binds them to the
+        /// route-time list, valued by RouteGroupRTC_ID.
+        /// </summary>
+        private void FillBookingRouteTime(int p_FromCityID, int p_ToCityID)
+        {
+            dtBookingRouteTime = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            if (dtBookingRouteTime.Columns.Contains("RTM_FromCityID") && dtBookingRouteTime.Columns.Contains("RTM_ToCityID"))
+            {
+                dtBookingRouteTime.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
+                dtBookingRouteTime = dtBookingRouteTime.DefaultView.ToTable();
+            }
+            loadinginprocess = true;
+            cmb_RouteTimeCount.DataSource = dtBookingRouteTime.Copy();
+            cmb_RouteTimeCount.DisplayMember = "RTC_JourneyCityTime";
+            cmb_RouteTimeCount.ValueMember = "RouteGroupRTC_ID";
+            loadinginprocess = false;
+        }
+
+        /// <summary>
+        /// Takes the screen out of PNR-modify mode: unlocks the PNR box and the route inputs and
+        /// clears the loaded booking.
+        /// </summary>
+        private void Agentreset()
+        {
+            BookingRequest = new TelsaRio.Class.PROP.PROP_ModifyData();
+            IsLoad = false;
+            txt_ptnr.ReadOnly = false;
+            txt_ptnr.Text = "";
+            txt_ptnr.BackColor = Color.White;
+            txt_ptnr.ForeColor = Color.Black;
+            cmb_fcity.Enabled = true;
+            cmb_tocity.Enabled = true;
+            cmb_btype.Enabled = true;
+            cmb_table.Enabled = true;
+            cmb_cat.Enabled = true;
+            txt_total_pax.ReadOnly = false;
+            lbl_noseat.Visible = false;
+        }
+
+        /// <summary>
+        /// Draws the seat arrangement of the booked service (the row's arrangement, else the
+        /// booking's) and colours the booked seats.
+        /// </summary>
+        private void FillArrangmantByBookingDate(DataRow p_Row)
+        {
+            int arrangementID = p_Row.Table.Columns.Contains("MainArragementID") ? AppShared.ConvertToInt32(p_Row["MainArragementID"]) : BookingRequest.MainArragementID;
+            c15802a782a8374846b6abddc2834cf94.MainArragementID = arrangementID;
+            BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, arrangementID, true);
+            ApplyColorCode();
+        }
+
+        /// <summary>
+        /// Binds the pick-up and drop lists to the points of the booked route and route time.
+        /// </summary>
+        private void FillPickUpDropPointByBookingDate(DataRow p_Row)
+        {
+            DataTable dtPoints = c3f79ed632a93167a54d3a29c6eadc1fd.Copy();
+            if (dtPoints.Columns.Contains("RM_RouteID") && dtPoints.Columns.Contains("RT_RouteTimeID"))
+            {
+                dtPoints.DefaultView.RowFilter = "RM_RouteID=" + AppShared.ConvertToInt32(p_Row["RM_RouteID"]) + " AND RT_RouteTimeID=" + AppShared.ConvertToInt32(p_Row["RT_RouteTimeID"]);
+                dtPoints = dtPoints.DefaultView.ToTable();
+            }
+            cmb_pickuppoint.DataSource = dtPoints;
+            cmb_pickuppoint.DisplayMember = "PM_PickupName";
+            cmb_pickuppoint.ValueMember = "PM_PickupID";
+            cmb_dropoffpoint.DataSource = dtPoints.Copy();
+            cmb_dropoffpoint.DisplayMember = "DM_DropName";
+            cmb_dropoffpoint.ValueMember = "DM_DropID";
+        }
+
+        /// <summary>
+        /// Adds one row of passenger controls per passenger: seat and id-proof boxes in the given
+        /// panel, or the full passenger row in pnl_Customer when all passenger details are kept.
+        /// Names carry the 1-based passenger number that DoBooking looks them up by.
+        /// </summary>
+        private void GenerateIdProofControls(int p_PaxCount, Panel p_Container)
+        {
+            p_Container.Controls.Clear();
+            pnl_Customer.Controls.Clear();
+            for (int i = 1; i <= p_PaxCount; i++)
+            {
+                int y = 5 + (i - 1) * 25;
+                if (ucSettings.OS_AllowToFetchAllPaxDetail)
+                {
+                    AddPaxControl(pnl_Customer, new TextBox(), "seatno" + i, 5, y, 50);
+                    AddPaxControl(pnl_Customer, new TextBox(), "headname" + i, 60, y, 120);
+                    AddPaxControl(pnl_Customer, new TextBox(), "passname" + i, 185, y, 120);
+                    AddPaxControl(pnl_Customer, new TextBox(), "passnumber" + i, 310, y, 100);
+                    AddPaxControl(pnl_Customer, new ComboBox(), "txt_langCMB" + i, 415, y, 100);
+                }
+                else
+                {
+                    AddPaxControl(p_Container, new TextBox(), "txt_seatno" + i, 5, y, 50);
+                    AddPaxControl(p_Container, new ComboBox(), "cmb_idproof" + i, 60, y, 120);
+                }
+            }
+        }
+
+        private void AddPaxControl(Panel p_Container, Control p_Control, string p_Name, int p_X, int p_Y, int p_Width)
+        {
+            p_Control.Name = p_Name;
+            p_Control.Location = new Point(p_X, p_Y);
+            p_Control.Width = p_Width;
+            p_Container.Controls.Add(p_Control);
+        }
+
+        /// <summary>
+        /// Fare of the loaded seats: rate times quantity over the six seat kinds shown on the
+        /// screen; the stored payable amount when no rate is set.
+        /// </summary>
+        private double seatcalculation(double p_PayableAmount)
+        {
+            double total = AppShared.ConvertToDouble(txt_srate.Text) * AppShared.ConvertToInt32(txt_asqty.Text)
+                + AppShared.ConvertToDouble(txt_ssrate.Text) * AppShared.ConvertToInt32(txt_assqty.Text)
+                + AppShared.ConvertToDouble(txt_aslumrate.Text) * AppShared.ConvertToInt32(txt_aslumqty.Text)
+                + AppShared.ConvertToDouble(txt_nsrate.Text) * AppShared.ConvertToInt32(txt_nsqty.Text)
+                + AppShared.ConvertToDouble(txt_nssrate.Text) * AppShared.ConvertToInt32(txt_nssqty.Text)
+                + AppShared.ConvertToDouble(txt_nslumrate.Text) * AppShared.ConvertToInt32(txt_nslumqty.Text);
+            return total > 0 ? total : p_PayableAmount;
+        }
+
+        /// <summary>
+        /// Ticks or clears every passenger check box of the loaded booking.
+        /// </summary>
+        private void SetResiveChecked(bool p_Checked)
+        {
+            foreach (Control ctl in pnl_controls.Controls)
+            {
+                if (ctl is CheckBox)
+                {
+                    (ctl as CheckBox).Checked = p_Checked;
+                }
+            }
+        }
+        #endregion
     }
 }

@@ -16,6 +16,13 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        PROP_CurBookingVars CurrentTicket = new PROP_CurBookingVars();
+        bool ISCOUNTCHART;
+        bool IsTopupRelated;
+        bool ISFARECHART;
+        #endregion
+
         #region Events
 
         /// <summary>
@@ -24,6 +31,8 @@ namespace GarlaNex
         /// </summary>
         private void DorveLin_KeyDown(object sender, KeyEventArgs e)
         {
+            CompanyCard_KeyDown(sender, e);
+
             // Nudge the cursor while the pointer image is shown.
             if (pctMouseCursor.Visible)
             {
@@ -92,7 +101,7 @@ namespace GarlaNex
             {
                 if (e.KeyCode == Keys.N)
                 {
-                    ClearPassengerDetails();
+                    c9dc6c39f24fd1aa9030a4d4f002846e3();
                 }
             }
 
@@ -198,7 +207,7 @@ namespace GarlaNex
                 // Steps the theme id up by one until it reaches Constants.CPN_COUNT, then wraps to
                 // Constants.CPN_BLACK, so repeated F7 presses cycle through the themes.
                 AppShared.Theme_Id = ((AppShared.Theme_Id < Constants.CPN_COUNT) ? AppShared.Theme_Id + 1 : Constants.CPN_BLACK);
-                Change_Theme();
+                Load_Theme();
 
                 #endregion
             }
@@ -241,7 +250,7 @@ namespace GarlaNex
 
                 // After the route grid is reloaded, the chart flags are cleared before focus goes
                 // to the route time count, as the other focus shortcuts do.
-                LoadRouteTime_GRID_CHUNK(checklimitRecord:true);
+                LoadRouteTimes(AppShared.ConvertToInt32(this.cmb_fcity.SelectedValue), AppShared.ConvertToInt32(this.cmb_tocity.SelectedValue));
                 this.ISFARECHART = this.ISCOUNTCHART = false;
                 this.cmb_RouteTimeCount.Focus();
             }
@@ -328,7 +337,7 @@ namespace GarlaNex
                     // strprint must be a valid index in cmb_Reports, or setting SelectedIndex
                     // throws.
                     cmb_Reports.SelectedIndex = strprint;
-                    PnlReports_Click();
+                    GenerateReport();
                 }
             }
             //It is primary short cut to print Report
@@ -340,7 +349,7 @@ namespace GarlaNex
                 if (viewpnl)
                 {
                     cmb_Reports.SelectedIndex = strprint;
-                    PnlReports_Click();
+                    GenerateReport();
                 }
             }
 
@@ -355,7 +364,7 @@ namespace GarlaNex
                     if (viewpnl)
                     {
                         cmb_Reports.SelectedIndex = strprint;
-                        PnlReports_Click();
+                        GenerateReport();
                     }
                 }                
             }
@@ -369,7 +378,7 @@ namespace GarlaNex
                 if (viewpnl)
                 {
                     cmb_Reports.SelectedIndex = strprint;
-                    PnlReports_Click();
+                    GenerateReport();
                 }
             }
 
@@ -384,7 +393,7 @@ namespace GarlaNex
                     if (viewpnl)
                     {
                         cmb_Reports.SelectedIndex = strprint;
-                        PnlReports_Click();
+                        GenerateReport();
                     }
                 }                
             }
@@ -400,7 +409,7 @@ namespace GarlaNex
                     if (viewpnl)
                     {
                         cmb_Reports.SelectedIndex = strprint;
-                        PnlReports_Click();
+                        GenerateReport();
                     }
                 }
             }
@@ -415,7 +424,7 @@ namespace GarlaNex
                     if (viewpnl)
                     {
                         cmb_Reports.SelectedIndex = strprint;
-                        PnlReports_Click();
+                        GenerateReport();
                     }
                 }                
             }
@@ -431,7 +440,7 @@ namespace GarlaNex
                     if (viewpnl)
                     {
                         cmb_Reports.SelectedIndex = strprint;
-                        PnlReports_Click();
+                        GenerateReport();
                     }
                 }                
             }
@@ -489,7 +498,7 @@ namespace GarlaNex
                     cmb_tocity.Focus();
 
                     this.ISFARECHART = this.ISCOUNTCHART = false;
-                    this.Change_Theme();
+                    this.Load_Theme();
 
                 }
             }
@@ -509,6 +518,98 @@ namespace GarlaNex
                     catch { AppShared.IsOfflineBookingOpen = false; }
                 }
             }
+        }
+        #endregion
+
+        #region Shortcut targets
+
+        /// <summary>
+        /// The account pictures of the top-up popup (statement and handling) both open the agent's
+        /// balance and outstanding collection.
+        /// </summary>
+        private void AccountStatement_Click(object sender, EventArgs e)
+        {
+            btn_CheckBalance_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Shows or hides the bookings grid and sets whether it takes input.
+        /// </summary>
+        private void dataGridVIewBooking(bool p_Visible, bool p_Enabled)
+        {
+            dgvBookings.Visible = p_Visible;
+            dgvBookings.Enabled = p_Enabled;
+        }
+
+        /// <summary>
+        /// Hides the booking detail panels that F9 closes besides the cancellation panel.
+        /// </summary>
+        private void hideBookingDetails()
+        {
+            RELAXREQUSETPNL.Visible = false;
+            BANKDETAILSPNL.Visible = false;
+            ACCESSCARDPNl.Visible = false;
+            AOTPUPHISTORYPNL.Visible = false;
+            CardsPNL.Visible = false;
+        }
+
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+            ResetBookingForm();
+        }
+
+        /// <summary>
+        /// Reloads the selected service, and with it the agent rights of its company, into
+        /// CurrentTicket (read by the fare-change shortcut and the detail shortcuts).
+        /// </summary>
+        private void btnAgentRights_Click(object sender, EventArgs e)
+        {
+            CurrentTicket = GetSelectedRouteDetails();
+        }
+
+        /// <summary>
+        /// Moves the focus to the first usable seat of the seat chart on screen.
+        /// </summary>
+        private void SeatLayout_KeyDown(object sender, KeyEventArgs e)
+        {
+            System.Windows.Forms.Panel l_pnlChart = pnlUp.Visible ? pnlUp : pnlDn;
+            foreach (Control l_ctlSeat in l_pnlChart.Controls)
+            {
+                if (l_ctlSeat is System.Windows.Forms.Button && l_ctlSeat.Enabled)
+                {
+                    l_ctlSeat.Focus();
+                    e.Handled = true;
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Lists the tickets the agent booked today in the bookings grid.
+        /// </summary>
+        private void ShowRecentBooking()
+        {
+            string l_sToday = DateTime.Today.ToString(AppShared.DateDBFieldFormat);
+            System.Data.DataTable l_dtBookings = ITSBGW.GetAgentReportsByAgentID(AppShared.Branch_Id, AppShared.Branch_User_Id, AppShared.AgentBranchID, AppShared.AgentBranchUserID,
+                l_sToday, l_sToday, AppShared.Agent_ID, AppShared.CAM_CompanyAgentID, ITSBGW.AgentReports.BookingTicketInfoByAgentId);
+            ShowBookings(l_dtBookings);
+        }
+
+        /// <summary>
+        /// Finds a report id in the report list; true with its list position when it is listed.
+        /// </summary>
+        private bool PrintNonIntegrated(int p_ReportID, out int p_Index)
+        {
+            p_Index = -1;
+            for (int i = 0; i < ce283ebcb5ff4869d9b8d1b5218d37b83.Rows.Count; i++)
+            {
+                if (AppShared.ConvertToInt32(ce283ebcb5ff4869d9b8d1b5218d37b83.Rows[i]["ReportID"]) == p_ReportID)
+                {
+                    p_Index = i;
+                    return true;
+                }
+            }
+            return false;
         }
         #endregion
     }

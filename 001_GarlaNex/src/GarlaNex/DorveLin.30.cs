@@ -164,14 +164,14 @@ namespace GarlaNex
 
                         var drResult = ITSMessageBox.Show("Do you want take print?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Question);
 
-                        if (drResult == ITSMessageBox.MessageResult.Yes)
+                        if (drResult == ITSMessageBox.DialogResult.Yes)
                         {
                             Application.DoEvents();
                             ITSMarkUp objMarkups = new ITSMarkUp();
                             // The markup dialog is modal, so printing waits until it closes.
                             objMarkups.ShowDialog();
                             Application.DoEvents();
-                            bool blnPrint = PrintLocalTicket(nPNRNO);
+                            bool blnPrint = PrintTickets(nPNRNO);
                         }
                     }
                     if (cf666243839d256bb9012a49d76b041be == "LowestFare")
@@ -267,7 +267,7 @@ namespace GarlaNex
             var nBusId = AppShared.ConvertToInt32(dtAllData.Rows[0]["BusID"]);
             // The default button is No, so pressing Enter does not cancel the booking.
             var rstCancel = ITSMessageBox.Show("This Booking will be Cancelled and Show Bus list. ARE YOU SURE TO CANCEL THIS BOOKING ?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question);
-            if (rstCancel == ITSMessageBox.MessageResult.No)
+            if (rstCancel == ITSMessageBox.DialogResult.No)
             {
                 ResetPessangerSearch(true);
                 c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
@@ -373,5 +373,97 @@ namespace GarlaNex
             CloseThisForm();
         }
 
+
+        #region Booking search helpers
+        /// <summary>
+        /// Hides the bus-number suggestion strip and removes its links.
+        /// </summary>
+        private void CloseThisForm()
+        {
+            c6b90cb8a673995b237930beb98f5f6c2.Controls.Clear();
+            c6b90cb8a673995b237930beb98f5f6c2.Visible = false;
+        }
+
+        /// <summary>
+        /// Closes the suggestion strip; with p_ClearText the stored search text and the number box
+        /// are emptied too.
+        /// </summary>
+        private void ResetPessangerSearch(bool p_ClearText)
+        {
+            CloseThisForm();
+            if (p_ClearText)
+            {
+                c443ea17daf0c4c1da9100a49a8c88e61 = "";
+                c6b483dbccd419e754c175ebe8deb00ac.Text = "";
+            }
+        }
+
+        /// <summary>
+        /// Loads the booking of the PNR into the screen for modification; p_IsPnrLoading marks the
+        /// screen as loading a PNR while it fills.
+        /// </summary>
+        private void MakeBooking(int p_PNRNo, bool p_IsPnrLoading)
+        {
+            IsPnrLoading = p_IsPnrLoading;
+            DoBooking(ITSBGW.FetchAllBookingDataByPNRNO(p_PNRNo, AppShared.Agent_ID));
+            IsPnrLoading = false;
+        }
+
+        /// <summary>
+        /// Lowest-fare view of a booking made through the GDS: bound straight from the booking
+        /// rows, without the print-authorisation checks and the cancel prompt.
+        /// </summary>
+        private void SearchByBookingLowestFare_GDS(int p_PNRNo)
+        {
+            DataTable dtAllData = ITSBGW.FetchAllBookingDataByPNRNO(p_PNRNo, AppShared.Agent_ID);
+            if (dtAllData.Rows.Count > 0)
+            {
+                SearchByBookingLowestFare(dtAllData);
+            }
+            else
+            {
+                ITSMessageBox.Show("No Records Found for the Pnr No:" + p_PNRNo, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
+            }
+        }
+
+        /// <summary>
+        /// Selects the booking's cities, journey date and bus on the screen.
+        /// </summary>
+        private void BindData(DataTable p_dtBooking)
+        {
+            if (p_dtBooking.Rows.Count == 0)
+            {
+                return;
+            }
+            DataRow row = p_dtBooking.Rows[0];
+            cmb_fcity.SelectedValue = AppShared.ConvertToInt32(row["FromCity"]);
+            cmb_tocity.SelectedValue = AppShared.ConvertToInt32(row["TOCity"]);
+            SetJourneyDate(AppShared.ConvertToDateTime(row["ddate"]));
+            cmb_RouteTimeCount.SelectedValue = AppShared.ConvertToInt32(row["BusID"]);
+        }
+
+        /// <summary>
+        /// Runs the search for the stored text as a PNR: by booking (lowest fare) when
+        /// p_OrderByBooking is 1, otherwise it loads the PNR for modification. False when the text
+        /// is not a PNR number.
+        /// </summary>
+        private bool ProcessSearchText(bool p_IsPnrLoading, int p_OrderByBooking)
+        {
+            int nPNRNO = AppShared.ConvertToInt32(AppShared.SafeString(c443ea17daf0c4c1da9100a49a8c88e61).Replace("\0", "").Trim());
+            if (nPNRNO <= 0)
+            {
+                return false;
+            }
+            if (p_OrderByBooking == 1)
+            {
+                SearchByBookingLowestFare(nPNRNO);
+            }
+            else
+            {
+                MakeBooking(nPNRNO, p_IsPnrLoading);
+            }
+            return true;
+        }
+        #endregion
     }
 }

@@ -6,6 +6,13 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        string EnterPNRNumber;
+        string Validatepnr;
+        bool isDashBoard;
+        bool txbox_EnterCodeKeyDown;
+        #endregion
+
         /// <summary>
         /// Asks the agent to confirm, then puts the phone booking for EnterPNRNumber on hold and
         /// marks its seat buttons. Returns true only when the hold call reports success; declining
@@ -25,7 +32,7 @@ namespace GarlaNex
                 {
                     // The prompt text depends on selectedbtn: 0 picks one wording, any other value
                     // the other. The default button is No.
-                    if (ITSMessageBox.Show(StringDecryptor.Decrypt(60902) + (selectedbtn == 0 ? StringDecryptor.Decrypt(60978) : StringDecryptor.Decrypt(60955)) + StringDecryptor.Decrypt(60991), AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.MessgaeDialogResult.No)
+                    if (ITSMessageBox.Show(StringDecryptor.Decrypt(60902) + (selectedbtn == 0 ? StringDecryptor.Decrypt(60978) : StringDecryptor.Decrypt(60955)) + StringDecryptor.Decrypt(60991), AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.No)
                     {
                         System.GC.Collect();
                         txbox_EnterCodeKeyDown = false;
@@ -194,7 +201,7 @@ namespace GarlaNex
                 // reports that error.
                 System.Windows.Forms.Application.DoEvents();
 
-                if (ITSMessageBox.Show(StringDecryptor.Decrypt(60566), AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.MessgaeDialogResult.Yes)
+                if (ITSMessageBox.Show(StringDecryptor.Decrypt(60566), AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.Yes)
                 {
                     System.Windows.Forms.Application.DoEvents();
                     // The markup dialog is shown only when this column does not hold the fixed
@@ -205,7 +212,7 @@ namespace GarlaNex
                         DialogResult result1 = MarkUpInfo.ShowDialog();
                     }
                     System.Windows.Forms.Application.DoEvents();
-                    bool isCancelled = CancelBooking(TicketNumber);
+                    xbtn_Cancel_Click(TicketNumber, false);
                 }
             }
             catch (Exception Exp)
@@ -219,5 +226,68 @@ namespace GarlaNex
             bool isSuccess = cmb_tocity.Focus();
             blockbuses(false);
         }
+
+        #region PNR code box helpers
+        /// <summary>
+        /// Restarts the seat-chart refresh timer after the chart was updated by hand.
+        /// </summary>
+        private void ResetTimer()
+        {
+            tmr_refresh.Stop();
+            tmr_refresh.Start();
+        }
+
+        /// <summary>
+        /// True when the typed ticket number cannot be used for the action (empty or not a
+        /// positive number); the action text is shown to the agent and focus goes back to the
+        /// destination box.
+        /// </summary>
+        private bool CheckValidation(string p_Action)
+        {
+            int nPNRNo;
+            if (int.TryParse(AppShared.SafeString(EnterPNRNumber).Trim(), out nPNRNo) && nPNRNo > 0)
+            {
+                return false;
+            }
+            ITSMessageBox.Show(p_Action, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+            txbox_EnterCodeKeyDown = false;
+            cmb_tocity.Focus();
+            return true;
+        }
+
+        /// <summary>
+        /// Blocks (true) or frees the bus inputs and the bus layout while a booking is handled.
+        /// </summary>
+        private void blockbuses(bool p_Block = false)
+        {
+            ToogleControlsHabilty(!p_Block);
+            pnl_RightBusLayout.Enabled = !p_Block;
+            this.Cursor = p_Block ? Cursors.WaitCursor : Cursors.Default;
+        }
+
+        /// <summary>
+        /// Shows the booking of the PNR: loaded into the screen for modification when p_Modify,
+        /// otherwise its action panel (cancel, reprint, modify, e-mail, SMS). The bus inputs are
+        /// freed afterwards.
+        /// </summary>
+        private void viewBookingDetail(int p_PNRNo, bool p_Modify)
+        {
+            DataTable dtBooking = ITSBGW.FetchAllBookingDataByPNRNO(p_PNRNo, AppShared.Agent_ID);
+            if (dtBooking.Rows.Count == 0)
+            {
+                ITSMessageBox.Show("No Records Found for the Pnr No:" + p_PNRNo, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
+            }
+            else if (p_Modify)
+            {
+                DoBooking(dtBooking);
+            }
+            else
+            {
+                mPNRNo = p_PNRNo.ToString();
+                LoadBookingByPNR(AppShared.ConvertToInt32(dtBooking.Rows[0]["BP_Status"]));
+            }
+            blockbuses(false);
+        }
+        #endregion
     }
 }

@@ -11,8 +11,6 @@ namespace GarlaNex
 		private bool blnUserSeatSelection = false;
 		private bool blnbusbook_onSave = false;
 
-		public ComboBox cmb_tocity;
-		public ComboBox cmb_fcity;
 		/// <summary>
 		/// Cancels every seat under one PNR for the current agent. It checks the agent's cancel
 		/// rights, requires the booking to match the searched city pair, asks for confirmation,
@@ -43,10 +41,10 @@ namespace GarlaNex
 					// in mstrMsg. A false result ends the method before any city check or
 					// confirmation.
 					bool blRetVal = ITSBGW.HaveRightForCANCELBFMin(
-													  intRouteId,
+													  AppShared.ConvertToInt32(dtCancelTickInfo.Rows[0]["CM_CompanyID"]),
 													  pnr_no,
 													  AppShared.Agent_ID,
-													  intBusTypeId,
+													  AppShared.ConvertToInt32(dtCancelTickInfo.Rows[0]["CAM_CompanyAgentID"]),
 													  dbBookingCost,
 													  out intCancelType,
 													  out dblCancelPercentage,
@@ -168,13 +166,13 @@ namespace GarlaNex
 					if (ITSMessageBox.Show(message,
 							AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo,
 							ITSMessageBox.MessageDefaultButton.Button1,
-							ITSMessageBox.MessageIcon.Warning) == DialogResult.Yes)
+							ITSMessageBox.MessageIcon.Warning) == ITSMessageBox.DialogResult.Yes)
 					{
 						int intcancelSummaryID = 0;
 						string dbcancelSummaryMsg = "";
-						bool blnResult = ITSBGW.BookingCancel(intWebBookingId,
+						bool blnResult = ITSBGW.BookingCancel(AppShared.ConvertToInt32(dtCancelTickInfo.Rows[0]["CM_CompanyID"]),
 										pnr_no,
-										AppShared.Agent_ID,
+										intBusTypeId,
 										AppShared.Branch_User_Id,
 										AppShared.Branch_Id,
 										AppShared.AgentBranchID,
@@ -210,7 +208,7 @@ namespace GarlaNex
 
 						// Records the cancelled booking as the last transaction shown on the
 						// screen.
-						LastBookingInfo(lastBooking);
+						ShowLastBooking(lastBooking);
 					}
 					else
 					{
@@ -303,9 +301,9 @@ namespace GarlaNex
 
 					int intcancelSummaryID = 0;
 					string dbcancelSummaryMsg = "";
-					bool blnResult = ITSBGW.BookingCancel(intWebBookingId,
+					bool blnResult = ITSBGW.BookingCancel(AppShared.ConvertToInt32(PNRDT.Rows[0]["CM_CompanyID"]),
 					                                      pnr_no,
-										 AppShared.Agent_ID,
+										 intBusTypeId,
 										 AppShared.Branch_User_Id,
 										 AppShared.Branch_Id,
 										 AppShared.AgentBranchID,
@@ -323,7 +321,7 @@ namespace GarlaNex
 					MapBookedSeatMatrix();
 					ApplyColorCode();
 
-					LastBookingInfo(lastBooking);
+					ShowLastBooking(lastBooking);
 				}
 				else
 				{
@@ -343,5 +341,53 @@ namespace GarlaNex
 			cmb_tocity.Focus();
 			blnUserSeatSelection = false;
 		}
+
+		#region Cancel helpers
+		/// <summary>
+		/// The departure window of a cancel rule as text, e.g. 2.5 gives "2 Hrs 30 Mins".
+		/// </summary>
+		private string BuildDepTime(double p_Hours)
+		{
+			TimeSpan tsWindow = TimeSpan.FromHours(p_Hours);
+			return (int)tsWindow.TotalHours + " Hrs " + tsWindow.Minutes + " Mins";
+		}
+
+		/// <summary>
+		/// Reason shown when the rule check refuses a cancel or change: 0 means no right at all,
+		/// any other code that the time allowed for it is over.
+		/// </summary>
+		private string ErrorMessage(int p_ErrorID)
+		{
+			return p_ErrorID == 0 ? "Sorry, you have no right for this ticket." : "Sorry, the time allowed for this ticket is over (" + p_ErrorID + ").";
+		}
+
+		/// <summary>
+		/// Frees (true) or blocks the booking inputs after a cancel.
+		/// </summary>
+		private void ActiveBookingstate(bool p_Active)
+		{
+			ToogleControlsHabilty(p_Active);
+			blnbusbook_onSave = !p_Active;
+		}
+
+		/// <summary>
+		/// Redraws the seat chart of the current service so freed or booked seats show.
+		/// </summary>
+		private void MapBookedSeatMatrix()
+		{
+			AssignArrangementFromLayout(false);
+		}
+
+		/// <summary>
+		/// Brings the booking screen back in front of the closed dialogs, with its close button on
+		/// top.
+		/// </summary>
+		private void MakingExitBtnTopFormOccludeFormAdnOnTopOfTheOccludeForm()
+		{
+			this.Activate();
+			this.BringToFront();
+			picBoxClose.BringToFront();
+		}
+		#endregion
 	}
 }

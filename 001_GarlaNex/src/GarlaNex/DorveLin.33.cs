@@ -10,6 +10,71 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        bool IsA4;
+        bool IsLTR;
+        // The channel the panel opens for is the one the save (DorveLin.49.cs) acts on.
+        AppShared.EmailSms _ReservationChannel { get { return _EmailSms; } set { _EmailSms = value; } }
+        // The booking's mobile number and e-mail as read by Clean(); they prefill the send box.
+        string MobileNum { get { return strBookingMsgText; } }
+        string EmailAddress { get { return strBookingMailText; } }
+        #endregion
+
+        /// <summary>
+        /// Clears the send panel and reads the booking of the PNR in txt_SetPNRNo.
+        /// </summary>
+        private void Clean()
+        {
+            ctlSendTo.Text = "";
+            ReadBookingContact(AppShared.ConvertToInt32(txt_SetPNRNo.Text));
+        }
+
+        /// <summary>
+        /// Reads the booking's mobile number and e-mail (the contact not being changed is saved back
+        /// as it is) and takes the current booking; both contacts are empty when no booking is found.
+        /// </summary>
+        private void ReadBookingContact(int intPNRNO)
+        {
+            try
+            {
+                strBookingMsgText = "";
+                strBookingMailText = "";
+                curBookingVar = c15802a782a8374846b6abddc2834cf94;
+                if (intPNRNO > 0)
+                {
+                    System.Data.DataTable dtblBooking = ITSBGW.FetchAllBookingDataByPNRNO(intPNRNO, AppShared.Agent_ID);
+                    if (dtblBooking.Rows.Count > 0)
+                    {
+                        strBookingMsgText = AppShared.SafeString(dtblBooking.Rows[0]["PM_Passengermobile"]);
+                        strBookingMailText = AppShared.SafeString(dtblBooking.Rows[0]["PM_Passengeremailid"]);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                AppShared.ErrorLog("DorveLin.ReadBookingContact() : " + ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Enables or disables the ticket print buttons. No export control exists on this screen
+        /// (the PDF is written by the print itself), so the export flag has nothing to switch.
+        /// </summary>
+        private void SetPrintExportEnabled(bool isPrintEnabled, bool isExportEnabled)
+        {
+            btn_print.Enabled = isPrintEnabled;
+            btn_PrintMulti.Enabled = isPrintEnabled;
+        }
+
+        /// <summary>
+        /// Closes the send panel and gives print and export back.
+        /// </summary>
+        private void CloseForm()
+        {
+            ctlPnlSMS.Visible = false;
+            SetPrintExportEnabled(true, true);
+        }
+
         /// <summary>
         /// Opens the send panel for the SMS channel: it sets the channel, the input length limit
         /// and the note, then fills the box with the customer's mobile number.
@@ -81,7 +146,7 @@ namespace GarlaNex
                 txtFocus.Focus();
                 SetPrintExportEnabled(false, false);
                 this.ctlPnlSMS.Visible = true;
-                this._ReservationChannel = (AppShared.EmailSms)Enum.Parse(typeof(AppShared.EmailSms), "EMAIL");
+                this._ReservationChannel = (AppShared.EmailSms)Enum.Parse(typeof(AppShared.EmailSms), "EMAIL", true);
                 this.ctlSendTo.MaxLength = (int)Enum.Parse(typeof(AppShared.SendToLength), "EMAIL");
                 this.lblNote.Text = AppShared.SMS.GetCaption(1116);
                 if (!IsLTR)
@@ -106,6 +171,17 @@ namespace GarlaNex
             }
 
 
+        }
+    }
+
+    /// <summary>
+    /// Print layouts of the ticket (read by name).
+    /// </summary>
+    public static class CommonEnum
+    {
+        public enum PrintFormat
+        {
+            A4PORTAIT
         }
     }
 }

@@ -123,11 +123,6 @@ namespace GarlaNex
             bool1 = cmb_RouteTimeCount.Focus();
         }
 
-        private void DorveLin_Closing(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-
-        }
-
 
         private void cmb_RouteTimeCount_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {

@@ -196,6 +196,10 @@ namespace GarlaNex
 
                 bool l_bRet = this.cmb_tocity.Focus();
             }
+            if (e.KeyCode == Keys.Space)
+            {
+                cfed84366beb5bff1199fd6a6011298b6.Focus();
+            }
         }
 
         /// <summary>
@@ -223,7 +227,7 @@ namespace GarlaNex
         private void btn_BookingType_Click(object sender, EventArgs e)
         {
             int l_iBookingType = AppShared.ConvertToInt32((sender as Button).Tag);
-            PROP_CurBookingVars l_objBookingVars = GetCurBookingVars();
+            PROP_CurBookingVars l_objBookingVars = GetSelectedRouteDetails();
 
             System.Data.DataTable l_dtTicketDetails = ITSBGW.FetchTicketDetailsByBookingType(
                 l_objBookingVars.CM_CompanyID
@@ -298,7 +302,7 @@ namespace GarlaNex
             System.Data.DataTable l_dtAgentBalance = ITSBGW.CheckAgentBalance(
                AppShared.Company_Id
                , AppShared.Agent_ID
-               , AppShared.Branch_Id
+               , 0
                , out l_bExpressCounter);
 
             System.Data.DataTable l_dtColletionOutstanding;
@@ -359,5 +363,52 @@ namespace GarlaNex
             }
         }
 
+
+        #region Ticket list helpers
+        /// <summary>
+        /// Puts the cursor back to the arrow after the ticket grid's action columns.
+        /// </summary>
+        private void RowDataCurResetControl()
+        {
+            this.cba82b0b89c5dee4f331ee3684b8598a4.Cursor = Cursors.Default;
+            this.Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// Tooltip text of a route-time button that carries no booking: its route time, without
+        /// the member mark.
+        /// </summary>
+        private string GetRouteTimeToolTipText(Button l_btn)
+        {
+            return AppShared.SafeString(l_btn.Text).Replace("*", "").Trim();
+        }
+
+        /// <summary>
+        /// Shows the trip's ticket list in the ticket grid and brings its group box to the front.
+        /// </summary>
+        private void ShowTicketDetails(DataTable p_dtTickets)
+        {
+            this.cba82b0b89c5dee4f331ee3684b8598a4.DataSource = p_dtTickets;
+            this.cb40f624059c2694ec2a90e195a8ad047.Visible = true;
+            this.cb40f624059c2694ec2a90e195a8ad047.BringToFront();
+        }
+
+        /// <summary>
+        /// Clears the company (route) filter of the seat chart and recolours its link.
+        /// </summary>
+        private void ClearRouteSelection()
+        {
+            AppShared.CM_CompanyIDCSV = "";
+            PerformChangeColor();
+        }
+
+        /// <summary>
+        /// Loads the services (route times) of the city pair into the route-time list.
+        /// </summary>
+        private void LoadRouteTimes(int p_FromCityID, int p_ToCityID)
+        {
+            c499365736b31dd3ec1227867790ecd27(p_FromCityID, p_ToCityID);
+        }
+        #endregion
     }
 }

@@ -133,7 +133,7 @@ namespace GarlaNex
                             }
                             else
                             {
-                                if (ITSMessageBox.Show(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(65230), AppShared.MessageTitle, (ITSMessageBox.MessageButtons)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36204), (ITSMessageBox.MessageDefaultButton)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36208), (ITSMessageBox.MessageIcon)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36212)) == ITSMessageBox.MessageDialogResult.Yes)
+                                if (ITSMessageBox.Show(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(65230), AppShared.MessageTitle, (ITSMessageBox.MessageButtons)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36204), (ITSMessageBox.MessageDefaultButton)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36208), (ITSMessageBox.MessageIcon)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36212)) == ITSMessageBox.DialogResult.Yes)
                                 {
                                     // Order matters in this block. The control is hidden and the
                                     // grid is unbound first, and DoEvents lets the cleared screen
@@ -143,8 +143,8 @@ namespace GarlaNex
                                     this.cba82b0b89c5dee4f331ee3684b8598a4.DataSource = null;
                                     global::System.Windows.Forms.Application.DoEvents();
                                     this.c8d31f8db27b047bbacfe9253764eecfb(A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36220) != 0, A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36224) != 0);
-                                    this.c898a578e911034b282cfb2b7766d4b30(A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36228) != 0);
-                                    this.c6f706c8b9167c2f82aa20badc837aba9(dataTable);
+                                    this.ToogleControlsHabilty(A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36228) != 0);
+                                    this.DoBooking(dataTable);
                                     global::System.Windows.Forms.Application.DoEvents();
                                     return;
                                 }
@@ -265,7 +265,7 @@ namespace GarlaNex
                                             // In the refusal message, num7 picks between two
                                             // wordings when it equals zero. The formatted time
                                             // text is added only when num7 is above the threshold.
-                                            string str = this.c0770f45a19c6ed5d0c394fedc86f03d8(num7);
+                                            string str = this.BuildDepTime(num7 / 60.0);
                                             text = string.Concat(new string[]
                                             {
                                                 A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(61188),
@@ -294,7 +294,7 @@ namespace GarlaNex
                                                 // the booking type of the cancelled ticket, and the
                                                 // view is rebuilt. The date is formatted as text for
                                                 // the data-layer call.
-                                                this.c7baa2b1438c6d01d99be6078622f95a6(dataTable);
+                                                this.xbtn_Cancel_Click(dataTable);
                                                 global::System.Windows.Forms.Application.DoEvents();
                                                 this.cb40f624059c2694ec2a90e195a8ad047.BringToFront();
                                                 PROP_CurBookingVars proP_CurBookingVars = this.cbd4fbc3c0f1d67baf51cc8fc7349e5dc();
@@ -302,7 +302,7 @@ namespace GarlaNex
                                                 DateTime jM_JourneyStartDate = proP_CurBookingVars.JM_JourneyStartDate;
                                                 dataTable = ITSBGW.FetchTicketDetailsByBookingType(cM_CompanyID, jM_JourneyStartDate.ToString(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(27479)), proP_CurBookingVars.RM_RouteID, proP_CurBookingVars.RT_RouteTimeID, proP_CurBookingVars.MainArragementID, AppShared.Agent_ID, proP_CurBookingVars.RTM_FromCityID, num3, proP_CurBookingVars.RTM_ISSameDay);
                                                 dataTable.TableName = A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(42543);
-                                                this.ced0161fc864051e27da3c888d7d6f3df(dataTable);
+                                                this.ShowTicketDetails(dataTable);
                                                 // Clears the selected booking and the transaction
                                                 // type so that a later action cannot reuse the
                                                 // cancelled booking.
@@ -339,7 +339,7 @@ namespace GarlaNex
                             }
                             else
                             {
-                                if (ITSMessageBox.Show(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(66023), AppShared.MessageTitle, (ITSMessageBox.MessageButtons)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36464), (ITSMessageBox.MessageDefaultButton)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36468), (ITSMessageBox.MessageIcon)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36472)) == ITSMessageBox.MessageDialogResult.Yes)
+                                if (ITSMessageBox.Show(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(66023), AppShared.MessageTitle, (ITSMessageBox.MessageButtons)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36464), (ITSMessageBox.MessageDefaultButton)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36468), (ITSMessageBox.MessageIcon)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36472)) == ITSMessageBox.DialogResult.Yes)
                                 {
                                     global::System.Windows.Forms.Application.DoEvents();
                                     global::GarlaNex.ITSMarkUp iTSMarkUp = new global::GarlaNex.ITSMarkUp();
@@ -351,7 +351,7 @@ namespace GarlaNex
                                     // Reprints using the booking number read from the clicked row.
                                     // The state is then cleared in the same way as after a
                                     // cancellation.
-                                    this.cc3e8bfcaf5db5ad3e7dee2fb2b83f44f(num);
+                                    this.PrintTickets(num);
                                     this.c443ea17daf0c4c1da9100a49a8c88e61 = "";
                                     num = A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36476);
                                     this.ce31da12173444a5cf6c9ed3c75b4de0f = (AppShared.TransactionType)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36480);

@@ -6,6 +6,29 @@ namespace GarlaNex
 
     public partial class DorveLin : Form
     {
+        #region Fields
+        Color c075f987766981876f93dc7f75747c8ce;
+        Color c1b0e209f0eb61c83c798f5181bf7dc9f;
+        int c3c3e8493eb4459cfb568acd945aa76a7;
+        int c4210bd0c2ebdb2cb26335ebfc08c6765;
+        string c4d15ddd6185469855e743e56c70e636d;
+        Color c7cd27edb90e1c9f574d5adb0ba4d4c80;
+        bool c85a4ea4fd975b2a83b8c82ea2cd8bfc7;
+        int c92296c13026911de8de2678d53a13812;
+        int c9b4601fa7cb2e470b9028838a1099c3d;
+        System.Diagnostics.Stopwatch cb6bcd062fbf33cef5561610b710c2ccb = new System.Diagnostics.Stopwatch();
+        bool cd055538c14738cda035fd80f7b5355d8;
+        Color cda3309576f09e3a9b3325e9324790546;
+        Color ce1bcb6764909b58709ddf245e50a2c84;
+        bool cf1f596016baa367c027e0cc80df85311;
+        int cf235e58c2a0eae72399820e49ba6d31e;
+        int cf24559cbe80f6b0edde45e2c1e50ceb6;
+        int cf4b2f44ad3fc7d8d085dd261e6d0a42d;
+        Color cf59daa1faa29932a0c720eb910496943;
+        Color cfbba064b0d81611908f3992523c9e672;
+        Color cfe06a2589a7d21fc80f771860b19c372;
+        #endregion
+
         private void DispLblSlideLeft_Tick(object sender, EventArgs e)
         {
             try

@@ -13,6 +13,13 @@ namespace GarlaNex
     
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        bool b;
+        DataTable dtA = new DataTable();
+        DataTable dtAA = new DataTable();
+        DataTable dtS = new DataTable();
+        #endregion
+
         private void OnKeyPress(object sender, KeyPressEventArgs e) 
         {
             // Only A–Z (65–90), a–z (97–122), 0–9 (48–57) and space (32) extend the search;
@@ -257,7 +264,7 @@ namespace GarlaNex
         private void DorveLin_Closing(object sender, EventArgs e)
         {
             // "No" is the default button, so an accidental Enter keeps the booking module open.
-            if (ITSMessageBox.Show("Are you sure you want to exit from booking module?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question) == DialogResult.No) return;
+            if (ITSMessageBox.Show("Are you sure you want to exit from booking module?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.No) return;
             // Pending messages are processed before the application exits.
             System.Windows.Forms.Application.DoEvents();
             System.Windows.Forms.Application.Exit();
@@ -317,5 +324,106 @@ namespace GarlaNex
 
             AcrobatOKClick();
         }
+
+        #region Booking slip helpers
+        /// <summary>
+        /// Starts a new booking: leaves PNR-modify mode, clears the passenger and seat selection
+        /// and recolours the seat chart.
+        /// </summary>
+        private void AddNewBookingClick()
+        {
+            Agentreset();
+            c9dc6c39f24fd1aa9030a4d4f002846e3();
+            ApplyColorCode();
+            cmb_tocity.Focus();
+        }
+
+        /// <summary>
+        /// Looks the booking slip of the PNR up and shows its action panel; with p_Show the slip
+        /// panel is shown as well. A PNR with no booking resets the slip view.
+        /// </summary>
+        private void SearchSlips(int p_PNRNo, bool p_Show)
+        {
+            DataTable dtSlip = ITSBGW.FetchAllBookingDataByPNRNO(p_PNRNo, AppShared.Agent_ID);
+            if (dtSlip.Rows.Count == 0)
+            {
+                ResetSlipView();
+                return;
+            }
+            mPNRNo = p_PNRNo.ToString();
+            LoadBookingByPNR(AppShared.ConvertToInt32(dtSlip.Rows[0]["BP_Status"]));
+            pnl_LoungeingBookingSlip.Visible = p_Show;
+        }
+
+        /// <summary>
+        /// Voids a wrongly issued booking slip: the whole PNR is cancelled with no cancellation
+        /// amount (CancelPNR); true when the gateway cancelled it.
+        /// </summary>
+        private bool DeleteBookingFunc(int p_PNRNo)
+        {
+            bool isDeleted = CancelPNR(p_PNRNo);
+            if (isDeleted)
+            {
+                ResetSlipView();
+                ApplyColorCode();
+            }
+            return isDeleted;
+        }
+
+        /// <summary>
+        /// Empties the slip search: the PNR box and the action panel.
+        /// </summary>
+        private void ResetSlipView()
+        {
+            txt_onlyPNR.Text = "";
+            pnlBookingActions.Controls.Clear();
+            pnlBookingActions.Visible = false;
+            txt_onlyPNR.Focus();
+        }
+
+        /// <summary>
+        /// Keeps the current from- and to-city lists for the availability search (dtA, dtAA) and
+        /// binds the kept lists back to the city boxes that are asked for.
+        /// </summary>
+        private void selectSaveCityForRouteTimeCountDT(bool p_BindFrom, bool p_BindTo)
+        {
+            if (cmb_fcity.DataSource is DataTable)
+            {
+                dtA = ((DataTable)cmb_fcity.DataSource).Copy();
+            }
+            if (cmb_tocity.DataSource is DataTable)
+            {
+                dtAA = ((DataTable)cmb_tocity.DataSource).Copy();
+            }
+            b = true;
+            if (p_BindFrom)
+            {
+                cmb_fcity.DataSource = dtA;
+            }
+            if (p_BindTo)
+            {
+                cmb_tocity.DataSource = dtAA;
+            }
+            b = false;
+        }
+
+        /// <summary>
+        /// Closes the availability panel and loads the services of the chosen cities.
+        /// </summary>
+        private void FetchAvailabilitiesClick()
+        {
+            pnl_goToFindAvailablities.Visible = false;
+            LoadRouteTimes(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
+            cmb_RouteTimeCount.Focus();
+        }
+
+        /// <summary>
+        /// Prints the ticket of the PNR in the slip box (the print also writes its PDF).
+        /// </summary>
+        private void AcrobatOKClick()
+        {
+            PrintTickets(AppShared.ConvertToInt32(txt_onlyPNR.Text));
+        }
+        #endregion
     }
 }

@@ -13,6 +13,15 @@ namespace GarlaNex
 {
 	public partial class DorveLin : Form
 	{
+        #region Fields
+        bool RouteLickkedOrNot;
+        int currentLanguage;
+        int currentRouting;
+        DataTable routeData = new DataTable();
+        bool routeNavigated;
+        int selectedIndex;
+        #endregion
+
 		/// <summary>
 		/// Steps through the route's departure times, then reloads the route row, the seat layout,
 		/// the colour codes and the object values in that order. Each stage advances the progress
@@ -129,8 +138,8 @@ namespace GarlaNex
 				dataTable = dataTable.DefaultView.ToTable();
 				if (dataTable.Rows.Count > 0)
 				{
-					RouteSelect(dataTable.Rows[0]);
-					SetFirstRowSelected(dataTable.Rows[0]);
+					Select_from_Route(dataTable.Rows[0]);
+					cdbbe34d7e05d91cca8c43f33f0843407(dataTable.Rows[0]);
 				}
 				currentRouting = num;
 				Application.DoEvents();
@@ -140,7 +149,7 @@ namespace GarlaNex
 				RouteLickkedOrNot = false;
 				// This runs after the route selection above, so the seat layout is built for the
 				// newly chosen time.
-				BusArrangement(busArrangementOption, bussAr, selectedRoute.MainArragementID, (1 != 0) ? true : false);
+				BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, curRouteVars.MainArragementID, (1 != 0) ? true : false);
 				progressBar1.PerformStep();
 				progressBar1.Update();
 				Application.DoEvents();
@@ -401,5 +410,15 @@ namespace GarlaNex
 			(sender as PictureBox).BorderStyle = BorderStyle.FixedSingle;
 		}
 
+		/// <summary>
+		/// Brings the screen's values in line with the departure just shown: the remembered index,
+		/// the "n of m" count and the navigation-done flag.
+		/// </summary>
+		private void modifyObjectValue()
+		{
+			selectedIndex = cmb_RouteTimeCount.SelectedIndex;
+			lbl_RouteCount.Text = (selectedIndex + 1).ToString() + " of " + cmb_RouteTimeCount.Items.Count;
+			routeNavigated = true;
+		}
 	}
 }

@@ -107,7 +107,7 @@ namespace GarlaNex
                             dtTemp = dtTemp.DefaultView.ToTable();
                             if (dtTemp.Rows.Count == 0)
                             {
-                                ITSMessageBox.Show(EnumBusResource.MESSAGE_INVALID_COMPANY.ToString(), AppShared.MessageTitle);
+                                ITSMessageBox.Show(EnumBusResource.MESSAGE_INVALID_COMPANY.ToString(), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                                 return false;
                             }
                             bReturn = AppShared.ConvertToBoolean(dtTemp.Rows[0][EnumBookingType.BTM_AllowBooking.ToString()]);
@@ -119,7 +119,7 @@ namespace GarlaNex
                         bReturn = AppShared.ConvertToBoolean(dtTemp.Rows[1][EnumBookingType.BTM_AllowOnBehalf.ToString()]);
                         if (!bReturn)
                         {
-                            ITSMessageBox.Show(EnumBusResource.MESSAGE_NOT_ALLOWED.ToString(), AppShared.MessageTitle);
+                            ITSMessageBox.Show(EnumBusResource.MESSAGE_NOT_ALLOWED.ToString(), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                             return false;
                         }
                     }
@@ -130,7 +130,7 @@ namespace GarlaNex
                     {
                         if (oModify.BTM_BookingTypeID == (int)EnumBookingTypeID.Normal || same_Company)
                         {
-                            ITSMessageBox.Show(EnumBusResource.MESSAGE_BOOKING_CHANGE_COMPANY.ToString(), AppShared.MessageTitle);
+                            ITSMessageBox.Show(EnumBusResource.MESSAGE_BOOKING_CHANGE_COMPANY.ToString(), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                             return false;
                         }
                     }
@@ -140,7 +140,7 @@ namespace GarlaNex
                     {
                         if (oSave.BTM_BookingTypeID != oModify.BTM_BookingTypeID)
                         {
-                            ITSMessageBox.Show(EnumBusResource.MESSAGE_BOOKING_TYPE_NOT_SAME.ToString(), AppShared.MessageTitle);
+                            ITSMessageBox.Show(EnumBusResource.MESSAGE_BOOKING_TYPE_NOT_SAME.ToString(), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                             return false;
                         }
                     }
@@ -151,7 +151,7 @@ namespace GarlaNex
                     {
                         if (oSave.BTM_BookingTypeID == (int)EnumBookingType.Counter || (oSave.BTM_BookingTypeID == (int)EnumBookingType.OfflineBooking && same_Company == true))
                         {
-                            ITSMessageBox.Show(EnumBusResource.MESSAGE_FROM_TO_NOT_SAME.ToString(), AppShared.MessageTitle);
+                            ITSMessageBox.Show(EnumBusResource.MESSAGE_FROM_TO_NOT_SAME.ToString(), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                             return false;
                         }
                     }
@@ -160,7 +160,7 @@ namespace GarlaNex
                     {
                         if (same_Company || oModify.BTM_BookingTypeID == (int)EnumBookingTypeID.Wallet_OnBehalf)
                         {
-                            ITSMessageBox.Show(EnumBusResource.MESSAGE_NO_PASSENGERS.ToString(), AppShared.MessageTitle);
+                            ITSMessageBox.Show(EnumBusResource.MESSAGE_NO_PASSENGERS.ToString(), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                             return false;
                         }
                     }
@@ -168,7 +168,7 @@ namespace GarlaNex
                     // Either checkbox being ticked blocks the change.
                     if (c262b6b2258fca277b2bb60a3b0797ae5.Checked || c567a9aad4bfe4e6372726f4d96b38fa0.Checked)
                     {
-                        ITSMessageBox.Show(EnumBusResource.MESSAGE_OFL_CANCELLATION_RETURN.ToString(), AppShared.MessageTitle);
+                        ITSMessageBox.Show(EnumBusResource.MESSAGE_OFL_CANCELLATION_RETURN.ToString(), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                         return false;
                     }
                 }
@@ -231,6 +231,24 @@ namespace GarlaNex
                 AppShared.ErrorLog(ex.ToString());
             }
             return bReturn;
+        }
+
+        /// <summary>
+        /// True when the PNR has booking rows visible to this agent.
+        /// </summary>
+        private bool IsExistingPNR(string strPNRNo)
+        {
+            return ITSBGW.FetchAllBookingDataByPNRNO(AppShared.ConvertToInt32(strPNRNo), AppShared.Agent_ID).Rows.Count > 0;
+        }
+
+        /// <summary>
+        /// True when the booking being changed is on the service now selected: same route, route
+        /// time and journey date.
+        /// </summary>
+        private bool IsSameJourneyDetail(PROP_ModifyData oModify)
+        {
+            PROP_CurBookingVars cv = GetSelectedRouteDetails();
+            return cv.RM_RouteID == oModify.RM_RouteID && cv.RT_RouteTimeID == oModify.RT_RouteTimeID && cv.JM_JourneyStartDate.Date == oModify.JM_JourneyStartDate.Date;
         }
         #endregion
 

@@ -31,7 +31,7 @@ namespace GarlaNex
                 {
                     rights = AppShared.SetUserRights(tabSaveTicket.JM_BookedBy_CM_CompanyID);
                 }
-                else if (tabSaveTicket.TranType == 1 || tabSaveTicket.TranType == 2)
+                else if ((int)tabSaveTicket.TranType == 1 || (int)tabSaveTicket.TranType == 2)
                 {
                     rights = AppShared.SetUserRights(modifyData.JM_BookedBy_CM_CompanyID);
                 }
@@ -55,7 +55,7 @@ namespace GarlaNex
                 }
                 else //modify
                 {
-                    if (tabSaveTicket.TranType == 2)
+                    if ((int)tabSaveTicket.TranType == 2)
                     {
                         if (modifyData.BTM_BookingTypeID == AppShared.BookingType.CardBooking || modifyData.BTM_BookingTypeID == AppShared.BookingType.PhoneBooking || modifyData.BTM_BookingTypeID == AppShared.BookingType.CompanyAc)
                         {
@@ -121,7 +121,7 @@ namespace GarlaNex
                                 return false;
                         }
                     }
-                    if (tabSaveTicket.TranType == 1)
+                    if ((int)tabSaveTicket.TranType == 1)
                     {
                         if (modifyData.BTM_BookingTypeID == AppShared.BookingType.CardBooking || modifyData.BTM_BookingTypeID == AppShared.BookingType.PhoneBooking || modifyData.BTM_BookingTypeID == AppShared.BookingType.CompanyAc)
                         {
@@ -159,7 +159,7 @@ namespace GarlaNex
                     }
                     else
                     {
-                        if (tabSaveTicket.TranType == 2)
+                        if ((int)tabSaveTicket.TranType == 2)
                         {
                             if (modifyData.BTM_BookingTypeID == AppShared.BookingType.CardBooking)
                             {
@@ -174,7 +174,7 @@ namespace GarlaNex
                                 strErrorMsg = "You are not authorized to modify a company card booking" + strCompanyNameEditing + "!";
                             }
                         }
-                        else if (tabSaveTicket.TranType == 1)
+                        else if ((int)tabSaveTicket.TranType == 1)
                         {
                             if (modifyData.BTM_BookingTypeID == AppShared.BookingType.CardBooking)
                             {
@@ -201,6 +201,15 @@ namespace GarlaNex
             }
 
             return boolAllowModify;
+        }
+
+        /// <summary>
+        /// True when the booking was sold on by another company: the booked-by company differs
+        /// from the company that runs the service.
+        /// </summary>
+        private bool isOnResale(TelsaRio.Class.PROP.PROP_ModifyData modifyData)
+        {
+            return modifyData.JM_BookedBy_CM_CompanyID > 0 && modifyData.JM_BookedBy_CM_CompanyID != modifyData.CM_CompanyID;
         }
     }
 }

@@ -15,6 +15,44 @@ namespace GarlaNex
     /// </summary>
     public partial class DorveLin : Form
     {
+        #region Fields
+        TelsaRio.Class.PROP.PROP_ModifyData BookingHistory_edit = new TelsaRio.Class.PROP.PROP_ModifyData();
+        string LogInfo;
+        string[] act_journey_fareTypes;
+        string[] act_journey_seats;
+        int catOfPax;
+        double cnt_PnrUpdate;
+        bool ctrlRoundTrip;
+        string ctrl_PNRNoAry_RoundTrip;
+        string ctrl_passengerPhoneAry_RoundTrip;
+        bool ctrlnextline;
+        AppShared.AgentRights currentbook = new AppShared.AgentRights();
+        DataTable dt_Cards = new DataTable();
+        DataTable dt_GST = new DataTable();
+        DataTable fareSeatList = new DataTable();
+        string fareSeatList_RoundTrip;
+        bool isBookingBlocked;
+        bool isChanged;
+        bool isRoundTrip;
+        bool ispopulate;
+        string membershipName;
+        string seatList_RoundTrip;
+        string strNewID;
+        bool thd_fetchRoundTrip;
+        double totTicketFare;
+        AppShared.TransactionType TranType;
+        // Per selected seat, parallel to act_journey_seats: the PNR slot and the amount string
+        // (4 characters of fare, then 4 of range).
+        string[] dbpnr_ary;
+        string[] amt_ary;
+        // Seats of the PNR being updated; they count as free for that update.
+        string[] edit_journey_seats;
+        bool lastSamePax;
+        // Fare type of every seat row, "type|type|", sent as @SeatFareString.
+        System.Text.StringBuilder seatFareType = new System.Text.StringBuilder();
+        const string c_Searching = "Searching";
+        #endregion
+
         /// <summary>
         /// Save/update handler for the booking screen. Checks run in a fixed order and each failure
         /// shows its message, restores the screen state and returns, so InsertBooking is reached
@@ -81,7 +119,7 @@ namespace GarlaNex
 
             // Company, route, journey date and time all come from one snapshot of the current
             // selection, so the fields below stay consistent with each other.
-            PROP_CurBookingVars CBV = getCurBookingVars();
+            PROP_CurBookingVars CBV = GetSelectedRouteDetails();
             o_ST.CM_CompanyID = CBV.CM_CompanyID;
             o_ST.BM_BranchID = AppShared.Branch_Id;
             o_ST.UM_UserID = AppShared.Branch_User_Id;
@@ -211,7 +249,7 @@ namespace GarlaNex
                 }
             }
 
-            if (!validateBooking(o_ST, BookingHistory_edit))
+            if (!modifyRightsNotExceccded(o_ST, BookingHistory_edit))
             {
                 resetControls();
                 return;
@@ -246,7 +284,7 @@ namespace GarlaNex
             {
                 isMultipleSeats(false);
                 isSearch(false);
-                refreshSeatLayout();
+                ApplyColorCode();
                 return;
             }
 
@@ -322,7 +360,7 @@ namespace GarlaNex
 
             // Magic-box charges always go out as zero. A confirmed collect amount is applied as
             // extraFare on each seat rate below instead.
-            o_ST.JM_MagicBoxCharges = 0.0;
+            o_ST.JM_MagicBoxCharges = 0;
             try
             {
                 pax_info("");
@@ -337,7 +375,7 @@ namespace GarlaNex
                         AMsg = "Actual Collected Amount will be " + AppShared.ConvertToDouble(btn_collect.Tag.ToString()) + "\r\nContinue ?";
                         if (ITSMessageBox.Show(AMsg, AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.Yes)
                         {
-                            o_ST.JM_MagicBoxCharges = 0.0;
+                            o_ST.JM_MagicBoxCharges = 0;
                             isChanged = false;
                             extraFare = AppShared.ConvertToDouble(btn_collect.Tag.ToString());
                         }
@@ -448,7 +486,7 @@ namespace GarlaNex
                 if (checkSeatConflict(seatPanel))
                 {
                     isMultipleSeats(false);
-                    refreshSeatLayout();
+                    ApplyColorCode();
                     return;
                 }
 
@@ -466,7 +504,7 @@ namespace GarlaNex
                 if (seatStatus > 0)
                 {
                     isMultipleSeats(false);
-                    refreshSeatLayout();
+                    ApplyColorCode();
                     return;
                 }
 
@@ -631,11 +669,11 @@ namespace GarlaNex
                 {
                     isMultipleSeats(false);
                     isSearch(false);
-                    refreshSeatLayout();
+                    ApplyColorCode();
                     return;
                 }
 
-                if (!isValidEmail(o_ST.JM_EmailID))
+                if (!IsValid(o_ST.JM_EmailID))
                 {
                     ITSMessageBox.Show("Invalid Email ID", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                     isMultipleSeats(false);
@@ -670,7 +708,7 @@ namespace GarlaNex
                             isSearch(false);
                             ispopulate = false;
                             ctrlnextline = false;
-                            refreshSeatLayout();
+                            ApplyColorCode();
                             return;
                         }
                     }
@@ -723,7 +761,7 @@ namespace GarlaNex
                                 ctrlnextline = false;
                                 enablePaxPanel(false, false);
                                 isSearch(false);
-                                refreshSeatLayout();
+                                ApplyColorCode();
                                 return;
                             }
                         }
@@ -745,7 +783,7 @@ namespace GarlaNex
                         }
                         if (seatBooked)
                         {
-                            refreshSeatLayout();
+                            ApplyColorCode();
                             return;
                         }
                     }
@@ -827,7 +865,7 @@ namespace GarlaNex
                                         isMultipleSeats(false);
                                         isSearch(false);
                                         p_view.BorderStyle = BorderStyle.Fixed3D;
-                                        refreshSeatLayout();
+                                        ApplyColorCode();
                                         return;
                                     }
                                 }
@@ -1309,10 +1347,10 @@ namespace GarlaNex
                 isMultipleSeats(false);
                 isSearch(false);
                 
-                printTicket(LB);
+                printTicket(LB, o_ST.PrintStatus);
                 if (o_ST.SaveResp.IsSuccess)
                 {
-                    saveTicketInformation(o_ST);
+                    SaveSMS(o_ST);
                 }
                 TranType = AppShared.TransactionType.Load;
                 cmb_tocity.Focus();
@@ -1334,8 +1372,8 @@ namespace GarlaNex
                 if (o_ST.SaveResp.IsSuccess)
                 {   
                     initialize_AfterSumbit();
-                    printTicket(LB);
-                    saveTicketInformation(o_ST);
+                    printTicket(LB, o_ST.PrintStatus);
+                    SaveSMS(o_ST);
                     resetControls();
                     resetPassengerPanel();
                     ispopulate = false;
@@ -1347,10 +1385,338 @@ namespace GarlaNex
                 // agent can retry.
                 enablePaxPanel(false, false);
                 isSearch(false);
-                setFareEditable(AgentSession.CurrentAgentRIGHTS.AllowFareChange);
+                EnableDisableFareDetails(c15802a782a8374846b6abddc2834cf94.CurrentAgentRIGHTS.AllowFareChange);
                 ApplyColorCode();
-                refreshSeatLayout();
             }
         }
+
+        #region "Booking helpers"
+
+        /// <summary>
+        /// Shows the passenger panel that holds the seats: the multi-seat rows while asked for or
+        /// while multi-book / fetch-all-details mode is on, the single-passenger rows otherwise.
+        /// </summary>
+        private void isMultipleSeats(bool blnMultiple)
+        {
+            pnl_multiSeat.Visible = blnMultiple || pb_multbook.Checked || currentbook.OS_AllowToFetchAllPaxDetail;
+            pnl_currentBookingSeats.Visible = !pnl_multiSeat.Visible;
+        }
+
+        /// <summary>
+        /// Busy state of a submit: while on, the wait cursor shows and Save is blocked; off gives
+        /// Save back so the agent can retry.
+        /// </summary>
+        private void isSearch(bool blnSearch)
+        {
+            this.Cursor = blnSearch ? Cursors.WaitCursor : Cursors.Default;
+            btn_save.Enabled = !blnSearch;
+            txt_totaltab.Enabled = !blnSearch;
+        }
+
+        /// <summary>
+        /// Opens or locks both passenger panels; blnClear also removes the seat rows.
+        /// </summary>
+        private void enablePaxPanel(bool blnEnable, bool blnClear)
+        {
+            pnl_currentBookingSeats.Enabled = blnEnable;
+            pnl_multiSeat.Enabled = blnEnable;
+            if (blnClear)
+            {
+                resetPassengerPanel();
+            }
+        }
+
+        /// <summary>
+        /// Empties the contact, membership and GST entry and gives Save back.
+        /// </summary>
+        private void resetControls()
+        {
+            txt_Phone1.Text = "";
+            txt_Phone2.Text = "";
+            txt_Name.Text = "";
+            txt_lemail.Text = "";
+            txt_Remarks.Text = "";
+            txt_membershipID.Text = "";
+            chkGST.Checked = false;
+            isSearch(false);
+        }
+
+        /// <summary>
+        /// Removes the seat rows of both passenger panels and the seats held for them.
+        /// </summary>
+        private void resetPassengerPanel()
+        {
+            pnl_multiSeat.Controls.Clear();
+            pnl_currentBookingSeats.Controls.Clear();
+            txt_totalpax.Text = "";
+            act_journey_seats = new string[0];
+            act_journey_fareTypes = new string[0];
+            dbpnr_ary = new string[0];
+            amt_ary = new string[0];
+        }
+
+        /// <summary>
+        /// After a successful submit the next one is a new booking, and the seat chart shows the
+        /// seats just booked.
+        /// </summary>
+        private void initialize_AfterSumbit()
+        {
+            TranType = AppShared.TransactionType.Save;
+            BookingHistory_edit = new TelsaRio.Class.PROP.PROP_ModifyData();
+            edit_journey_seats = null;
+            ApplyColorCode();
+        }
+
+        /// <summary>
+        /// Same-passenger mode: the contact details stay on screen for the next booking, only the
+        /// seat rows are emptied and the chart shows the seats just booked.
+        /// </summary>
+        private void issamepax()
+        {
+            if (lastSamePax)
+            {
+                resetPassengerPanel();
+            }
+            ApplyColorCode();
+        }
+
+        /// <summary>
+        /// Shows the booking in the last-booking summary and, when the agent asked for it, prints
+        /// the ticket of its PNR.
+        /// </summary>
+        private void printTicket(DorveLin.LastBooking LB, bool blnPrint)
+        {
+            ShowLastBooking(LB);
+            int nPNRNo = AppShared.ConvertToInt32(LB.PNRNo);
+            if (blnPrint && nPNRNo > 0)
+            {
+                PrintTickets(nPNRNo);
+            }
+        }
+
+        /// <summary>
+        /// Status icon and caption beside Save.
+        /// </summary>
+        private void showStatusICO(string strStatus)
+        {
+            p_view.Image = Properties.Resources.Information;
+            lbl_view.Text = strStatus;
+        }
+
+        /// <summary>
+        /// Keeps the passenger details of this submit (prefixed by strInfo) in LogInfo.
+        /// </summary>
+        private void pax_info(string strInfo)
+        {
+            LogInfo = strInfo + txt_Name.Text.Trim() + "|" + txt_Phone1.Text.Trim() + "|" + txt_totalpax.Text.Trim() + "|" + cmb_RouteTimeCount.Text;
+        }
+
+        /// <summary>
+        /// Fills dt_Cards and membershipName with the membership card of the selected company.
+        /// </summary>
+        private void fetchData(string strMembershipID)
+        {
+            string strStatus;
+            dt_Cards = ITSBGW.FetchCompanyCardDetailData(GetSelectedRouteDetails().CM_CompanyID, strMembershipID, out strStatus);
+            membershipName = dt_Cards.Rows.Count > 0 ? AppShared.SafeString(dt_Cards.Rows[0]["cardholdername"]) : "";
+        }
+
+        /// <summary>
+        /// The stage of the journey (from city to to city) must be one of the company's stages on
+        /// the selected service; strMailMsg names the stage when it is not.
+        /// </summary>
+        private bool fct_fetchMailCities(PROP_SaveTicket oSave, out string strMailMsg)
+        {
+            strMailMsg = "";
+            DataTable dtStage = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            dtStage.DefaultView.RowFilter = "CM_CompanyID = " + oSave.CM_CompanyID + " And RT_RouteTimeID = " + oSave.RT_RouteTimeID
+                + " And RTM_FromCityID = " + oSave.RTM_FromCityID + " And RTM_ToCityID = " + oSave.RTM_ToCityID;
+            if (dtStage.DefaultView.Count == 0)
+            {
+                strMailMsg = cmb_fcity.Text.ToUpper() + "-" + cmb_tocity.Text.ToUpper();
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// True when the agent may not make this booking: the member-balance and booking-type
+        /// permission check refused it (that check shows its own reason).
+        /// </summary>
+        private bool bypassRightValidation(PROP_SaveTicket oSave, out string strMessage)
+        {
+            strMessage = "";
+            return !CheckAgentMemberBalanceAvailable(oSave, BookingHistory_edit);
+        }
+
+        /// <summary>
+        /// The server's modify right for the PNR being edited (G5).
+        /// </summary>
+        private bool isPNRModifiable(string strPNRNo)
+        {
+            int diffMinutes;
+            return ITSBGW.HaveRightForMODIFYBFMin(BookingHistory_edit.CM_CompanyID, AppShared.ConvertToInt32(strPNRNo), AppShared.Agent_ID, BookingHistory_edit.CAM_CompanyAgentID, out diffMinutes);
+        }
+
+        /// <summary>
+        /// Minutes as "hh:mm Hrs", e.g. 90 gives "01:30 Hrs".
+        /// </summary>
+        private string getRightTimeText(int nMinutes)
+        {
+            return (nMinutes / 60).ToString("00") + ":" + (nMinutes % 60).ToString("00") + " Hrs";
+        }
+
+        /// <summary>
+        /// True when a seat row of the panel names a seat twice or a seat that has been booked
+        /// meanwhile; the seats are named in the message.
+        /// </summary>
+        private bool checkSeatConflict(Panel pnlSeats)
+        {
+            List<string> lstSeats = new List<string>();
+            string strConflict = "";
+            foreach (Control ctrl in pnlSeats.Controls)
+            {
+                if (ctrl is TextBox && AppShared.SafeString(ctrl.Tag) == "Seat No" && ctrl.Text.Trim() != "")
+                {
+                    string strSeat = ctrl.Text.Trim();
+                    if (lstSeats.Contains(strSeat) || isSeatUnavailable(strSeat, null))
+                    {
+                        strConflict = strConflict + (strConflict != "" ? "|" : "") + strSeat;
+                    }
+                    lstSeats.Add(strSeat);
+                }
+            }
+            if (strConflict != "")
+            {
+                ITSMessageBox.Show(strConflict + " Seat(s) already Selected or Booked", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Collects the fare type of every seat row into seatFareType; false when a row has none.
+        /// </summary>
+        private bool validateFare()
+        {
+            bool blnValid = true;
+            seatFareType.Length = 0;
+            Panel pnlSeats = pb_multbook.Checked || currentbook.OS_AllowToFetchAllPaxDetail ? pnl_multiSeat : pnl_currentBookingSeats;
+            foreach (Control ctrl in pnlSeats.Controls)
+            {
+                if (ctrl is ComboBox)
+                {
+                    blnValid = blnValid && ctrl.Text.Trim() != "";
+                    seatFareType.Append(ctrl.Text.Trim() + "|");
+                }
+            }
+            return blnValid;
+        }
+
+        /// <summary>
+        /// Booking row of the seat in dtBookings, the bookings of the selected service (fetched
+        /// from the server when null); null when the seat is free or is a seat of the PNR being
+        /// updated. The *, RR and SL marks of the booking data are ignored.
+        /// </summary>
+        private DataRow GetSeatBooking(string strSeatNo, DataTable dtBookings)
+        {
+            strSeatNo = AppShared.SafeString(strSeatNo).Trim();
+            if ((int)TranType == (int)AppShared.TransactionType.Update && edit_journey_seats != null && Array.IndexOf(edit_journey_seats, strSeatNo) >= 0)
+            {
+                return null;
+            }
+            if (dtBookings == null)
+            {
+                PROP_CurBookingVars ls = GetSelectedRouteDetails();
+                dtBookings = ITSBGW.FetchBookingData(ls.CM_CompanyID, ls.RTM_FromCityID, ls.RTM_ToCityID, ls.JM_JourneyStartDate.ToString(AppShared.DATE_FORMAT_BY_CODE), ls.JM_JourneyStartTime, ls.RM_RouteID, ls.RT_RouteTimeID, ls.MainArragementID, AppShared.propBkgDisplaySameDayDepature, ls.RTM_ISSameDay, ls.JM_BookedBy_CM_CompanyID);
+            }
+            foreach (DataRow dr in dtBookings.Rows)
+            {
+                if (AppShared.SafeString(dr["seat_no"]).Replace("*", "").Replace("RR", "").Replace("SL", "").Trim() == strSeatNo)
+                {
+                    return dr;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 0 = free, 1 = booked, 2 = held or blocked without confirmation.
+        /// </summary>
+        private int getSeatStatus(string strSeatNo)
+        {
+            DataRow dr = GetSeatBooking(strSeatNo, null);
+            if (dr == null)
+            {
+                return 0;
+            }
+            return AppShared.ConvertToInt32(dr["IsConfirmed"]) == 1 ? 1 : 2;
+        }
+
+        /// <summary>
+        /// True when the seat has a booking in dtBookings (the current bookings when null).
+        /// </summary>
+        private bool isSeatUnavailable(string strSeatNo, DataTable dtBookings)
+        {
+            return GetSeatBooking(strSeatNo, dtBookings) != null;
+        }
+
+        /// <summary>
+        /// True, after naming them, when any selected seat is already booked.
+        /// </summary>
+        private bool isSeatAlreadyBooked(string strSource)
+        {
+            string strBooked = "";
+            if (act_journey_seats != null)
+            {
+                foreach (string strSeat in act_journey_seats)
+                {
+                    if (AppShared.SafeString(strSeat) != "" && isSeatUnavailable(strSeat, null))
+                    {
+                        strBooked = strBooked + (strBooked != "" ? "|" : "") + strSeat;
+                    }
+                }
+            }
+            if (strBooked != "")
+            {
+                ITSMessageBox.Show(strSource + " : " + strBooked + " Seat(s) already Booked", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The seat quantities of the six seat classes must add up to the number of passengers.
+        /// </summary>
+        private bool validateSeatQuantity(PROP_SaveTicket oSave, TelsaRio.Class.PROP.PROP_ModifyData oEdit)
+        {
+            int nQuantity = oSave.RM_ACSeatQuantity + oSave.RM_ACSleeperQuantity + oSave.RM_ACSlumberQuantity
+                + oSave.RM_NonACSeatQuantity + oSave.RM_NonACSleeperQuantity + oSave.RM_NonACSlumberQuantity;
+            if (nQuantity != oSave.JM_TotalPassengers)
+            {
+                ITSMessageBox.Show("Seat Quantity " + nQuantity + " does not match " + oSave.JM_TotalPassengers + " Passenger(s)", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A fare type must be chosen, and a seat listed in the seat-wise fares must have a tariff.
+        /// </summary>
+        private bool isFareTypeValid(string strSeatNo, string strFareType)
+        {
+            bool blnValid = strFareType.Trim() != "";
+            if (blnValid && ITSCache.dtSeatWiseFare.Columns.Contains("CE_SeatNo"))
+            {
+                DataRow[] drSeat = ITSCache.dtSeatWiseFare.Select("CE_SeatNo = '" + AppShared.SafeString(strSeatNo).Replace("'", "''") + "'");
+                blnValid = drSeat.Length == 0 || AppShared.ConvertToDouble(drSeat[0]["CE_TotalTariff"]) > 0;
+            }
+            if (!blnValid)
+            {
+                ITSMessageBox.Show("Fare Type not valid for Seat " + strSeatNo, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+            }
+            return blnValid;
+        }
+        #endregion
     }
 }

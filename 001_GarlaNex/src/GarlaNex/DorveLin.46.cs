@@ -14,6 +14,14 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        string[] aryArrangementNo;
+        string[] aryAssignArrangementNo;
+        bool isFromcityfocus;
+        bool isTocityfocus;
+        string[] strArrangementNoNotAvailable;
+        #endregion
+
         #region Book Tickets
         /// <summary>
         /// Confirms a seat change on an existing PNR: validates the ticked seats, checks change
@@ -150,7 +158,7 @@ namespace GarlaNex
                 oPropTicket.JM_JourneyStartTime = AppShared.SafeString(dt.Rows[0][FETCH_ALL_BOOKING_DATA_COL.JM_JourneyStartTime]);
                 oPropTicket.JM_Phone1 = AppShared.SafeString(dt.Rows[0][FETCH_ALL_BOOKING_DATA_COL.JM_Phone1]);
                 oPropTicket.JM_EmailID = AppShared.SafeString(dt.Rows[0][FETCH_ALL_BOOKING_DATA_COL.JM_EmailID]);
-                oPropTicket.CM_CompanyName = oCompany.CompanyName;
+                oPropTicket.CM_CompanyName = AppShared.CompanyName;
                 oPropTicket.PassengerPhoneAry[0] = oPropTicket.JM_Phone1;
                 oPropTicket.JM_JourneyStartDate = AppShared.ConvertToDateTime(dt.Rows[0][FETCH_ALL_BOOKING_DATA_COL.JM_JourneyStartDate]);
                 string strOfficeText = AppShared.SafeString(dt.Rows[0][FETCH_ALL_BOOKING_DATA_COL.RM_RouteName].ToString());
@@ -248,7 +256,7 @@ namespace GarlaNex
                     out iTicketForbidenMinPNR, out iTicketForbidenMinPNRCompany, out iTicketForbidenMinUser, out Query);
                 if (!bIsValidBooking)
                 {
-                    string strErrorText = GetErrorMessageText(iErrorID);
+                    string strErrorText = ErrorMessage(iErrorID);
                     strMessage = "Sorry, "
                     + (iErrorID == 0 ? "you have no right to change this ticket." : "this ticket can not be changed now.")
                     + "\n" + AppShared._JOURNEY_TIME + " : " + oPropTicket.JM_JourneyCityTime
@@ -275,7 +283,7 @@ namespace GarlaNex
                     oPropTicket.JM_JourneyCityTime, oPropTicket.RT_RouteTimeID, oPropTicket.RM_RouteID, oPropTicket.PM_PickupID, oPropTicket.BTM_BookingTypeID, out iErrorID, oPropTicket.JM_BookedBy_CM_CompanyID);
                 if (!bIsValidBooking)
                 {
-                    string strErrorText = GetErrorMessageText(iErrorID);
+                    string strErrorText = ErrorMessage(iErrorID);
                     strMessage = "Sorry, "
                     + (iErrorID == 0 ? "you have no right to change this ticket." : "this ticket can not be changed now.")
                     + "\nBooking time for this journey is over."
@@ -391,7 +399,7 @@ namespace GarlaNex
 
                 if (!chkNotAllowToPrint.Checked)
                 {
-                    if (!oDBEngine.OS_AllowToFetchAllPaxDetail && oPropTicket.PNRNoAry != null)
+                    if (!AppShared.SetUserRights(oPropTicket.CM_CompanyID).OS_AllowToFetchAllPaxDetail && oPropTicket.PNRNoAry != null)
                     {
                         foreach (string str in oPropTicket.PNRNoAry)
                         {
@@ -470,7 +478,7 @@ namespace GarlaNex
 
                 // The summary is saved before the panel and seat checkboxes are cleared, as it
                 // keeps the seat names captured earlier.
-                LastBookingDetail(oBooking);
+                ShowLastBooking(oBooking);
 
                 ResetSeatConfirmation();
                 flowLayoutPanel1.Controls.Clear();
@@ -482,6 +490,93 @@ namespace GarlaNex
             catch
             {
             }
+        }
+        #endregion
+
+        #region Seat change helpers
+        /// <summary>
+        /// True (the change stops) when a kept seat has no arrangement row in the PNR, so the
+        /// seats to book cannot be assigned; the agent is told and the confirmation is reset.
+        /// </summary>
+        private bool CFS_ASSIGN_SEAT(string p_Mode)
+        {
+            if (aryAssignArrangementNo.Length == aryArrangementNo.Length)
+            {
+                return false;
+            }
+            ITSMessageBox.Show("Sorry, Data mismatched. Try Again...", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
+            ResetSeatConfirmation();
+            return true;
+        }
+
+        /// <summary>
+        /// True when a name the ticket displays (from city, to city, route) is missing;
+        /// p_Detail names the missing ones.
+        /// </summary>
+        private bool CHECK_SPECIAL_NAME_DISPLAY(PROP_SaveTicket p_Ticket, out string p_Detail)
+        {
+            p_Detail = "";
+            if (AppShared.SafeString(p_Ticket.FromCityName).Trim() == "") p_Detail += "From City ";
+            if (AppShared.SafeString(p_Ticket.ToCityName).Trim() == "") p_Detail += "To City ";
+            if (AppShared.SafeString(p_Ticket.RouteNameDisplay).Trim() == "") p_Detail += "Route ";
+            p_Detail = p_Detail.Trim();
+            return p_Detail != "";
+        }
+
+        /// <summary>
+        /// Shows or hides the seat-change confirmation (PNR, seat check boxes and Yes button).
+        /// </summary>
+        private void showTicketDiv(bool p_Show)
+        {
+            lblPNRNo.Visible = p_Show;
+            flowLayoutPanel1.Visible = p_Show;
+            btnYes.Visible = p_Show;
+            if (p_Show)
+            {
+                flowLayoutPanel1.BringToFront();
+                btnYes.BringToFront();
+            }
+        }
+
+        /// <summary>
+        /// Clears the ticks of the seat-change confirmation and hides it.
+        /// </summary>
+        private void ResetSeatConfirmation()
+        {
+            foreach (Control ct in flowLayoutPanel1.Controls)
+            {
+                if (ct is CheckBox)
+                {
+                    (ct as CheckBox).Checked = false;
+                }
+            }
+            showTicketDiv(false);
+        }
+
+        /// <summary>
+        /// Redraws the seat chart of the current service from its arrangement; p_ShowDragSeat
+        /// shows the dragged-seat copy, p_ApplyColors recolours the seats afterwards.
+        /// </summary>
+        private void AssignArrangementFromLayout(bool p_ShowDragSeat, bool p_ApplyColors = false)
+        {
+            BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, c15802a782a8374846b6abddc2834cf94.MainArragementID, true);
+            setAllMenu(true, p_ShowDragSeat);
+            if (p_ApplyColors)
+            {
+                ApplyColorCode();
+            }
+        }
+
+        /// <summary>
+        /// After a saved change: refreshes the trip's ticket list for the ticket's booking type
+        /// and the agent's collection.
+        /// </summary>
+        private void Update_TktDetails(PROP_SaveTicket p_Ticket)
+        {
+            DataTable dtTickets = ITSBGW.FetchTicketDetailsByBookingType(p_Ticket.CM_CompanyID, p_Ticket.JM_JourneyStartDate.ToString("dd-MMM-yyyy"), p_Ticket.RM_RouteID, p_Ticket.RT_RouteTimeID,
+                p_Ticket.MainArragementID, AppShared.Agent_ID, p_Ticket.RTM_FromCityID, p_Ticket.BTM_BookingTypeID, p_Ticket.PSI_IsSameDay);
+            ShowTicketDetails(dtTickets);
+            User_Collection();
         }
         #endregion
     }

@@ -19,6 +19,10 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form 
     {
+        #region Fields
+        int c6ae1eea596d58743783f715d276e09da;
+        #endregion
+
         /// <summary>
         /// Runs on the BackgroundWorker thread, so it must not touch controls; binding the result
         /// to the drop-down is left to RunWorkerCompleted.
@@ -275,6 +279,24 @@ namespace GarlaNex
                 AppShared.ErrorLog("GenerateDataFromXML_1 " +
                          exc);
             }
+        }
+
+        /// <summary>
+        /// Fills the route-time table with the departures between the two cities from the loaded
+        /// route data (table 2) and keeps the current service's time as the one to reselect. Runs
+        /// on the LoadRouteTimes worker, so it touches no control.
+        /// </summary>
+        private void c0e3d09e48f962e2028541381e260f8a6(int p_FromCityID, int p_ToCityID)
+        {
+            c6ae1eea596d58743783f715d276e09da = c15802a782a8374846b6abddc2834cf94.RT_RouteTimeID;
+            DataTable dt = ceca1e8c285e48bf72d0f925ded3d9cc0.Clone();
+            if (c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables.Count > 2)
+            {
+                DataTable routeTimes = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[2].Copy();
+                routeTimes.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
+                dt.Merge(routeTimes.DefaultView.ToTable(), false, MissingSchemaAction.Ignore);
+            }
+            ceca1e8c285e48bf72d0f925ded3d9cc0 = dt;
         }
     }
 }

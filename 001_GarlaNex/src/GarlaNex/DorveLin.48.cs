@@ -11,6 +11,16 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        bool ByPassSortingOfStops;
+        DataTable ds_StopsPassed = new DataTable();
+        DataSet ds_Timetable = new DataSet();
+        int intSelectendCmbS;
+        int selected_ID_RouteMap;
+        int selected_ID_RouteMap_OnBoard;
+        int selected_ID_RouteMaptimeInt;
+        #endregion
+
         /// <summary>
         /// Builds the pickup/drop pick list for one route and direction on the date in dtp_date,
         /// and leaves the result in ds_StopsPassed and cmb_RouteTimeCount. The second argument is
@@ -762,6 +772,72 @@ namespace GarlaNex
             {
                 AppShared.ErrorLog("button_SaveContinue_Click: " + ex.ToString());
             }
+        }
+
+        /// <summary>
+        /// Appends row p_Index of p_Source to p_Target; columns are matched by name and target
+        /// columns the source lacks stay empty.
+        /// </summary>
+        private void AddNewitem(DataTable p_Target, DataTable p_Source, int p_Index)
+        {
+            p_Target.ImportRow(p_Source.Rows[p_Index]);
+        }
+
+        /// <summary>
+        /// Row filter that drops the stops the extra sub-routes replace: pass 0 by route map,
+        /// pass 1 by route stop. Empty when the sub-routes name none.
+        /// </summary>
+        private string filterextrasub(int p_Pass, DataTable p_ExtraSubRoute)
+        {
+            string l_sColumn = p_Pass == 0 ? "ID_RouteMap" : "ID_RouteStops";
+            string l_sIDs = "";
+            if (p_ExtraSubRoute.Columns.Contains(l_sColumn))
+            {
+                foreach (DataRow dr in p_ExtraSubRoute.Rows)
+                {
+                    if (AppShared.SafeString(dr[l_sColumn]) != "")
+                    {
+                        l_sIDs = l_sIDs + AppShared.ConvertToInt32(dr[l_sColumn]) + ",";
+                    }
+                }
+            }
+            if (l_sIDs == "")
+            {
+                return "";
+            }
+            return l_sColumn + " NOT IN (" + l_sIDs.Remove(l_sIDs.Length - 1) + ")";
+        }
+
+        /// <summary>
+        /// Adult price of a stop from the timetable row of the same route, direction, route map and
+        /// schedule time; 0 when no row matches.
+        /// </summary>
+        private double GetStopPrice(int p_RouteID, int p_DirectionID, int p_RouteMap, string p_ScheduleTime)
+        {
+            if (ds_Timetable.Tables.Count > 1)
+            {
+                DataTable dt = ds_Timetable.Tables[1].Copy();
+                dt.DefaultView.RowFilter = "ID_Route = " + p_RouteID + " and ID_Direction = " + p_DirectionID + " and ID_RouteMap = " + p_RouteMap + " and ScheduleTime = '" + p_ScheduleTime.Replace("'", "''") + "'";
+                dt = dt.DefaultView.ToTable();
+                if (dt.Rows.Count > 0)
+                {
+                    return AppShared.ConvertToDouble(dt.Rows[0]["AdultsPrice"]);
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Copy of the table with its rows put in the order of p_SortColumn.
+        /// </summary>
+        private DataTable getShuffleData(DataTable p_Table, string p_SortColumn)
+        {
+            DataTable dt = p_Table.Copy();
+            if (dt.Columns.Contains(p_SortColumn))
+            {
+                dt.DefaultView.Sort = p_SortColumn;
+            }
+            return dt.DefaultView.ToTable();
         }
     }
 }

@@ -7,12 +7,10 @@ namespace GarlaNex
         private GarlaNex.PROP_CurBookingVars curBookingVar;
         private string strBookingMailText;
         private string strBookingMsgText;
-        public System.Windows.Forms.ComboBox cmb_tocity;
         private System.Windows.Forms.TextBox txt_FeedBack;
         private System.Windows.Forms.TextBox txt_SetPNRNo;
         private System.Windows.Forms.PictureBox pictureSave;
         private System.Windows.Forms.PictureBox pictureClose;
-        private System.Windows.Forms.TextBox textBox1;
         #endregion
 
         #region User Defined Methods
@@ -23,13 +21,14 @@ namespace GarlaNex
                 // The PNR comes from the text box on every save, so Enter and the Save picture
                 // both act on whatever number is shown there now.
                 int intPNRNO = AppShared.ConvertToInt32(this.txt_SetPNRNo.Text);
+                ReadBookingContact(intPNRNO);
                 if ((this._EmailSms == AppShared.EmailSms.Email))
                 {
                     // An empty entry is stopped here, before format checking, so the agent gets a
                     // specific prompt.
                     if ((AppShared.SafeString(this.textBox1.Text) == ""))
                     {
-                        BRIDATORMessageBox.Show("PLEASE ADD EMAIL ADDRESS", AppShared.MessageTitle, BRIDATORMessageBox.MessageIcon.Exclamation);
+                        ITSMessageBox.Show("PLEASE ADD EMAIL ADDRESS", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                         // Selecting the whole entry lets the agent type over it straight away
                         // after the warning.
                         this.textBox1.SelectionStart = 0;
@@ -39,13 +38,13 @@ namespace GarlaNex
                     }
                     if ((AppShared.ValidateEmailAddress(this.textBox1.Text.Trim()) == false))
                     {
-                        BRIDATORMessageBox.Show("INVALID EMAIL ADDRESS", AppShared.MessageTitle, BRIDATORMessageBox.MessageIcon.Exclamation);
+                        ITSMessageBox.Show("INVALID EMAIL ADDRESS", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                         this.textBox1.SelectionStart = 0;
                         this.textBox1.SelectionLength = this.textBox1.Text.Length;
                         this.textBox1.Focus();
                         return;
                     }
-                    if ((BRIDATORMessageBox.Show("Do You Want To Save This Email Address In Passenger Details And Send Mail To Passenger ?", AppShared.MessageTitle, BRIDATORMessageBox.MessageButtons.YesNo, BRIDATORMessageBox.MessageDefaultButton.Button1, BRIDATORMessageBox.MessageIcon.Question) == System.Windows.Forms.DialogResult.No))
+                    if ((ITSMessageBox.Show("Do You Want To Save This Email Address In Passenger Details And Send Mail To Passenger ?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.No))
                     {
                         // Answering No closes the form without saving or sending anything.
                         CloseForm();
@@ -59,11 +58,11 @@ namespace GarlaNex
                     // shown, but the contact has already been updated and the form still closes.
                     if ((dtblBooking.Rows.Count > 0))
                     {
-                        BRIDATORBus.Class.PROP.PROP_SaveTicket objProp = new BRIDATORBus.Class.PROP.PROP_SaveTicket(AppShared.Agent_ID, AppShared.Agent_CityID, AppShared.AgentBranchID, AppShared.AgentBranchUserID);
+                        TelsaRio.Class.PROP.PROP_SaveTicket objProp = new TelsaRio.Class.PROP.PROP_SaveTicket(AppShared.Agent_ID, AppShared.Agent_CityID, AppShared.AgentBranchID, AppShared.AgentBranchUserID);
                         objProp.CM_CompanyID = AppShared.ConvertToInt32(dtblBooking.Rows[0]["CM_CompanyID"]);
                         objProp.CM_CompanyName = this.curBookingVar.CompanyName;
                         objProp.JM_PNRNO = intPNRNO;
-                        objProp.TranType = AppShared.TransactionType.BOOK;
+                        objProp.TranType = EnumMessageType.TICKET_BOOKED;
                         objProp.PM_PickupID = 0;
                         objProp.BTM_BookingTypeID = AppShared.ConvertToInt32(dtblBooking.Rows[0]["BTM_BookingTypeID"]);
                         objProp.PNRNoAry = new string[] {
@@ -73,8 +72,8 @@ namespace GarlaNex
                         // The email is taken from the re-read row rather than from the text box.
                         // The send uses whatever address the record now holds.
                         objProp.JM_EmailID = AppShared.SafeString(dtblBooking.Rows[0]["PM_Passengeremailid"]);
-                        SubmitData_ForSendSMSEmail(objProp);
-                        BRIDATORMessageBox.Show("Email Saved in Passenger Details and Booking Details Send Successfully" + System.Environment.NewLine + System.Environment.NewLine + "To" + System.Environment.NewLine + this.strBookingMailText + System.Environment.NewLine + System.Environment.NewLine + "Via Email", AppShared.MessageTitle, BRIDATORMessageBox.MessageIcon.Information);
+                        SaveSMS(objProp);
+                        ITSMessageBox.Show("Email Saved in Passenger Details and Booking Details Send Successfully" + System.Environment.NewLine + System.Environment.NewLine + "To" + System.Environment.NewLine + this.strBookingMailText + System.Environment.NewLine + System.Environment.NewLine + "Via Email", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                     }
                     CloseForm();
                     // Focus returns to the destination city box so the agent can go on with the
@@ -86,7 +85,7 @@ namespace GarlaNex
                     string strMobileNo = "";
                     if ((AppShared.SafeString(this.textBox1.Text) == ""))
                     {
-                        BRIDATORMessageBox.Show("PLEASE ADD MOBILE NUMBER", AppShared.MessageTitle, BRIDATORMessageBox.MessageIcon.Exclamation);
+                        ITSMessageBox.Show("PLEASE ADD MOBILE NUMBER", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                         this.textBox1.SelectionStart = 0;
                         this.textBox1.SelectionLength = this.textBox1.Text.Length;
                         this.textBox1.Focus();
@@ -94,15 +93,15 @@ namespace GarlaNex
                     }
                     // The normalised number from the out parameter, not the raw text, is what gets
                     // saved and shown in the success message.
-                    if ((ValidateMobileNumber(this.textBox1.Text.Trim(), out strMobileNo) == false))
+                    if ((AppShared.ValidatePhoneNo(this.textBox1.Text.Trim(), out strMobileNo) == false))
                     {
-                        BRIDATORMessageBox.Show("INVALID MOBILE NUMBER", AppShared.MessageTitle, BRIDATORMessageBox.MessageIcon.Exclamation);
+                        ITSMessageBox.Show("INVALID MOBILE NUMBER", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                         this.textBox1.SelectionStart = 0;
                         this.textBox1.SelectionLength = this.textBox1.Text.Length;
                         this.textBox1.Focus();
                         return;
                     }
-                    if ((BRIDATORMessageBox.Show("Do You Want To Save This Mobile Number In Passenger Details And Send SMS To Passenger ?", AppShared.MessageTitle, BRIDATORMessageBox.MessageButtons.YesNo, BRIDATORMessageBox.MessageDefaultButton.Button1, BRIDATORMessageBox.MessageIcon.Question) == System.Windows.Forms.DialogResult.No))
+                    if ((ITSMessageBox.Show("Do You Want To Save This Mobile Number In Passenger Details And Send SMS To Passenger ?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.No))
                     {
                         CloseForm();
                         return;
@@ -113,11 +112,11 @@ namespace GarlaNex
                     System.Data.DataTable dtblBooking = ITSBGW.FetchAllBookingDataByPNRNO(intPNRNO, AppShared.Agent_ID);
                     if ((dtblBooking.Rows.Count > 0))
                     {
-                        BRIDATORBus.Class.PROP.PROP_SaveTicket objProp = new BRIDATORBus.Class.PROP.PROP_SaveTicket(AppShared.Agent_ID, AppShared.Agent_CityID, AppShared.AgentBranchID, AppShared.AgentBranchUserID);
+                        TelsaRio.Class.PROP.PROP_SaveTicket objProp = new TelsaRio.Class.PROP.PROP_SaveTicket(AppShared.Agent_ID, AppShared.Agent_CityID, AppShared.AgentBranchID, AppShared.AgentBranchUserID);
                         objProp.CM_CompanyID = AppShared.ConvertToInt32(dtblBooking.Rows[0]["CM_CompanyID"]);
                         objProp.CM_CompanyName = this.curBookingVar.CompanyName;
                         objProp.JM_PNRNO = intPNRNO;
-                        objProp.TranType = AppShared.TransactionType.BOOK;
+                        objProp.TranType = EnumMessageType.TICKET_BOOKED;
                         objProp.PM_PickupID = 0;
                         objProp.BTM_BookingTypeID = AppShared.ConvertToInt32(dtblBooking.Rows[0]["BTM_BookingTypeID"]);
                         objProp.PNRNoAry = new string[] {
@@ -128,12 +127,12 @@ namespace GarlaNex
                                 AppShared.SafeString(dtblBooking.Rows[0]["PM_Passengermobile"])};
                         // In the SMS branch the email is left empty on the ticket object.
                         objProp.JM_EmailID = "";
-                        SubmitData_ForSendSMSEmail(objProp);
-                        BRIDATORMessageBox.Show("Mobile Number Saved in Passenger Details and Booking Details Send Successfully" + System.Environment.NewLine + System.Environment.NewLine + "To" + System.Environment.NewLine + strMobileNo + System.Environment.NewLine + System.Environment.NewLine + "Via SMS", AppShared.MessageTitle, BRIDATORMessageBox.MessageIcon.Information);
+                        SaveSMS(objProp);
+                        ITSMessageBox.Show("Mobile Number Saved in Passenger Details and Booking Details Send Successfully" + System.Environment.NewLine + System.Environment.NewLine + "To" + System.Environment.NewLine + strMobileNo + System.Environment.NewLine + System.Environment.NewLine + "Via SMS", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                     }
-                    // The SMS branch closes through CloseForm1 and does not move focus to the
+                    // The SMS branch closes through CloseForm and does not move focus to the
                     // destination city box, unlike the email branch.
-                    CloseForm1();
+                    CloseForm();
                 }
             }
             catch (System.Exception ex)
@@ -156,22 +155,22 @@ namespace GarlaNex
         /// The 3D border gives hover feedback on the picture used as a button, and MouseLeave
         /// resets it.
         /// </summary>
-        private void pictureSave_MouseEnter(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void pictureSave_MouseEnter(object sender, System.EventArgs e)
         {
             pictureSave.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
         }
 
-        private void pictureSave_MouseLeave(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void pictureSave_MouseLeave(object sender, System.EventArgs e)
         {
             pictureSave.BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
-        private void pictureCancel_MouseEnter(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void pictureCancel_MouseEnter(object sender, System.EventArgs e)
         {
             pictureClose.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
         }
 
-        private void pictureCancel_MouseLeave(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void pictureCancel_MouseLeave(object sender, System.EventArgs e)
         {
             pictureClose.BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
@@ -211,7 +210,7 @@ namespace GarlaNex
         {
             try
             {
-                BRIDATORFeedBack frmProp = new BRIDATORFeedBack();
+                ITSFeedBack frmProp = new ITSFeedBack();
                 System.Windows.Forms.DialogResult dr = frmProp.ShowDialog();
                 // Focus goes to the feedback box once the dialog closes, whatever result it
                 // returned.

@@ -13,6 +13,10 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        System.Diagnostics.Stopwatch cf0b407bf0aaa4e388a2dfe03ade7edff = new System.Diagnostics.Stopwatch();
+        #endregion
+
         private void RefreshRouteData_DoWork(object sender, DoWorkEventArgs e)
         {
             try

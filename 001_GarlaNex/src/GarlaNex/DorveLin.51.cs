@@ -282,10 +282,16 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Booking modes (JBM_BookingMode) of a ticket.
+    /// Booking modes (JBM_BookingMode) of a ticket; the cached company table (the index the
+    /// booking balance check reads it at); the theme ids F7 cycles through, from CPN_BLACK up to
+    /// CPN_COUNT (the highest theme id the theme painter knows).
     /// </summary>
     public static class Constants
     {
+        public const int ds_CompanyTable = 2;
+        public const int CPN_BLACK = 0;
+        public const int CPN_COUNT = AppShared.THEME_LaBlack;
+
         public static class BookingTypes
         {
             public const string AGENT = "AGENT";

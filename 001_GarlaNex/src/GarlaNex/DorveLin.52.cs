@@ -6,6 +6,17 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        bool bCharLimitCheck;
+        bool bNoNeedCheck;
+        System.Data.DataTable dtCompanyCardDetails = new System.Data.DataTable();
+        int nSysCmpId;
+        string strCalFare;
+        string strCompName;
+        int nCharLimitHeight;
+        string[] FareArr = new string[0];
+        #endregion
+
         private void cmb_from_TextChanged(object sender, EventArgs e)
         {
             string[] inArray;
@@ -72,7 +83,7 @@ namespace GarlaNex
         {
         }
 
-        private void DorveLin_KeyDown(object sender, KeyEventArgs e)
+        private void CompanyCard_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F1)
             {
@@ -110,6 +121,14 @@ namespace GarlaNex
             
         }
 
+        /// <summary>
+        /// Takes the company of the selected service as the company the card is looked up for.
+        /// </summary>
+        private void cmd_search_Click(object sender, EventArgs e)
+        {
+            nSysCmpId = GetSelectedRouteDetails().CM_CompanyID;
+        }
+
         private void GetCompanyCardDetailData(string strCardNo)
         {
             try
@@ -118,11 +137,11 @@ namespace GarlaNex
                 dtCompanyCardDetails = ITSBGW.FetchCompanyCardDetailData(nSysCmpId, strCardNo, out ErrMsg);
                 // Theme 0 uses black text, theme 1 white, and any other theme dark blue. Error
                 // results below override this with red.
-                if (AppShared.Theme_Id == "0")
+                if (AppShared.Theme_Id == 0)
                 {
                     lbl_CardRemarks.ForeColor = Color.Black;
                 }
-                else if (AppShared.Theme_Id == "1")
+                else if (AppShared.Theme_Id == 1)
                 {
                     lbl_CardRemarks.ForeColor = Color.White;
                 }

@@ -8,6 +8,12 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        bool blTempHoldInternetType;
+        string c1190dac331bf6fd84266c5a6516ef386;
+        DataTable cd480b4ba3a81f1f8ed38275716d7c226 = new DataTable();
+        #endregion
+
         /// <summary>
         /// Calculating the commission amount
         /// </summary>
@@ -132,7 +138,7 @@ namespace GarlaNex
             strSuccessMsg = "";
             try
             {
-                PROP_CurBookingVars bvar = GlobalVariableWhileBooking();
+                PROP_CurBookingVars bvar = GetSelectedRouteDetails();
                 // The shared table is copied before filtering, so setting RowFilter does not
                 // change the view that other code reads.
                 DataTable registeredCompanyAndBranches = AppShared.dtRegisteredComBranch.Copy();
@@ -171,7 +177,7 @@ namespace GarlaNex
         {
             try
             {
-                PROP_CurBookingVars bvar = GlobalVariableWhileBooking();
+                PROP_CurBookingVars bvar = GetSelectedRouteDetails();
                 DataTable dtItsc = c1392873774fab2ebeffad71812232a53.Copy();
                 // The agent id and ticket number are placed inside quoted filter literals, so a
                 // single quote in either breaks the filter expression and the error lands in the

@@ -17,6 +17,10 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        DataTable m_dtAllRoutePoints = new DataTable();
+        #endregion
+
         /// <summary>
         /// Looks up the route row whose SOURCEID is the given destination, then finds the matching
         /// reverse row and reads its VIA and ROUTEIDS. Both outputs stay empty when either lookup
@@ -139,6 +143,28 @@ namespace GarlaNex
             strInfo = GetButtonInfo(btnSeat).Replace("(" + btnSeat.Text + ")", "");
             strInfo = strInfo.Replace(",", "");
             return strInfo;
+        }
+
+        /// <summary>
+        /// Fits the session-logout panel to the form: filling it when blnFill, otherwise centred
+        /// when blnCenter; it is brought to the front either way.
+        /// </summary>
+        private void FitSessionTimeOutContainer(bool blnCenter, bool blnFill)
+        {
+            PnlSessionInfo.Dock = blnFill ? DockStyle.Fill : DockStyle.None;
+            if (blnCenter && !blnFill)
+            {
+                PnlSessionInfo.Location = new System.Drawing.Point((ClientSize.Width - PnlSessionInfo.Width) / 2, (ClientSize.Height - PnlSessionInfo.Height) / 2);
+            }
+            PnlSessionInfo.BringToFront();
+        }
+
+        /// <summary>
+        /// Details shown for a seat button (its tooltip text).
+        /// </summary>
+        private string GetButtonInfo(Button btnSeat)
+        {
+            return AppShared.SafeString(ccc6262f1d987cc0630e9ce0d25c20180.GetToolTip(btnSeat));
         }
     }
 }

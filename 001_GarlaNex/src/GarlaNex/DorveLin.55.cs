@@ -11,6 +11,10 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        DataTable cca8b25d4ae12ad3b7b4b391d8c45ad39 = new DataTable();
+        #endregion
+
         /// <summary>
         /// Returns a DataView row-filter text for the seat, not a plain fare. For seat "12", fare
         /// 450, a base of 400 and a charge of 50 it yields "CE_SeatNo = '12' AND CE_TotalTariff =
@@ -255,7 +259,7 @@ namespace GarlaNex
             double tariffamount = AppShared.ConvertToDouble(fare);
             double scharge = AppShared.ConvertToDouble("0");
             double bookingcharge = AppShared.ConvertToDouble("0");
-            PROP_CurBookingVars objSearch = ShareInfo();
+            PROP_CurBookingVars objSearch = GetSelectedRouteDetails();
             // The per-company tax settings come from table 1 of the cached route-minutes set,
             // filtered by company ID against RT_ID. They are copied so the cache's view filter is
             // left untouched.
@@ -335,7 +339,7 @@ namespace GarlaNex
             // baseamt, bookingcharge and totalscharge are filled by reference. Only baseamt and
             // the returned charge are used in the filter text. The booking-type list must have a
             // selected value, since SelectedValue.ToString() is called on it.
-            scharge = GetServicetax(amount, objSearch.RT_BusCategoryID,
+            scharge = CalculateServiceTax(amount, objSearch.RT_BusCategoryID,
                 objSearch.RT_IsServiceTax,
                 taxDetails.IS_ACBusServiceTax,
                 taxDetails.IS_ACBusServiceTaxIncluded,

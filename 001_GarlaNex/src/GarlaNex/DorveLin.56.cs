@@ -17,6 +17,12 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        StringBuilder c1fc6c089f3f473e695e9855363f9f97f = new StringBuilder();
+        string c4b9538677ab68a6f9ef459ac84f0c1ec;
+        DataTable cbbd0dfea8083bbf8241a81061da4a3cc = new DataTable();
+        #endregion
+
         #region "Control Event"
         
         private void CargoLogin_Click(object sender, EventArgs e)

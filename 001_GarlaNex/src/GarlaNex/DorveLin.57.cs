@@ -12,6 +12,10 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        StringBuilder mstrLastestBooking1 = new StringBuilder();
+        #endregion
+
         /// <summary>
         /// Rewrites the comma-separated "time|name" list, setting the name on every entry whose
         /// time equals strAppointmentTime exactly (ordinal, case-sensitive). Entries not split into

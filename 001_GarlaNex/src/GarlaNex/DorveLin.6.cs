@@ -8,6 +8,14 @@ namespace GarlaNex
 {
     public partial class DorveLin:Form
     {
+        #region Fields
+        int c5da971e98ba0066f98903b1ad3f73c81;
+        string c7aadcef43633e9be933c6205d65aaecc;
+        int c92a4b3e21a6f881135336ba7e14ef633;
+        string[] cdc3919e5eed8790c43ba321654d9b4c7;
+        bool cfac1803de94c7355b2bb223b8ff265a5;
+        #endregion
+
         #region Show Panel
         /// <summary>
         /// Repaints the seat panel from the booking rows passed in: resets every button, applies
@@ -369,7 +377,7 @@ namespace GarlaNex
                 c29d02828babfbec7844281aacf30550e.Text = "Booked: " + c92a4b3e21a6f881135336ba7e14ef633;
                 // Shows 50 as the total when no blank seats were counted.
                 ce206eca5df11b8e6359c87059e74e37d.Text = "Total: " + (c5da971e98ba0066f98903b1ad3f73c81 <= 0 ? 50 : c5da971e98ba0066f98903b1ad3f73c81);
-                ApplyLegend(c15802a782a8374846b6abddc2834cf94.CM_CompanyID, paraDtAppplyColor);
+                SetReturnInMarkers(c15802a782a8374846b6abddc2834cf94.CM_CompanyID, paraDtAppplyColor);
 
                 // Lets the new colours and labels draw before the panel is raised and enabled.
                 Application.DoEvents();
@@ -424,5 +432,48 @@ namespace GarlaNex
             }
         }
         #endregion Show Panel
+
+        #region Seat Panel Helpers
+        /// <summary>
+        /// Paints every seat button in the given colour and repaints the panel at once, so the
+        /// chart shows as busy while ApplyColorCode rebuilds the colours.
+        /// </summary>
+        private void Show_Busy_Symbol(Color busyColor)
+        {
+            foreach (Control all in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+            {
+                if (all is Button)
+                {
+                    all.BackColor = busyColor;
+                }
+            }
+            cf7040c0dbdb1a0a666ec969e16680968.Refresh();
+        }
+
+        /// <summary>
+        /// Clears what the previous trip left on the seat panel: hides the club labels under the
+        /// seats and sets the available count to the seats drawn less the booking rows.
+        /// </summary>
+        private void _ClearAllStuff(DataTable paraDtBooked)
+        {
+            foreach (Control all in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+            {
+                if (all is Label && all.Name.StartsWith("lblCLUB"))
+                {
+                    all.Visible = false;
+                }
+            }
+            c7aadcef43633e9be933c6205d65aaecc = (SeatCount - paraDtBooked.Rows.Count).ToString();
+        }
+
+        /// <summary>
+        /// True when the seats drawn last belong to the main arrangement of the current service,
+        /// so the chart may take bookings.
+        /// </summary>
+        private bool CheckIsMainArrangement_Plan()
+        {
+            return seats.Rows.Count > 0 && AppShared.ConvertToInt32(seats.Rows[0]["BAM_ArrangementID"]) == c15802a782a8374846b6abddc2834cf94.MainArragementID;
+        }
+        #endregion Seat Panel Helpers
     }
 }

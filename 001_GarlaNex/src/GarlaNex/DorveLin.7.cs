@@ -7,6 +7,10 @@ namespace GarlaNex
 {
 	public partial class DorveLin : Form
 	{
+        #region Fields
+        int c95f296818b570c4bcb648bd6cf993d0f;
+        #endregion
+
 		/// <summary>
 		/// Shows each booking-kind marker button with a "[n]" count of this tour's seats and places
 		/// the buttons by which kinds the tour allows; any exception is logged and the screen is
@@ -285,6 +289,18 @@ namespace GarlaNex
 			{
 				AppShared.ErrorLog(string.Concat(Translation.translate(123), exception.ToString()));
 			}
+		}
+
+		/// <summary>
+		/// Opens the marker panel for the seat's booking kind (kept in its Tag) and closes the
+		/// other pop-up; true when the panel is now shown, so the caller places it by the seat.
+		/// </summary>
+		private bool expandRightUpMarkerPanel(int bookingType)
+		{
+			c6b90cb8a673995b237930beb98f5f6c2.Visible = false;
+			c3b3520a42047a08888e5c49bc878ff19.Tag = bookingType;
+			c3b3520a42047a08888e5c49bc878ff19.Visible = true;
+			return c3b3520a42047a08888e5c49bc878ff19.Visible;
 		}
 	}
 }

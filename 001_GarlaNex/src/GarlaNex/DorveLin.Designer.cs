@@ -11,6 +11,383 @@ namespace GarlaNex
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.cmbBusNOLink2 = new System.Windows.Forms.LinkLabel();
+            this.cmbBusNOLink = new System.Windows.Forms.LinkLabel();
+            this.lbl_CncelBkng = new System.Windows.Forms.LinkLabel();
+            this.txbox_EnterCode = new System.Windows.Forms.LinkLabel();
+            this.txt_gstsearch = new System.Windows.Forms.TextBox();
+            this.btn_Acrobat = new System.Windows.Forms.Button();
+            this.btn_SearchInPanel = new System.Windows.Forms.Button();
+            this.btn_goToFindAvailablities = new System.Windows.Forms.Button();
+            this.btn_DeleteSlip = new System.Windows.Forms.Button();
+            this.btn_Search = new System.Windows.Forms.Button();
+            this.btn_NewBook = new System.Windows.Forms.Button();
+            this.btn_CheckBalance = new System.Windows.Forms.Button();
+            this.btn_RouteFilter = new System.Windows.Forms.Button();
+            this.btn_BookingType = new System.Windows.Forms.Button();
+            this.queryTool = new System.Windows.Forms.Button();
+            this.btnRefreshGSTList = new System.Windows.Forms.Button();
+            this.BtnViewPanel = new System.Windows.Forms.Button();
+            this.cbx_SearchByType = new System.Windows.Forms.ComboBox();
+            this.ToCitySyncAPI_BGW = new System.ComponentModel.BackgroundWorker();
+            this.FromCitySyncAPI_BGW = new System.ComponentModel.BackgroundWorker();
+            this.GetSync_APITokenInfo = new System.ComponentModel.BackgroundWorker();
+            this.bgw_GetAllToolTip = new System.ComponentModel.BackgroundWorker();
+            this.bgw_GetRoutes = new System.ComponentModel.BackgroundWorker();
+            this.bgw_FetchSeats = new System.ComponentModel.BackgroundWorker();
+            this.toolStripLabel2 = new System.Windows.Forms.Label();
+            this.toolStripLogout = new System.Windows.Forms.Button();
+            this.roundLbl = new System.Windows.Forms.PictureBox();
+            this.picBoxExit = new System.Windows.Forms.PictureBox();
+            this.picBoxRouteTime = new System.Windows.Forms.PictureBox();
+            this.txt_SeatNo = new System.Windows.Forms.TextBox();
+            this.txtNotes = new System.Windows.Forms.TextBox();
+            this.txtPhone = new System.Windows.Forms.TextBox();
+            this.txtCity = new System.Windows.Forms.TextBox();
+            this.c83e1b95c7631294558d4410c50567252 = new System.Windows.Forms.Label();
+            this.c43183b9361404f6cb5d6ab936d40d65e = new System.Windows.Forms.ProgressBar();
+            this.AccountHandling = new System.Windows.Forms.PictureBox();
+            this.AccountStatement = new System.Windows.Forms.PictureBox();
+            this.cmb_from = new System.Windows.Forms.ComboBox();
+            this.LEDDetailsViewSlideLeft = new System.Windows.Forms.Timer(this.components);
+            this.LblDateTime = new System.Windows.Forms.Label();
+            this.linkSales = new System.Windows.Forms.LinkLabel();
+            this.linkPayment = new System.Windows.Forms.PictureBox();
+            this.c01429d778e3678a5ca06b4a7465ed18e = new System.Windows.Forms.LinkLabel();
+            this.cd8f33c264f76e899f5b8a87f62d10354 = new System.Windows.Forms.PictureBox();
+            this.c7f1a8a9b23cedfd4f8090f3cbad22573 = new System.Windows.Forms.PictureBox();
+            this.TextBox3 = new System.Windows.Forms.TextBox();
+            this.lblfresh = new System.Windows.Forms.Label();
+            this.lblDisco = new System.Windows.Forms.Label();
+            this.lblRemarks = new System.Windows.Forms.Label();
+            this.lblIDNumber = new System.Windows.Forms.Label();
+            this.lblIDetails = new System.Windows.Forms.Label();
+            this.lblCity = new System.Windows.Forms.Label();
+            this.lblName = new System.Windows.Forms.Label();
+            this.lblage = new System.Windows.Forms.Label();
+            this.cb_freshh = new System.Windows.Forms.TextBox();
+            this.cb_discount = new System.Windows.Forms.TextBox();
+            this.txtIDNumber = new System.Windows.Forms.TextBox();
+            this.cb_icard = new System.Windows.Forms.TextBox();
+            this.cb_city = new System.Windows.Forms.TextBox();
+            this.t_Name = new System.Windows.Forms.TextBox();
+            this.t_Age = new System.Windows.Forms.TextBox();
+            this.c308c9179022b7f4f87f77b8aa60a7077 = new System.Windows.Forms.Panel();
+            this.pnlmain3 = new System.Windows.Forms.Panel();
+            this.pnlmain2 = new System.Windows.Forms.Panel();
+            this.backgroundWorkerEmailSms = new System.ComponentModel.BackgroundWorker();
+            this.buttonFeedBack = new System.Windows.Forms.Button();
+            this.lblEmail = new System.Windows.Forms.LinkLabel();
+            this.lblEmailSMS = new System.Windows.Forms.LinkLabel();
+            this.lnk_ADLABS = new System.Windows.Forms.LinkLabel();
+            this.PnlTransit = new System.Windows.Forms.Panel();
+            this.PassengerBox6 = new System.Windows.Forms.TextBox();
+            this.c03b1993c07967b56416add1ed3446b12 = new System.Windows.Forms.Label();
+            this.PassengerBox5 = new System.Windows.Forms.TextBox();
+            this.PassengerBox4 = new System.Windows.Forms.TextBox();
+            this.PassengerBox3 = new System.Windows.Forms.TextBox();
+            this.PassengerBox2 = new System.Windows.Forms.TextBox();
+            this.PassengerBox1 = new System.Windows.Forms.TextBox();
+            this.groupBoxControlInOutPerson = new System.Windows.Forms.GroupBox();
+            this.linkToChangeCompany = new System.Windows.Forms.LinkLabel();
+            this.linkLabelHideResult = new System.Windows.Forms.LinkLabel();
+            this.btnShowSearch = new System.Windows.Forms.LinkLabel();
+            this.linkLabelWebStatisticsForbidden = new System.Windows.Forms.LinkLabel();
+            this.linkLabelWebStatistics = new System.Windows.Forms.LinkLabel();
+            this.linkLabelUnlockForbidden = new System.Windows.Forms.LinkLabel();
+            this.txtbus = new System.Windows.Forms.TextBox();
+            this.tbl_mobno = new System.Windows.Forms.TextBox();
+            this.txt_bus = new System.Windows.Forms.TextBox();
+            this.txt_session = new System.Windows.Forms.TextBox();
+            this.txt_counter = new System.Windows.Forms.TextBox();
+            this.Rb_all = new System.Windows.Forms.RadioButton();
+            this.ACCESSCARDPNl = new System.Windows.Forms.Panel();
+            this.AOTPUPHISTORYPNL = new System.Windows.Forms.Panel();
+            this.BANKDETAILSPNL = new System.Windows.Forms.Panel();
+            this.CardsPNL = new System.Windows.Forms.Panel();
+            this.PNLCANCELLATION = new System.Windows.Forms.Panel();
+            this.PnlSessionInfo = new System.Windows.Forms.Panel();
+            this.RELAXREQUSETPNL = new System.Windows.Forms.Panel();
+            this.TOPUPPOPUP = new System.Windows.Forms.Panel();
+            this.btnAgentRights = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.btnReset = new System.Windows.Forms.Button();
+            this.btnSearch = new System.Windows.Forms.Button();
+            this.btnYes = new System.Windows.Forms.Button();
+            this.btn_PrintMulti = new System.Windows.Forms.Button();
+            this.btn_Refresh = new System.Windows.Forms.Button();
+            this.btn_cancelticket = new System.Windows.Forms.Button();
+            this.btn_cartordr = new System.Windows.Forms.Button();
+            this.btn_collect = new System.Windows.Forms.Button();
+            this.btn_idproof = new System.Windows.Forms.Button();
+            this.btn_ok = new System.Windows.Forms.Button();
+            this.btn_print = new System.Windows.Forms.Button();
+            this.btn_printall = new System.Windows.Forms.CheckBox();
+            this.btn_printtime = new System.Windows.Forms.Button();
+            this.btn_save = new System.Windows.Forms.Button();
+            this.btn_srvtax = new System.Windows.Forms.Button();
+            this.btn_updateticket = new System.Windows.Forms.Button();
+            this.c00b569f17576cbf782676e007fadf065 = new System.Windows.Forms.TextBox();
+            this.c03539bf1f6eb2f3790adf364f830298f = new System.ComponentModel.BackgroundWorker();
+            this.c04952767d4d4740e49230ff72036958e = new System.Windows.Forms.Panel();
+            this.c12d9b8351f1999ccf5cc24c8d079774d = new System.ComponentModel.BackgroundWorker();
+            this.c14929dda5f6555e7ab948d5caabd3318 = new System.Windows.Forms.Panel();
+            this.c19b85662a1667095370d2b5ab9b1a19a = new System.Windows.Forms.Panel();
+            this.c19c2f22dd841c9b855c80df5260d1a8a = new System.Windows.Forms.Label();
+            this.c25ffbf01d5b2bfc6aaf78e24ca52289b = new System.Windows.Forms.Panel();
+            this.c29d02828babfbec7844281aacf30550e = new System.Windows.Forms.TextBox();
+            this.c382f9d593752c62714a2bdc6cf653470 = new System.Windows.Forms.TextBox();
+            this.c3a3f9fcb9e214362a610ecc2036f3091 = new System.Windows.Forms.Label();
+            this.c3b3520a42047a08888e5c49bc878ff19 = new System.Windows.Forms.Panel();
+            this.c3b6bbeba9a998a44e458a6d0e990fd0f = new System.Windows.Forms.Panel();
+            this.c3d010095c7369c24dfbb0c1d19fdd0ee = new System.Windows.Forms.TextBox();
+            this.c3d1f89a34529bb2d084819668e3c8fcf = new System.Windows.Forms.Panel();
+            this.c41811119dae772e166ead3cd7a09fc97 = new System.Windows.Forms.TextBox();
+            this.c4ba9a39fba6ccc7df1554eccb79d0583 = new System.Windows.Forms.TextBox();
+            this.c50067d3a8ea6de25befd906d55279d3c = new System.Windows.Forms.Timer(this.components);
+            this.c51c11e9c3913f8acd651f89222544a34 = new System.Windows.Forms.TextBox();
+            this.c553578cf33bb29cff9da21b4532c17ac = new System.Windows.Forms.Panel();
+            this.c567a9aad4bfe4e6372726f4d96b38fa0 = new System.Windows.Forms.CheckBox();
+            this.c58bd08901e23bd5781678e880891bbbf = new System.Windows.Forms.Panel();
+            this.c5f38abe3c16c96aa5fef6fe4a4159d15 = new System.Windows.Forms.Label();
+            this.c67d6dd90ccfa0710d1daaec3a4991fd3 = new System.Windows.Forms.Panel();
+            this.c6e123613b55e20f13b2baf92ae66cce7 = new System.Windows.Forms.TextBox();
+            this.c6f162b6ae20c7e289f3cecb9f6617c74 = new System.Windows.Forms.TextBox();
+            this.c7092c28e0bb9f6d256590af2beb14b63 = new System.Windows.Forms.Panel();
+            this.c7662f4fa7a762ca83547d8be0f289ac3 = new System.Windows.Forms.TextBox();
+            this.c7aa27683d82f437e5bb3c73dc2c6492d = new System.Windows.Forms.Timer(this.components);
+            this.c7e9075574068dadea0aa59985d8c5027 = new System.Windows.Forms.TextBox();
+            this.c85d8ed62b48943b53b4c5e14b5a1a460 = new System.ComponentModel.BackgroundWorker();
+            this.c889435c2010ec9c8a2444065677a5ed6 = new System.Windows.Forms.TextBox();
+            this.c8900d85ddfd6bb8ce3b31d7b6ed6d5fc = new System.Windows.Forms.TextBox();
+            this.c8f1699a5377fcf86e9637998101ef4df = new System.Windows.Forms.TextBox();
+            this.c98c03dd7931a7cc2b9e88124d7d24a5c = new System.Windows.Forms.TextBox();
+            this.c9d06d63bb4ecaa175d216d00f7435c5d = new System.Windows.Forms.TextBox();
+            this.c9f81660395acbc1c3981e51c488eb502 = new System.Windows.Forms.Label();
+            this.ca920e637569a486ba474bb0dd3a60c29 = new System.Windows.Forms.TextBox();
+            this.cb13abf58215fa60393cd4c297ca23aa3 = new System.Windows.Forms.CheckBox();
+            this.cb2b146499a3afe01da49d8ceea040f49 = new System.Windows.Forms.Label();
+            this.cb_samepax = new System.Windows.Forms.CheckBox();
+            this.cc1e51f4ac20f7f74179fb56dcc65d323 = new System.Windows.Forms.TextBox();
+            this.ccb66519cb631b1bf8ba5f0a42d085a92 = new System.Windows.Forms.Panel();
+            this.cd17a6c6123354efba23b203c4abd4fd4 = new System.Windows.Forms.Label();
+            this.cd53d68029470ddf443767a6e8a09fc25 = new System.Windows.Forms.TextBox();
+            this.cd9d613270c14f146b121e769b86cb4d8 = new System.Windows.Forms.TextBox();
+            this.cdc9bf561b2ea3a761554e54961c0b85a = new System.Windows.Forms.TextBox();
+            this.cdee9b3119c925b10f21f51e68dc65718 = new System.Windows.Forms.TextBox();
+            this.ce206eca5df11b8e6359c87059e74e37d = new System.Windows.Forms.TextBox();
+            this.ce59275003aeb805acd1b72c667fed361 = new System.Windows.Forms.ProgressBar();
+            this.ceb2379e58b46a9480d1404771c26377f = new System.Windows.Forms.Label();
+            this.cecb11e16585d6f60f6b49d30766db4be = new System.Windows.Forms.Panel();
+            this.cf4478726c2849fd9abefd9dfb8f80454 = new System.Windows.Forms.Label();
+            this.cf656e5255a80ab943eb5c7a8764e5acf = new System.Windows.Forms.Timer(this.components);
+            this.cf7040c0dbdb1a0a666ec969e16680968 = new System.Windows.Forms.Panel();
+            this.cfef012f58c54f91a95a530dc11b195c9 = new System.Windows.Forms.TextBox();
+            this.chkBoxAll = new System.Windows.Forms.CheckBox();
+            this.chkFetchPaxDetail = new System.Windows.Forms.CheckBox();
+            this.chkGST = new System.Windows.Forms.CheckBox();
+            this.chkNotAllowToPrint = new System.Windows.Forms.CheckBox();
+            this.chk_gst = new System.Windows.Forms.CheckBox();
+            this.chk_officialtrip = new System.Windows.Forms.CheckBox();
+            this.chk_otIService = new System.Windows.Forms.CheckBox();
+            this.chk_srvtax = new System.Windows.Forms.CheckBox();
+            this.chk_turntime = new System.Windows.Forms.CheckBox();
+            this.chkbx_ticketallown = new System.Windows.Forms.CheckBox();
+            this.cmbAgent = new System.Windows.Forms.ComboBox();
+            this.cmb_Bused = new System.Windows.Forms.ComboBox();
+            this.cmb_Drop = new System.Windows.Forms.ComboBox();
+            this.cmb_Route = new System.Windows.Forms.ComboBox();
+            this.cmb_cat = new System.Windows.Forms.ComboBox();
+            this.cmb_cnty = new System.Windows.Forms.ComboBox();
+            this.cmb_dropoffpoint = new System.Windows.Forms.ComboBox();
+            this.cmb_japprox = new System.Windows.Forms.ComboBox();
+            this.cmb_jtime = new System.Windows.Forms.ComboBox();
+            this.cmb_pickuppoint = new System.Windows.Forms.ComboBox();
+            this.cmb_pointname = new System.Windows.Forms.ComboBox();
+            this.cmb_returnbookingtype = new System.Windows.Forms.ComboBox();
+            this.cmb_table = new System.Windows.Forms.ComboBox();
+            this.cmb_tname = new System.Windows.Forms.ComboBox();
+            this.cmb_to = new System.Windows.Forms.ComboBox();
+            this.ctlHeaderBar = new System.Windows.Forms.Panel();
+            this.ctlPNLTickets = new System.Windows.Forms.Panel();
+            this.ctlPnlSMS = new System.Windows.Forms.Panel();
+            this.ctlSendTo = new System.Windows.Forms.TextBox();
+            this.drp_jdate = new System.Windows.Forms.TextBox();
+            this.dynamicpanel = new System.Windows.Forms.Panel();
+            this.edt_bkset = new System.Windows.Forms.TextBox();
+            this.edt_booktime = new System.Windows.Forms.TextBox();
+            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.grd_QuickBooking = new System.Windows.Forms.DataGridView();
+            this.grddettimes = new System.Windows.Forms.Panel();
+            this.labRoute = new System.Windows.Forms.TextBox();
+            this.lblBusNo = new System.Windows.Forms.Label();
+            this.lblDiscount = new System.Windows.Forms.Label();
+            this.lblNetAmount = new System.Windows.Forms.Label();
+            this.lblNote = new System.Windows.Forms.Label();
+            this.lblPNRNo = new System.Windows.Forms.Label();
+            this.lblRoundUp = new System.Windows.Forms.Label();
+            this.lblSelectedRoute = new System.Windows.Forms.Label();
+            this.lblSelectedSeats = new System.Windows.Forms.Label();
+            this.lblTotalFare = new System.Windows.Forms.Label();
+            this.lbl_CardRemarks = new System.Windows.Forms.Label();
+            this.lbl_RouteCount = new System.Windows.Forms.Label();
+            this.lbl_RoutePickUpAddress = new System.Windows.Forms.Label();
+            this.lbl_currfair = new System.Windows.Forms.Label();
+            this.lbl_fare = new System.Windows.Forms.Label();
+            this.lbl_fareData = new System.Windows.Forms.Label();
+            this.lbl_lazchecker = new System.Windows.Forms.Label();
+            this.lbl_loading = new System.Windows.Forms.Label();
+            this.lbl_loadingmsg = new System.Windows.Forms.Label();
+            this.lbl_mainfair = new System.Windows.Forms.Label();
+            this.lbl_needname = new System.Windows.Forms.Label();
+            this.lbl_noseat = new System.Windows.Forms.Label();
+            this.lbl_pnr = new System.Windows.Forms.Label();
+            this.lbl_pnrno = new System.Windows.Forms.Label();
+            this.lbl_save = new System.Windows.Forms.Label();
+            this.lbl_seatcount = new System.Windows.Forms.Label();
+            this.lbl_srvtax = new System.Windows.Forms.Label();
+            this.lbl_tax = new System.Windows.Forms.Label();
+            this.lbl_tiket = new System.Windows.Forms.Label();
+            this.lbl_total = new System.Windows.Forms.Label();
+            this.lbl_view = new System.Windows.Forms.Label();
+            this.magicbox = new System.Windows.Forms.Panel();
+            this.p_view = new System.Windows.Forms.PictureBox();
+            this.pb_multbook = new System.Windows.Forms.CheckBox();
+            this.pb_save = new System.Windows.Forms.PictureBox();
+            this.pctMouseCursor = new System.Windows.Forms.PictureBox();
+            this.picBoxClose = new System.Windows.Forms.PictureBox();
+            this.picBoxMinimize = new System.Windows.Forms.PictureBox();
+            this.picBoxNext = new System.Windows.Forms.PictureBox();
+            this.picBoxPlay = new System.Windows.Forms.PictureBox();
+            this.picBoxPrevious = new System.Windows.Forms.PictureBox();
+            this.picBoxStop = new System.Windows.Forms.PictureBox();
+            this.picBoxTop = new System.Windows.Forms.PictureBox();
+            this.picBx_bookingmode = new System.Windows.Forms.PictureBox();
+            this.picSave = new System.Windows.Forms.PictureBox();
+            this.pnlActiveChart = new System.Windows.Forms.Panel();
+            this.pnlActivePanel = new System.Windows.Forms.Panel();
+            this.pnlAgent = new System.Windows.Forms.Panel();
+            this.pnlBookingActions = new System.Windows.Forms.Panel();
+            this.pnlButton = new System.Windows.Forms.Panel();
+            this.pnlCashCollected = new System.Windows.Forms.Panel();
+            this.pnlCheaps = new System.Windows.Forms.Panel();
+            this.pnlDn = new System.Windows.Forms.Panel();
+            this.pnlMain = new System.Windows.Forms.Panel();
+            this.pnlPassengerDetail = new System.Windows.Forms.Panel();
+            this.pnlPassengerGrid = new System.Windows.Forms.Panel();
+            this.pnlTime = new System.Windows.Forms.Panel();
+            this.pnlUp = new System.Windows.Forms.Panel();
+            this.pnl_BookingForGroup = new System.Windows.Forms.Panel();
+            this.pnl_BookingForIndividual = new System.Windows.Forms.Panel();
+            this.pnl_Card = new System.Windows.Forms.Panel();
+            this.pnl_Customer = new System.Windows.Forms.Panel();
+            this.pnl_JourneyTime = new System.Windows.Forms.Panel();
+            this.pnl_LoungeingBookingSlip = new System.Windows.Forms.Panel();
+            this.pnl_RightBusLayout = new System.Windows.Forms.Panel();
+            this.pnl_booking = new System.Windows.Forms.Panel();
+            this.pnl_controls = new System.Windows.Forms.Panel();
+            this.pnl_currentBookingSeats = new System.Windows.Forms.Panel();
+            this.pnl_goToFindAvailablities = new System.Windows.Forms.Panel();
+            this.pnl_main = new System.Windows.Forms.Panel();
+            this.pnl_multiSeat = new System.Windows.Forms.Panel();
+            this.pnl_quick_booking = new System.Windows.Forms.Panel();
+            this.pnl_rdate = new System.Windows.Forms.Panel();
+            this.pnl_scan = new System.Windows.Forms.Panel();
+            this.progressBar = new System.Windows.Forms.ProgressBar();
+            this.rdgarea = new System.Windows.Forms.Panel();
+            this.rdgdaterange = new System.Windows.Forms.Panel();
+            this.rdgseat = new System.Windows.Forms.Panel();
+            this.tmrLeft = new System.Windows.Forms.Timer(this.components);
+            this.tmr_bloading = new System.Windows.Forms.Timer(this.components);
+            this.tmr_refresh = new System.Windows.Forms.Timer(this.components);
+            this.tt = new System.Windows.Forms.ToolTip(this.components);
+            this.txtAddress = new System.Windows.Forms.TextBox();
+            this.txtAltMobileNo = new System.Windows.Forms.TextBox();
+            this.txtBusStop = new System.Windows.Forms.TextBox();
+            this.txtCAgentCommPer = new System.Windows.Forms.TextBox();
+            this.txtCInternetCommPer = new System.Windows.Forms.TextBox();
+            this.txtCName = new System.Windows.Forms.TextBox();
+            this.txtFocus = new System.Windows.Forms.TextBox();
+            this.txtIdNumber = new System.Windows.Forms.TextBox();
+            this.txtLocalCommPer = new System.Windows.Forms.TextBox();
+            this.txtMobileNo = new System.Windows.Forms.TextBox();
+            this.txtNoOfSeats = new System.Windows.Forms.TextBox();
+            this.txtPNRAmount = new System.Windows.Forms.TextBox();
+            this.txtPNRNo = new System.Windows.Forms.TextBox();
+            this.txtPassengerName = new System.Windows.Forms.TextBox();
+            this.txtRAgentCommPer = new System.Windows.Forms.TextBox();
+            this.txtRInternetCommPer = new System.Windows.Forms.TextBox();
+            this.txtRemarks = new System.Windows.Forms.TextBox();
+            this.txtSCommPer = new System.Windows.Forms.TextBox();
+            this.txtSeachBookingID = new System.Windows.Forms.TextBox();
+            this.txtSessionTextField = new System.Windows.Forms.TextBox();
+            this.txt_ACSeatQty = new System.Windows.Forms.TextBox();
+            this.txt_ACSeatRate = new System.Windows.Forms.TextBox();
+            this.txt_ACSleeperQty = new System.Windows.Forms.TextBox();
+            this.txt_ACSleeperRate = new System.Windows.Forms.TextBox();
+            this.txt_ACSlumberQty = new System.Windows.Forms.TextBox();
+            this.txt_ACSlumberRate = new System.Windows.Forms.TextBox();
+            this.txt_Name = new System.Windows.Forms.TextBox();
+            this.txt_NoOfSeat = new System.Windows.Forms.TextBox();
+            this.txt_NonACSeatQty = new System.Windows.Forms.TextBox();
+            this.txt_NonACSeatRate = new System.Windows.Forms.TextBox();
+            this.txt_NonACSleeperQty = new System.Windows.Forms.TextBox();
+            this.txt_NonACSleeperRate = new System.Windows.Forms.TextBox();
+            this.txt_NonACSlumberQty = new System.Windows.Forms.TextBox();
+            this.txt_NonACSlumberRate = new System.Windows.Forms.TextBox();
+            this.txt_Phone1 = new System.Windows.Forms.TextBox();
+            this.txt_Phone2 = new System.Windows.Forms.TextBox();
+            this.txt_Pname = new System.Windows.Forms.TextBox();
+            this.txt_Remarks = new System.Windows.Forms.TextBox();
+            this.txt_SearchInPanel = new System.Windows.Forms.TextBox();
+            this.txt_altrntn = new System.Windows.Forms.TextBox();
+            this.txt_aslumqty = new System.Windows.Forms.TextBox();
+            this.txt_aslumrate = new System.Windows.Forms.TextBox();
+            this.txt_asqty = new System.Windows.Forms.TextBox();
+            this.txt_assqty = new System.Windows.Forms.TextBox();
+            this.txt_atoken = new System.Windows.Forms.TextBox();
+            this.txt_balance = new System.Windows.Forms.TextBox();
+            this.txt_bookingno = new System.Windows.Forms.TextBox();
+            this.txt_bpass = new System.Windows.Forms.TextBox();
+            this.txt_btoken = new System.Windows.Forms.TextBox();
+            this.txt_cardNo = new System.Windows.Forms.TextBox();
+            this.txt_cell = new System.Windows.Forms.TextBox();
+            this.txt_cellre = new System.Windows.Forms.TextBox();
+            this.txt_compny = new System.Windows.Forms.TextBox();
+            this.txt_from = new System.Windows.Forms.TextBox();
+            this.txt_lmobile = new System.Windows.Forms.TextBox();
+            this.txt_membershipID = new System.Windows.Forms.TextBox();
+            this.txt_mobile = new System.Windows.Forms.TextBox();
+            this.txt_name = new System.Windows.Forms.TextBox();
+            this.txt_nic = new System.Windows.Forms.TextBox();
+            this.txt_nslumqty = new System.Windows.Forms.TextBox();
+            this.txt_nslumrate = new System.Windows.Forms.TextBox();
+            this.txt_nsqty = new System.Windows.Forms.TextBox();
+            this.txt_nsrate = new System.Windows.Forms.TextBox();
+            this.txt_nssqty = new System.Windows.Forms.TextBox();
+            this.txt_nssrate = new System.Windows.Forms.TextBox();
+            this.txt_onlyPNR = new System.Windows.Forms.TextBox();
+            this.txt_originalTotal = new System.Windows.Forms.TextBox();
+            this.txt_paid = new System.Windows.Forms.TextBox();
+            this.txt_payNow = new System.Windows.Forms.TextBox();
+            this.txt_pno = new System.Windows.Forms.TextBox();
+            this.txt_ptn = new System.Windows.Forms.TextBox();
+            this.txt_ptnr = new System.Windows.Forms.TextBox();
+            this.txt_queue = new System.Windows.Forms.TextBox();
+            this.txt_reasion = new System.Windows.Forms.TextBox();
+            this.txt_reference = new System.Windows.Forms.TextBox();
+            this.txt_remarks = new System.Windows.Forms.TextBox();
+            this.txt_srate = new System.Windows.Forms.TextBox();
+            this.txt_ssrate = new System.Windows.Forms.TextBox();
+            this.txt_tele = new System.Windows.Forms.TextBox();
+            this.txt_to = new System.Windows.Forms.TextBox();
+            this.txt_total_pax = new System.Windows.Forms.TextBox();
+            this.txt_totalpax = new System.Windows.Forms.TextBox();
+            this.txt_totaltab = new System.Windows.Forms.TextBox();
+            this.txtccontact = new System.Windows.Forms.TextBox();
+            this.txtcustid = new System.Windows.Forms.TextBox();
+            this.txtfare = new System.Windows.Forms.TextBox();
+            this.xbtn_Cancel = new System.Windows.Forms.Panel();
             this.BW_CmpMarquee = new System.ComponentModel.BackgroundWorker();
             this.BW_HelpLine = new System.ComponentModel.BackgroundWorker();
             this.BW_NoBusList = new System.ComponentModel.BackgroundWorker();
@@ -1895,6 +2272,2069 @@ namespace GarlaNex
             ((System.ComponentModel.ISupportInitialize)(this.LogoBW)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PB_HideShowRightPane)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cf107639a8926b1eb9466dd0bf46824f5)).EndInit();
+            // 
+            // ACCESSCARDPNl
+            // 
+            this.ACCESSCARDPNl.Name = "ACCESSCARDPNl";
+            this.Controls.Add(this.ACCESSCARDPNl);
+            // 
+            // AOTPUPHISTORYPNL
+            // 
+            this.AOTPUPHISTORYPNL.Name = "AOTPUPHISTORYPNL";
+            this.Controls.Add(this.AOTPUPHISTORYPNL);
+            // 
+            // BANKDETAILSPNL
+            // 
+            this.BANKDETAILSPNL.Name = "BANKDETAILSPNL";
+            this.Controls.Add(this.BANKDETAILSPNL);
+            // 
+            // CardsPNL
+            // 
+            this.CardsPNL.Name = "CardsPNL";
+            this.Controls.Add(this.CardsPNL);
+            // 
+            // PNLCANCELLATION
+            // 
+            this.PNLCANCELLATION.Name = "PNLCANCELLATION";
+            this.Controls.Add(this.PNLCANCELLATION);
+            // 
+            // PnlSessionInfo
+            // 
+            this.PnlSessionInfo.Name = "PnlSessionInfo";
+            this.Controls.Add(this.PnlSessionInfo);
+            // 
+            // RELAXREQUSETPNL
+            // 
+            this.RELAXREQUSETPNL.Name = "RELAXREQUSETPNL";
+            this.Controls.Add(this.RELAXREQUSETPNL);
+            // 
+            // TOPUPPOPUP
+            // 
+            this.TOPUPPOPUP.Name = "TOPUPPOPUP";
+            this.Controls.Add(this.TOPUPPOPUP);
+            // 
+            // btnAgentRights
+            // 
+            this.btnAgentRights.Name = "btnAgentRights";
+            this.Controls.Add(this.btnAgentRights);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Name = "btnCancel";
+            this.Controls.Add(this.btnCancel);
+            // 
+            // btnReset
+            // 
+            this.btnReset.Name = "btnReset";
+            this.Controls.Add(this.btnReset);
+            // 
+            // btnSearch
+            // 
+            this.btnSearch.Name = "btnSearch";
+            this.Controls.Add(this.btnSearch);
+            // 
+            // btnYes
+            // 
+            this.btnYes.Name = "btnYes";
+            this.Controls.Add(this.btnYes);
+            // 
+            // btn_PrintMulti
+            // 
+            this.btn_PrintMulti.Name = "btn_PrintMulti";
+            this.Controls.Add(this.btn_PrintMulti);
+            // 
+            // btn_Refresh
+            // 
+            this.btn_Refresh.Name = "btn_Refresh";
+            this.Controls.Add(this.btn_Refresh);
+            // 
+            // btn_cancelticket
+            // 
+            this.btn_cancelticket.Name = "btn_cancelticket";
+            this.Controls.Add(this.btn_cancelticket);
+            // 
+            // btn_cartordr
+            // 
+            this.btn_cartordr.Name = "btn_cartordr";
+            this.Controls.Add(this.btn_cartordr);
+            // 
+            // btn_collect
+            // 
+            this.btn_collect.Name = "btn_collect";
+            this.Controls.Add(this.btn_collect);
+            // 
+            // btn_idproof
+            // 
+            this.btn_idproof.Name = "btn_idproof";
+            this.Controls.Add(this.btn_idproof);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Name = "btn_ok";
+            this.Controls.Add(this.btn_ok);
+            // 
+            // btn_print
+            // 
+            this.btn_print.Name = "btn_print";
+            this.Controls.Add(this.btn_print);
+            // 
+            // btn_printall
+            // 
+            this.btn_printall.Name = "btn_printall";
+            this.Controls.Add(this.btn_printall);
+            // 
+            // btn_printtime
+            // 
+            this.btn_printtime.Name = "btn_printtime";
+            this.Controls.Add(this.btn_printtime);
+            // 
+            // btn_save
+            // 
+            this.btn_save.Name = "btn_save";
+            this.Controls.Add(this.btn_save);
+            // 
+            // btn_srvtax
+            // 
+            this.btn_srvtax.Name = "btn_srvtax";
+            this.Controls.Add(this.btn_srvtax);
+            // 
+            // btn_updateticket
+            // 
+            this.btn_updateticket.Name = "btn_updateticket";
+            this.Controls.Add(this.btn_updateticket);
+            // 
+            // c00b569f17576cbf782676e007fadf065
+            // 
+            this.c00b569f17576cbf782676e007fadf065.Name = "c00b569f17576cbf782676e007fadf065";
+            this.Controls.Add(this.c00b569f17576cbf782676e007fadf065);
+            // 
+            // c04952767d4d4740e49230ff72036958e
+            // 
+            this.c04952767d4d4740e49230ff72036958e.Name = "c04952767d4d4740e49230ff72036958e";
+            this.Controls.Add(this.c04952767d4d4740e49230ff72036958e);
+            // 
+            // c14929dda5f6555e7ab948d5caabd3318
+            // 
+            this.c14929dda5f6555e7ab948d5caabd3318.Name = "c14929dda5f6555e7ab948d5caabd3318";
+            this.Controls.Add(this.c14929dda5f6555e7ab948d5caabd3318);
+            // 
+            // c19b85662a1667095370d2b5ab9b1a19a
+            // 
+            this.c19b85662a1667095370d2b5ab9b1a19a.Name = "c19b85662a1667095370d2b5ab9b1a19a";
+            this.Controls.Add(this.c19b85662a1667095370d2b5ab9b1a19a);
+            // 
+            // c19c2f22dd841c9b855c80df5260d1a8a
+            // 
+            this.c19c2f22dd841c9b855c80df5260d1a8a.Name = "c19c2f22dd841c9b855c80df5260d1a8a";
+            this.Controls.Add(this.c19c2f22dd841c9b855c80df5260d1a8a);
+            // 
+            // c25ffbf01d5b2bfc6aaf78e24ca52289b
+            // 
+            this.c25ffbf01d5b2bfc6aaf78e24ca52289b.Name = "c25ffbf01d5b2bfc6aaf78e24ca52289b";
+            this.Controls.Add(this.c25ffbf01d5b2bfc6aaf78e24ca52289b);
+            // 
+            // c29d02828babfbec7844281aacf30550e
+            // 
+            this.c29d02828babfbec7844281aacf30550e.Name = "c29d02828babfbec7844281aacf30550e";
+            this.Controls.Add(this.c29d02828babfbec7844281aacf30550e);
+            // 
+            // c382f9d593752c62714a2bdc6cf653470
+            // 
+            this.c382f9d593752c62714a2bdc6cf653470.Name = "c382f9d593752c62714a2bdc6cf653470";
+            this.Controls.Add(this.c382f9d593752c62714a2bdc6cf653470);
+            // 
+            // c3a3f9fcb9e214362a610ecc2036f3091
+            // 
+            this.c3a3f9fcb9e214362a610ecc2036f3091.Name = "c3a3f9fcb9e214362a610ecc2036f3091";
+            this.Controls.Add(this.c3a3f9fcb9e214362a610ecc2036f3091);
+            // 
+            // c3b3520a42047a08888e5c49bc878ff19
+            // 
+            this.c3b3520a42047a08888e5c49bc878ff19.Name = "c3b3520a42047a08888e5c49bc878ff19";
+            this.Controls.Add(this.c3b3520a42047a08888e5c49bc878ff19);
+            // 
+            // c3b6bbeba9a998a44e458a6d0e990fd0f
+            // 
+            this.c3b6bbeba9a998a44e458a6d0e990fd0f.Name = "c3b6bbeba9a998a44e458a6d0e990fd0f";
+            this.Controls.Add(this.c3b6bbeba9a998a44e458a6d0e990fd0f);
+            // 
+            // c3d010095c7369c24dfbb0c1d19fdd0ee
+            // 
+            this.c3d010095c7369c24dfbb0c1d19fdd0ee.Name = "c3d010095c7369c24dfbb0c1d19fdd0ee";
+            this.Controls.Add(this.c3d010095c7369c24dfbb0c1d19fdd0ee);
+            // 
+            // c3d1f89a34529bb2d084819668e3c8fcf
+            // 
+            this.c3d1f89a34529bb2d084819668e3c8fcf.Name = "c3d1f89a34529bb2d084819668e3c8fcf";
+            this.Controls.Add(this.c3d1f89a34529bb2d084819668e3c8fcf);
+            // 
+            // c41811119dae772e166ead3cd7a09fc97
+            // 
+            this.c41811119dae772e166ead3cd7a09fc97.Name = "c41811119dae772e166ead3cd7a09fc97";
+            this.Controls.Add(this.c41811119dae772e166ead3cd7a09fc97);
+            // 
+            // c4ba9a39fba6ccc7df1554eccb79d0583
+            // 
+            this.c4ba9a39fba6ccc7df1554eccb79d0583.Name = "c4ba9a39fba6ccc7df1554eccb79d0583";
+            this.Controls.Add(this.c4ba9a39fba6ccc7df1554eccb79d0583);
+            // 
+            // c51c11e9c3913f8acd651f89222544a34
+            // 
+            this.c51c11e9c3913f8acd651f89222544a34.Name = "c51c11e9c3913f8acd651f89222544a34";
+            this.Controls.Add(this.c51c11e9c3913f8acd651f89222544a34);
+            // 
+            // c553578cf33bb29cff9da21b4532c17ac
+            // 
+            this.c553578cf33bb29cff9da21b4532c17ac.Name = "c553578cf33bb29cff9da21b4532c17ac";
+            this.Controls.Add(this.c553578cf33bb29cff9da21b4532c17ac);
+            // 
+            // c567a9aad4bfe4e6372726f4d96b38fa0
+            // 
+            this.c567a9aad4bfe4e6372726f4d96b38fa0.Name = "c567a9aad4bfe4e6372726f4d96b38fa0";
+            this.Controls.Add(this.c567a9aad4bfe4e6372726f4d96b38fa0);
+            // 
+            // c58bd08901e23bd5781678e880891bbbf
+            // 
+            this.c58bd08901e23bd5781678e880891bbbf.Name = "c58bd08901e23bd5781678e880891bbbf";
+            this.Controls.Add(this.c58bd08901e23bd5781678e880891bbbf);
+            // 
+            // c5f38abe3c16c96aa5fef6fe4a4159d15
+            // 
+            this.c5f38abe3c16c96aa5fef6fe4a4159d15.Name = "c5f38abe3c16c96aa5fef6fe4a4159d15";
+            this.Controls.Add(this.c5f38abe3c16c96aa5fef6fe4a4159d15);
+            // 
+            // c67d6dd90ccfa0710d1daaec3a4991fd3
+            // 
+            this.c67d6dd90ccfa0710d1daaec3a4991fd3.Name = "c67d6dd90ccfa0710d1daaec3a4991fd3";
+            this.Controls.Add(this.c67d6dd90ccfa0710d1daaec3a4991fd3);
+            // 
+            // c6e123613b55e20f13b2baf92ae66cce7
+            // 
+            this.c6e123613b55e20f13b2baf92ae66cce7.Name = "c6e123613b55e20f13b2baf92ae66cce7";
+            this.Controls.Add(this.c6e123613b55e20f13b2baf92ae66cce7);
+            // 
+            // c6f162b6ae20c7e289f3cecb9f6617c74
+            // 
+            this.c6f162b6ae20c7e289f3cecb9f6617c74.Name = "c6f162b6ae20c7e289f3cecb9f6617c74";
+            this.Controls.Add(this.c6f162b6ae20c7e289f3cecb9f6617c74);
+            // 
+            // c7092c28e0bb9f6d256590af2beb14b63
+            // 
+            this.c7092c28e0bb9f6d256590af2beb14b63.Name = "c7092c28e0bb9f6d256590af2beb14b63";
+            this.Controls.Add(this.c7092c28e0bb9f6d256590af2beb14b63);
+            // 
+            // c7662f4fa7a762ca83547d8be0f289ac3
+            // 
+            this.c7662f4fa7a762ca83547d8be0f289ac3.Name = "c7662f4fa7a762ca83547d8be0f289ac3";
+            this.Controls.Add(this.c7662f4fa7a762ca83547d8be0f289ac3);
+            // 
+            // c7e9075574068dadea0aa59985d8c5027
+            // 
+            this.c7e9075574068dadea0aa59985d8c5027.Name = "c7e9075574068dadea0aa59985d8c5027";
+            this.Controls.Add(this.c7e9075574068dadea0aa59985d8c5027);
+            // 
+            // c889435c2010ec9c8a2444065677a5ed6
+            // 
+            this.c889435c2010ec9c8a2444065677a5ed6.Name = "c889435c2010ec9c8a2444065677a5ed6";
+            this.Controls.Add(this.c889435c2010ec9c8a2444065677a5ed6);
+            // 
+            // c8900d85ddfd6bb8ce3b31d7b6ed6d5fc
+            // 
+            this.c8900d85ddfd6bb8ce3b31d7b6ed6d5fc.Name = "c8900d85ddfd6bb8ce3b31d7b6ed6d5fc";
+            this.Controls.Add(this.c8900d85ddfd6bb8ce3b31d7b6ed6d5fc);
+            // 
+            // c8f1699a5377fcf86e9637998101ef4df
+            // 
+            this.c8f1699a5377fcf86e9637998101ef4df.Name = "c8f1699a5377fcf86e9637998101ef4df";
+            this.Controls.Add(this.c8f1699a5377fcf86e9637998101ef4df);
+            // 
+            // c98c03dd7931a7cc2b9e88124d7d24a5c
+            // 
+            this.c98c03dd7931a7cc2b9e88124d7d24a5c.Name = "c98c03dd7931a7cc2b9e88124d7d24a5c";
+            this.Controls.Add(this.c98c03dd7931a7cc2b9e88124d7d24a5c);
+            // 
+            // c9d06d63bb4ecaa175d216d00f7435c5d
+            // 
+            this.c9d06d63bb4ecaa175d216d00f7435c5d.Name = "c9d06d63bb4ecaa175d216d00f7435c5d";
+            this.Controls.Add(this.c9d06d63bb4ecaa175d216d00f7435c5d);
+            // 
+            // c9f81660395acbc1c3981e51c488eb502
+            // 
+            this.c9f81660395acbc1c3981e51c488eb502.Name = "c9f81660395acbc1c3981e51c488eb502";
+            this.Controls.Add(this.c9f81660395acbc1c3981e51c488eb502);
+            // 
+            // ca920e637569a486ba474bb0dd3a60c29
+            // 
+            this.ca920e637569a486ba474bb0dd3a60c29.Name = "ca920e637569a486ba474bb0dd3a60c29";
+            this.Controls.Add(this.ca920e637569a486ba474bb0dd3a60c29);
+            // 
+            // cb13abf58215fa60393cd4c297ca23aa3
+            // 
+            this.cb13abf58215fa60393cd4c297ca23aa3.Name = "cb13abf58215fa60393cd4c297ca23aa3";
+            this.Controls.Add(this.cb13abf58215fa60393cd4c297ca23aa3);
+            // 
+            // cb2b146499a3afe01da49d8ceea040f49
+            // 
+            this.cb2b146499a3afe01da49d8ceea040f49.Name = "cb2b146499a3afe01da49d8ceea040f49";
+            this.Controls.Add(this.cb2b146499a3afe01da49d8ceea040f49);
+            // 
+            // cb_samepax
+            // 
+            this.cb_samepax.Name = "cb_samepax";
+            this.Controls.Add(this.cb_samepax);
+            // 
+            // cc1e51f4ac20f7f74179fb56dcc65d323
+            // 
+            this.cc1e51f4ac20f7f74179fb56dcc65d323.Name = "cc1e51f4ac20f7f74179fb56dcc65d323";
+            this.Controls.Add(this.cc1e51f4ac20f7f74179fb56dcc65d323);
+            // 
+            // ccb66519cb631b1bf8ba5f0a42d085a92
+            // 
+            this.ccb66519cb631b1bf8ba5f0a42d085a92.Name = "ccb66519cb631b1bf8ba5f0a42d085a92";
+            this.Controls.Add(this.ccb66519cb631b1bf8ba5f0a42d085a92);
+            // 
+            // cd17a6c6123354efba23b203c4abd4fd4
+            // 
+            this.cd17a6c6123354efba23b203c4abd4fd4.Name = "cd17a6c6123354efba23b203c4abd4fd4";
+            this.Controls.Add(this.cd17a6c6123354efba23b203c4abd4fd4);
+            // 
+            // cd53d68029470ddf443767a6e8a09fc25
+            // 
+            this.cd53d68029470ddf443767a6e8a09fc25.Name = "cd53d68029470ddf443767a6e8a09fc25";
+            this.Controls.Add(this.cd53d68029470ddf443767a6e8a09fc25);
+            // 
+            // cd9d613270c14f146b121e769b86cb4d8
+            // 
+            this.cd9d613270c14f146b121e769b86cb4d8.Name = "cd9d613270c14f146b121e769b86cb4d8";
+            this.Controls.Add(this.cd9d613270c14f146b121e769b86cb4d8);
+            // 
+            // cdc9bf561b2ea3a761554e54961c0b85a
+            // 
+            this.cdc9bf561b2ea3a761554e54961c0b85a.Name = "cdc9bf561b2ea3a761554e54961c0b85a";
+            this.Controls.Add(this.cdc9bf561b2ea3a761554e54961c0b85a);
+            // 
+            // cdee9b3119c925b10f21f51e68dc65718
+            // 
+            this.cdee9b3119c925b10f21f51e68dc65718.Name = "cdee9b3119c925b10f21f51e68dc65718";
+            this.Controls.Add(this.cdee9b3119c925b10f21f51e68dc65718);
+            // 
+            // ce206eca5df11b8e6359c87059e74e37d
+            // 
+            this.ce206eca5df11b8e6359c87059e74e37d.Name = "ce206eca5df11b8e6359c87059e74e37d";
+            this.Controls.Add(this.ce206eca5df11b8e6359c87059e74e37d);
+            // 
+            // ce59275003aeb805acd1b72c667fed361
+            // 
+            this.ce59275003aeb805acd1b72c667fed361.Name = "ce59275003aeb805acd1b72c667fed361";
+            this.Controls.Add(this.ce59275003aeb805acd1b72c667fed361);
+            // 
+            // ceb2379e58b46a9480d1404771c26377f
+            // 
+            this.ceb2379e58b46a9480d1404771c26377f.Name = "ceb2379e58b46a9480d1404771c26377f";
+            this.Controls.Add(this.ceb2379e58b46a9480d1404771c26377f);
+            // 
+            // cecb11e16585d6f60f6b49d30766db4be
+            // 
+            this.cecb11e16585d6f60f6b49d30766db4be.Name = "cecb11e16585d6f60f6b49d30766db4be";
+            this.Controls.Add(this.cecb11e16585d6f60f6b49d30766db4be);
+            // 
+            // cf4478726c2849fd9abefd9dfb8f80454
+            // 
+            this.cf4478726c2849fd9abefd9dfb8f80454.Name = "cf4478726c2849fd9abefd9dfb8f80454";
+            this.Controls.Add(this.cf4478726c2849fd9abefd9dfb8f80454);
+            // 
+            // cf7040c0dbdb1a0a666ec969e16680968
+            // 
+            this.cf7040c0dbdb1a0a666ec969e16680968.Name = "cf7040c0dbdb1a0a666ec969e16680968";
+            this.Controls.Add(this.cf7040c0dbdb1a0a666ec969e16680968);
+            // 
+            // cfef012f58c54f91a95a530dc11b195c9
+            // 
+            this.cfef012f58c54f91a95a530dc11b195c9.Name = "cfef012f58c54f91a95a530dc11b195c9";
+            this.Controls.Add(this.cfef012f58c54f91a95a530dc11b195c9);
+            // 
+            // chkBoxAll
+            // 
+            this.chkBoxAll.Name = "chkBoxAll";
+            this.Controls.Add(this.chkBoxAll);
+            // 
+            // chkFetchPaxDetail
+            // 
+            this.chkFetchPaxDetail.Name = "chkFetchPaxDetail";
+            this.Controls.Add(this.chkFetchPaxDetail);
+            // 
+            // chkGST
+            // 
+            this.chkGST.Name = "chkGST";
+            this.Controls.Add(this.chkGST);
+            // 
+            // chkNotAllowToPrint
+            // 
+            this.chkNotAllowToPrint.Name = "chkNotAllowToPrint";
+            this.Controls.Add(this.chkNotAllowToPrint);
+            // 
+            // chk_gst
+            // 
+            this.chk_gst.Name = "chk_gst";
+            this.Controls.Add(this.chk_gst);
+            // 
+            // chk_officialtrip
+            // 
+            this.chk_officialtrip.Name = "chk_officialtrip";
+            this.Controls.Add(this.chk_officialtrip);
+            // 
+            // chk_otIService
+            // 
+            this.chk_otIService.Name = "chk_otIService";
+            this.Controls.Add(this.chk_otIService);
+            // 
+            // chk_srvtax
+            // 
+            this.chk_srvtax.Name = "chk_srvtax";
+            this.Controls.Add(this.chk_srvtax);
+            // 
+            // chk_turntime
+            // 
+            this.chk_turntime.Name = "chk_turntime";
+            this.Controls.Add(this.chk_turntime);
+            // 
+            // chkbx_ticketallown
+            // 
+            this.chkbx_ticketallown.Name = "chkbx_ticketallown";
+            this.Controls.Add(this.chkbx_ticketallown);
+            // 
+            // cmbAgent
+            // 
+            this.cmbAgent.Name = "cmbAgent";
+            this.Controls.Add(this.cmbAgent);
+            // 
+            // cmb_Bused
+            // 
+            this.cmb_Bused.Name = "cmb_Bused";
+            this.Controls.Add(this.cmb_Bused);
+            // 
+            // cmb_Drop
+            // 
+            this.cmb_Drop.Name = "cmb_Drop";
+            this.Controls.Add(this.cmb_Drop);
+            // 
+            // cmb_Route
+            // 
+            this.cmb_Route.Name = "cmb_Route";
+            this.Controls.Add(this.cmb_Route);
+            // 
+            // cmb_cat
+            // 
+            this.cmb_cat.Name = "cmb_cat";
+            this.Controls.Add(this.cmb_cat);
+            // 
+            // cmb_cnty
+            // 
+            this.cmb_cnty.Name = "cmb_cnty";
+            this.Controls.Add(this.cmb_cnty);
+            // 
+            // cmb_dropoffpoint
+            // 
+            this.cmb_dropoffpoint.Name = "cmb_dropoffpoint";
+            this.Controls.Add(this.cmb_dropoffpoint);
+            // 
+            // cmb_japprox
+            // 
+            this.cmb_japprox.Name = "cmb_japprox";
+            this.Controls.Add(this.cmb_japprox);
+            // 
+            // cmb_jtime
+            // 
+            this.cmb_jtime.Name = "cmb_jtime";
+            this.Controls.Add(this.cmb_jtime);
+            // 
+            // cmb_pickuppoint
+            // 
+            this.cmb_pickuppoint.Name = "cmb_pickuppoint";
+            this.Controls.Add(this.cmb_pickuppoint);
+            // 
+            // cmb_pointname
+            // 
+            this.cmb_pointname.Name = "cmb_pointname";
+            this.Controls.Add(this.cmb_pointname);
+            // 
+            // cmb_returnbookingtype
+            // 
+            this.cmb_returnbookingtype.Name = "cmb_returnbookingtype";
+            this.Controls.Add(this.cmb_returnbookingtype);
+            // 
+            // cmb_table
+            // 
+            this.cmb_table.Name = "cmb_table";
+            this.Controls.Add(this.cmb_table);
+            // 
+            // cmb_tname
+            // 
+            this.cmb_tname.Name = "cmb_tname";
+            this.Controls.Add(this.cmb_tname);
+            // 
+            // cmb_to
+            // 
+            this.cmb_to.Name = "cmb_to";
+            this.Controls.Add(this.cmb_to);
+            // 
+            // ctlHeaderBar
+            // 
+            this.ctlHeaderBar.Name = "ctlHeaderBar";
+            this.Controls.Add(this.ctlHeaderBar);
+            // 
+            // ctlPNLTickets
+            // 
+            this.ctlPNLTickets.Name = "ctlPNLTickets";
+            this.Controls.Add(this.ctlPNLTickets);
+            // 
+            // ctlPnlSMS
+            // 
+            this.ctlPnlSMS.Name = "ctlPnlSMS";
+            this.Controls.Add(this.ctlPnlSMS);
+            // 
+            // ctlSendTo
+            // 
+            this.ctlSendTo.Name = "ctlSendTo";
+            this.Controls.Add(this.ctlSendTo);
+            // 
+            // drp_jdate
+            // 
+            this.drp_jdate.Name = "drp_jdate";
+            this.Controls.Add(this.drp_jdate);
+            // 
+            // dynamicpanel
+            // 
+            this.dynamicpanel.Name = "dynamicpanel";
+            this.Controls.Add(this.dynamicpanel);
+            // 
+            // edt_bkset
+            // 
+            this.edt_bkset.Name = "edt_bkset";
+            this.Controls.Add(this.edt_bkset);
+            // 
+            // edt_booktime
+            // 
+            this.edt_booktime.Name = "edt_booktime";
+            this.Controls.Add(this.edt_booktime);
+            // 
+            // flowLayoutPanel1
+            // 
+            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.Controls.Add(this.flowLayoutPanel1);
+            // 
+            // grd_QuickBooking
+            // 
+            this.grd_QuickBooking.Name = "grd_QuickBooking";
+            this.Controls.Add(this.grd_QuickBooking);
+            // 
+            // grddettimes
+            // 
+            this.grddettimes.Name = "grddettimes";
+            this.Controls.Add(this.grddettimes);
+            // 
+            // labRoute
+            // 
+            this.labRoute.Name = "labRoute";
+            this.Controls.Add(this.labRoute);
+            // 
+            // lblBusNo
+            // 
+            this.lblBusNo.Name = "lblBusNo";
+            this.Controls.Add(this.lblBusNo);
+            // 
+            // lblDiscount
+            // 
+            this.lblDiscount.Name = "lblDiscount";
+            this.Controls.Add(this.lblDiscount);
+            // 
+            // lblNetAmount
+            // 
+            this.lblNetAmount.Name = "lblNetAmount";
+            this.Controls.Add(this.lblNetAmount);
+            // 
+            // lblNote
+            // 
+            this.lblNote.Name = "lblNote";
+            this.Controls.Add(this.lblNote);
+            // 
+            // lblPNRNo
+            // 
+            this.lblPNRNo.Name = "lblPNRNo";
+            this.Controls.Add(this.lblPNRNo);
+            // 
+            // lblRoundUp
+            // 
+            this.lblRoundUp.Name = "lblRoundUp";
+            this.Controls.Add(this.lblRoundUp);
+            // 
+            // lblSelectedRoute
+            // 
+            this.lblSelectedRoute.Name = "lblSelectedRoute";
+            this.Controls.Add(this.lblSelectedRoute);
+            // 
+            // lblSelectedSeats
+            // 
+            this.lblSelectedSeats.Name = "lblSelectedSeats";
+            this.Controls.Add(this.lblSelectedSeats);
+            // 
+            // lblTotalFare
+            // 
+            this.lblTotalFare.Name = "lblTotalFare";
+            this.Controls.Add(this.lblTotalFare);
+            // 
+            // lbl_CardRemarks
+            // 
+            this.lbl_CardRemarks.Name = "lbl_CardRemarks";
+            this.Controls.Add(this.lbl_CardRemarks);
+            // 
+            // lbl_RouteCount
+            // 
+            this.lbl_RouteCount.Name = "lbl_RouteCount";
+            this.Controls.Add(this.lbl_RouteCount);
+            // 
+            // lbl_RoutePickUpAddress
+            // 
+            this.lbl_RoutePickUpAddress.Name = "lbl_RoutePickUpAddress";
+            this.Controls.Add(this.lbl_RoutePickUpAddress);
+            // 
+            // lbl_currfair
+            // 
+            this.lbl_currfair.Name = "lbl_currfair";
+            this.Controls.Add(this.lbl_currfair);
+            // 
+            // lbl_fare
+            // 
+            this.lbl_fare.Name = "lbl_fare";
+            this.Controls.Add(this.lbl_fare);
+            // 
+            // lbl_fareData
+            // 
+            this.lbl_fareData.Name = "lbl_fareData";
+            this.Controls.Add(this.lbl_fareData);
+            // 
+            // lbl_lazchecker
+            // 
+            this.lbl_lazchecker.Name = "lbl_lazchecker";
+            this.Controls.Add(this.lbl_lazchecker);
+            // 
+            // lbl_loading
+            // 
+            this.lbl_loading.Name = "lbl_loading";
+            this.Controls.Add(this.lbl_loading);
+            // 
+            // lbl_loadingmsg
+            // 
+            this.lbl_loadingmsg.Name = "lbl_loadingmsg";
+            this.Controls.Add(this.lbl_loadingmsg);
+            // 
+            // lbl_mainfair
+            // 
+            this.lbl_mainfair.Name = "lbl_mainfair";
+            this.Controls.Add(this.lbl_mainfair);
+            // 
+            // lbl_needname
+            // 
+            this.lbl_needname.Name = "lbl_needname";
+            this.Controls.Add(this.lbl_needname);
+            // 
+            // lbl_noseat
+            // 
+            this.lbl_noseat.Name = "lbl_noseat";
+            this.Controls.Add(this.lbl_noseat);
+            // 
+            // lbl_pnr
+            // 
+            this.lbl_pnr.Name = "lbl_pnr";
+            this.Controls.Add(this.lbl_pnr);
+            // 
+            // lbl_pnrno
+            // 
+            this.lbl_pnrno.Name = "lbl_pnrno";
+            this.Controls.Add(this.lbl_pnrno);
+            // 
+            // lbl_save
+            // 
+            this.lbl_save.Name = "lbl_save";
+            this.Controls.Add(this.lbl_save);
+            // 
+            // lbl_seatcount
+            // 
+            this.lbl_seatcount.Name = "lbl_seatcount";
+            this.Controls.Add(this.lbl_seatcount);
+            // 
+            // lbl_srvtax
+            // 
+            this.lbl_srvtax.Name = "lbl_srvtax";
+            this.Controls.Add(this.lbl_srvtax);
+            // 
+            // lbl_tax
+            // 
+            this.lbl_tax.Name = "lbl_tax";
+            this.Controls.Add(this.lbl_tax);
+            // 
+            // lbl_tiket
+            // 
+            this.lbl_tiket.Name = "lbl_tiket";
+            this.Controls.Add(this.lbl_tiket);
+            // 
+            // lbl_total
+            // 
+            this.lbl_total.Name = "lbl_total";
+            this.Controls.Add(this.lbl_total);
+            // 
+            // lbl_view
+            // 
+            this.lbl_view.Name = "lbl_view";
+            this.Controls.Add(this.lbl_view);
+            // 
+            // magicbox
+            // 
+            this.magicbox.Name = "magicbox";
+            this.Controls.Add(this.magicbox);
+            // 
+            // p_view
+            // 
+            this.p_view.Name = "p_view";
+            this.Controls.Add(this.p_view);
+            // 
+            // pb_multbook
+            // 
+            this.pb_multbook.Name = "pb_multbook";
+            this.Controls.Add(this.pb_multbook);
+            // 
+            // pb_save
+            // 
+            this.pb_save.Name = "pb_save";
+            this.Controls.Add(this.pb_save);
+            // 
+            // pctMouseCursor
+            // 
+            this.pctMouseCursor.Name = "pctMouseCursor";
+            this.Controls.Add(this.pctMouseCursor);
+            // 
+            // picBoxClose
+            // 
+            this.picBoxClose.Name = "picBoxClose";
+            this.Controls.Add(this.picBoxClose);
+            // 
+            // picBoxMinimize
+            // 
+            this.picBoxMinimize.Name = "picBoxMinimize";
+            this.Controls.Add(this.picBoxMinimize);
+            // 
+            // picBoxNext
+            // 
+            this.picBoxNext.Name = "picBoxNext";
+            this.Controls.Add(this.picBoxNext);
+            // 
+            // picBoxPlay
+            // 
+            this.picBoxPlay.Name = "picBoxPlay";
+            this.Controls.Add(this.picBoxPlay);
+            // 
+            // picBoxPrevious
+            // 
+            this.picBoxPrevious.Name = "picBoxPrevious";
+            this.Controls.Add(this.picBoxPrevious);
+            // 
+            // picBoxStop
+            // 
+            this.picBoxStop.Name = "picBoxStop";
+            this.Controls.Add(this.picBoxStop);
+            // 
+            // picBoxTop
+            // 
+            this.picBoxTop.Name = "picBoxTop";
+            this.Controls.Add(this.picBoxTop);
+            // 
+            // picBx_bookingmode
+            // 
+            this.picBx_bookingmode.Name = "picBx_bookingmode";
+            this.Controls.Add(this.picBx_bookingmode);
+            // 
+            // picSave
+            // 
+            this.picSave.Name = "picSave";
+            this.Controls.Add(this.picSave);
+            // 
+            // pnlActiveChart
+            // 
+            this.pnlActiveChart.Name = "pnlActiveChart";
+            this.Controls.Add(this.pnlActiveChart);
+            // 
+            // pnlActivePanel
+            // 
+            this.pnlActivePanel.Name = "pnlActivePanel";
+            this.Controls.Add(this.pnlActivePanel);
+            // 
+            // pnlAgent
+            // 
+            this.pnlAgent.Name = "pnlAgent";
+            this.Controls.Add(this.pnlAgent);
+            // 
+            // pnlBookingActions
+            // 
+            this.pnlBookingActions.Name = "pnlBookingActions";
+            this.Controls.Add(this.pnlBookingActions);
+            // 
+            // pnlButton
+            // 
+            this.pnlButton.Name = "pnlButton";
+            this.Controls.Add(this.pnlButton);
+            // 
+            // pnlCashCollected
+            // 
+            this.pnlCashCollected.Name = "pnlCashCollected";
+            this.Controls.Add(this.pnlCashCollected);
+            // 
+            // pnlCheaps
+            // 
+            this.pnlCheaps.Name = "pnlCheaps";
+            this.Controls.Add(this.pnlCheaps);
+            // 
+            // pnlDn
+            // 
+            this.pnlDn.Name = "pnlDn";
+            this.Controls.Add(this.pnlDn);
+            // 
+            // pnlMain
+            // 
+            this.pnlMain.Name = "pnlMain";
+            this.Controls.Add(this.pnlMain);
+            // 
+            // pnlPassengerDetail
+            // 
+            this.pnlPassengerDetail.Name = "pnlPassengerDetail";
+            this.Controls.Add(this.pnlPassengerDetail);
+            // 
+            // pnlPassengerGrid
+            // 
+            this.pnlPassengerGrid.Name = "pnlPassengerGrid";
+            this.Controls.Add(this.pnlPassengerGrid);
+            // 
+            // pnlTime
+            // 
+            this.pnlTime.Name = "pnlTime";
+            this.Controls.Add(this.pnlTime);
+            // 
+            // pnlUp
+            // 
+            this.pnlUp.Name = "pnlUp";
+            this.Controls.Add(this.pnlUp);
+            // 
+            // pnl_BookingForGroup
+            // 
+            this.pnl_BookingForGroup.Name = "pnl_BookingForGroup";
+            this.Controls.Add(this.pnl_BookingForGroup);
+            // 
+            // pnl_BookingForIndividual
+            // 
+            this.pnl_BookingForIndividual.Name = "pnl_BookingForIndividual";
+            this.Controls.Add(this.pnl_BookingForIndividual);
+            // 
+            // pnl_Card
+            // 
+            this.pnl_Card.Name = "pnl_Card";
+            this.Controls.Add(this.pnl_Card);
+            // 
+            // pnl_Customer
+            // 
+            this.pnl_Customer.Name = "pnl_Customer";
+            this.Controls.Add(this.pnl_Customer);
+            // 
+            // pnl_JourneyTime
+            // 
+            this.pnl_JourneyTime.Name = "pnl_JourneyTime";
+            this.Controls.Add(this.pnl_JourneyTime);
+            // 
+            // pnl_LoungeingBookingSlip
+            // 
+            this.pnl_LoungeingBookingSlip.Name = "pnl_LoungeingBookingSlip";
+            this.Controls.Add(this.pnl_LoungeingBookingSlip);
+            // 
+            // pnl_RightBusLayout
+            // 
+            this.pnl_RightBusLayout.Name = "pnl_RightBusLayout";
+            this.Controls.Add(this.pnl_RightBusLayout);
+            // 
+            // pnl_booking
+            // 
+            this.pnl_booking.Name = "pnl_booking";
+            this.Controls.Add(this.pnl_booking);
+            // 
+            // pnl_controls
+            // 
+            this.pnl_controls.Name = "pnl_controls";
+            this.Controls.Add(this.pnl_controls);
+            // 
+            // pnl_currentBookingSeats
+            // 
+            this.pnl_currentBookingSeats.Name = "pnl_currentBookingSeats";
+            this.Controls.Add(this.pnl_currentBookingSeats);
+            // 
+            // pnl_goToFindAvailablities
+            // 
+            this.pnl_goToFindAvailablities.Name = "pnl_goToFindAvailablities";
+            this.Controls.Add(this.pnl_goToFindAvailablities);
+            // 
+            // pnl_main
+            // 
+            this.pnl_main.Name = "pnl_main";
+            this.Controls.Add(this.pnl_main);
+            // 
+            // pnl_multiSeat
+            // 
+            this.pnl_multiSeat.Name = "pnl_multiSeat";
+            this.Controls.Add(this.pnl_multiSeat);
+            // 
+            // pnl_quick_booking
+            // 
+            this.pnl_quick_booking.Name = "pnl_quick_booking";
+            this.Controls.Add(this.pnl_quick_booking);
+            // 
+            // pnl_rdate
+            // 
+            this.pnl_rdate.Name = "pnl_rdate";
+            this.Controls.Add(this.pnl_rdate);
+            // 
+            // pnl_scan
+            // 
+            this.pnl_scan.Name = "pnl_scan";
+            this.Controls.Add(this.pnl_scan);
+            // 
+            // progressBar
+            // 
+            this.progressBar.Name = "progressBar";
+            this.Controls.Add(this.progressBar);
+            // 
+            // rdgarea
+            // 
+            this.rdgarea.Name = "rdgarea";
+            this.Controls.Add(this.rdgarea);
+            // 
+            // rdgdaterange
+            // 
+            this.rdgdaterange.Name = "rdgdaterange";
+            this.Controls.Add(this.rdgdaterange);
+            // 
+            // rdgseat
+            // 
+            this.rdgseat.Name = "rdgseat";
+            this.Controls.Add(this.rdgseat);
+            // 
+            // txtAddress
+            // 
+            this.txtAddress.Name = "txtAddress";
+            this.Controls.Add(this.txtAddress);
+            // 
+            // txtAltMobileNo
+            // 
+            this.txtAltMobileNo.Name = "txtAltMobileNo";
+            this.Controls.Add(this.txtAltMobileNo);
+            // 
+            // txtBusStop
+            // 
+            this.txtBusStop.Name = "txtBusStop";
+            this.Controls.Add(this.txtBusStop);
+            // 
+            // txtCAgentCommPer
+            // 
+            this.txtCAgentCommPer.Name = "txtCAgentCommPer";
+            this.Controls.Add(this.txtCAgentCommPer);
+            // 
+            // txtCInternetCommPer
+            // 
+            this.txtCInternetCommPer.Name = "txtCInternetCommPer";
+            this.Controls.Add(this.txtCInternetCommPer);
+            // 
+            // txtCName
+            // 
+            this.txtCName.Name = "txtCName";
+            this.Controls.Add(this.txtCName);
+            // 
+            // txtFocus
+            // 
+            this.txtFocus.Name = "txtFocus";
+            this.Controls.Add(this.txtFocus);
+            // 
+            // txtIdNumber
+            // 
+            this.txtIdNumber.Name = "txtIdNumber";
+            this.Controls.Add(this.txtIdNumber);
+            // 
+            // txtLocalCommPer
+            // 
+            this.txtLocalCommPer.Name = "txtLocalCommPer";
+            this.Controls.Add(this.txtLocalCommPer);
+            // 
+            // txtMobileNo
+            // 
+            this.txtMobileNo.Name = "txtMobileNo";
+            this.Controls.Add(this.txtMobileNo);
+            // 
+            // txtNoOfSeats
+            // 
+            this.txtNoOfSeats.Name = "txtNoOfSeats";
+            this.Controls.Add(this.txtNoOfSeats);
+            // 
+            // txtPNRAmount
+            // 
+            this.txtPNRAmount.Name = "txtPNRAmount";
+            this.Controls.Add(this.txtPNRAmount);
+            // 
+            // txtPNRNo
+            // 
+            this.txtPNRNo.Name = "txtPNRNo";
+            this.Controls.Add(this.txtPNRNo);
+            // 
+            // txtPassengerName
+            // 
+            this.txtPassengerName.Name = "txtPassengerName";
+            this.Controls.Add(this.txtPassengerName);
+            // 
+            // txtRAgentCommPer
+            // 
+            this.txtRAgentCommPer.Name = "txtRAgentCommPer";
+            this.Controls.Add(this.txtRAgentCommPer);
+            // 
+            // txtRInternetCommPer
+            // 
+            this.txtRInternetCommPer.Name = "txtRInternetCommPer";
+            this.Controls.Add(this.txtRInternetCommPer);
+            // 
+            // txtRemarks
+            // 
+            this.txtRemarks.Name = "txtRemarks";
+            this.Controls.Add(this.txtRemarks);
+            // 
+            // txtSCommPer
+            // 
+            this.txtSCommPer.Name = "txtSCommPer";
+            this.Controls.Add(this.txtSCommPer);
+            // 
+            // txtSeachBookingID
+            // 
+            this.txtSeachBookingID.Name = "txtSeachBookingID";
+            this.Controls.Add(this.txtSeachBookingID);
+            // 
+            // txtSessionTextField
+            // 
+            this.txtSessionTextField.Name = "txtSessionTextField";
+            this.Controls.Add(this.txtSessionTextField);
+            // 
+            // txt_ACSeatQty
+            // 
+            this.txt_ACSeatQty.Name = "txt_ACSeatQty";
+            this.Controls.Add(this.txt_ACSeatQty);
+            // 
+            // txt_ACSeatRate
+            // 
+            this.txt_ACSeatRate.Name = "txt_ACSeatRate";
+            this.Controls.Add(this.txt_ACSeatRate);
+            // 
+            // txt_ACSleeperQty
+            // 
+            this.txt_ACSleeperQty.Name = "txt_ACSleeperQty";
+            this.Controls.Add(this.txt_ACSleeperQty);
+            // 
+            // txt_ACSleeperRate
+            // 
+            this.txt_ACSleeperRate.Name = "txt_ACSleeperRate";
+            this.Controls.Add(this.txt_ACSleeperRate);
+            // 
+            // txt_ACSlumberQty
+            // 
+            this.txt_ACSlumberQty.Name = "txt_ACSlumberQty";
+            this.Controls.Add(this.txt_ACSlumberQty);
+            // 
+            // txt_ACSlumberRate
+            // 
+            this.txt_ACSlumberRate.Name = "txt_ACSlumberRate";
+            this.Controls.Add(this.txt_ACSlumberRate);
+            // 
+            // txt_Name
+            // 
+            this.txt_Name.Name = "txt_Name";
+            this.Controls.Add(this.txt_Name);
+            // 
+            // txt_NoOfSeat
+            // 
+            this.txt_NoOfSeat.Name = "txt_NoOfSeat";
+            this.Controls.Add(this.txt_NoOfSeat);
+            // 
+            // txt_NonACSeatQty
+            // 
+            this.txt_NonACSeatQty.Name = "txt_NonACSeatQty";
+            this.Controls.Add(this.txt_NonACSeatQty);
+            // 
+            // txt_NonACSeatRate
+            // 
+            this.txt_NonACSeatRate.Name = "txt_NonACSeatRate";
+            this.Controls.Add(this.txt_NonACSeatRate);
+            // 
+            // txt_NonACSleeperQty
+            // 
+            this.txt_NonACSleeperQty.Name = "txt_NonACSleeperQty";
+            this.Controls.Add(this.txt_NonACSleeperQty);
+            // 
+            // txt_NonACSleeperRate
+            // 
+            this.txt_NonACSleeperRate.Name = "txt_NonACSleeperRate";
+            this.Controls.Add(this.txt_NonACSleeperRate);
+            // 
+            // txt_NonACSlumberQty
+            // 
+            this.txt_NonACSlumberQty.Name = "txt_NonACSlumberQty";
+            this.Controls.Add(this.txt_NonACSlumberQty);
+            // 
+            // txt_NonACSlumberRate
+            // 
+            this.txt_NonACSlumberRate.Name = "txt_NonACSlumberRate";
+            this.Controls.Add(this.txt_NonACSlumberRate);
+            // 
+            // txt_Phone1
+            // 
+            this.txt_Phone1.Name = "txt_Phone1";
+            this.Controls.Add(this.txt_Phone1);
+            // 
+            // txt_Phone2
+            // 
+            this.txt_Phone2.Name = "txt_Phone2";
+            this.Controls.Add(this.txt_Phone2);
+            // 
+            // txt_Pname
+            // 
+            this.txt_Pname.Name = "txt_Pname";
+            this.Controls.Add(this.txt_Pname);
+            // 
+            // txt_Remarks
+            // 
+            this.txt_Remarks.Name = "txt_Remarks";
+            this.Controls.Add(this.txt_Remarks);
+            // 
+            // txt_SearchInPanel
+            // 
+            this.txt_SearchInPanel.Name = "txt_SearchInPanel";
+            this.Controls.Add(this.txt_SearchInPanel);
+            // 
+            // txt_altrntn
+            // 
+            this.txt_altrntn.Name = "txt_altrntn";
+            this.Controls.Add(this.txt_altrntn);
+            // 
+            // txt_aslumqty
+            // 
+            this.txt_aslumqty.Name = "txt_aslumqty";
+            this.Controls.Add(this.txt_aslumqty);
+            // 
+            // txt_aslumrate
+            // 
+            this.txt_aslumrate.Name = "txt_aslumrate";
+            this.Controls.Add(this.txt_aslumrate);
+            // 
+            // txt_asqty
+            // 
+            this.txt_asqty.Name = "txt_asqty";
+            this.Controls.Add(this.txt_asqty);
+            // 
+            // txt_assqty
+            // 
+            this.txt_assqty.Name = "txt_assqty";
+            this.Controls.Add(this.txt_assqty);
+            // 
+            // txt_atoken
+            // 
+            this.txt_atoken.Name = "txt_atoken";
+            this.Controls.Add(this.txt_atoken);
+            // 
+            // txt_balance
+            // 
+            this.txt_balance.Name = "txt_balance";
+            this.Controls.Add(this.txt_balance);
+            // 
+            // txt_bookingno
+            // 
+            this.txt_bookingno.Name = "txt_bookingno";
+            this.Controls.Add(this.txt_bookingno);
+            // 
+            // txt_bpass
+            // 
+            this.txt_bpass.Name = "txt_bpass";
+            this.Controls.Add(this.txt_bpass);
+            // 
+            // txt_btoken
+            // 
+            this.txt_btoken.Name = "txt_btoken";
+            this.Controls.Add(this.txt_btoken);
+            // 
+            // txt_cardNo
+            // 
+            this.txt_cardNo.Name = "txt_cardNo";
+            this.Controls.Add(this.txt_cardNo);
+            // 
+            // txt_cell
+            // 
+            this.txt_cell.Name = "txt_cell";
+            this.Controls.Add(this.txt_cell);
+            // 
+            // txt_cellre
+            // 
+            this.txt_cellre.Name = "txt_cellre";
+            this.Controls.Add(this.txt_cellre);
+            // 
+            // txt_compny
+            // 
+            this.txt_compny.Name = "txt_compny";
+            this.Controls.Add(this.txt_compny);
+            // 
+            // txt_from
+            // 
+            this.txt_from.Name = "txt_from";
+            this.Controls.Add(this.txt_from);
+            // 
+            // txt_lmobile
+            // 
+            this.txt_lmobile.Name = "txt_lmobile";
+            this.Controls.Add(this.txt_lmobile);
+            // 
+            // txt_membershipID
+            // 
+            this.txt_membershipID.Name = "txt_membershipID";
+            this.Controls.Add(this.txt_membershipID);
+            // 
+            // txt_mobile
+            // 
+            this.txt_mobile.Name = "txt_mobile";
+            this.Controls.Add(this.txt_mobile);
+            // 
+            // txt_name
+            // 
+            this.txt_name.Name = "txt_name";
+            this.Controls.Add(this.txt_name);
+            // 
+            // txt_nic
+            // 
+            this.txt_nic.Name = "txt_nic";
+            this.Controls.Add(this.txt_nic);
+            // 
+            // txt_nslumqty
+            // 
+            this.txt_nslumqty.Name = "txt_nslumqty";
+            this.Controls.Add(this.txt_nslumqty);
+            // 
+            // txt_nslumrate
+            // 
+            this.txt_nslumrate.Name = "txt_nslumrate";
+            this.Controls.Add(this.txt_nslumrate);
+            // 
+            // txt_nsqty
+            // 
+            this.txt_nsqty.Name = "txt_nsqty";
+            this.Controls.Add(this.txt_nsqty);
+            // 
+            // txt_nsrate
+            // 
+            this.txt_nsrate.Name = "txt_nsrate";
+            this.Controls.Add(this.txt_nsrate);
+            // 
+            // txt_nssqty
+            // 
+            this.txt_nssqty.Name = "txt_nssqty";
+            this.Controls.Add(this.txt_nssqty);
+            // 
+            // txt_nssrate
+            // 
+            this.txt_nssrate.Name = "txt_nssrate";
+            this.Controls.Add(this.txt_nssrate);
+            // 
+            // txt_onlyPNR
+            // 
+            this.txt_onlyPNR.Name = "txt_onlyPNR";
+            this.Controls.Add(this.txt_onlyPNR);
+            // 
+            // txt_originalTotal
+            // 
+            this.txt_originalTotal.Name = "txt_originalTotal";
+            this.Controls.Add(this.txt_originalTotal);
+            // 
+            // txt_paid
+            // 
+            this.txt_paid.Name = "txt_paid";
+            this.Controls.Add(this.txt_paid);
+            // 
+            // txt_payNow
+            // 
+            this.txt_payNow.Name = "txt_payNow";
+            this.Controls.Add(this.txt_payNow);
+            // 
+            // txt_pno
+            // 
+            this.txt_pno.Name = "txt_pno";
+            this.Controls.Add(this.txt_pno);
+            // 
+            // txt_ptn
+            // 
+            this.txt_ptn.Name = "txt_ptn";
+            this.Controls.Add(this.txt_ptn);
+            // 
+            // txt_ptnr
+            // 
+            this.txt_ptnr.Name = "txt_ptnr";
+            this.Controls.Add(this.txt_ptnr);
+            // 
+            // txt_queue
+            // 
+            this.txt_queue.Name = "txt_queue";
+            this.Controls.Add(this.txt_queue);
+            // 
+            // txt_reasion
+            // 
+            this.txt_reasion.Name = "txt_reasion";
+            this.Controls.Add(this.txt_reasion);
+            // 
+            // txt_reference
+            // 
+            this.txt_reference.Name = "txt_reference";
+            this.Controls.Add(this.txt_reference);
+            // 
+            // txt_remarks
+            // 
+            this.txt_remarks.Name = "txt_remarks";
+            this.Controls.Add(this.txt_remarks);
+            // 
+            // txt_srate
+            // 
+            this.txt_srate.Name = "txt_srate";
+            this.Controls.Add(this.txt_srate);
+            // 
+            // txt_ssrate
+            // 
+            this.txt_ssrate.Name = "txt_ssrate";
+            this.Controls.Add(this.txt_ssrate);
+            // 
+            // txt_tele
+            // 
+            this.txt_tele.Name = "txt_tele";
+            this.Controls.Add(this.txt_tele);
+            // 
+            // txt_to
+            // 
+            this.txt_to.Name = "txt_to";
+            this.Controls.Add(this.txt_to);
+            // 
+            // txt_total_pax
+            // 
+            this.txt_total_pax.Name = "txt_total_pax";
+            this.Controls.Add(this.txt_total_pax);
+            // 
+            // txt_totalpax
+            // 
+            this.txt_totalpax.Name = "txt_totalpax";
+            this.Controls.Add(this.txt_totalpax);
+            // 
+            // txt_totaltab
+            // 
+            this.txt_totaltab.Name = "txt_totaltab";
+            this.Controls.Add(this.txt_totaltab);
+            // 
+            // txtccontact
+            // 
+            this.txtccontact.Name = "txtccontact";
+            this.Controls.Add(this.txtccontact);
+            // 
+            // txtcustid
+            // 
+            this.txtcustid.Name = "txtcustid";
+            this.Controls.Add(this.txtcustid);
+            // 
+            // txtfare
+            // 
+            this.txtfare.Name = "txtfare";
+            this.Controls.Add(this.txtfare);
+            // 
+            // xbtn_Cancel
+            // 
+            this.xbtn_Cancel.Name = "xbtn_Cancel";
+            this.Controls.Add(this.xbtn_Cancel);
+            // 
+            // Rb_all
+            // 
+            this.Rb_all.Name = "Rb_all";
+            this.Controls.Add(this.Rb_all);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.DorveLin_Closing);
+            this.c03539bf1f6eb2f3790adf364f830298f.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorker_SMS_EMAIL_PRINT_1_DoWork);
+            // 
+            // txt_counter
+            // 
+            this.txt_counter.Name = "txt_counter";
+            this.Controls.Add(this.txt_counter);
+            this.txt_counter.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_counter_KeyDown);
+            // 
+            // txt_session
+            // 
+            this.txt_session.Name = "txt_session";
+            this.Controls.Add(this.txt_session);
+            this.txt_session.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_session_KeyDown);
+            // 
+            // txt_bus
+            // 
+            this.txt_bus.Name = "txt_bus";
+            this.Controls.Add(this.txt_bus);
+            this.txt_bus.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_bus_KeyDown);
+            // 
+            // tbl_mobno
+            // 
+            this.tbl_mobno.Name = "tbl_mobno";
+            this.Controls.Add(this.tbl_mobno);
+            this.tbl_mobno.Enter += new System.EventHandler(this.tbl_mobno_Enter);
+            // 
+            // txtbus
+            // 
+            this.txtbus.Name = "txtbus";
+            this.Controls.Add(this.txtbus);
+            this.txtbus.Enter += new System.EventHandler(this.txtbus_Enter);
+            // 
+            // linkLabelUnlockForbidden
+            // 
+            this.linkLabelUnlockForbidden.Name = "linkLabelUnlockForbidden";
+            this.Controls.Add(this.linkLabelUnlockForbidden);
+            this.linkLabelUnlockForbidden.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelUnlockForbidden_LinkClicked);
+            // 
+            // linkLabelWebStatistics
+            // 
+            this.linkLabelWebStatistics.Name = "linkLabelWebStatistics";
+            this.Controls.Add(this.linkLabelWebStatistics);
+            this.linkLabelWebStatistics.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelWebStatistics_LinkClicked);
+            // 
+            // linkLabelWebStatisticsForbidden
+            // 
+            this.linkLabelWebStatisticsForbidden.Name = "linkLabelWebStatisticsForbidden";
+            this.Controls.Add(this.linkLabelWebStatisticsForbidden);
+            this.linkLabelWebStatisticsForbidden.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelWebStatisticsForbidden_LinkClicked);
+            // 
+            // btnShowSearch
+            // 
+            this.btnShowSearch.Name = "btnShowSearch";
+            this.Controls.Add(this.btnShowSearch);
+            this.btnShowSearch.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.btnShowSearch_LinkClicked);
+            // 
+            // linkLabelHideResult
+            // 
+            this.linkLabelHideResult.Name = "linkLabelHideResult";
+            this.Controls.Add(this.linkLabelHideResult);
+            this.linkLabelHideResult.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelHideResult_LinkClicked);
+            // 
+            // linkToChangeCompany
+            // 
+            this.linkToChangeCompany.Name = "linkToChangeCompany";
+            this.Controls.Add(this.linkToChangeCompany);
+            this.linkToChangeCompany.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkToChangeCompany_LinkClicked);
+            this.panel8.Validating += new System.ComponentModel.CancelEventHandler(this.panel8_Validating);
+            // 
+            // groupBoxControlInOutPerson
+            // 
+            this.groupBoxControlInOutPerson.Name = "groupBoxControlInOutPerson";
+            this.Controls.Add(this.groupBoxControlInOutPerson);
+            this.groupBoxControlInOutPerson.Validating += new System.ComponentModel.CancelEventHandler(this.groupBoxControlInOutPerson_Validating);
+            // 
+            // PassengerBox1
+            // 
+            this.PassengerBox1.Name = "PassengerBox1";
+            this.Controls.Add(this.PassengerBox1);
+            this.PassengerBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.PassengerBox1_KeyUp);
+            // 
+            // PassengerBox2
+            // 
+            this.PassengerBox2.Name = "PassengerBox2";
+            this.Controls.Add(this.PassengerBox2);
+            this.PassengerBox2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.PassengerBox2_KeyUp);
+            // 
+            // PassengerBox3
+            // 
+            this.PassengerBox3.Name = "PassengerBox3";
+            this.Controls.Add(this.PassengerBox3);
+            this.PassengerBox3.KeyUp += new System.Windows.Forms.KeyEventHandler(this.PassengerBox3_KeyUp);
+            // 
+            // PassengerBox4
+            // 
+            this.PassengerBox4.Name = "PassengerBox4";
+            this.Controls.Add(this.PassengerBox4);
+            this.PassengerBox4.KeyUp += new System.Windows.Forms.KeyEventHandler(this.PassengerBox4_KeyUp);
+            // 
+            // PassengerBox5
+            // 
+            this.PassengerBox5.Name = "PassengerBox5";
+            this.Controls.Add(this.PassengerBox5);
+            this.PassengerBox5.KeyUp += new System.Windows.Forms.KeyEventHandler(this.PassengerBox5_KeyUp);
+            // 
+            // c03b1993c07967b56416add1ed3446b12
+            // 
+            this.c03b1993c07967b56416add1ed3446b12.Name = "c03b1993c07967b56416add1ed3446b12";
+            this.Controls.Add(this.c03b1993c07967b56416add1ed3446b12);
+            // 
+            // PassengerBox6
+            // 
+            this.PassengerBox6.Name = "PassengerBox6";
+            this.Controls.Add(this.PassengerBox6);
+            this.PassengerBox6.KeyUp += new System.Windows.Forms.KeyEventHandler(this.PassengerBox6_KeyUp);
+            // 
+            // PnlTransit
+            // 
+            this.PnlTransit.Name = "PnlTransit";
+            this.Controls.Add(this.PnlTransit);
+            this.PnlTransit.GotFocus += new System.EventHandler(this.PnlTransit_GotFocus);
+            // 
+            // lnk_ADLABS
+            // 
+            this.lnk_ADLABS.Name = "lnk_ADLABS";
+            this.Controls.Add(this.lnk_ADLABS);
+            this.lnk_ADLABS.Click += new System.EventHandler(this.RunADLABSEXE);
+            this.lnk_ADLABS.MouseEnter += new System.EventHandler(this.CHANGECURSORTYPE);
+            this.lnk_ADLABS.MouseLeave += new System.EventHandler(this.CHANGEBACKTOOLTIP);
+            // 
+            // lblEmailSMS
+            // 
+            this.lblEmailSMS.Name = "lblEmailSMS";
+            this.Controls.Add(this.lblEmailSMS);
+            // 
+            // lblEmail
+            // 
+            this.lblEmail.Name = "lblEmail";
+            this.Controls.Add(this.lblEmail);
+            // 
+            // buttonFeedBack
+            // 
+            this.buttonFeedBack.Name = "buttonFeedBack";
+            this.Controls.Add(this.buttonFeedBack);
+            this.txt_SetPNRNo = new System.Windows.Forms.TextBox();
+            this.pictureSave = new System.Windows.Forms.PictureBox();
+            this.pictureClose = new System.Windows.Forms.PictureBox();
+            this.txt_FeedBack = new System.Windows.Forms.TextBox();
+            this.textBox1 = this.ctlSendTo;
+            this.txt_SetPNRNo.Name = "txt_SetPNRNo";
+            this.pictureSave.Name = "pictureSave";
+            this.pictureClose.Name = "pictureClose";
+            this.txt_FeedBack.Name = "txt_FeedBack";
+            this.ctlPnlSMS.Visible = false;
+            this.ctlPnlSMS.Controls.Add(this.lblNote);
+            this.ctlPnlSMS.Controls.Add(this.txt_SetPNRNo);
+            this.ctlPnlSMS.Controls.Add(this.ctlSendTo);
+            this.ctlPnlSMS.Controls.Add(this.pictureSave);
+            this.ctlPnlSMS.Controls.Add(this.pictureClose);
+            this.ctlPNLTickets.Controls.Add(this.lblEmailSMS);
+            this.ctlPNLTickets.Controls.Add(this.lblEmail);
+            this.Controls.Add(this.txt_FeedBack);
+            this.lblEmailSMS.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblEmailSMS_LinkClicked);
+            this.lblEmail.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblEmail_LinkClicked);
+            this.pictureSave.Click += new System.EventHandler(this.pictureSave_Click);
+            this.pictureClose.Click += new System.EventHandler(this.pictureClose_Click);
+            this.pictureSave.MouseEnter += new System.EventHandler(this.pictureSave_MouseEnter);
+            this.pictureSave.MouseLeave += new System.EventHandler(this.pictureSave_MouseLeave);
+            this.pictureClose.MouseEnter += new System.EventHandler(this.pictureCancel_MouseEnter);
+            this.pictureClose.MouseLeave += new System.EventHandler(this.pictureCancel_MouseLeave);
+            this.txt_SetPNRNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_SetPNRNo_KeyDown);
+            this.buttonFeedBack.Click += new System.EventHandler(this.buttonFeedBack_Click);
+            this.backgroundWorkerEmailSms.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerEmailSms_DoWork);
+            this.backgroundWorkerEmailSms.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerEmailSms_RunWorkerCompleted);
+            // 
+            // pnlmain2
+            // 
+            this.pnlmain2.Name = "pnlmain2";
+            this.Controls.Add(this.pnlmain2);
+            // 
+            // pnlmain3
+            // 
+            this.pnlmain3.Name = "pnlmain3";
+            this.Controls.Add(this.pnlmain3);
+            // 
+            // c308c9179022b7f4f87f77b8aa60a7077
+            // 
+            this.c308c9179022b7f4f87f77b8aa60a7077.Name = "c308c9179022b7f4f87f77b8aa60a7077";
+            this.Controls.Add(this.c308c9179022b7f4f87f77b8aa60a7077);
+            // 
+            // t_Age
+            // 
+            this.t_Age.Name = "t_Age";
+            this.Controls.Add(this.t_Age);
+            // 
+            // t_Name
+            // 
+            this.t_Name.Name = "t_Name";
+            this.Controls.Add(this.t_Name);
+            // 
+            // cb_city
+            // 
+            this.cb_city.Name = "cb_city";
+            this.Controls.Add(this.cb_city);
+            // 
+            // cb_icard
+            // 
+            this.cb_icard.Name = "cb_icard";
+            this.Controls.Add(this.cb_icard);
+            // 
+            // txtIDNumber
+            // 
+            this.txtIDNumber.Name = "txtIDNumber";
+            this.Controls.Add(this.txtIDNumber);
+            // 
+            // cb_discount
+            // 
+            this.cb_discount.Name = "cb_discount";
+            this.Controls.Add(this.cb_discount);
+            // 
+            // cb_freshh
+            // 
+            this.cb_freshh.Name = "cb_freshh";
+            this.Controls.Add(this.cb_freshh);
+            // 
+            // lblage
+            // 
+            this.lblage.Name = "lblage";
+            this.Controls.Add(this.lblage);
+            // 
+            // lblName
+            // 
+            this.lblName.Name = "lblName";
+            this.Controls.Add(this.lblName);
+            // 
+            // lblCity
+            // 
+            this.lblCity.Name = "lblCity";
+            this.Controls.Add(this.lblCity);
+            // 
+            // lblIDetails
+            // 
+            this.lblIDetails.Name = "lblIDetails";
+            this.Controls.Add(this.lblIDetails);
+            // 
+            // lblIDNumber
+            // 
+            this.lblIDNumber.Name = "lblIDNumber";
+            this.Controls.Add(this.lblIDNumber);
+            // 
+            // lblRemarks
+            // 
+            this.lblRemarks.Name = "lblRemarks";
+            this.Controls.Add(this.lblRemarks);
+            // 
+            // lblDisco
+            // 
+            this.lblDisco.Name = "lblDisco";
+            this.Controls.Add(this.lblDisco);
+            // 
+            // lblfresh
+            // 
+            this.lblfresh.Name = "lblfresh";
+            this.Controls.Add(this.lblfresh);
+            // 
+            // TextBox3
+            // 
+            this.TextBox3.Name = "TextBox3";
+            this.Controls.Add(this.TextBox3);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.t_Age);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblage);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.t_Name);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblName);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.cb_city);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblCity);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.cb_icard);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblIDetails);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.txtIDNumber);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblIDNumber);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.txtRemarks);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblRemarks);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.cb_discount);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblDisco);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.cb_freshh);
+            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblfresh);
+            this.t_Age.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_Age_KeyUp);
+            this.t_Name.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_Name_KeyUp);
+            this.cb_city.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cb_city_KeyUp);
+            this.cb_icard.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cb_icard_KeyUp);
+            this.txtIDNumber.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtIDNumber_KeyUp);
+            this.txtRemarks.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtRemarks_KeyUp);
+            this.cb_discount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cb_discount_KeyUp);
+            this.cb_freshh.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cb_freshh_KeyUp);
+            this.t_Age.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.t_Age_KeyPress);
+            this.cfed84366beb5bff1199fd6a6011298b6.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_PhoneNumber_KeyUp);
+            this.c382f9d593752c62714a2bdc6cf653470.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_Text_KeyUp);
+            this.ced0e3fea6ace2167feca21729f26436e.Leave += new System.EventHandler(this.t_Age_Leave);
+            this.cfed84366beb5bff1199fd6a6011298b6.Leave += new System.EventHandler(this.t_IDNumber_Leave);
+            this.c262b6b2258fca277b2bb60a3b0797ae5.CheckedChanged += new System.EventHandler(this.chkIsNotPaxTracing_CheckedChanged);
+            this.TextBox3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox3_KeyPress);
+            // 
+            // c7f1a8a9b23cedfd4f8090f3cbad22573
+            // 
+            this.c7f1a8a9b23cedfd4f8090f3cbad22573.Name = "c7f1a8a9b23cedfd4f8090f3cbad22573";
+            this.Controls.Add(this.c7f1a8a9b23cedfd4f8090f3cbad22573);
+            // 
+            // cd8f33c264f76e899f5b8a87f62d10354
+            // 
+            this.cd8f33c264f76e899f5b8a87f62d10354.Name = "cd8f33c264f76e899f5b8a87f62d10354";
+            this.Controls.Add(this.cd8f33c264f76e899f5b8a87f62d10354);
+            // 
+            // c01429d778e3678a5ca06b4a7465ed18e
+            // 
+            this.c01429d778e3678a5ca06b4a7465ed18e.Name = "c01429d778e3678a5ca06b4a7465ed18e";
+            this.Controls.Add(this.c01429d778e3678a5ca06b4a7465ed18e);
+            // 
+            // linkPayment
+            // 
+            this.linkPayment.Name = "linkPayment";
+            this.Controls.Add(this.linkPayment);
+            // 
+            // linkSales
+            // 
+            this.linkSales.Name = "linkSales";
+            this.Controls.Add(this.linkSales);
+            // 
+            // LblDateTime
+            // 
+            this.LblDateTime.Name = "LblDateTime";
+            this.Controls.Add(this.LblDateTime);
+            // 
+            // cmb_from
+            // 
+            this.cmb_from.Name = "cmb_from";
+            this.Controls.Add(this.cmb_from);
+            // 
+            // AccountStatement
+            // 
+            this.AccountStatement.Name = "AccountStatement";
+            this.Controls.Add(this.AccountStatement);
+            // 
+            // AccountHandling
+            // 
+            this.AccountHandling.Name = "AccountHandling";
+            this.Controls.Add(this.AccountHandling);
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DorveLin_KeyDown);
+            this.Shown += new System.EventHandler(this.DorveLin_Shown);
+            this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
+            this.btnAgentRights.Click += new System.EventHandler(this.btnAgentRights_Click);
+            this.TOPUPPOPUP.Controls.Add(this.AccountStatement);
+            this.TOPUPPOPUP.Controls.Add(this.AccountHandling);
+            this.AccountStatement.Click += new System.EventHandler(this.AccountStatement_Click);
+            this.AccountHandling.Click += new System.EventHandler(this.AccountStatement_Click);
+            this.cf656e5255a80ab943eb5c7a8764e5acf.Tick += new System.EventHandler(this.DispLblSlideLeft_Tick);
+            this.c50067d3a8ea6de25befd906d55279d3c.Tick += new System.EventHandler(this.TmrMultiColorCaption_Tick);
+            this.c7aa27683d82f437e5bb3c73dc2c6492d.Tick += new System.EventHandler(this.TmrPnlLShow_Tick);
+            this.LEDDetailsViewSlideLeft.Tick += new System.EventHandler(this.LEDDetailsViewSlideLeft_Tick);
+            this.LblDateTime.Click += new System.EventHandler(this.LblDateTime_Click);
+            this.c85d8ed62b48943b53b4c5e14b5a1a460.WorkerSupportsCancellation = true;
+            this.c85d8ed62b48943b53b4c5e14b5a1a460.DoWork += new System.ComponentModel.DoWorkEventHandler(this.RefreshRouteData_DoWork);
+            this.c85d8ed62b48943b53b4c5e14b5a1a460.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.RefreshRouteData_RunWorkerCompleted);
+            this.cmb_from.TextChanged += new System.EventHandler(this.cmb_from_TextChanged);
+            this.cmb_to.TextChanged += new System.EventHandler(this.cmb_to_TextChanged);
+            this.lbl_CardRemarks.Click += new System.EventHandler(this.lbl_CardRemarks_Click);
+            this.linkCollection.MouseEnter += new System.EventHandler(this.linkCollection_MouseEnter);
+            this.linkCollection.MouseLeave += new System.EventHandler(this.linkCollection_MouseLeave);
+            this.linkPayment.MouseMove += new System.Windows.Forms.MouseEventHandler(this.linkPayment_MouseEnter);
+            this.linkPayment.MouseLeave += new System.EventHandler(this.linkPayment_MouseLeave);
+            this.linkSales.MouseLeave += new System.EventHandler(this.linkSales_MouseLeave);
+            // 
+            // c43183b9361404f6cb5d6ab936d40d65e
+            // 
+            this.c43183b9361404f6cb5d6ab936d40d65e.Name = "c43183b9361404f6cb5d6ab936d40d65e";
+            this.Controls.Add(this.c43183b9361404f6cb5d6ab936d40d65e);
+            this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picbAdd_MouseEnter);
+            // 
+            // c83e1b95c7631294558d4410c50567252
+            // 
+            this.c83e1b95c7631294558d4410c50567252.Name = "c83e1b95c7631294558d4410c50567252";
+            this.Controls.Add(this.c83e1b95c7631294558d4410c50567252);
+            this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picbAdd_MouseLeave);
+            this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseHover += new System.EventHandler(this.picbAdd_MouseHover);
+            this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseLeave += new System.EventHandler(this.picbAdd_MouseLeave);
+            this.cd8f33c264f76e899f5b8a87f62d10354.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picbRemove_MouseEnter);
+            this.cd8f33c264f76e899f5b8a87f62d10354.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picbRemove_MouseLeave);
+            this.cd8f33c264f76e899f5b8a87f62d10354.MouseHover += new System.EventHandler(this.picbRemove_MouseHover);
+            this.cd8f33c264f76e899f5b8a87f62d10354.MouseLeave += new System.EventHandler(this.picbRemove_MouseLeave);
+            this.c6b483dbccd419e754c175ebe8deb00ac.MouseHover += new System.EventHandler(this.txtFromPlace_MouseHover);
+            this.c01429d778e3678a5ca06b4a7465ed18e.Click += new System.EventHandler(this.CargoLogin_Click);
+            this.c01429d778e3678a5ca06b4a7465ed18e.MouseEnter += new System.EventHandler(this.CargoLogin_MouseEnter);
+            this.c01429d778e3678a5ca06b4a7465ed18e.MouseLeave += new System.EventHandler(this.CargoLogin_MouseLeave);
+            this.c13ef6ab7d11926f7adcdcda30d428536.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BusScheduleLink_LinkClicked);
+            this.c13ef6ab7d11926f7adcdcda30d428536.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BusScheduleLink_LinkClicked_1);
+            this.c13ef6ab7d11926f7adcdcda30d428536.MouseEnter += new System.EventHandler(this.BusScheduleLink_MouseEnter);
+            this.c13ef6ab7d11926f7adcdcda30d428536.MouseHover += new System.EventHandler(this.BusScheduleLink_MouseHover);
+            this.c13ef6ab7d11926f7adcdcda30d428536.MouseLeave += new System.EventHandler(this.BusScheduleLink_MouseLeave);
+            // 
+            // txtCity
+            // 
+            this.txtCity.Name = "txtCity";
+            this.Controls.Add(this.txtCity);
+            // 
+            // txtPhone
+            // 
+            this.txtPhone.Name = "txtPhone";
+            this.Controls.Add(this.txtPhone);
+            // 
+            // txtNotes
+            // 
+            this.txtNotes.Name = "txtNotes";
+            this.Controls.Add(this.txtNotes);
+            // 
+            // txt_SeatNo
+            // 
+            this.txt_SeatNo.Name = "txt_SeatNo";
+            this.Controls.Add(this.txt_SeatNo);
+            // 
+            // picBoxRouteTime
+            // 
+            this.picBoxRouteTime.Name = "picBoxRouteTime";
+            this.Controls.Add(this.picBoxRouteTime);
+            // 
+            // picBoxExit
+            // 
+            this.picBoxExit.Name = "picBoxExit";
+            this.Controls.Add(this.picBoxExit);
+            // 
+            // roundLbl
+            // 
+            this.roundLbl.Name = "roundLbl";
+            this.Controls.Add(this.roundLbl);
+            this.cmb_fcity.DropDown += new System.EventHandler(this.cmb_fcity_DropDown);
+            this.cmb_tocity.DropDown += new System.EventHandler(this.cmb_tocity_DropDown);
+            this.cmbJourneyDate.DropDown += new System.EventHandler(this.cmbJourneyDate_DropDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Frm_Booking_KeyDown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Frm_Booking_KeyUp);
+            this.cmb_tocity.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cmb_tocity_KeyUp);
+            this.cmb_RouteTimeCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmb_RouteTimeCount_KeyDown);
+            this.cmbJourneyDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbJourneyDate_KeyDown);
+            this.cmb_btype.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmb_btype_KeyDown);
+            this.cmbAgent.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbAgent_KeyDown);
+            this.txtNoOfSeats.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNoOfSeats_KeyDown);
+            this.chkFetchPaxDetail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.chkFetchPaxDetail_KeyDown);
+            this.txtMobileNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMobileNo_KeyDown);
+            this.txtAltMobileNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAltMobileNo_KeyDown);
+            this.txtPassengerName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPassengerName_KeyDown);
+            this.txtAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAddress_KeyDown);
+            this.txtCity.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCity_KeyDown);
+            this.txtPhone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPhone_KeyDown);
+            this.txtNotes.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNotes_KeyDown);
+            this.picBoxRouteTime.Click += new System.EventHandler(this.picBoxRouteTime_Click);
+            this.picBoxExit.Click += new System.EventHandler(this.picBoxExit_Click);
+            this.ResizeEnd += new System.EventHandler(this.ITSFarmPlan_ResizeEnd);
+            this.picBoxMinimize.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBoxMinimize_MouseDown);
+            this.picBoxMinimize.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picBoxMinimize_MouseUp);
+            this.picBoxMinimize.MouseEnter += new System.EventHandler(this.picBoxMinimize_MouseEnter);
+            this.picBoxMinimize.MouseLeave += new System.EventHandler(this.picBoxMinimize_MouseLeave);
+            this.picBoxClose.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBoxClose_MouseDown);
+            this.picBoxClose.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picBoxClose_MouseUp);
+            this.picBoxClose.MouseEnter += new System.EventHandler(this.picBoxClose_MouseEnter);
+            this.picBoxClose.MouseLeave += new System.EventHandler(this.picBoxClose_MouseLeave);
+            this.picBoxTop.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBoxTop_MouseDown);
+            this.picBoxTop.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picBoxTop_MouseUp);
+            this.picBoxTop.MouseEnter += new System.EventHandler(this.picBoxTop_MouseEnter);
+            this.picBoxTop.MouseLeave += new System.EventHandler(this.picBoxTop_MouseLeave);
+            this.picBoxNext.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBoxNext_MouseDown);
+            this.picBoxNext.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picBoxNext_MouseUp);
+            this.picBoxNext.MouseEnter += new System.EventHandler(this.picBoxNext_MouseEnter);
+            this.picBoxNext.MouseLeave += new System.EventHandler(this.picBoxNext_MouseLeave);
+            this.picBoxPrevious.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBoxPrevious_MouseDown);
+            this.picBoxPrevious.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picBoxPrevious_MouseUp);
+            this.picBoxPrevious.MouseEnter += new System.EventHandler(this.picBoxPrevious_MouseEnter);
+            this.picBoxPrevious.MouseLeave += new System.EventHandler(this.picBoxPrevious_MouseLeave);
+            this.picBoxPlay.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBoxPlay_MouseDown);
+            this.picBoxPlay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picBoxPlay_MouseUp);
+            this.picBoxPlay.MouseEnter += new System.EventHandler(this.picBoxPlay_MouseEnter);
+            this.picBoxPlay.MouseLeave += new System.EventHandler(this.picBoxPlay_MouseLeave);
+            this.picBoxStop.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBoxStop_MouseDown);
+            this.picBoxStop.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picBoxStop_MouseUp);
+            this.picBoxStop.MouseEnter += new System.EventHandler(this.picBoxStop_MouseEnter);
+            this.picBoxStop.MouseLeave += new System.EventHandler(this.picBoxStop_MouseLeave);
+            this.groupBox1.Enter += new System.EventHandler(this.groupBox1_Enter);
+            this.roundLbl.Click += new System.EventHandler(this.roundLbl_Click);
+            this.roundLbl.MouseMove += new System.Windows.Forms.MouseEventHandler(this.roundLbl_MouseEnter);
+            this.txt_SeatNo.Enter += new System.EventHandler(this.txt_SeatNo_Enter);
+            this.c12d9b8351f1999ccf5cc24c8d079774d.WorkerSupportsCancellation = true;
+            this.c12d9b8351f1999ccf5cc24c8d079774d.DoWork += new System.ComponentModel.DoWorkEventHandler(this.LoadRouteTimes_DoWork);
+            this.c12d9b8351f1999ccf5cc24c8d079774d.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.LoadRouteTimes_RunWorkerCompleted);
+            // 
+            // toolStripLogout
+            // 
+            this.toolStripLogout.Name = "toolStripLogout";
+            this.Controls.Add(this.toolStripLogout);
+            // 
+            // toolStripLabel2
+            // 
+            this.toolStripLabel2.Name = "toolStripLabel2";
+            this.Controls.Add(this.toolStripLabel2);
+            this.btn_save.Click += new System.EventHandler(this.btn_save_Click);
+            this.toolStripLogout.Click += new System.EventHandler(this.toolStripLogout_Click);
+            this.toolStripLabel2.Click += new System.EventHandler(this.toolStripLabel2_Click);
+            this.Disposed += new System.EventHandler(this.DispostFormData);
+            // 
+            // cbx_SearchByType
+            // 
+            this.cbx_SearchByType.Name = "cbx_SearchByType";
+            this.Controls.Add(this.cbx_SearchByType);
+            // 
+            // BtnViewPanel
+            // 
+            this.BtnViewPanel.Name = "BtnViewPanel";
+            this.Controls.Add(this.BtnViewPanel);
+            // 
+            // btnRefreshGSTList
+            // 
+            this.btnRefreshGSTList.Name = "btnRefreshGSTList";
+            this.Controls.Add(this.btnRefreshGSTList);
+            // 
+            // queryTool
+            // 
+            this.queryTool.Name = "queryTool";
+            this.Controls.Add(this.queryTool);
+            // 
+            // btn_BookingType
+            // 
+            this.btn_BookingType.Name = "btn_BookingType";
+            this.Controls.Add(this.btn_BookingType);
+            // 
+            // btn_RouteFilter
+            // 
+            this.btn_RouteFilter.Name = "btn_RouteFilter";
+            this.Controls.Add(this.btn_RouteFilter);
+            // 
+            // btn_CheckBalance
+            // 
+            this.btn_CheckBalance.Name = "btn_CheckBalance";
+            this.Controls.Add(this.btn_CheckBalance);
+            // 
+            // btn_NewBook
+            // 
+            this.btn_NewBook.Name = "btn_NewBook";
+            this.Controls.Add(this.btn_NewBook);
+            // 
+            // btn_Search
+            // 
+            this.btn_Search.Name = "btn_Search";
+            this.Controls.Add(this.btn_Search);
+            // 
+            // btn_DeleteSlip
+            // 
+            this.btn_DeleteSlip.Name = "btn_DeleteSlip";
+            this.Controls.Add(this.btn_DeleteSlip);
+            // 
+            // btn_goToFindAvailablities
+            // 
+            this.btn_goToFindAvailablities.Name = "btn_goToFindAvailablities";
+            this.Controls.Add(this.btn_goToFindAvailablities);
+            // 
+            // btn_SearchInPanel
+            // 
+            this.btn_SearchInPanel.Name = "btn_SearchInPanel";
+            this.Controls.Add(this.btn_SearchInPanel);
+            // 
+            // btn_Acrobat
+            // 
+            this.btn_Acrobat.Name = "btn_Acrobat";
+            this.Controls.Add(this.btn_Acrobat);
+            // 
+            // txt_gstsearch
+            // 
+            this.txt_gstsearch.Name = "txt_gstsearch";
+            this.Controls.Add(this.txt_gstsearch);
+            // 
+            // txbox_EnterCode
+            // 
+            this.txbox_EnterCode.Name = "txbox_EnterCode";
+            this.Controls.Add(this.txbox_EnterCode);
+            // 
+            // lbl_CncelBkng
+            // 
+            this.lbl_CncelBkng.Name = "lbl_CncelBkng";
+            this.Controls.Add(this.lbl_CncelBkng);
+            // 
+            // cmbBusNOLink
+            // 
+            this.cmbBusNOLink.Name = "cmbBusNOLink";
+            this.Controls.Add(this.cmbBusNOLink);
+            // 
+            // cmbBusNOLink2
+            // 
+            this.cmbBusNOLink2.Name = "cmbBusNOLink2";
+            this.Controls.Add(this.cmbBusNOLink2);
+            this.bgw_FetchSeats.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_FetchSeats_DoWork);
+            this.bgw_FetchSeats.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgw_FetchSeats_RunWorkerCompleted);
+            this.bgw_GetRoutes.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_GetRoutes_DoWork);
+            this.bgw_GetRoutes.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgw_GetRoutes_RunWorkerCompleted);
+            this.bgw_GetAllToolTip.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_GetAllToolTip_DoWork);
+            this.bgw_GetAllToolTip.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgw_GetAllToolTip_RunWorkerCompleted);
+            this.GetSync_APITokenInfo.DoWork += new System.ComponentModel.DoWorkEventHandler(this.GetSync_APITokenInfo_DoWork);
+            this.GetSync_APITokenInfo.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.GetSync_APITokenInfo_RunWorkerCompleted);
+            this.FromCitySyncAPI_BGW.DoWork += new System.ComponentModel.DoWorkEventHandler(this.FromCitySyncAPI_BGW_DoWork);
+            this.FromCitySyncAPI_BGW.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.FromCitySyncAPI_BGW_RunWorkerCompleted);
+            this.ToCitySyncAPI_BGW.DoWork += new System.ComponentModel.DoWorkEventHandler(this.ToCitySyncAPI_BGW_DoWork);
+            this.ToCitySyncAPI_BGW.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.ToCitySyncAPI_BGW_RunWorkerCompleted);
+            this.bgw_GetAllToolTip.WorkerSupportsCancellation = true;
+            this.backgroundWorker1.WorkerSupportsCancellation = true;
+            this.backgroundWorker2.WorkerSupportsCancellation = true;
+            this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_GetAllToolTip_DoWork);
+            this.backgroundWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_GetAllToolTip_DoWork);
+            this.ccc6262f1d987cc0630e9ce0d25c20180.Draw += new System.Windows.Forms.DrawToolTipEventHandler(this.cbx_SearchByType_DrawItem);
+            this.ccc6262f1d987cc0630e9ce0d25c20180.Popup += new System.Windows.Forms.PopupEventHandler(this.cbx_SearchByType_Popup);
+            this.cbx_SearchByType.TextChanged += new System.EventHandler(this.cbx_SearchByType_TextChanged);
+            this.BtnViewPanel.Click += new System.EventHandler(this.BtnViewPanel_Click);
+            this.btnRefreshGSTList.Click += new System.EventHandler(this.btnRefreshGSTList_Click);
+            this.txt_gstsearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_gstsearch_KeyDown);
+            this.txbox_EnterCode.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.txbox_EnterCode_LinkClicked);
+            this.lbl_CncelBkng.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbl_CncelBkng_LinkClicked);
+            this.cmbBusNOLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.cmbBusNOLink_LinkClicked);
+            this.cmbBusNOLink2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.cmbBusNOLink_LinkClicked2);
+            this.queryTool.MouseMove += new System.Windows.Forms.MouseEventHandler(this.queryTool_MouseMove);
+            this.cmb_fcity.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmb_FromCity_KeyDown);
+            this.btn_BookingType.Click += new System.EventHandler(this.btn_BookingType_Click);
+            this.btn_RouteFilter.Click += new System.EventHandler(this.btn_RouteFilter_Click);
+            this.btn_CheckBalance.Click += new System.EventHandler(this.btn_CheckBalance_Click);
+            this.cba82b0b89c5dee4f331ee3684b8598a4.CellMouseMove += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.RowDataCur_CellMouseMove);
+            this.cba82b0b89c5dee4f331ee3684b8598a4.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.RowDataCur_CellMouseLeave);
+            this.cba82b0b89c5dee4f331ee3684b8598a4.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.BookingGrid_CellHighlight);
+            this.cba82b0b89c5dee4f331ee3684b8598a4.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.BookingGrid_CellAction);
+            this.cmb_fcity.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress);
+            this.cmb_tocity.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress);
+            this.cmb_fcity.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.cmb_tocity.DropDown += new System.EventHandler(this.ComboBox_DropDown);
+            this.cmb_RouteTimeCount.DropDown += new System.EventHandler(this.combo_DropDown1);
+            this.cmb_RouteTimeCount.LostFocus += new System.EventHandler(this.combo_LostFoucs1);
+            this.btn_NewBook.Click += new System.EventHandler(this.btn_NewBook_Click);
+            this.btn_Search.Click += new System.EventHandler(this.btn_Search_Click);
+            this.btn_DeleteSlip.Click += new System.EventHandler(this.btn_DeleteSlip_Click);
+            this.btn_goToFindAvailablities.Click += new System.EventHandler(this.btn_goToFindAvailablities_Click);
+            this.btn_SearchInPanel.Click += new System.EventHandler(this.btn_SearchInPanel_Click);
+            this.btn_Acrobat.Click += new System.EventHandler(this.btn_Acrobat_Click);
+            this.btnYes.Click += new System.EventHandler(this.btnYes_Click);
+            this.cmb_RouteTimeCount.DropDownClosed += new System.EventHandler(this.combo_KeyDown);
+            this.bookingGrid = this.cba82b0b89c5dee4f331ee3684b8598a4;
+            this.bookingGroupBox = this.cb40f624059c2694ec2a90e195a8ad047;
+            this.seatHolderPanel = new System.Windows.Forms.Panel();
+            this.seatHolderPanel.Name = "seatHolderPanel";
+            this.Controls.Add(this.seatHolderPanel);
+            this.bodyPanel = new System.Windows.Forms.Panel();
+            this.bodyPanel.Name = "bodyPanel";
+            this.Controls.Add(this.bodyPanel);
+            this.headerPanel = new System.Windows.Forms.Panel();
+            this.headerPanel.Name = "headerPanel";
+            this.Controls.Add(this.headerPanel);
+            this.seatPanel = new System.Windows.Forms.Panel();
+            this.seatPanel.Name = "seatPanel";
+            this.Controls.Add(this.seatPanel);
+            this.seatInfoPanel = new System.Windows.Forms.Panel();
+            this.seatInfoPanel.Name = "seatInfoPanel";
+            this.Controls.Add(this.seatInfoPanel);
+            this.messageLabel = new System.Windows.Forms.Label();
+            this.messageLabel.Name = "messageLabel";
+            this.Controls.Add(this.messageLabel);
+            this.moreLinkLabel = new System.Windows.Forms.LinkLabel();
+            this.moreLinkLabel.Name = "moreLinkLabel";
+            this.Controls.Add(this.moreLinkLabel);
+            this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.progressBar1.Name = "progressBar1";
+            this.Controls.Add(this.progressBar1);
+            this.textBox8 = new System.Windows.Forms.TextBox();
+            this.textBox8.Name = "textBox8";
+            this.Controls.Add(this.textBox8);
             this.ResumeLayout(false);
 
         }
@@ -2019,5 +4459,382 @@ namespace GarlaNex
         private System.Windows.Forms.CheckBox chkAC;
         private System.Windows.Forms.CheckBox chkDate;
         private System.Windows.Forms.CheckBox chkToTime;
+        private System.Windows.Forms.Panel ACCESSCARDPNl;
+        private System.Windows.Forms.Panel AOTPUPHISTORYPNL;
+        private System.Windows.Forms.Panel BANKDETAILSPNL;
+        private System.Windows.Forms.Panel CardsPNL;
+        private System.Windows.Forms.Panel PNLCANCELLATION;
+        private System.Windows.Forms.Panel PnlSessionInfo;
+        private System.Windows.Forms.Panel RELAXREQUSETPNL;
+        private System.Windows.Forms.Panel TOPUPPOPUP;
+        private System.Windows.Forms.Button btnAgentRights;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnReset;
+        private System.Windows.Forms.Button btnSearch;
+        private System.Windows.Forms.Button btnYes;
+        private System.Windows.Forms.Button btn_PrintMulti;
+        private System.Windows.Forms.Button btn_Refresh;
+        private System.Windows.Forms.Button btn_cancelticket;
+        private System.Windows.Forms.Button btn_cartordr;
+        private System.Windows.Forms.Button btn_collect;
+        private System.Windows.Forms.Button btn_idproof;
+        private System.Windows.Forms.Button btn_ok;
+        private System.Windows.Forms.Button btn_print;
+        private System.Windows.Forms.CheckBox btn_printall;
+        private System.Windows.Forms.Button btn_printtime;
+        private System.Windows.Forms.Button btn_save;
+        private System.Windows.Forms.Button btn_srvtax;
+        private System.Windows.Forms.Button btn_updateticket;
+        private System.Windows.Forms.TextBox c00b569f17576cbf782676e007fadf065;
+        private System.ComponentModel.BackgroundWorker c03539bf1f6eb2f3790adf364f830298f;
+        private System.Windows.Forms.Panel c04952767d4d4740e49230ff72036958e;
+        private System.ComponentModel.BackgroundWorker c12d9b8351f1999ccf5cc24c8d079774d;
+        private System.Windows.Forms.Panel c14929dda5f6555e7ab948d5caabd3318;
+        private System.Windows.Forms.Panel c19b85662a1667095370d2b5ab9b1a19a;
+        private System.Windows.Forms.Label c19c2f22dd841c9b855c80df5260d1a8a;
+        private System.Windows.Forms.Panel c25ffbf01d5b2bfc6aaf78e24ca52289b;
+        private System.Windows.Forms.TextBox c29d02828babfbec7844281aacf30550e;
+        private System.Windows.Forms.TextBox c382f9d593752c62714a2bdc6cf653470;
+        private System.Windows.Forms.Label c3a3f9fcb9e214362a610ecc2036f3091;
+        private System.Windows.Forms.Panel c3b3520a42047a08888e5c49bc878ff19;
+        private System.Windows.Forms.Panel c3b6bbeba9a998a44e458a6d0e990fd0f;
+        private System.Windows.Forms.TextBox c3d010095c7369c24dfbb0c1d19fdd0ee;
+        private System.Windows.Forms.Panel c3d1f89a34529bb2d084819668e3c8fcf;
+        private System.Windows.Forms.TextBox c41811119dae772e166ead3cd7a09fc97;
+        private System.Windows.Forms.TextBox c4ba9a39fba6ccc7df1554eccb79d0583;
+        private System.Windows.Forms.Timer c50067d3a8ea6de25befd906d55279d3c;
+        private System.Windows.Forms.TextBox c51c11e9c3913f8acd651f89222544a34;
+        private System.Windows.Forms.Panel c553578cf33bb29cff9da21b4532c17ac;
+        private System.Windows.Forms.CheckBox c567a9aad4bfe4e6372726f4d96b38fa0;
+        private System.Windows.Forms.Panel c58bd08901e23bd5781678e880891bbbf;
+        private System.Windows.Forms.Label c5f38abe3c16c96aa5fef6fe4a4159d15;
+        private System.Windows.Forms.Panel c67d6dd90ccfa0710d1daaec3a4991fd3;
+        private System.Windows.Forms.TextBox c6e123613b55e20f13b2baf92ae66cce7;
+        private System.Windows.Forms.TextBox c6f162b6ae20c7e289f3cecb9f6617c74;
+        private System.Windows.Forms.Panel c7092c28e0bb9f6d256590af2beb14b63;
+        private System.Windows.Forms.TextBox c7662f4fa7a762ca83547d8be0f289ac3;
+        private System.Windows.Forms.Timer c7aa27683d82f437e5bb3c73dc2c6492d;
+        private System.Windows.Forms.TextBox c7e9075574068dadea0aa59985d8c5027;
+        private System.ComponentModel.BackgroundWorker c85d8ed62b48943b53b4c5e14b5a1a460;
+        private System.Windows.Forms.TextBox c889435c2010ec9c8a2444065677a5ed6;
+        private System.Windows.Forms.TextBox c8900d85ddfd6bb8ce3b31d7b6ed6d5fc;
+        private System.Windows.Forms.TextBox c8f1699a5377fcf86e9637998101ef4df;
+        private System.Windows.Forms.TextBox c98c03dd7931a7cc2b9e88124d7d24a5c;
+        private System.Windows.Forms.TextBox c9d06d63bb4ecaa175d216d00f7435c5d;
+        private System.Windows.Forms.Label c9f81660395acbc1c3981e51c488eb502;
+        private System.Windows.Forms.TextBox ca920e637569a486ba474bb0dd3a60c29;
+        private System.Windows.Forms.CheckBox cb13abf58215fa60393cd4c297ca23aa3;
+        private System.Windows.Forms.Label cb2b146499a3afe01da49d8ceea040f49;
+        private System.Windows.Forms.CheckBox cb_samepax;
+        private System.Windows.Forms.TextBox cc1e51f4ac20f7f74179fb56dcc65d323;
+        private System.Windows.Forms.Panel ccb66519cb631b1bf8ba5f0a42d085a92;
+        private System.Windows.Forms.Label cd17a6c6123354efba23b203c4abd4fd4;
+        private System.Windows.Forms.TextBox cd53d68029470ddf443767a6e8a09fc25;
+        private System.Windows.Forms.TextBox cd9d613270c14f146b121e769b86cb4d8;
+        private System.Windows.Forms.TextBox cdc9bf561b2ea3a761554e54961c0b85a;
+        private System.Windows.Forms.TextBox cdee9b3119c925b10f21f51e68dc65718;
+        private System.Windows.Forms.TextBox ce206eca5df11b8e6359c87059e74e37d;
+        private System.Windows.Forms.ProgressBar ce59275003aeb805acd1b72c667fed361;
+        private System.Windows.Forms.Label ceb2379e58b46a9480d1404771c26377f;
+        private System.Windows.Forms.Panel cecb11e16585d6f60f6b49d30766db4be;
+        private System.Windows.Forms.Label cf4478726c2849fd9abefd9dfb8f80454;
+        private System.Windows.Forms.Timer cf656e5255a80ab943eb5c7a8764e5acf;
+        private System.Windows.Forms.Panel cf7040c0dbdb1a0a666ec969e16680968;
+        private System.Windows.Forms.TextBox cfef012f58c54f91a95a530dc11b195c9;
+        private System.Windows.Forms.CheckBox chkBoxAll;
+        private System.Windows.Forms.CheckBox chkFetchPaxDetail;
+        private System.Windows.Forms.CheckBox chkGST;
+        private System.Windows.Forms.CheckBox chkNotAllowToPrint;
+        private System.Windows.Forms.CheckBox chk_gst;
+        private System.Windows.Forms.CheckBox chk_officialtrip;
+        private System.Windows.Forms.CheckBox chk_otIService;
+        private System.Windows.Forms.CheckBox chk_srvtax;
+        private System.Windows.Forms.CheckBox chk_turntime;
+        private System.Windows.Forms.CheckBox chkbx_ticketallown;
+        private System.Windows.Forms.ComboBox cmbAgent;
+        private System.Windows.Forms.ComboBox cmb_Bused;
+        private System.Windows.Forms.ComboBox cmb_Drop;
+        private System.Windows.Forms.ComboBox cmb_Route;
+        private System.Windows.Forms.ComboBox cmb_cat;
+        private System.Windows.Forms.ComboBox cmb_cnty;
+        private System.Windows.Forms.ComboBox cmb_dropoffpoint;
+        private System.Windows.Forms.ComboBox cmb_japprox;
+        private System.Windows.Forms.ComboBox cmb_jtime;
+        private System.Windows.Forms.ComboBox cmb_pickuppoint;
+        private System.Windows.Forms.ComboBox cmb_pointname;
+        private System.Windows.Forms.ComboBox cmb_returnbookingtype;
+        private System.Windows.Forms.ComboBox cmb_table;
+        private System.Windows.Forms.ComboBox cmb_tname;
+        private System.Windows.Forms.ComboBox cmb_to;
+        private System.Windows.Forms.Panel ctlHeaderBar;
+        private System.Windows.Forms.Panel ctlPNLTickets;
+        private System.Windows.Forms.Panel ctlPnlSMS;
+        private System.Windows.Forms.TextBox ctlSendTo;
+        private System.Windows.Forms.TextBox drp_jdate;
+        private System.Windows.Forms.Panel dynamicpanel;
+        private System.Windows.Forms.TextBox edt_bkset;
+        private System.Windows.Forms.TextBox edt_booktime;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private System.Windows.Forms.DataGridView grd_QuickBooking;
+        private System.Windows.Forms.Panel grddettimes;
+        private System.Windows.Forms.TextBox labRoute;
+        private System.Windows.Forms.Label lblBusNo;
+        private System.Windows.Forms.Label lblDiscount;
+        private System.Windows.Forms.Label lblNetAmount;
+        private System.Windows.Forms.Label lblNote;
+        private System.Windows.Forms.Label lblPNRNo;
+        private System.Windows.Forms.Label lblRoundUp;
+        private System.Windows.Forms.Label lblSelectedRoute;
+        private System.Windows.Forms.Label lblSelectedSeats;
+        private System.Windows.Forms.Label lblTotalFare;
+        private System.Windows.Forms.Label lbl_CardRemarks;
+        private System.Windows.Forms.Label lbl_RouteCount;
+        private System.Windows.Forms.Label lbl_RoutePickUpAddress;
+        private System.Windows.Forms.Label lbl_currfair;
+        private System.Windows.Forms.Label lbl_fare;
+        private System.Windows.Forms.Label lbl_fareData;
+        private System.Windows.Forms.Label lbl_lazchecker;
+        private System.Windows.Forms.Label lbl_loading;
+        private System.Windows.Forms.Label lbl_loadingmsg;
+        private System.Windows.Forms.Label lbl_mainfair;
+        private System.Windows.Forms.Label lbl_needname;
+        private System.Windows.Forms.Label lbl_noseat;
+        private System.Windows.Forms.Label lbl_pnr;
+        private System.Windows.Forms.Label lbl_pnrno;
+        private System.Windows.Forms.Label lbl_save;
+        private System.Windows.Forms.Label lbl_seatcount;
+        private System.Windows.Forms.Label lbl_srvtax;
+        private System.Windows.Forms.Label lbl_tax;
+        private System.Windows.Forms.Label lbl_tiket;
+        private System.Windows.Forms.Label lbl_total;
+        private System.Windows.Forms.Label lbl_view;
+        private System.Windows.Forms.Panel magicbox;
+        private System.Windows.Forms.PictureBox p_view;
+        private System.Windows.Forms.CheckBox pb_multbook;
+        private System.Windows.Forms.PictureBox pb_save;
+        private System.Windows.Forms.PictureBox pctMouseCursor;
+        private System.Windows.Forms.PictureBox picBoxClose;
+        private System.Windows.Forms.PictureBox picBoxMinimize;
+        private System.Windows.Forms.PictureBox picBoxNext;
+        private System.Windows.Forms.PictureBox picBoxPlay;
+        private System.Windows.Forms.PictureBox picBoxPrevious;
+        private System.Windows.Forms.PictureBox picBoxStop;
+        private System.Windows.Forms.PictureBox picBoxTop;
+        private System.Windows.Forms.PictureBox picBx_bookingmode;
+        private System.Windows.Forms.PictureBox picSave;
+        private System.Windows.Forms.Panel pnlActiveChart;
+        private System.Windows.Forms.Panel pnlActivePanel;
+        private System.Windows.Forms.Panel pnlAgent;
+        private System.Windows.Forms.Panel pnlBookingActions;
+        private System.Windows.Forms.Panel pnlButton;
+        private System.Windows.Forms.Panel pnlCashCollected;
+        private System.Windows.Forms.Panel pnlCheaps;
+        private System.Windows.Forms.Panel pnlDn;
+        private System.Windows.Forms.Panel pnlMain;
+        private System.Windows.Forms.Panel pnlPassengerDetail;
+        private System.Windows.Forms.Panel pnlPassengerGrid;
+        private System.Windows.Forms.Panel pnlTime;
+        private System.Windows.Forms.Panel pnlUp;
+        private System.Windows.Forms.Panel pnl_BookingForGroup;
+        private System.Windows.Forms.Panel pnl_BookingForIndividual;
+        private System.Windows.Forms.Panel pnl_Card;
+        private System.Windows.Forms.Panel pnl_Customer;
+        private System.Windows.Forms.Panel pnl_JourneyTime;
+        private System.Windows.Forms.Panel pnl_LoungeingBookingSlip;
+        private System.Windows.Forms.Panel pnl_RightBusLayout;
+        private System.Windows.Forms.Panel pnl_booking;
+        private System.Windows.Forms.Panel pnl_controls;
+        private System.Windows.Forms.Panel pnl_currentBookingSeats;
+        private System.Windows.Forms.Panel pnl_goToFindAvailablities;
+        private System.Windows.Forms.Panel pnl_main;
+        private System.Windows.Forms.Panel pnl_multiSeat;
+        private System.Windows.Forms.Panel pnl_quick_booking;
+        private System.Windows.Forms.Panel pnl_rdate;
+        private System.Windows.Forms.Panel pnl_scan;
+        private System.Windows.Forms.ProgressBar progressBar;
+        private System.Windows.Forms.Panel rdgarea;
+        private System.Windows.Forms.Panel rdgdaterange;
+        private System.Windows.Forms.Panel rdgseat;
+        private System.Windows.Forms.Timer tmrLeft;
+        private System.Windows.Forms.Timer tmr_bloading;
+        private System.Windows.Forms.Timer tmr_refresh;
+        private System.Windows.Forms.ToolTip tt;
+        private System.Windows.Forms.TextBox txtAddress;
+        private System.Windows.Forms.TextBox txtAltMobileNo;
+        private System.Windows.Forms.TextBox txtBusStop;
+        private System.Windows.Forms.TextBox txtCAgentCommPer;
+        private System.Windows.Forms.TextBox txtCInternetCommPer;
+        private System.Windows.Forms.TextBox txtCName;
+        private System.Windows.Forms.TextBox txtFocus;
+        private System.Windows.Forms.TextBox txtIdNumber;
+        private System.Windows.Forms.TextBox txtLocalCommPer;
+        private System.Windows.Forms.TextBox txtMobileNo;
+        private System.Windows.Forms.TextBox txtNoOfSeats;
+        private System.Windows.Forms.TextBox txtPNRAmount;
+        private System.Windows.Forms.TextBox txtPNRNo;
+        private System.Windows.Forms.TextBox txtPassengerName;
+        private System.Windows.Forms.TextBox txtRAgentCommPer;
+        private System.Windows.Forms.TextBox txtRInternetCommPer;
+        private System.Windows.Forms.TextBox txtRemarks;
+        private System.Windows.Forms.TextBox txtSCommPer;
+        private System.Windows.Forms.TextBox txtSeachBookingID;
+        private System.Windows.Forms.TextBox txtSessionTextField;
+        private System.Windows.Forms.TextBox txt_ACSeatQty;
+        private System.Windows.Forms.TextBox txt_ACSeatRate;
+        private System.Windows.Forms.TextBox txt_ACSleeperQty;
+        private System.Windows.Forms.TextBox txt_ACSleeperRate;
+        private System.Windows.Forms.TextBox txt_ACSlumberQty;
+        private System.Windows.Forms.TextBox txt_ACSlumberRate;
+        private System.Windows.Forms.TextBox txt_Name;
+        private System.Windows.Forms.TextBox txt_NoOfSeat;
+        private System.Windows.Forms.TextBox txt_NonACSeatQty;
+        private System.Windows.Forms.TextBox txt_NonACSeatRate;
+        private System.Windows.Forms.TextBox txt_NonACSleeperQty;
+        private System.Windows.Forms.TextBox txt_NonACSleeperRate;
+        private System.Windows.Forms.TextBox txt_NonACSlumberQty;
+        private System.Windows.Forms.TextBox txt_NonACSlumberRate;
+        private System.Windows.Forms.TextBox txt_Phone1;
+        private System.Windows.Forms.TextBox txt_Phone2;
+        private System.Windows.Forms.TextBox txt_Pname;
+        private System.Windows.Forms.TextBox txt_Remarks;
+        private System.Windows.Forms.TextBox txt_SearchInPanel;
+        private System.Windows.Forms.TextBox txt_altrntn;
+        private System.Windows.Forms.TextBox txt_aslumqty;
+        private System.Windows.Forms.TextBox txt_aslumrate;
+        private System.Windows.Forms.TextBox txt_asqty;
+        private System.Windows.Forms.TextBox txt_assqty;
+        private System.Windows.Forms.TextBox txt_atoken;
+        private System.Windows.Forms.TextBox txt_balance;
+        private System.Windows.Forms.TextBox txt_bookingno;
+        private System.Windows.Forms.TextBox txt_bpass;
+        private System.Windows.Forms.TextBox txt_btoken;
+        private System.Windows.Forms.TextBox txt_cardNo;
+        private System.Windows.Forms.TextBox txt_cell;
+        private System.Windows.Forms.TextBox txt_cellre;
+        private System.Windows.Forms.TextBox txt_compny;
+        private System.Windows.Forms.TextBox txt_from;
+        private System.Windows.Forms.TextBox txt_lmobile;
+        private System.Windows.Forms.TextBox txt_membershipID;
+        private System.Windows.Forms.TextBox txt_mobile;
+        private System.Windows.Forms.TextBox txt_name;
+        private System.Windows.Forms.TextBox txt_nic;
+        private System.Windows.Forms.TextBox txt_nslumqty;
+        private System.Windows.Forms.TextBox txt_nslumrate;
+        private System.Windows.Forms.TextBox txt_nsqty;
+        private System.Windows.Forms.TextBox txt_nsrate;
+        private System.Windows.Forms.TextBox txt_nssqty;
+        private System.Windows.Forms.TextBox txt_nssrate;
+        private System.Windows.Forms.TextBox txt_onlyPNR;
+        private System.Windows.Forms.TextBox txt_originalTotal;
+        private System.Windows.Forms.TextBox txt_paid;
+        private System.Windows.Forms.TextBox txt_payNow;
+        private System.Windows.Forms.TextBox txt_pno;
+        private System.Windows.Forms.TextBox txt_ptn;
+        private System.Windows.Forms.TextBox txt_ptnr;
+        private System.Windows.Forms.TextBox txt_queue;
+        private System.Windows.Forms.TextBox txt_reasion;
+        private System.Windows.Forms.TextBox txt_reference;
+        private System.Windows.Forms.TextBox txt_remarks;
+        private System.Windows.Forms.TextBox txt_srate;
+        private System.Windows.Forms.TextBox txt_ssrate;
+        private System.Windows.Forms.TextBox txt_tele;
+        private System.Windows.Forms.TextBox txt_to;
+        private System.Windows.Forms.TextBox txt_total_pax;
+        private System.Windows.Forms.TextBox txt_totalpax;
+        private System.Windows.Forms.TextBox txt_totaltab;
+        private System.Windows.Forms.TextBox txtccontact;
+        private System.Windows.Forms.TextBox txtcustid;
+        private System.Windows.Forms.TextBox txtfare;
+        private System.Windows.Forms.Panel xbtn_Cancel;
+        private System.Windows.Forms.RadioButton Rb_all;
+        private System.Windows.Forms.TextBox txt_counter;
+        private System.Windows.Forms.TextBox txt_session;
+        private System.Windows.Forms.TextBox txt_bus;
+        private System.Windows.Forms.TextBox tbl_mobno;
+        private System.Windows.Forms.TextBox txtbus;
+        private System.Windows.Forms.LinkLabel linkLabelUnlockForbidden;
+        private System.Windows.Forms.LinkLabel linkLabelWebStatistics;
+        private System.Windows.Forms.LinkLabel linkLabelWebStatisticsForbidden;
+        private System.Windows.Forms.LinkLabel btnShowSearch;
+        private System.Windows.Forms.LinkLabel linkLabelHideResult;
+        private System.Windows.Forms.LinkLabel linkToChangeCompany;
+        private System.Windows.Forms.GroupBox groupBoxControlInOutPerson;
+        private System.Windows.Forms.TextBox PassengerBox1;
+        private System.Windows.Forms.TextBox PassengerBox2;
+        private System.Windows.Forms.TextBox PassengerBox3;
+        private System.Windows.Forms.TextBox PassengerBox4;
+        private System.Windows.Forms.TextBox PassengerBox5;
+        private System.Windows.Forms.Label c03b1993c07967b56416add1ed3446b12;
+        private System.Windows.Forms.TextBox PassengerBox6;
+        private System.Windows.Forms.Panel PnlTransit;
+        private System.Windows.Forms.LinkLabel lnk_ADLABS;
+        private System.Windows.Forms.LinkLabel lblEmailSMS;
+        private System.Windows.Forms.LinkLabel lblEmail;
+        private System.Windows.Forms.Button buttonFeedBack;
+        private System.ComponentModel.BackgroundWorker backgroundWorkerEmailSms;
+        private System.Windows.Forms.Panel pnlmain2;
+        private System.Windows.Forms.Panel pnlmain3;
+        private System.Windows.Forms.Panel c308c9179022b7f4f87f77b8aa60a7077;
+        private System.Windows.Forms.TextBox t_Age;
+        private System.Windows.Forms.TextBox t_Name;
+        private System.Windows.Forms.TextBox cb_city;
+        private System.Windows.Forms.TextBox cb_icard;
+        private System.Windows.Forms.TextBox txtIDNumber;
+        private System.Windows.Forms.TextBox cb_discount;
+        private System.Windows.Forms.TextBox cb_freshh;
+        private System.Windows.Forms.Label lblage;
+        private System.Windows.Forms.Label lblName;
+        private System.Windows.Forms.Label lblCity;
+        private System.Windows.Forms.Label lblIDetails;
+        private System.Windows.Forms.Label lblIDNumber;
+        private System.Windows.Forms.Label lblRemarks;
+        private System.Windows.Forms.Label lblDisco;
+        private System.Windows.Forms.Label lblfresh;
+        private System.Windows.Forms.TextBox TextBox3;
+        private System.Windows.Forms.PictureBox c7f1a8a9b23cedfd4f8090f3cbad22573;
+        private System.Windows.Forms.PictureBox cd8f33c264f76e899f5b8a87f62d10354;
+        private System.Windows.Forms.LinkLabel c01429d778e3678a5ca06b4a7465ed18e;
+        private System.Windows.Forms.PictureBox linkPayment;
+        private System.Windows.Forms.LinkLabel linkSales;
+        private System.Windows.Forms.Label LblDateTime;
+        private System.Windows.Forms.Timer LEDDetailsViewSlideLeft;
+        private System.Windows.Forms.ComboBox cmb_from;
+        private System.Windows.Forms.PictureBox AccountStatement;
+        private System.Windows.Forms.PictureBox AccountHandling;
+        private System.Windows.Forms.ProgressBar c43183b9361404f6cb5d6ab936d40d65e;
+        private System.Windows.Forms.Label c83e1b95c7631294558d4410c50567252;
+        private System.Windows.Forms.TextBox txtCity;
+        private System.Windows.Forms.TextBox txtPhone;
+        private System.Windows.Forms.TextBox txtNotes;
+        private System.Windows.Forms.TextBox txt_SeatNo;
+        private System.Windows.Forms.PictureBox picBoxRouteTime;
+        private System.Windows.Forms.PictureBox picBoxExit;
+        private System.Windows.Forms.PictureBox roundLbl;
+        private System.Windows.Forms.Button toolStripLogout;
+        private System.Windows.Forms.Label toolStripLabel2;
+        private System.ComponentModel.BackgroundWorker bgw_FetchSeats;
+        private System.ComponentModel.BackgroundWorker bgw_GetRoutes;
+        private System.ComponentModel.BackgroundWorker bgw_GetAllToolTip;
+        private System.ComponentModel.BackgroundWorker GetSync_APITokenInfo;
+        private System.ComponentModel.BackgroundWorker FromCitySyncAPI_BGW;
+        private System.ComponentModel.BackgroundWorker ToCitySyncAPI_BGW;
+        private System.Windows.Forms.ComboBox cbx_SearchByType;
+        private System.Windows.Forms.Button BtnViewPanel;
+        private System.Windows.Forms.Button btnRefreshGSTList;
+        private System.Windows.Forms.Button queryTool;
+        private System.Windows.Forms.Button btn_BookingType;
+        private System.Windows.Forms.Button btn_RouteFilter;
+        private System.Windows.Forms.Button btn_CheckBalance;
+        private System.Windows.Forms.Button btn_NewBook;
+        private System.Windows.Forms.Button btn_Search;
+        private System.Windows.Forms.Button btn_DeleteSlip;
+        private System.Windows.Forms.Button btn_goToFindAvailablities;
+        private System.Windows.Forms.Button btn_SearchInPanel;
+        private System.Windows.Forms.Button btn_Acrobat;
+        private System.Windows.Forms.TextBox txt_gstsearch;
+        private System.Windows.Forms.LinkLabel txbox_EnterCode;
+        private System.Windows.Forms.LinkLabel lbl_CncelBkng;
+        private System.Windows.Forms.LinkLabel cmbBusNOLink;
+        private System.Windows.Forms.LinkLabel cmbBusNOLink2;
     }
 }

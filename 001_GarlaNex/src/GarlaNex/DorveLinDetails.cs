@@ -9,6 +9,17 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        string BUSTYPE;
+        bool FLastUpDownValue;
+        string LcbSleepr;
+        int SeatCount;
+        int _LeftCoun;
+        DataTable seats = new DataTable();
+        string strsProperty;
+        bool tmr_EnableTimer;
+        #endregion
+
 
         /// <summary>
         /// Draws one bus seat plan as buttons. With isMain it draws into one of the two given
@@ -379,7 +390,7 @@ namespace GarlaNex
                         lObj.MouseHover += new System.EventHandler(lObj_MouseHover);
                         lObj.Click += new EventHandler(lObj_Click);
                         lObj.KeyDown += new KeyEventHandler(lObj_KeyDown);
-                        lObj.MouseDown += new MouseEventHandler(lObj_MouseDown);
+                        lObj.MouseDown += new MouseEventHandler(SeatButton_MouseRightClick);
                         lObj.MouseMove += new MouseEventHandler(lObj_MouseMove);
                     }
 
@@ -447,7 +458,7 @@ namespace GarlaNex
                         pnlDn.Controls.Clear();
                         pnlActiveChart = pnlUp;
                     }
-                    PROP_CurBookingVars pRows = GetTHeTempbookeDetails();
+                    PROP_CurBookingVars pRows = GetSelectedRouteDetails();
 
                     int p_MainCompanyID = pRows.CM_CompanyID;
                     int p_RouteID = pRows.RM_RouteID;
@@ -514,8 +525,8 @@ namespace GarlaNex
                 pbxPnlDn.Name = "pbxPnlDn";
                 pbxPnlDn.SizeMode = PictureBoxSizeMode.Zoom;
                 pbxPnlDn.Location = new Point(1, 1);
-                pbxPnlDn.MouseHover += new System.EventHandler(pbxPnlDn_MouseHover);
-                pbxPnlDn.MouseLeave += new System.EventHandler(pbxPnlDn_MouseLeave);
+                pbxPnlDn.MouseHover += new System.EventHandler(CHANGECURSORTYPE);
+                pbxPnlDn.MouseLeave += new System.EventHandler(CHANGEBACKTOOLTIP);
                 pbxPnlDn.Click += new EventHandler(pbxPnlDn_Click);
                 pbxPnlDn.MouseDown += new MouseEventHandler(panel_MouseDown);
                 pbxPnlDn.MouseUp += new MouseEventHandler(panel_MouseUp);
@@ -530,8 +541,8 @@ namespace GarlaNex
                 // The Next arrow goes in the bottom-right corner and Prev in the top-left. Both
                 // share the same handlers, and the handlers tell them apart by Name or Tag.
                 pbxPnlUp.Location = new Point(pnlActiveChart.Width - pbxPnlUp.Width - 1, pnlActiveChart.Height - pbxPnlUp.Height - 1);
-                pbxPnlUp.MouseHover += new System.EventHandler(pbxPnlDn_MouseHover);
-                pbxPnlUp.MouseLeave += new System.EventHandler(pbxPnlDn_MouseLeave);
+                pbxPnlUp.MouseHover += new System.EventHandler(CHANGECURSORTYPE);
+                pbxPnlUp.MouseLeave += new System.EventHandler(CHANGEBACKTOOLTIP);
                 pbxPnlUp.Click += new EventHandler(pbxPnlDn_Click);
                 pbxPnlUp.MouseDown += new MouseEventHandler(panel_MouseDown);
                 pbxPnlUp.MouseUp += new MouseEventHandler(panel_MouseUp);
@@ -572,6 +583,71 @@ namespace GarlaNex
             // This runs on every exit path, including the early return and a logged exception.
             tmr_EnableTimer = false;
         }
+
+        #region Seat And Arrow Handlers
+        /// <summary>
+        /// A click on a seat selects or releases it.
+        /// </summary>
+        private void lObj_Click(object sender, EventArgs e)
+        {
+            Seatfill_Click_New(sender as Button);
+        }
+
+        /// <summary>
+        /// Escape leaves the seat chart for the service list.
+        /// </summary>
+        private void lObj_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                cmb_RouteTimeCount.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Shows the company codes of the seat's bookings, which ApplyColorCode keeps in its Tag
+        /// as "|A|,|B|".
+        /// </summary>
+        private void lObj_MouseHover(object sender, EventArgs e)
+        {
+            Button seat = sender as Button;
+            ToolTipMouseHover.SetToolTip(seat, AppShared.SafeString(seat.Tag).Replace("|", ""));
+        }
+
+        private void lObj_MouseMove(object sender, MouseEventArgs e)
+        {
+            (sender as Button).Cursor = Cursors.Hand;
+        }
+
+        /// <summary>
+        /// Prev (pbxPnlDn) and Next (pbxPnlUp) step the service list one departure and load its
+        /// seat chart.
+        /// </summary>
+        private void pbxPnlDn_Click(object sender, EventArgs e)
+        {
+            int index = cmb_RouteTimeCount.SelectedIndex + ((sender as PictureBox).Name == "pbxPnlDn" ? -1 : 1);
+            if (index < 0 || index >= cmb_RouteTimeCount.Items.Count)
+            {
+                return;
+            }
+            c9d9d24613b1efb5e187dd041ba00e8ca = true;
+            cmb_RouteTimeCount.SelectedIndex = index;
+            LoadArrangement();
+        }
+
+        /// <summary>
+        /// The chart arrows look pressed while the mouse button is down, as the toolbar buttons do.
+        /// </summary>
+        private void panel_MouseDown(object sender, MouseEventArgs e)
+        {
+            (sender as PictureBox).BorderStyle = BorderStyle.FixedSingle;
+        }
+
+        private void panel_MouseUp(object sender, MouseEventArgs e)
+        {
+            (sender as PictureBox).BorderStyle = BorderStyle.Fixed3D;
+        }
+        #endregion Seat And Arrow Handlers
     }
 
 

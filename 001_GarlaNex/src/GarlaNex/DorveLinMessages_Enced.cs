@@ -6,6 +6,15 @@ namespace GarlaNex
 
     public partial class DorveLin : System.Windows.Forms.Form
     {
+        #region Fields
+        System.Diagnostics.Stopwatch mBookingWatch = new System.Diagnostics.Stopwatch();
+        string mCustomerEmail;
+        string mCustomerPhone;
+        bool mMultipleSeats;
+        int mNumberOfSeats;
+        string mPNRNo;
+        #endregion
+
 
         /// <summary>
         /// Looks up a booking by reference and, for confirmed, to-be-paid or in-transit bookings,
@@ -373,5 +382,85 @@ namespace GarlaNex
             return functionReturnValue;
         }
 
+
+        #region Booking action panel
+        /// <summary>
+        /// Puts the phone booking on hold, or releases it when the link reads "Clear".
+        /// </summary>
+        private void lnkCancelBooking_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            EnterPNRNumber = mPNRNo;
+            ValidateSeatStatus(false, ((LinkLabel)sender).Text == "Clear" ? 1 : 0);
+            pnlBookingActions.Visible = false;
+        }
+
+        /// <summary>
+        /// Cancels the whole PNR.
+        /// </summary>
+        private void lnkCancelTicket_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            pnlBookingActions.Visible = false;
+            xbtn_Cancel_Click(AppShared.ConvertToInt32(mPNRNo), false);
+        }
+
+        /// <summary>
+        /// Reprints the ticket of the PNR.
+        /// </summary>
+        private void lnkReprint_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            pnlBookingActions.Visible = false;
+            PrintTickets(AppShared.ConvertToInt32(mPNRNo));
+        }
+
+        /// <summary>
+        /// Loads the PNR into the screen for modification.
+        /// </summary>
+        private void lnkModify_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            pnlBookingActions.Visible = false;
+            viewBookingDetail(AppShared.ConvertToInt32(mPNRNo), true);
+        }
+
+        /// <summary>
+        /// Opens the send panel for e-mail with the booking's PNR.
+        /// </summary>
+        private void lnkSendEmail_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            txt_SetPNRNo.Text = mPNRNo;
+            lblEmail_LinkClicked(sender, e);
+        }
+
+        /// <summary>
+        /// Opens the send panel for SMS with the booking's PNR.
+        /// </summary>
+        private void lnkSendSMS_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            txt_SetPNRNo.Text = mPNRNo;
+            lblEmailSMS_LinkClicked(sender, e);
+        }
+
+        /// <summary>
+        /// Takes the seats ticked on the action panel to the seat-change confirmation: the ticked
+        /// seats are given up and the others kept when Yes is pressed (btnYes_Click).
+        /// </summary>
+        private void btnSelectedSeats_Click(object sender, EventArgs e)
+        {
+            flowLayoutPanel1.Controls.Clear();
+            foreach (Control ctl in pnlBookingActions.Controls)
+            {
+                if (ctl is CheckBox)
+                {
+                    CheckBox chkSeat = new CheckBox();
+                    chkSeat.Text = ctl.Text;
+                    chkSeat.AutoSize = true;
+                    chkSeat.Checked = (ctl as CheckBox).Checked;
+                    flowLayoutPanel1.Controls.Add(chkSeat);
+                }
+            }
+            lblPNRNo.Text = mPNRNo;
+            pnlBookingActions.Visible = false;
+            showTicketDiv(true);
+        }
+        #endregion
     }
 }

@@ -8,6 +8,17 @@ using System.Media;
 
 namespace GarlaNex {
     public partial class DorveLin : Form {
+        #region Fields
+        int BusStopIdFilterGPS;
+        bool RouteFilter;
+        int SetValuesFilterCompId;
+        int SetValuesFilterGPS;
+        bool cmb_RouteTimeCountindex_change;
+        int drivervehiclefilter;
+        DataTable dt_AllCompanyRoutes = new DataTable();
+        DataSet dt_CompanyTwoWayRoutes = new DataSet();
+        #endregion
+
         /// <summary>
         /// Rebuilds the departure list for one company route on the date in dtp_date and binds it
         /// to cmb_RouteTimeCount. Every failure ends in the catch below, which only logs, so the
@@ -80,7 +91,7 @@ namespace GarlaNex {
                                             }
                                         }
                                         if (!exists) {
-                                            DRR_CopyRowCompanyRoute(dt_CompanyRoutes, dt_CompanyTwoWayRutes, i);
+                                            AddNewitem(dt_CompanyRoutes, dt_CompanyTwoWayRutes, i);
                                         }
                                     }
                                 }
@@ -181,7 +192,7 @@ namespace GarlaNex {
                         int RUT_STATUS = AppShared.ConvertToInt32(dt_ExtraDayRoutes.Rows[j]["RUT_STATUS"]);
                         if (COMP_STATUS == 1 || COMP_STATUS == 2 || COMP_STATUS == 3) {
                             if (RUT_STATUS == 0) {
-                                DRR_CopyRowCompanyRoute(dt_CompanyRoutes1, dt_ExtraDayRoutes, j);
+                                AddNewitem(dt_CompanyRoutes1, dt_ExtraDayRoutes, j);
                             }
                         }
                     }
@@ -226,7 +237,7 @@ namespace GarlaNex {
                         int RUT_STATUS = AppShared.ConvertToInt32(dt_ExtraDayRoutes.Rows[j]["RUT_STATUS"]);
                         if (COMP_STATUS == 1 || COMP_STATUS == 2 || COMP_STATUS == 3) {
                             if (RUT_STATUS == 0) {
-                                DRR_CopyRowCompanyRoute(dt_CompanyRoutes1, dt_ExtraDayRoutes, j);
+                                AddNewitem(dt_CompanyRoutes1, dt_ExtraDayRoutes, j);
                             }
                         }
                     }
@@ -267,7 +278,7 @@ namespace GarlaNex {
                         int RUT_STATUS = AppShared.ConvertToInt32(dt_ExtraDayRoutes.Rows[j]["RUT_STATUS"]);
                         if (COMP_STATUS == 1 || COMP_STATUS == 2 || COMP_STATUS == 3) {
                             if (RUT_STATUS == 0) {
-                                DRR_CopyRowCompanyRoute(dt_CompanyRoutes1, dt_ExtraDayRoutes, j);
+                                AddNewitem(dt_CompanyRoutes1, dt_ExtraDayRoutes, j);
                             }
                         }
                     }
@@ -310,7 +321,7 @@ namespace GarlaNex {
                     }
                     DataTable dt_ExtraSubRouteRows = dt_ExtraSubRouteDate.Copy();
                     for (int k = 0; k < dt_ExtraSubRouteRows.Rows.Count; k++) {
-                        DRR_CopyRowCompanyRoute(dt_SubRoutes, dt_ExtraSubRouteRows, k);
+                        AddNewitem(dt_SubRoutes, dt_ExtraSubRouteRows, k);
                     }
                     dt_AllCompanyRoutes = dt_SubRoutes.Copy();
                 }
@@ -660,5 +671,61 @@ namespace GarlaNex {
             }
 
         }
+
+        #region Route Time Helpers
+        /// <summary>
+        /// Row filter of one pass over the route rows, from the extra sub-routes of the selected
+        /// day: pass 0 drops the departures (CompRut_ID) they replace, pass 1 the stops (Rut_Id
+        /// and BusstopOrder) they replace. "" when the day has none.
+        /// </summary>
+        string GetExtraSubRouteFilter(int pass, DataTable dtExtraSubRoute) {
+            dtExtraSubRoute.DefaultView.RowFilter = "SRVDATE = '" + dtp_date.Value.ToString("yyyy-MM-dd") + "'";
+            string filter = "";
+            foreach (DataRowView drv in dtExtraSubRoute.DefaultView) {
+                string part = pass == 0
+                    ? "CompRut_ID <> " + AppShared.ConvertToInt32(drv["CompRut_ID"])
+                    : "NOT (Rut_Id = " + AppShared.ConvertToInt32(drv["Rut_Id"]) + " AND BusstopOrder = " + AppShared.ConvertToInt32(drv["BusstopOrder"]) + ")";
+                filter += (filter == "" ? "" : " AND ") + part;
+            }
+            return filter;
+        }
+
+        /// <summary>
+        /// With no route there are no boarding points: empties the pick-up and drop lists and the
+        /// pick-up address.
+        /// </summary>
+        void ClearBoarders() {
+            cmb_pointname.DataSource = null;
+            cmb_pointname.Items.Clear();
+            cmb_tname.DataSource = null;
+            cmb_tname.Items.Clear();
+            lbl_RoutePickUpAddress.Text = "";
+        }
+
+        /// <summary>
+        /// Colour from "red;green;blue", e.g. "212;0;0".
+        /// </summary>
+        Color ConvertStringToColor(string rgb) {
+            string[] parts = rgb.Split(';');
+            return Color.FromArgb(AppShared.ConvertToInt32(parts[0]), AppShared.ConvertToInt32(parts[1]), AppShared.ConvertToInt32(parts[2]));
+        }
+
+        /// <summary>
+        /// Seats allowed on the sub-route: the number before the first "|" of the allowance
+        /// ("2|A" gives 2, "4" gives 4). The route, company and direction name the row it
+        /// belongs to; the allowance already carries its seats.
+        /// </summary>
+        int GetRouteSeatCount(int rutId, int cmId, int subRouteReverse, string allowance) {
+            return AppShared.ConvertToInt32(allowance.Split('|')[0]);
+        }
+
+        /// <summary>
+        /// Returns the rows of the table in the given DataView sort order.
+        /// </summary>
+        DataTable SortDataTable(DataTable dt, string sort) {
+            dt.DefaultView.Sort = sort;
+            return dt.DefaultView.ToTable();
+        }
+        #endregion Route Time Helpers
     }
 }

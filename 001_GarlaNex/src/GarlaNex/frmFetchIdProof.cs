@@ -119,8 +119,8 @@ namespace GarlaNex
                         // Each combo gets its own copy of the table. With one shared source, all
                         // combos would share one currency manager and show the same selection.
                         cb1.DataSource = AppShared.dt_IDProof.Copy();                      
-                        cb1.ValueMember = "IDPRoofID";
-                        cb1.DisplayMember = "Description";
+                        cb1.ValueMember = "ITF_ID";
+                        cb1.DisplayMember = "ITF_Info";
                         cb1.FlatStyle = FlatStyle.System;
                         cb1.KeyDown += new KeyEventHandler(tb2_keydown);
                          this.Controls.Add(cb1);
@@ -427,9 +427,9 @@ namespace GarlaNex
                             // from the other rows.
                             ddl.BindingContext = new BindingContext();
                             ddl.DataSource = dt.Copy();
-                            ddl.ValueMember = "IDPRoofID";
-                            ddl.DisplayMember = "Description";
-                            // The value is compared as a string, so this assumes the IDPRoofID
+                            ddl.ValueMember = "ITF_ID";
+                            ddl.DisplayMember = "ITF_Info";
+                            // The value is compared as a string, so this assumes the ITF_ID
                             // column holds values that match Convert.ToString of the id.
                             ddl.SelectedValue = Convert.ToString(i);
                             ddl.FlatStyle = FlatStyle.System;

@@ -54,9 +54,9 @@ namespace GarlaNex
 
             lblMsg.ForeColor = Color.Yellow;
 
-            // The rights come from the AgentId on the passed row, and the pay-link button and both
+            // The rights come from the session's company, and the pay-link button and both
             // payee fields are shown only when AllowToRechargeFromPayTM is set.
-            agentRights = AppShared.SetUserRights(AppShared.ConvertToInt32(dataRow["AgentId"]));
+            agentRights = AppShared.SetUserRights(AppShared.Company_Id);
 
             btnSendSMS.Visible = agentRights.AllowToRechargeFromPayTM;
             txtPayeTelephoneNo.Visible = agentRights.AllowToRechargeFromPayTM;
@@ -71,8 +71,8 @@ namespace GarlaNex
             // whatever ConvertToDouble returns for it.
             if (AppShared.SafeString(txtAmount.Text) != "")
             {
-                DataTable dt = ITSBGW.InsertAgentRechargeRequest(AppShared.ConvertToInt32(dataRow["BranchId"]),
-                    AppShared.ConvertToInt32(dataRow["CountryId"]), AppShared.ConvertToInt32(dataRow["StateId"]),
+                DataTable dt = ITSBGW.InsertAgentRechargeRequest(AppShared.Company_Id,
+                    AppShared.Agent_ID, AppShared.CAM_CompanyAgentID,
                     AppShared.ConvertToDouble(txtAmount.Text), txtRemark.Text);
 
                 // An empty result table is the only signal that a request is already pending. No
