@@ -151,6 +151,36 @@ namespace Tests
         }
 
         [Fact]
+        public void MarkUpDialog_StoresANumberAndRefusesAnEmptyOrWrongEntry()
+        {
+            // as DorveLin.30/.31/.37/.39/.46 open it: new ITSMarkUp() then ShowDialog()
+            double before = AppShared.AddMarkUpAmount;
+            Func<string, double> enter = text =>
+            {
+                AppShared.AddMarkUpAmount = 5;
+                DialogResult[] results = new DialogResult[2];
+                Ui.RunStaClosingMessages(() =>
+                {
+                    using (ITSMarkUp form = new ITSMarkUp())
+                    {
+                        form.Show();
+                        Field<TextBox>(form, "txtMarkUp").Text = text;
+                        Field<Button>(form, "btnOk").PerformClick();
+                        results[0] = form.DialogResult;
+                    }
+                });
+                return results[0] == DialogResult.OK ? AppShared.AddMarkUpAmount : -AppShared.AddMarkUpAmount;
+            };
+            try
+            {
+                Assert.Equal(35.5, enter("35.5"));
+                Assert.Equal(-5, enter(""));        // refused: the earlier amount stays, the form stays open
+                Assert.Equal(-5, enter("ten"));
+            }
+            finally { AppShared.AddMarkUpAmount = before; }
+        }
+
+        [Fact]
         public void IdProofDialog_FormsTheProofStringTheBookingSends()
         {
             Cache();

@@ -357,12 +357,13 @@ namespace GarlaNex
             {
                 int top = 4 + i * 26;
                 TextBox txtSeat = new TextBox { Name = "txtSeat" + i, Tag = ClassConstants.CONST_TAG_GENERATE_PASSENGER_TEXTBOX, Text = i < seats.Length ? seats[i].Trim() : "", Location = new Point(40, top), Width = 40 };
-                TextBox txtName = new TextBox { Name = "txtName" + i, Tag = "PaxName", Location = new Point(130, top), Width = 160 };
+                TextBox txtName = new TextBox { Name = "txtPassenger" + i, Tag = "PaxName", Location = new Point(130, top), Width = 160 };
                 TextBox txtAge = new TextBox { Name = "txtAge" + i, MaxLength = 3, Location = new Point(330, top), Width = 35 };
                 ComboBox cmbGender = new ComboBox { Name = "cmbName" + i, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(420, top), Width = 45 };
                 cmbGender.Items.AddRange(new object[] { "M", "F" });
                 cmbGender.SelectedIndex = 0;
                 txtAge.KeyPress += new KeyPressEventHandler(t_Age_KeyPress);
+                txtName.Enter += new EventHandler(AutoFillPaxDetail);
                 p.Controls.AddRange(new Control[] {
                     new Label { Text = "Seat", Location = new Point(2, top + 3), AutoSize = true }, txtSeat,
                     new Label { Text = "Name", Location = new Point(88, top + 3), AutoSize = true }, txtName,

@@ -391,6 +391,8 @@ namespace GarlaNex
                         lObj.Click += new EventHandler(lObj_Click);
                         lObj.KeyDown += new KeyEventHandler(lObj_KeyDown);
                         lObj.MouseDown += new MouseEventHandler(SeatButton_MouseRightClick);
+                        lObj.MouseDown += new MouseEventHandler(seatName_MouseDown);
+                        lObj.MouseUp += new MouseEventHandler(seatName_MouseUp);
                         lObj.MouseMove += new MouseEventHandler(lObj_MouseMove);
                     }
 
