@@ -662,7 +662,7 @@ namespace SqlServerStandIn
                 r["BTypeID"] = r["BTM_BookingTypeID"]; r["BookingAmount"] = r["JM_PayableAmount"]; r["BookingToCity"] = to; r["BookingFrmCity"] = from; r["BusName"] = route;
                 r["FromServicepoint"] = ToStr(pick?["PointName"]); r["JTIME"] = r["JM_JourneyStartTime"]; r["SEATNO"] = r["SM_SeatName"];
                 r["PM_Passengermobile"] = r["JM_Phone1"]; r["PM_Passengeremailid"] = r["JM_EmailID"]; r["JBM_BookingMode"] = ToInt(r["BTM_BookingTypeID"]) == 2 ? "AGENTPHONE" : "AGENT";
-                r["Customer_PhoneNo1"] = r["JM_Phone1"]; r["Customer_Email"] = r["JM_EmailID"]; r["BP_Status"] = cancelled ? 0 : 1; r["BP_NumberOfSeats"] = t.Rows.Count;
+                r["Customer_PhoneNo1"] = r["JM_Phone1"]; r["Customer_Email"] = r["JM_EmailID"]; r["BP_Status"] = cancelled ? 3 : 0; r["BP_NumberOfSeats"] = t.Rows.Count;
                 r["BP_SeatNo"] = r["SM_SeatName"]; r["BP_FKUsersID"] = r["ABUM_UserID"]; r["BP_BookingType"] = "TT"; r["CAM_IsOnline"] = 1;
                 r["JM_ServiceTaxOrg"] = r["JM_ServiceTax"]; r["JM_IsTaxInclude"] = 0; r["ABI_AgentTicketNo"] = r["ABI_TicketNo"];
                 r["JM_TotalPassengers"] = active;

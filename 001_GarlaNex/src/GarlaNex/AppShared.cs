@@ -1341,10 +1341,6 @@ namespace GarlaNex
             Cancel = 2,
             Reprint = 3,
             None = 5,
-            // A new booking is saved as Insert and a modified one as Update (AppConstants.TranState).
-            Save = Insert,
-            NewBooking = Insert,
-            Modify = Update,
             AGENTBLOCKSEATTICKET,
             ActionTypeSelectDeactivationUI,
             AddNew,
@@ -1362,7 +1358,11 @@ namespace GarlaNex
             Recommended,
             ReservedSeatFreeSeat,
             TypeBooked,
-            VIEW
+            VIEW,
+            // A new booking is saved as Insert and a modified one as Update (AppConstants.TranState).
+            Save = Insert,
+            NewBooking = Insert,
+            Modify = Update
         }
         #endregion
 

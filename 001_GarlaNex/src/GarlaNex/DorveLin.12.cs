@@ -551,7 +551,8 @@ namespace GarlaNex
         {
             DataTable dtPNR = ITSBGW.FetchAllBookingDataByPNRNO(AppShared.ConvertToInt32(pnrNo), AppShared.Agent_ID);
             PROP_CurBookingVars curVars = GetSelectedRouteDetails();
-            if (dtPNR.Rows.Count > 0 && AppShared.ConvertToInt32(dtPNR.Rows[0]["RT_RouteTimeID"]) == curVars.RT_RouteTimeID
+            if (dtPNR.Rows.Count > 0 && AppShared.ConvertToInt32(dtPNR.Rows[0]["BP_Status"]) == (int)AppShared.Status.Cancelled
+                && AppShared.ConvertToInt32(dtPNR.Rows[0]["RT_RouteTimeID"]) == curVars.RT_RouteTimeID
                 && Convert.ToDateTime(dtPNR.Rows[0]["JM_JourneyStartDate"]).Date == curVars.JM_JourneyStartDate.Date)
             {
                 ITSMessageBox.Show("PNR " + pnrNo + " was cancelled for the same bus and date.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);

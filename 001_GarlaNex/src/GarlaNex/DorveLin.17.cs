@@ -459,14 +459,16 @@ namespace GarlaNex
                                     ITSMessageBox.Show("Arrangemnet for this service is changed,  Please select seats again!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                                     boolFlag = true;
                                     ResetValues(true, true);
-                                    c9d9d24613b1efb5e187dd041ba00e8ca = true; LoadArrangement();
+                                    c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                                    LoadArrangement();
                                 }
 
                                 if (AppShared.IsTimeChanged)
                                 {
                                     ITSMessageBox.Show("Departure time for this service is changed,  Please select seats again!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                                     boolFlag = true;
-                                    c9d9d24613b1efb5e187dd041ba00e8ca = true; LoadArrangement();
+                                    c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                                    LoadArrangement();
                                 }
 
                                 // A non-empty, non-numeric status is shown as it is. A numeric or

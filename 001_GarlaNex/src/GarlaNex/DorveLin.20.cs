@@ -211,7 +211,8 @@ namespace GarlaNex
             // refreshes the route details.
             if (pString == "BusOpeing")
             {
-                c9d9d24613b1efb5e187dd041ba00e8ca = true; LoadArrangement();
+                c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                LoadArrangement();
             }
             else if (pString == "FillClick")
             {

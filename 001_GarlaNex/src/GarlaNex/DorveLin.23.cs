@@ -424,12 +424,12 @@ namespace GarlaNex
         }
 
         /// <summary>
-        /// Booking, changing and cancelling on the service follow the agent's rights on the
-        /// service's company.
+        /// Booking, changing and cancelling on the service follow the rights of the service's
+        /// reservation user (the row's ReservationUserID, as LoadArrangement reads it).
         /// </summary>
         private void ControlRights_Jurisdiction(DataRow drRouteTime)
         {
-            AppShared.AgentRights rights = AppShared.SetUserRights(this.c15802a782a8374846b6abddc2834cf94.CM_CompanyID);
+            AppShared.AgentRights rights = AppShared.SetUserRights(AppShared.ConvertToInt32(drRouteTime["ReservationUserID"]));
             this.btn_save.Enabled = this.btn_save.Enabled && rights.CreateAgentTKT;
             this.btn_updateticket.Enabled = rights.ModifyAgentTKT;
             this.btn_cancelticket.Enabled = rights.CancelAgentTKT;

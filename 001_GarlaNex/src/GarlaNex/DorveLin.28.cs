@@ -14,10 +14,10 @@ namespace GarlaNex
     {
         private void cmbJourneyDate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            cmbJourneyDate_LoadChart(sender, e);
             // Returns while a handler is setting a combo value itself, or when the date table is
             // empty, since there is nothing to filter.
             if (cb2da8946bbabe70c74799c61f5f75d0f || cc45277572883c95b7f755aa18b19b4e0.Rows.Count == 0) return;
+            cmbJourneyDate_LoadChart(sender, e);
 
             DataTable dtblJourney;
             // While this flag is set, the date is only matched from the text field to a

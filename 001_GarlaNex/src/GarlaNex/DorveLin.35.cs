@@ -312,6 +312,7 @@ namespace GarlaNex
             cb2da8946bbabe70c74799c61f5f75d0f = true;
             AppShared.FillJourneyDateDropDown(out dtJourneyDate);
             cc45277572883c95b7f755aa18b19b4e0 = dtJourneyDate.Copy();
+            drFilteredRow = cc45277572883c95b7f755aa18b19b4e0;
             cb2da8946bbabe70c74799c61f5f75d0f = false;
         }
 

@@ -478,6 +478,8 @@ namespace GarlaNex
                     ds_BusArrangement = AppShared.ConvertDataTabelToDataSet(dsXML.Tables["tblBusArrangement"].Copy());
                     ds_BookingType = AppShared.ConvertDataTabelToDataSet(dsXML.Tables["tblBooingType"].Copy());
                     ds_AllStopBooking = AppShared.ConvertDataTabelToDataSet(dsXML.Tables["tblStopBooking"].Copy());
+                    // The booking screen reads these sets from memory; no XML file is written.
+                    AppShared.XmlSourceMemory = true;
 
                     if (ds_BusArrangement.Tables.Count > 0)
                     {
