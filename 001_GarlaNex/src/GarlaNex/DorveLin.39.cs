@@ -261,10 +261,10 @@ namespace GarlaNex
             cmb_RouteTimeCount.ForeColor = System.Drawing.Color.Black;
             cmb_RouteTimeCount.BackColor = System.Drawing.Color.WhiteSmoke;
         }
-        private void DorveLin_Closing(object sender, EventArgs e)
+        private void DorveLin_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // "No" is the default button, so an accidental Enter keeps the booking module open.
-            if (ITSMessageBox.Show("Are you sure you want to exit from booking module?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.No) return;
+            if (ITSMessageBox.Show("Are you sure you want to exit from booking module?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.No) { e.Cancel = true; return; }
             // Pending messages are processed before the application exits.
             System.Windows.Forms.Application.DoEvents();
             System.Windows.Forms.Application.Exit();

@@ -48,6 +48,7 @@ namespace GarlaNex
         }
         private void DorveLin_Load(object sender, EventArgs e)
         {
+            GenerateBookingType();
             LoadBookingForm();
         }
         /// <summary>

@@ -405,7 +405,7 @@ namespace GarlaNex
 			this.Cursor = Cursors.Hand;
 		}
 
-		private void roundLbl_MouseEnter(object sender, MouseEventArgs e)
+		private void roundLbl_MouseEnter(object sender, EventArgs e)
 		{
 			(sender as PictureBox).BorderStyle = BorderStyle.FixedSingle;
 		}

@@ -13,7 +13,7 @@ namespace GarlaNex
 {
     public partial class DorveLin : System.Windows.Forms.Form
     {
-        private void linkPayment_MouseEnter(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void linkPayment_MouseEnter(object sender, EventArgs e)
         {
             ((PictureBox)sender).BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }

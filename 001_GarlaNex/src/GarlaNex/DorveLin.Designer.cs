@@ -4030,7 +4030,7 @@ namespace GarlaNex
             this.lbl_CardRemarks.Click += new System.EventHandler(this.lbl_CardRemarks_Click);
             this.linkCollection.MouseEnter += new System.EventHandler(this.linkCollection_MouseEnter);
             this.linkCollection.MouseLeave += new System.EventHandler(this.linkCollection_MouseLeave);
-            this.linkPayment.MouseMove += new System.Windows.Forms.MouseEventHandler(this.linkPayment_MouseEnter);
+            this.linkPayment.MouseEnter += new System.EventHandler(this.linkPayment_MouseEnter);
             this.linkPayment.MouseLeave += new System.EventHandler(this.linkPayment_MouseLeave);
             this.linkSales.MouseLeave += new System.EventHandler(this.linkSales_MouseLeave);
             // 
@@ -4147,7 +4147,7 @@ namespace GarlaNex
             this.picBoxStop.MouseLeave += new System.EventHandler(this.picBoxStop_MouseLeave);
             this.groupBox1.Enter += new System.EventHandler(this.groupBox1_Enter);
             this.roundLbl.Click += new System.EventHandler(this.roundLbl_Click);
-            this.roundLbl.MouseMove += new System.Windows.Forms.MouseEventHandler(this.roundLbl_MouseEnter);
+            this.roundLbl.MouseEnter += new System.EventHandler(this.roundLbl_MouseEnter);
             this.txt_SeatNo.Enter += new System.EventHandler(this.txt_SeatNo_Enter);
             this.c12d9b8351f1999ccf5cc24c8d079774d.WorkerSupportsCancellation = true;
             this.c12d9b8351f1999ccf5cc24c8d079774d.DoWork += new System.ComponentModel.DoWorkEventHandler(this.LoadRouteTimes_DoWork);
@@ -4335,6 +4335,8 @@ namespace GarlaNex
             this.textBox8 = new System.Windows.Forms.TextBox();
             this.textBox8.Name = "textBox8";
             this.Controls.Add(this.textBox8);
+            this.cmb_fcity.Tag = "FROMCITYNAMES";
+            this.cmb_tocity.Tag = "TOCITYNAMES";
             this.ResumeLayout(false);
 
         }
