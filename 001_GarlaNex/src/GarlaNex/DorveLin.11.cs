@@ -519,7 +519,7 @@ namespace GarlaNex
         private void fn_GetTimes(DateTime p_JourneyDate)
         {
             c0263ff7a57aa07685a1a4a16a94b0efd(p_JourneyDate);
-            c499365736b31dd3ec1227867790ecd27(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
+            Bind_Routes();
         }
 
         /// <summary>

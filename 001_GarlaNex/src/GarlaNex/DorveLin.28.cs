@@ -290,7 +290,7 @@ namespace GarlaNex
         private void ca2b41885861d88445693ad17780bc388(bool p_DateChanged)
         {
             _IsJorneyDateChanged = p_DateChanged;
-            c499365736b31dd3ec1227867790ecd27(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
+            Bind_Routes();
         }
     }
 

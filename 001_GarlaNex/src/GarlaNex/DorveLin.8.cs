@@ -191,7 +191,7 @@ namespace GarlaNex
 
                 SetJourneyDate(DateByCompanyHour);
                 cmb_Reports.SelectedIndex = 0;
-                RefreshServices();
+                Bind_Routes();
                 cmbJourneyDate.Focus();
             }
             catch (Exception ex)
@@ -223,14 +223,6 @@ namespace GarlaNex
             {
                 AppShared.ErrorLog(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(45710) + ex.ToString());
             }
-        }
-
-        /// <summary>
-        /// Reloads the services of the selected cities.
-        /// </summary>
-        private void RefreshServices()
-        {
-            c499365736b31dd3ec1227867790ecd27(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
         }
 	}
 }
