@@ -125,7 +125,7 @@ namespace GarlaNex
 
                     txt_ptnr.Text = BookingRequest.JM_PNRNO.ToString();
                     SetJourneyDate(BookingRequest.JM_JourneyStartDate);
-                    FillCity(ds);
+                    FillCity(c3849d5aa1cc71a80cc53a3ea2a38acd1);
                     // The flag is raised around the programmatic selection so that handlers
                     // checking it can tell this apart from a user's choice.
                     loadinginprocess = true;
@@ -133,9 +133,9 @@ namespace GarlaNex
                     loadinginprocess = false;
                     // The shared view is filtered and copied into dtToCity, then the filter is
                     // cleared so other readers of ds.Tables[1] see every row again.
-                    ds.Tables[1].DefaultView.RowFilter = "RM_FromCityID=" + BookingRequest.RTM_FromCityID;
-                    dtToCity = ds.Tables[1].DefaultView.ToTable();
-                    ds.Tables[1].DefaultView.RowFilter = "";
+                    c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "RM_FromCityID=" + BookingRequest.RTM_FromCityID;
+                    dtToCity = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.ToTable();
+                    c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "";
                     FillTocity(dtToCity);
                     loadinginprocess = true;
                     cmb_tocity.SelectedValue = BookingRequest.RTM_ToCityID;
@@ -259,7 +259,7 @@ namespace GarlaNex
                         btn_idproof.Enabled = true;
                         BookingRequest.PH_CardID = dt.Rows[0]["JD_CardID"].ToString();
                         txt_pno.Text = BookingRequest.PH_CardID;
-                        GetCompanyCardDetailData(BookingRequest.PH_CardID);
+                        txtCardIDTextChanged(BookingRequest.PH_CardID);
                     }
 
                     //Load data of MainArragementID in dropdown
@@ -428,6 +428,16 @@ namespace GarlaNex
         }
 
         #region Load PNR helpers
+        /// <summary>
+        /// Looks the card up as the card box's F1 does: the selected service's company first
+        /// (cmd_search_Click), then the card details.
+        /// </summary>
+        private void txtCardIDTextChanged(string p_CardID)
+        {
+            cmd_search_Click(txt_pno, EventArgs.Empty);
+            GetCompanyCardDetailData(p_CardID);
+        }
+
         /// <summary>
         /// Binds the from-city list to the city table (table 0) of the route data set.
         /// </summary>

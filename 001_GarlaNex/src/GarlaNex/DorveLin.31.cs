@@ -7,7 +7,7 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        string EnterPNRNumber;
+        string EnterPNRNumber { get { return txtSeachBookingID.Text; } set { txtSeachBookingID.Text = value; } }
         string Validatepnr;
         bool isDashBoard;
         bool txbox_EnterCodeKeyDown;
@@ -245,7 +245,7 @@ namespace GarlaNex
         private bool CheckValidation(string p_Action)
         {
             int nPNRNo;
-            if (int.TryParse(AppShared.SafeString(EnterPNRNumber).Trim(), out nPNRNo) && nPNRNo > 0)
+            if (int.TryParse(AppShared.SafeString(EnterPNRNumber).Replace(StringDecryptor.Decrypt(43187), "").Trim(), out nPNRNo) && nPNRNo > 0)
             {
                 return false;
             }

@@ -249,7 +249,7 @@ namespace GarlaNex
             string l_sPhone = l_iBookingType == 2 ? " - Phone Booking" : "";
             l_grpTicketDetails.Text = l_sTitle + l_sBooked + l_sPhone + " ";
 
-            ShowTicketDetails(l_dtTicketDetails);
+            ShowBookings(l_dtTicketDetails);
             RowDataCurResetControl();
             Application.DoEvents();
         }
@@ -381,16 +381,6 @@ namespace GarlaNex
         private string GetRouteTimeToolTipText(Button l_btn)
         {
             return AppShared.SafeString(l_btn.Text).Replace("*", "").Trim();
-        }
-
-        /// <summary>
-        /// Shows the trip's ticket list in the ticket grid and brings its group box to the front.
-        /// </summary>
-        private void ShowTicketDetails(DataTable p_dtTickets)
-        {
-            this.cba82b0b89c5dee4f331ee3684b8598a4.DataSource = p_dtTickets;
-            this.cb40f624059c2694ec2a90e195a8ad047.Visible = true;
-            this.cb40f624059c2694ec2a90e195a8ad047.BringToFront();
         }
 
         /// <summary>

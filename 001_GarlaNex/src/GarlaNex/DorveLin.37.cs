@@ -302,7 +302,7 @@ namespace GarlaNex
                                                 DateTime jM_JourneyStartDate = proP_CurBookingVars.JM_JourneyStartDate;
                                                 dataTable = ITSBGW.FetchTicketDetailsByBookingType(cM_CompanyID, jM_JourneyStartDate.ToString(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(27479)), proP_CurBookingVars.RM_RouteID, proP_CurBookingVars.RT_RouteTimeID, proP_CurBookingVars.MainArragementID, AppShared.Agent_ID, proP_CurBookingVars.RTM_FromCityID, num3, proP_CurBookingVars.RTM_ISSameDay);
                                                 dataTable.TableName = A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(42543);
-                                                this.ShowTicketDetails(dataTable);
+                                                this.ShowBookings(dataTable);
                                                 // Clears the selected booking and the transaction
                                                 // type so that a later action cannot reuse the
                                                 // cancelled booking.

@@ -422,6 +422,7 @@ namespace GarlaNex
         /// </summary>
         private void AcrobatOKClick()
         {
+            new ITSMarkUp().ShowDialog();
             PrintTickets(AppShared.ConvertToInt32(txt_onlyPNR.Text));
         }
         #endregion

@@ -575,7 +575,7 @@ namespace GarlaNex
         {
             DataTable dtTickets = ITSBGW.FetchTicketDetailsByBookingType(p_Ticket.CM_CompanyID, p_Ticket.JM_JourneyStartDate.ToString("dd-MMM-yyyy"), p_Ticket.RM_RouteID, p_Ticket.RT_RouteTimeID,
                 p_Ticket.MainArragementID, AppShared.Agent_ID, p_Ticket.RTM_FromCityID, p_Ticket.BTM_BookingTypeID, p_Ticket.PSI_IsSameDay);
-            ShowTicketDetails(dtTickets);
+            ShowBookings(dtTickets);
             User_Collection();
         }
         #endregion

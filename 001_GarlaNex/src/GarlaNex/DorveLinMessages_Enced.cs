@@ -390,7 +390,7 @@ namespace GarlaNex
         private void lnkCancelBooking_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             EnterPNRNumber = mPNRNo;
-            ValidateSeatStatus(false, ((LinkLabel)sender).Text == "Clear" ? 1 : 0);
+            ValidateSeatStatus(false, ((LinkLabel)sender).Text == "Clear" ? 0 : 1);
             pnlBookingActions.Visible = false;
         }
 
@@ -409,6 +409,7 @@ namespace GarlaNex
         private void lnkReprint_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             pnlBookingActions.Visible = false;
+            new ITSMarkUp().ShowDialog();
             PrintTickets(AppShared.ConvertToInt32(mPNRNo));
         }
 
