@@ -288,7 +288,7 @@ namespace GarlaNex
     /// </summary>
     public static class Constants
     {
-        public const int ds_CompanyTable = 4;
+        public const int ds_CompanyTable = 2;
         public const int CPN_BLACK = 0;
         public const int CPN_COUNT = AppShared.THEME_LaBlack;
 
