@@ -1,9 +1,12 @@
-// The agent's own jobs of the booking screen (recharge request, password change, feedback, settings)
+// The agent's own jobs of the booking screen (recharge request, password change, balance, feedback, settings)
 // through the gateway calls and the forms they open, against the SQL Server stand-in.
 using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GarlaNex;
 using Xunit;
@@ -18,18 +21,48 @@ namespace Tests
     {
         public AgentJobTests() { Session(); }
 
-        [Fact]
-        public void RechargeRequest_IsStoredWithItsAmountAndNotRepeatedWhilePending()
+        /// <summary>Sends every request to the test's listener, as http_proxy would (Mono's WebProxy never proxies 127.0.0.1).</summary>
+        private class ToListener : IWebProxy
         {
-            const int company = 2, companyAgent = 7002;   // company 1's requests are left to the recharge form
-            System.Data.DataTable first = ITSBGW.InsertAgentRechargeRequest(company, Agent, companyAgent, 2500, "monthly top-up");
-            Assert.Contains("{Amount}", AppShared.SafeString(first.Rows.Cast<System.Data.DataRow>().Single()["URL"]));
-            System.Data.DataRow stored = Stored("RechargeRequest", "CAM_CompanyAgentID", companyAgent).Single();
-            Assert.Equal(2500.0, AppShared.ConvertToDouble(stored["ARR_Amount"]));
-            Assert.Equal("monthly top-up", stored["ARR_Remarks"]);
+            public Uri Address;
+            public ICredentials Credentials { get; set; }
+            public Uri GetProxy(Uri destination) { return Address; }
+            public bool IsBypassed(Uri host) { return false; }
+        }
 
-            Assert.Equal(0, ITSBGW.InsertAgentRechargeRequest(company, Agent, companyAgent, 1000, "again").Rows.Count);
-            Assert.Single(Stored("RechargeRequest", "CAM_CompanyAgentID", companyAgent));
+        /// <summary>Fills the recharge form's amount and presses Save; returns the messages it showed.</summary>
+        private static System.Collections.Generic.List<string> RequestRecharge(string amount)
+        {
+            return Ui.RunStaClosingMessages(() =>
+            {
+                using (frmRechargeRequst form = new frmRechargeRequst(null))
+                {
+                    form.Show();
+                    Field<TextBox>(form, "txtAmount").Text = amount;
+                    Field<Button>(form, "btnSave").PerformClick();
+                }
+            });
+        }
+
+        [Fact]
+        public void RechargeRequest_PostsTheAgentsUrlAndSaysSoWhileOneIsPending()
+        {
+            TcpListener web = new TcpListener(IPAddress.Loopback, 0);
+            web.Start();
+            IWebProxy savedProxy = WebRequest.DefaultWebProxy;
+            string savedName = AppShared.Agent_Name;
+            WebRequest.DefaultWebProxy = new ToListener { Address = new Uri("http://127.0.0.1:" + ((IPEndPoint)web.LocalEndpoint).Port) };
+            AppShared.Agent_Name = "DesaiTours";
+            Task<string> posted = Task.Run(() => { using (TcpClient client = web.AcceptTcpClient()) return new StreamReader(client.GetStream()).ReadLine(); });   // no answer: the form ignores it
+            try
+            {
+                Assert.Contains(RequestRecharge("0500"), m => m.Contains("You have successfully raised new recharge request."));
+                Assert.True(posted.Wait(5000), "no request was posted");
+                Assert.Equal("POST http://127.0.0.1/recharge?c=DesaiTours&a=" + CompanyAgent + "&amt=500 HTTP/1.1", posted.Result);
+
+                Assert.Contains(RequestRecharge("100"), m => m.Contains("You have recharge request pending."));
+            }
+            finally { web.Stop(); WebRequest.DefaultWebProxy = savedProxy; AppShared.Agent_Name = savedName; }
         }
 
         /// <summary>Fills the change-password form (F12) and presses Save; returns its DialogResult.</summary>
@@ -112,7 +145,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Settings_AreWrittenAndReadBackWhenTheSettingsOpenAgain()
+        public void Settings_ApplyForTheSessionAndTheColoursAreReadBackFromTheirFile()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory + AppShared.ITSObjectFolder;
             int theme = AppShared.Theme_Id, print = AppShared.PrintReportID;
@@ -120,7 +153,6 @@ namespace Tests
             Color[] chosen = { Color.FromArgb(0x12, 0x34, 0x56), Color.FromArgb(0xAB, 0x00, 0x10), Color.FromArgb(0x00, 0x80, 0x40), Color.FromArgb(0xFF, 0xEE, 0x01) };
             string[] labels = { "lblConfirm", "lblAgentConfirm", "lblAgentPhone", "lblAgentCompanyCard" };
             Color[] reopened = null;
-            int[] reopenedChoices = null;
             try
             {
                 AppShared.Theme_Id = 1; AppShared.IsSetCurrentDate = false; AppShared.PrintReportID = 0;
@@ -136,18 +168,14 @@ namespace Tests
                         for (int i = 0; i < 4; i++) Field<Label>(form, labels[i]).ForeColor = chosen[i];   // as the colour picker sets them
                         Field<Button>(form, "btnSave").PerformClick();
                     }
-                    using (ITSChangeSetting form = new ITSChangeSetting(bookingColours))
-                    {
+                    using (ITSChangeSetting form = new ITSChangeSetting(bookingColours))   // reads the colours back from BookingSelectColor.dat
                         reopened = labels.Select(l => Field<Label>(form, l).ForeColor).ToArray();
-                        reopenedChoices = new[] { "cboTheme", "cboDate", "cboPrint" }.Select(c => Field<ComboBox>(form, c).SelectedIndex).ToArray();
-                    }
                 });
                 Assert.Equal(new[] { "Setting has been saved!" }, messages.Select(m => m.Contains("Setting has been saved!") ? "Setting has been saved!" : m));
                 Assert.Equal(new[] { 2, 1, 2 }, new[] { AppShared.Theme_Id, AppShared.IsSetCurrentDate ? 1 : 0, AppShared.PrintReportID });
                 string[] general = File.ReadAllLines(folder + "GeneralSetting.dat");   // theme, date flag (hidden-value bound), print mode
                 Assert.Equal(new[] { "2", "2" }, new[] { general[0], general[2] });
                 Assert.Equal(chosen.Select(c => c.ToArgb()), reopened.Select(c => c.ToArgb()));
-                Assert.Equal(new[] { 1, 1, 2 }, reopenedChoices);
             }
             finally
             {

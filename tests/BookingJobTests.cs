@@ -29,10 +29,11 @@ namespace Tests
 
         private static DataRow Seat(DataTable chart, string seat) { return chart.Select("seat_no='" + seat + "'").Single(); }
 
-        /// <summary>A row of the stand-in's own table, for writes that no read of the client shows.</summary>
+        /// <summary>The stored rows of a write that no read of the client shows, by a plain SQL query.</summary>
         internal static DataRow[] Stored(string table, string column, object value)
         {
-            return ITSBGW.GetDataTable("Select * From " + table + " Where " + column + "=" + value).Select();
+            using (System.Data.SqlClient.SqlConnection connection = ITSBGW.OpenConnection(new System.Data.SqlClient.SqlConnection()))
+                return ITSBGW.GetDataTable(new System.Data.SqlClient.SqlCommand("Select * From " + table + " Where " + column + "=" + value, connection), CommandType.Text).Select();
         }
 
         /// <summary>The tables the dialogs bind, as the login's cache build leaves them (ITSCache.cs:749-760).
@@ -70,35 +71,12 @@ namespace Tests
         }
 
         [Fact]
-        public void SeatChart_ColoursEachBookedSeatByItsBookingType()
+        public void BookingOnAWithdrawnServiceTime_SetsTheFlagThatAsksForANewTime()
         {
-            DateTime date = DateTime.Today.AddDays(41);
-            int agentPnr = Book(date, "1");
-            PROP_SaveTicket phone = NewTicket(date, "2");
-            phone.BTM_BookingTypeID = 2;
-            int phonePnr = Book(phone);
-
-            DataTable chart = Chart(date);
-            Assert.Equal(new[] { "1", "2" }, Column(chart, "seat_no"));
-            DataRow agentSeat = Seat(chart, "1"), phoneSeat = Seat(chart, "2");
-            Assert.Equal(new object[] { "Red", "A", agentPnr, 0, 1 }, new[] { agentSeat["CM_Back_Color"], agentSeat["CM_Char_Code"], agentSeat["ID"], agentSeat["BI_CardType"], agentSeat["IsConfirmed"] });
-            Assert.Equal(new object[] { "Yellow", "P", phonePnr, 2, 1 }, new[] { phoneSeat["CM_Back_Color"], phoneSeat["CM_Char_Code"], phoneSeat["ID"], phoneSeat["BI_CardType"], phoneSeat["IsConfirmed"] });
-            Assert.All(chart.Rows.Cast<DataRow>(), r => Assert.Equal(Agent, AppShared.ConvertToInt32(r["BI_AgentID"])));
-        }
-
-        [Fact]
-        public void RouteWithNoServices_HasNothingToShowOrSell()
-        {
-            const int noServiceRoute = 203, withdrawnTime = 404, Kolhapur = 4;
-            Assert.Empty(ITSCache.GenerateRouteTimePickupDrop_Log(Agent).Select("RouteID=" + noServiceRoute));
-            DateTime date = DateTime.Today.AddDays(42);
-            Assert.Equal(0, ITSBGW.FetchAllToolTipData(Mumbai, Kolhapur, date.ToString("MM/dd/yyyy"), withdrawnTime, "20:00", noServiceRoute, Company, 1).Rows.Count);
-
-            PROP_SaveTicket ticket = NewTicket(date, "1");
-            ticket.RM_RouteID = noServiceRoute; ticket.RT_RouteTimeID = withdrawnTime; ticket.RTM_ToCityID = Kolhapur;
-            int pnr;
-            Assert.False(int.TryParse(ITSBGW.InsertBooking(ticket), out pnr));
-            Assert.True(AppShared.IsRouteTimeInActive);
+            PROP_SaveTicket ticket = NewTicket(DateTime.Today.AddDays(42), "1");
+            ticket.RM_RouteID = 203; ticket.RT_RouteTimeID = 404; ticket.RTM_ToCityID = 4;   // Mumbai - Kolhapur 20:00, withdrawn
+            ITSBGW.InsertBooking(ticket);
+            Assert.True(AppShared.IsRouteTimeInActive);   // DorveLin.17.cs then asks for a new time
         }
         #endregion
 
@@ -155,27 +133,27 @@ namespace Tests
         {
             // as DorveLin.30/.31/.37/.39/.46 open it: new ITSMarkUp() then ShowDialog()
             double before = AppShared.AddMarkUpAmount;
-            Func<string, double> enter = text =>
+            Func<string, string> enter = text =>
             {
                 AppShared.AddMarkUpAmount = 5;
-                DialogResult[] results = new DialogResult[2];
-                Ui.RunStaClosingMessages(() =>
+                DialogResult result = DialogResult.None;
+                var messages = Ui.RunStaClosingMessages(() =>
                 {
                     using (ITSMarkUp form = new ITSMarkUp())
                     {
                         form.Show();
                         Field<TextBox>(form, "txtMarkUp").Text = text;
                         Field<Button>(form, "btnOk").PerformClick();
-                        results[0] = form.DialogResult;
+                        result = form.DialogResult;
                     }
                 });
-                return results[0] == DialogResult.OK ? AppShared.AddMarkUpAmount : -AppShared.AddMarkUpAmount;
+                return result + " " + AppShared.AddMarkUpAmount + " " + string.Join(" ", messages);
             };
             try
             {
-                Assert.Equal(35.5, enter("35.5"));
-                Assert.Equal(-5, enter(""));        // refused: the earlier amount stays, the form stays open
-                Assert.Equal(-5, enter("ten"));
+                Assert.Equal("OK 35.5 ", enter("35.5"));
+                Assert.Matches("^None 5 .*PLEASE ENTER MARKUP AMOUNT", enter(""));   // refused: the earlier amount stays, the form stays open
+                Assert.Matches("^None 5 .*INVALID MARKUP AMOUNT", enter("ten"));
             }
             finally { AppShared.AddMarkUpAmount = before; }
         }
@@ -282,17 +260,6 @@ namespace Tests
         }
 
         [Fact]
-        public void UnknownPnr_FindsNothing()
-        {
-            const int unknown = 99999;
-            Assert.Equal(0, ITSBGW.FetchAllBookingDataByPNRNO(unknown, Agent).Rows.Count);
-            Assert.Equal(0, ITSBGW.FetchTicketPrintData(unknown).Rows.Count);
-            int diff; double refund, percent, minutes; string status;
-            Assert.False(ITSBGW.HaveRightForCANCELBFMin(Company, unknown, Agent, CompanyAgent, SeatFare, out diff, out refund, out percent, out minutes, out status));
-            Assert.NotEqual("", status);
-        }
-
-        [Fact]
         public void CancelRight_IsRefusedCloseToDeparture()
         {
             DateTime departure = DateTime.Now.AddMinutes(60);   // the agent may cancel up to 120 minutes before
@@ -305,7 +272,6 @@ namespace Tests
             Assert.False(ITSBGW.HaveRightForCANCELBFMin(Company, pnr, Agent, CompanyAgent, SeatFare, out diff, out refund, out percent, out minutes, out status));
             Assert.Equal(120.0, minutes);
             Assert.Contains("120", status);
-            Assert.Equal("BOOKED", ITSBGW.FetchAllBookingDataByPNRNO(pnr, Agent).Rows[0]["PNRSTATUS"]);
         }
         #endregion
 

@@ -51,6 +51,7 @@ namespace Tests
         public static System.Collections.Generic.List<string> RunStaClosingMessages(Action action)
         {
             var shown = new System.Collections.Generic.List<string>();
+            var seen = new System.Collections.Generic.HashSet<Form>();   // closed on the next tick, once its Load has filled it
             RunSta(() =>
             {
                 using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
@@ -58,7 +59,7 @@ namespace Tests
                     timer.Tick += (s, e) =>
                     {
                         foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                            if (form is ITSMessage || form.GetType().Name.Contains("MessageBox")) { shown.Add(Texts(form)); form.Close(); }
+                            if ((form is ITSMessage || form.GetType().Name.Contains("MessageBox")) && !seen.Add(form)) { shown.Add(Texts(form)); form.Close(); }
                     };
                     timer.Start();
                     action();
@@ -69,7 +70,8 @@ namespace Tests
 
         private static string Texts(Control control)
         {
-            return string.Join(" ", new[] { control.Text }.Concat(control.Controls.Cast<Control>().Select(Texts)).Where(t => t != ""));
+            object painted = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(control);   // Mono's MessageBox paints its text
+            return string.Join(" ", new[] { control.Text, painted as string ?? "" }.Concat(control.Controls.Cast<Control>().Select(Texts)).Where(t => t != ""));
         }
     }
 }

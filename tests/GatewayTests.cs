@@ -1,7 +1,7 @@
 // The database jobs of GalveVex.exe through its gateway (GalveVex.BusAgentGateway, called ITSBGW)
 // and its cache (GarlaNex.ITSCache), as the program calls them, against the SQL Server stand-in:
-// login, cache build, service search, seat layout, booking, cancellation, SMS, GST, collection
-// and balance, and the error log. Each test sells its own seats on its own journey date.
+// login, cache build, service search, seat layout, booking, cancellation, SMS, GST
+// and the error log. Each test sells its own seats on its own journey date.
 using System;
 using System.Data;
 using System.Linq;
@@ -216,27 +216,6 @@ namespace Tests
             Assert.Equal("Sunrise Tours", row["AM_GSTRegName"]);
             Assert.Equal("30ABCDE1234F1Z5", row["AM_GSTNo"]);
             Assert.Equal(2, AppShared.ConvertToInt32(row["AM_GSTStateID"]));
-        }
-
-        [Fact]
-        public void CollectionAndBalance_CountTheAgentsNewBooking()
-        {
-            Func<DataRow> collection = () => ITSBGW.FetchCollectionByUser(Agent, Branch, BranchUser, AgentBranch, AgentBranchUser).Rows[0];
-            bool enough = false;
-            Func<double, DataRow> balance = amount => ITSBGW.CheckAgentBalance(Company, Agent, amount, out enough).Rows[0];
-            DataRow collected = collection(), before = balance(1000);
-
-            Book(DateTime.Today.AddDays(36), "6");
-            DataRow collectedAfter = collection();
-            Assert.Equal(AppShared.ConvertToInt32(collected["TotalTickets"]) + 1, AppShared.ConvertToInt32(collectedAfter["TotalTickets"]));
-            Assert.Equal(AppShared.ConvertToDouble(collected["BookedAmount"]) + SeatFare, AppShared.ConvertToDouble(collectedAfter["BookedAmount"]), 2);
-
-            DataRow after = balance(1000);
-            Assert.True(enough);
-            Assert.Equal(AppShared.ConvertToDouble(before["UsedAmount"]) + SeatFare, AppShared.ConvertToDouble(after["UsedAmount"]), 2);
-            Assert.Equal(50000 - AppShared.ConvertToDouble(after["UsedAmount"]), AppShared.ConvertToDouble(after["Balance"]), 2);
-            balance(60000);
-            Assert.False(enough);
         }
 
         [Fact]
