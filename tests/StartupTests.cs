@@ -42,6 +42,9 @@ namespace Tests
             Assert.Equal(ITSMessageBox.DialogResult.Yes, Answer(ITSMessageBox.MessageButtons.YesNo, "btnYes"));
             Assert.Equal(ITSMessageBox.DialogResult.No, Answer(ITSMessageBox.MessageButtons.YesNo, "btnNo"));
             Assert.Equal(ITSMessageBox.DialogResult.Ok, Answer(ITSMessageBox.MessageButtons.Ok, "btnOk"));
+            // The exit question: OK (btnYes) exits, Cancel does not.
+            Assert.Equal(ITSMessageBox.DialogResult.Ok, Answer(ITSMessageBox.MessageButtons.OKCancel, "btnYes"));
+            Assert.Equal(ITSMessageBox.DialogResult.Cancel, Answer(ITSMessageBox.MessageButtons.OKCancel, "btnCancel"));
             // Retry and Cancel both come back as Retry, as the code says.
             Assert.Equal(ITSMessageBox.DialogResult.Retry, Answer(ITSMessageBox.MessageButtons.RetryCancel, "btnCancel"));
         }

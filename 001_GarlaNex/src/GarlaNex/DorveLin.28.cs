@@ -278,6 +278,8 @@ namespace GarlaNex
             if (dt.Columns.Contains("RTM_FromCityID") && dt.Columns.Contains("RTM_ToCityID"))
             {
                 dt.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
+                if (AppShared.CM_CompanyIDCSV != "")
+                    dt.DefaultView.RowFilter += " AND CM_CompanyID IN (" + AppShared.CM_CompanyIDCSV + ")";
                 dt = dt.DefaultView.ToTable();
             }
             BindRouteTimeCount(dt);

@@ -17,7 +17,8 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        PROP_CurBookingVars CurrentTicket = new PROP_CurBookingVars();
+        // The screen's current booking variables, kept by GetSelectedRouteDetails.
+        PROP_CurBookingVars CurrentTicket { get { return c15802a782a8374846b6abddc2834cf94; } set { c15802a782a8374846b6abddc2834cf94 = value; } }
         bool ISCOUNTCHART;
         bool IsTopupRelated;
         bool ISFARECHART;
@@ -31,8 +32,6 @@ namespace GarlaNex
         /// </summary>
         private void DorveLin_KeyDown(object sender, KeyEventArgs e)
         {
-            CompanyCard_KeyDown(sender, e);
-
             // Nudge the cursor while the pointer image is shown.
             if (pctMouseCursor.Visible)
             {

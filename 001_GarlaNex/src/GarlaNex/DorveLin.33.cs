@@ -12,9 +12,12 @@ namespace GarlaNex
     {
         #region Fields
         bool IsA4;
-        bool IsLTR;
+        // The send panel is placed by the form's own reading direction.
+        bool IsLTR { get { return this.RightToLeft != RightToLeft.Yes; } }
         // The channel the panel opens for is the one the save (DorveLin.49.cs) acts on.
         AppShared.EmailSms _ReservationChannel { get { return _EmailSms; } set { _EmailSms = value; } }
+        // The send box is the first commit's textBox1 (read by the save, DorveLin.49.cs).
+        TextBox ctlSendTo { get { return textBox1; } }
         // The booking's mobile number and e-mail as read by Clean(); they prefill the send box.
         string MobileNum { get { return strBookingMsgText; } }
         string EmailAddress { get { return strBookingMailText; } }

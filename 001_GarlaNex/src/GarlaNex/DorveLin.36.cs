@@ -365,6 +365,10 @@ namespace GarlaNex
 
 
         #region Ticket list helpers
+        // The ticket grid and its group box are the first commit's bookingGrid and bookingGroupBox.
+        DataGridView cba82b0b89c5dee4f331ee3684b8598a4 { get { return bookingGrid; } }
+        GroupBox cb40f624059c2694ec2a90e195a8ad047 { get { return bookingGroupBox; } }
+
         /// <summary>
         /// Puts the cursor back to the arrow after the ticket grid's action columns.
         /// </summary>

@@ -206,8 +206,8 @@ namespace GarlaNex
 
 		private void picBoxExit_Click(object sender, EventArgs e)
 		{
-			// The application closes only when the dialog returns 0.
-			if (ITSMessageBox.Show("OBLAVO_ITS.Properties.Resources.BtnExit", AppShared.MessageTitle, ITSMessageBox.MessageButtons.OKCancel, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Question) == 0)
+			// The application closes only when OK is chosen.
+			if (ITSMessageBox.Show("OBLAVO_ITS.Properties.Resources.BtnExit", AppShared.MessageTitle, ITSMessageBox.MessageButtons.OKCancel, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.Ok)
 			{
 				Application.DoEvents();
 				Application.Exit();

@@ -118,7 +118,7 @@ namespace GarlaNex
 
 
         #region DorveLin Event Handlers
-        private void picbAdd_MouseEnter(object sender, MouseEventArgs e)
+        private void picbAdd_MouseEnter(object sender, EventArgs e)
         {
             // This frame is removed again by the MouseLeave handler that takes MouseEventArgs.
             c7f1a8a9b23cedfd4f8090f3cbad22573.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -127,6 +127,7 @@ namespace GarlaNex
         private void picbAdd_MouseLeave(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Default;
+            picbAdd_MouseLeave(sender, e as MouseEventArgs);
         }
 
         private void picbAdd_MouseHover(object sender, EventArgs e)
@@ -145,7 +146,7 @@ namespace GarlaNex
 
         
 
-        private void picbRemove_MouseEnter(object sender, MouseEventArgs e)
+        private void picbRemove_MouseEnter(object sender, EventArgs e)
         {
             cd8f33c264f76e899f5b8a87f62d10354.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
@@ -165,6 +166,7 @@ namespace GarlaNex
         private void picbRemove_MouseLeave(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Default;
+            picbRemove_MouseLeave(sender, e as MouseEventArgs);
         }
 
 

@@ -211,7 +211,7 @@ namespace GarlaNex
             this.ctlHeaderBar = new System.Windows.Forms.Panel();
             this.ctlPNLTickets = new System.Windows.Forms.Panel();
             this.ctlPnlSMS = new System.Windows.Forms.Panel();
-            this.ctlSendTo = new System.Windows.Forms.TextBox();
+            this.textBox1 = new System.Windows.Forms.TextBox();
             this.drp_jdate = new System.Windows.Forms.TextBox();
             this.dynamicpanel = new System.Windows.Forms.Panel();
             this.edt_bkset = new System.Windows.Forms.TextBox();
@@ -427,9 +427,9 @@ namespace GarlaNex
             this.c97305c24bc034428b12ec2e3ec055fe9 = new System.Windows.Forms.TextBox();
             this.c990a901e7dbf0b7e3334f30f45f8ea5b = new System.Windows.Forms.Label();
             this.ca1681d126be6c5b184fc6b9ce01f07f1 = new System.Windows.Forms.Panel();
-            this.cb40f624059c2694ec2a90e195a8ad047 = new System.Windows.Forms.GroupBox();
+            this.bookingGroupBox = new System.Windows.Forms.GroupBox();
             this.cb89404c5896e78971c3cb107af706516 = new System.Windows.Forms.Label();
-            this.cba82b0b89c5dee4f331ee3684b8598a4 = new System.Windows.Forms.DataGridView();
+            this.bookingGrid = new System.Windows.Forms.DataGridView();
             this.cc8323e3807397e82a864ff83da945dc5 = new System.Windows.Forms.ComboBox();
             this.ccc6262f1d987cc0630e9ce0d25c20180 = new System.Windows.Forms.ToolTip(this.components);
             this.cd4668989b35360c5f461236dbe0842ed = new System.Windows.Forms.ComboBox();
@@ -607,7 +607,7 @@ namespace GarlaNex
             this.BodP_SPL_mobile = new System.Windows.Forms.Panel();
             this.BodP_SPL_pobile = new System.Windows.Forms.Panel();
             this.pnlMainInput = new System.Windows.Forms.Panel();
-            this.cb40f624059c2694ec2a90e195a8ad047.SuspendLayout();
+            this.bookingGroupBox.SuspendLayout();
             this.pnlBooking.SuspendLayout();
             this.pnlFooter.SuspendLayout();
             this.pnlHeader.SuspendLayout();
@@ -616,7 +616,7 @@ namespace GarlaNex
             this.pnlSearch.SuspendLayout();
             this.pnlSeatMap.SuspendLayout();
             this.pnlSummary.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.cba82b0b89c5dee4f331ee3684b8598a4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bookingGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBookings)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PB_Logo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LogoBW)).BeginInit();
@@ -834,12 +834,12 @@ namespace GarlaNex
             this.ca1681d126be6c5b184fc6b9ce01f07f1.Name = "ca1681d126be6c5b184fc6b9ce01f07f1";
             this.ca1681d126be6c5b184fc6b9ce01f07f1.Size = new System.Drawing.Size(90, 40);
             // 
-            // cb40f624059c2694ec2a90e195a8ad047
+            // bookingGroupBox
             // 
-            this.cb40f624059c2694ec2a90e195a8ad047.Controls.Add(this.cba82b0b89c5dee4f331ee3684b8598a4);
-            this.cb40f624059c2694ec2a90e195a8ad047.Location = new System.Drawing.Point(6, 234);
-            this.cb40f624059c2694ec2a90e195a8ad047.Name = "cb40f624059c2694ec2a90e195a8ad047";
-            this.cb40f624059c2694ec2a90e195a8ad047.Size = new System.Drawing.Size(206, 200);
+            this.bookingGroupBox.Controls.Add(this.bookingGrid);
+            this.bookingGroupBox.Location = new System.Drawing.Point(6, 234);
+            this.bookingGroupBox.Name = "bookingGroupBox";
+            this.bookingGroupBox.Size = new System.Drawing.Size(206, 200);
             // 
             // cb89404c5896e78971c3cb107af706516
             // 
@@ -848,13 +848,13 @@ namespace GarlaNex
             this.cb89404c5896e78971c3cb107af706516.Name = "cb89404c5896e78971c3cb107af706516";
             this.cb89404c5896e78971c3cb107af706516.Size = new System.Drawing.Size(206, 18);
             // 
-            // cba82b0b89c5dee4f331ee3684b8598a4
+            // bookingGrid
             // 
-            this.cba82b0b89c5dee4f331ee3684b8598a4.Location = new System.Drawing.Point(6, 18);
-            this.cba82b0b89c5dee4f331ee3684b8598a4.AllowUserToAddRows = false;
-            this.cba82b0b89c5dee4f331ee3684b8598a4.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.cba82b0b89c5dee4f331ee3684b8598a4.Name = "cba82b0b89c5dee4f331ee3684b8598a4";
-            this.cba82b0b89c5dee4f331ee3684b8598a4.Size = new System.Drawing.Size(194, 176);
+            this.bookingGrid.Location = new System.Drawing.Point(6, 18);
+            this.bookingGrid.AllowUserToAddRows = false;
+            this.bookingGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.bookingGrid.Name = "bookingGrid";
+            this.bookingGrid.Size = new System.Drawing.Size(194, 176);
             // 
             // cc8323e3807397e82a864ff83da945dc5
             // 
@@ -1409,7 +1409,7 @@ namespace GarlaNex
             this.pnlSummary.Controls.Add(this.c29813e6aa6dd9505522500c606cb3336);
             this.pnlSummary.Controls.Add(this.c3f7f3104ef830626f5b49cdae3347b1a);
             this.pnlSummary.Controls.Add(this.c990a901e7dbf0b7e3334f30f45f8ea5b);
-            this.pnlSummary.Controls.Add(this.cb40f624059c2694ec2a90e195a8ad047);
+            this.pnlSummary.Controls.Add(this.bookingGroupBox);
             this.pnlSummary.Controls.Add(this.cb89404c5896e78971c3cb107af706516);
             this.pnlSummary.Controls.Add(this.cc8323e3807397e82a864ff83da945dc5);
             this.pnlSummary.Controls.Add(this.cd4668989b35360c5f461236dbe0842ed);
@@ -2246,6 +2246,7 @@ namespace GarlaNex
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.KeyPreview = true;
             this.Controls.Add(this.pnlBooking);
             this.Controls.Add(this.pnlSummary);
             this.Controls.Add(this.pnlSearch);
@@ -2257,7 +2258,7 @@ namespace GarlaNex
             this.Text = "DorveLin";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.DorveLin_Load);
-            this.cb40f624059c2694ec2a90e195a8ad047.ResumeLayout(false);
+            this.bookingGroupBox.ResumeLayout(false);
             this.pnlBooking.ResumeLayout(false);
             this.pnlFooter.ResumeLayout(false);
             this.pnlHeader.ResumeLayout(false);
@@ -2266,7 +2267,7 @@ namespace GarlaNex
             this.pnlSearch.ResumeLayout(false);
             this.pnlSeatMap.ResumeLayout(false);
             this.pnlSummary.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.cba82b0b89c5dee4f331ee3684b8598a4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bookingGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBookings)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PB_Logo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.LogoBW)).EndInit();
@@ -2793,10 +2794,9 @@ namespace GarlaNex
             this.ctlPnlSMS.Name = "ctlPnlSMS";
             this.Controls.Add(this.ctlPnlSMS);
             // 
-            // ctlSendTo
+            // textBox1
             // 
-            this.ctlSendTo.Name = "ctlSendTo";
-            this.Controls.Add(this.ctlSendTo);
+            this.textBox1.Name = "textBox1";
             // 
             // drp_jdate
             // 
@@ -2856,7 +2856,6 @@ namespace GarlaNex
             // lblNote
             // 
             this.lblNote.Name = "lblNote";
-            this.Controls.Add(this.lblNote);
             // 
             // lblPNRNo
             // 
@@ -3306,7 +3305,6 @@ namespace GarlaNex
             // txtRemarks
             // 
             this.txtRemarks.Name = "txtRemarks";
-            this.Controls.Add(this.txtRemarks);
             // 
             // txtSCommPer
             // 
@@ -3472,6 +3470,7 @@ namespace GarlaNex
             // 
             this.txt_cardNo.Name = "txt_cardNo";
             this.Controls.Add(this.txt_cardNo);
+            this.txt_cardNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CompanyCard_KeyDown);
             // 
             // txt_cell
             // 
@@ -3796,12 +3795,10 @@ namespace GarlaNex
             // lblEmailSMS
             // 
             this.lblEmailSMS.Name = "lblEmailSMS";
-            this.Controls.Add(this.lblEmailSMS);
             // 
             // lblEmail
             // 
             this.lblEmail.Name = "lblEmail";
-            this.Controls.Add(this.lblEmail);
             // 
             // buttonFeedBack
             // 
@@ -3811,7 +3808,6 @@ namespace GarlaNex
             this.pictureSave = new System.Windows.Forms.PictureBox();
             this.pictureClose = new System.Windows.Forms.PictureBox();
             this.txt_FeedBack = new System.Windows.Forms.TextBox();
-            this.textBox1 = this.ctlSendTo;
             this.txt_SetPNRNo.Name = "txt_SetPNRNo";
             this.pictureSave.Name = "pictureSave";
             this.pictureClose.Name = "pictureClose";
@@ -3819,7 +3815,7 @@ namespace GarlaNex
             this.ctlPnlSMS.Visible = false;
             this.ctlPnlSMS.Controls.Add(this.lblNote);
             this.ctlPnlSMS.Controls.Add(this.txt_SetPNRNo);
-            this.ctlPnlSMS.Controls.Add(this.ctlSendTo);
+            this.ctlPnlSMS.Controls.Add(this.textBox1);
             this.ctlPnlSMS.Controls.Add(this.pictureSave);
             this.ctlPnlSMS.Controls.Add(this.pictureClose);
             this.ctlPNLTickets.Controls.Add(this.lblEmailSMS);
@@ -3856,77 +3852,62 @@ namespace GarlaNex
             // t_Age
             // 
             this.t_Age.Name = "t_Age";
-            this.Controls.Add(this.t_Age);
             // 
             // t_Name
             // 
             this.t_Name.Name = "t_Name";
-            this.Controls.Add(this.t_Name);
             // 
             // cb_city
             // 
             this.cb_city.Name = "cb_city";
-            this.Controls.Add(this.cb_city);
             // 
             // cb_icard
             // 
             this.cb_icard.Name = "cb_icard";
-            this.Controls.Add(this.cb_icard);
             // 
             // txtIDNumber
             // 
             this.txtIDNumber.Name = "txtIDNumber";
-            this.Controls.Add(this.txtIDNumber);
             // 
             // cb_discount
             // 
             this.cb_discount.Name = "cb_discount";
-            this.Controls.Add(this.cb_discount);
             // 
             // cb_freshh
             // 
             this.cb_freshh.Name = "cb_freshh";
-            this.Controls.Add(this.cb_freshh);
             // 
             // lblage
             // 
             this.lblage.Name = "lblage";
-            this.Controls.Add(this.lblage);
             // 
             // lblName
             // 
             this.lblName.Name = "lblName";
-            this.Controls.Add(this.lblName);
             // 
             // lblCity
             // 
             this.lblCity.Name = "lblCity";
-            this.Controls.Add(this.lblCity);
             // 
             // lblIDetails
             // 
             this.lblIDetails.Name = "lblIDetails";
-            this.Controls.Add(this.lblIDetails);
             // 
             // lblIDNumber
             // 
             this.lblIDNumber.Name = "lblIDNumber";
-            this.Controls.Add(this.lblIDNumber);
             // 
             // lblRemarks
             // 
             this.lblRemarks.Name = "lblRemarks";
-            this.Controls.Add(this.lblRemarks);
             // 
             // lblDisco
             // 
             this.lblDisco.Name = "lblDisco";
-            this.Controls.Add(this.lblDisco);
             // 
             // lblfresh
             // 
             this.lblfresh.Name = "lblfresh";
-            this.Controls.Add(this.lblfresh);
             // 
             // TextBox3
             // 
@@ -4002,13 +3983,10 @@ namespace GarlaNex
             // AccountStatement
             // 
             this.AccountStatement.Name = "AccountStatement";
-            this.Controls.Add(this.AccountStatement);
             // 
             // AccountHandling
             // 
             this.AccountHandling.Name = "AccountHandling";
-            this.Controls.Add(this.AccountHandling);
-            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DorveLin_KeyDown);
             this.Shown += new System.EventHandler(this.DorveLin_Shown);
             this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
@@ -4038,17 +4016,15 @@ namespace GarlaNex
             // 
             this.c43183b9361404f6cb5d6ab936d40d65e.Name = "c43183b9361404f6cb5d6ab936d40d65e";
             this.Controls.Add(this.c43183b9361404f6cb5d6ab936d40d65e);
-            this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picbAdd_MouseEnter);
+            this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseEnter += new System.EventHandler(this.picbAdd_MouseEnter);
             // 
             // c83e1b95c7631294558d4410c50567252
             // 
             this.c83e1b95c7631294558d4410c50567252.Name = "c83e1b95c7631294558d4410c50567252";
             this.Controls.Add(this.c83e1b95c7631294558d4410c50567252);
-            this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picbAdd_MouseLeave);
             this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseHover += new System.EventHandler(this.picbAdd_MouseHover);
             this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseLeave += new System.EventHandler(this.picbAdd_MouseLeave);
-            this.cd8f33c264f76e899f5b8a87f62d10354.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picbRemove_MouseEnter);
-            this.cd8f33c264f76e899f5b8a87f62d10354.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picbRemove_MouseLeave);
+            this.cd8f33c264f76e899f5b8a87f62d10354.MouseEnter += new System.EventHandler(this.picbRemove_MouseEnter);
             this.cd8f33c264f76e899f5b8a87f62d10354.MouseHover += new System.EventHandler(this.picbRemove_MouseHover);
             this.cd8f33c264f76e899f5b8a87f62d10354.MouseLeave += new System.EventHandler(this.picbRemove_MouseLeave);
             this.c6b483dbccd419e754c175ebe8deb00ac.MouseHover += new System.EventHandler(this.txtFromPlace_MouseHover);
@@ -4056,7 +4032,6 @@ namespace GarlaNex
             this.c01429d778e3678a5ca06b4a7465ed18e.MouseEnter += new System.EventHandler(this.CargoLogin_MouseEnter);
             this.c01429d778e3678a5ca06b4a7465ed18e.MouseLeave += new System.EventHandler(this.CargoLogin_MouseLeave);
             this.c13ef6ab7d11926f7adcdcda30d428536.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BusScheduleLink_LinkClicked);
-            this.c13ef6ab7d11926f7adcdcda30d428536.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BusScheduleLink_LinkClicked_1);
             this.c13ef6ab7d11926f7adcdcda30d428536.MouseEnter += new System.EventHandler(this.BusScheduleLink_MouseEnter);
             this.c13ef6ab7d11926f7adcdcda30d428536.MouseHover += new System.EventHandler(this.BusScheduleLink_MouseHover);
             this.c13ef6ab7d11926f7adcdcda30d428536.MouseLeave += new System.EventHandler(this.BusScheduleLink_MouseLeave);
@@ -4098,7 +4073,6 @@ namespace GarlaNex
             this.cmb_fcity.DropDown += new System.EventHandler(this.cmb_fcity_DropDown);
             this.cmb_tocity.DropDown += new System.EventHandler(this.cmb_tocity_DropDown);
             this.cmbJourneyDate.DropDown += new System.EventHandler(this.cmbJourneyDate_DropDown);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Frm_Booking_KeyDown);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Frm_Booking_KeyUp);
             this.cmb_tocity.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cmb_tocity_KeyUp);
             this.cmb_RouteTimeCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmb_RouteTimeCount_KeyDown);
@@ -4288,10 +4262,10 @@ namespace GarlaNex
             this.btn_BookingType.Click += new System.EventHandler(this.btn_BookingType_Click);
             this.btn_RouteFilter.Click += new System.EventHandler(this.btn_RouteFilter_Click);
             this.btn_CheckBalance.Click += new System.EventHandler(this.btn_CheckBalance_Click);
-            this.cba82b0b89c5dee4f331ee3684b8598a4.CellMouseMove += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.RowDataCur_CellMouseMove);
-            this.cba82b0b89c5dee4f331ee3684b8598a4.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.RowDataCur_CellMouseLeave);
-            this.cba82b0b89c5dee4f331ee3684b8598a4.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.BookingGrid_CellHighlight);
-            this.cba82b0b89c5dee4f331ee3684b8598a4.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.BookingGrid_CellAction);
+            this.bookingGrid.CellMouseMove += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.RowDataCur_CellMouseMove);
+            this.bookingGrid.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.RowDataCur_CellMouseLeave);
+            this.bookingGrid.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.BookingGrid_CellHighlight);
+            this.bookingGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.BookingGrid_CellAction);
             this.cmb_fcity.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress);
             this.cmb_tocity.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress);
             this.cmb_fcity.DropDown += new System.EventHandler(this.ComboBox_DropDown);
@@ -4305,9 +4279,6 @@ namespace GarlaNex
             this.btn_SearchInPanel.Click += new System.EventHandler(this.btn_SearchInPanel_Click);
             this.btn_Acrobat.Click += new System.EventHandler(this.btn_Acrobat_Click);
             this.btnYes.Click += new System.EventHandler(this.btnYes_Click);
-            this.cmb_RouteTimeCount.DropDownClosed += new System.EventHandler(this.combo_KeyDown);
-            this.bookingGrid = this.cba82b0b89c5dee4f331ee3684b8598a4;
-            this.bookingGroupBox = this.cb40f624059c2694ec2a90e195a8ad047;
             this.seatHolderPanel = new System.Windows.Forms.Panel();
             this.seatHolderPanel.Name = "seatHolderPanel";
             this.Controls.Add(this.seatHolderPanel);
@@ -4338,6 +4309,7 @@ namespace GarlaNex
             this.cmb_fcity.Tag = "FROMCITYNAMES";
             this.cmb_tocity.Tag = "TOCITYNAMES";
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
@@ -4387,9 +4359,7 @@ namespace GarlaNex
         private System.Windows.Forms.TextBox c97305c24bc034428b12ec2e3ec055fe9;
         private System.Windows.Forms.Label c990a901e7dbf0b7e3334f30f45f8ea5b;
         private System.Windows.Forms.Panel ca1681d126be6c5b184fc6b9ce01f07f1;
-        private System.Windows.Forms.GroupBox cb40f624059c2694ec2a90e195a8ad047;
         private System.Windows.Forms.Label cb89404c5896e78971c3cb107af706516;
-        private System.Windows.Forms.DataGridView cba82b0b89c5dee4f331ee3684b8598a4;
         private System.Windows.Forms.ComboBox cc8323e3807397e82a864ff83da945dc5;
         private System.Windows.Forms.ToolTip ccc6262f1d987cc0630e9ce0d25c20180;
         private System.Windows.Forms.ComboBox cd4668989b35360c5f461236dbe0842ed;
@@ -4571,7 +4541,6 @@ namespace GarlaNex
         private System.Windows.Forms.Panel ctlHeaderBar;
         private System.Windows.Forms.Panel ctlPNLTickets;
         private System.Windows.Forms.Panel ctlPnlSMS;
-        private System.Windows.Forms.TextBox ctlSendTo;
         private System.Windows.Forms.TextBox drp_jdate;
         private System.Windows.Forms.Panel dynamicpanel;
         private System.Windows.Forms.TextBox edt_bkset;

@@ -51,14 +51,14 @@ namespace GarlaNex
             YesYes_PrintEditNo,
             YesPrintNo,
             RetryCancel,
-            // The dialog form's own layouts; OK is the same layout as Ok.
-            OK = Ok,
+            // The dialog form's own layouts, each a value of its own; OK is the same layout as Ok.
             OKCancel,
             YesNoCancel,
             YesNoIgnore,
             AbortRetryIgnore,
             Default,
-            None
+            None,
+            OK = Ok
         }
 
         public enum MessageDefaultButton
@@ -200,6 +200,12 @@ namespace GarlaNex
                 // Retry is returned for every way the form closes, including Cancel, so callers
                 // cannot tell the two buttons apart.
                 messageResult = DialogResult.Retry;
+            }
+            else if (messageBoxButton == MessageButtons.OKCancel)
+            {
+                // The form's OK here is btnYes.
+                if (result == System.Windows.Forms.DialogResult.Yes)
+                    messageResult = DialogResult.Ok;
             }
             // The form was shown modally, so ShowDialog does not dispose it; it is released here
             // before the forced collection.
