@@ -67,11 +67,12 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// The transactions of the booking balance check, as the ticket's TranType gives them.
+    /// The transactions of the booking balance check, as the save's TranType gives them: Booking
+    /// changes an existing booking (Update), Add issues a new ticket (Save).
     /// </summary>
     public static class EnumBusTransactionType
     {
-        public const AppShared.TransactionType Booking = AppShared.TransactionType.Booking;
-        public const AppShared.TransactionType Add = AppShared.TransactionType.AddNew;
+        public const AppShared.TransactionType Booking = AppShared.TransactionType.Update;
+        public const AppShared.TransactionType Add = AppShared.TransactionType.Save;
     }
 }

@@ -15,17 +15,19 @@ namespace GarlaNex
         public const string CONST_NUMBER_FORMAT_DECIMAL_2 = "0.00";
         public const string CONST_EXCEPTION_MESSAGE_ISVALIDDATA = "Error IsValidData of DorveLin : ";
 
-        // Passenger text boxes: their Tag, the slots of the passenger arrays (a base length plus
-        // one block per box) and how the fare loop steps through those slots.
-        public const string CONST_TAG_GENERATE_PASSENGER_TEXTBOX = "GENERATE_PASSENGER_TEXTBOX";
-        public const int CONST_JOURNEY_TYPE_ARR_LENGTH = 0;
-        public const int CONST_PASSENGERS_IN_JOURNEYTYPE_ARR_LENGTH = 1;
-        public const int CONST_JOURNEY_TYPE_INDEX_CALCULATION_INITIALIZE = 0;
-        public const int CONST_JOURNEY_TYPE_INDEX_CALCULATION_INCREMENT_AFTER_EVERY_ITERATION = 1;
+        // Seat boxes of the passenger rows: their Tag (the save's "Seat No"), the slots of the
+        // passenger arrays (8-slot rows, row 0 unused, as FillTextBox, ReviewAvailability and
+        // ResetControl step them) and how the fare loop steps through those slots.
+        public const string CONST_TAG_GENERATE_PASSENGER_TEXTBOX = "Seat No";
+        public const int CONST_JOURNEY_TYPE_ARR_LENGTH = 8;
+        public const int CONST_PASSENGERS_IN_JOURNEYTYPE_ARR_LENGTH = 8;
+        public const int CONST_JOURNEY_TYPE_INDEX_CALCULATION_INITIALIZE = 8;
+        public const int CONST_JOURNEY_TYPE_INDEX_CALCULATION_INCREMENT_AFTER_EVERY_ITERATION = 8;
 
-        // Part of a seat button's name that says which entry field it opens, and those fields.
-        public const int CONST_JOURNEY_TYPE_CLIEMT_OPEN_INDEX = 0;
-        public const int CONST_JOURNEY_TYPE_CLIEMT_OPEN_LENGTH = 1;
+        // Part of a seat button's name that gives its fare category (characters 3-4, as
+        // ReviewAvailability reads it), and the categories of the entry fields.
+        public const int CONST_JOURNEY_TYPE_CLIEMT_OPEN_INDEX = 3;
+        public const int CONST_JOURNEY_TYPE_CLIEMT_OPEN_LENGTH = 2;
         public const string CONST_KEY_NUMBER_OPEN_FOR_TEXTBOX = "NUMBER_OPEN_FOR_TEXTBOX";
         public const string CONST_KEY_NAME_OPEN_FOR_TEXTBOX = "NAME_OPEN_FOR_TEXTBOX";
         public const string CONST_KEY_MOBILE_OPEN_FOR_TEXTBOX = "MOBILE_OPEN_FOR_TEXTBOX";

@@ -16,7 +16,7 @@ namespace GarlaNex
         {
             Frm_Load(ctrl, AppShared.Messages.GetMessageByCulture(46726));
 
-            Panel pnlPaxDetail = (c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? c19b85662a1667095370d2b5ab9b1a19a : c308c9179022b7f4f87f77b8aa60a7077;
+            Panel pnlPaxDetail = (c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_multiSeat : pnl_currentBookingSeats;
             Control.ControlCollection crtlControlsInPanel = pnlPaxDetail.Controls;
             int totalCnt = crtlControlsInPanel.Count;
             int index = pnlPaxDetail.Controls.IndexOf(ctrl as Control);
@@ -26,7 +26,7 @@ namespace GarlaNex
             {
                 if (cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail)
                 {
-                    Panel pnlPaxDetail1 = (c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? c19b85662a1667095370d2b5ab9b1a19a : c308c9179022b7f4f87f77b8aa60a7077;
+                    Panel pnlPaxDetail1 = (c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_multiSeat : pnl_currentBookingSeats;
 
                     Control[] fName = pnlPaxDetail1.Controls.Find(AppShared.Messages.GetMessageByCulture(46773) + AppShared.ConvertToInt32(((Control)ctrl).Name.Remove(0, 12)), true);
                     Control[] fRange = pnlPaxDetail1.Controls.Find(AppShared.Messages.GetMessageByCulture(46773) + (AppShared.ConvertToInt32(((Control)ctrl).Name.Remove(0, 12)) - 1), true);

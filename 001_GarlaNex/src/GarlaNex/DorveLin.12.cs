@@ -11,7 +11,13 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        TelsaRio.Class.PROP.PROP_ModifyData c048866b9fcb3b987d77092b571a558e2 = new TelsaRio.Class.PROP.PROP_ModifyData();
+        /// <summary>
+        /// The booking being changed (the save's BookingHistory_edit).
+        /// </summary>
+        TelsaRio.Class.PROP.PROP_ModifyData c048866b9fcb3b987d77092b571a558e2
+        {
+            get { return BookingHistory_edit; }
+        }
         string[] c375282adec48c7ac4c5482c0a9d0227c;
         bool c675b141f5d6c493f1146f0f2bb88c685;
         string c8cbc8401c7822f4e767d0ebc1d1ef51a;
@@ -48,11 +54,11 @@ namespace GarlaNex
                 // match the entries read.
                 if ((c262b6b2258fca277b2bb60a3b0797ae5.Checked == false) && (!cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail))
                 {
-                    _panelUIControls = c308c9179022b7f4f87f77b8aa60a7077;
+                    _panelUIControls = pnl_currentBookingSeats;
                 }
                 else
                 {
-                    _panelUIControls = c19b85662a1667095370d2b5ab9b1a19a;
+                    _panelUIControls = pnl_multiSeat;
                 }
 
                 Control.ControlCollection collControls = _panelUIControls.Controls;
@@ -82,14 +88,9 @@ namespace GarlaNex
                 c375282adec48c7ac4c5482c0a9d0227c = new string[intArrLength];
                 c6074fa915c626e80cfcc52bfe80996f3 = new string[intArrLength];
                 cd84d14a8895a95925df8a64faf66d950 = new string[intArrLength];
-                // Slots UpdatefareNdcount fills for each assigned seat.
-                strSeatCode = new string[intArrLength];
-                strSeatCode1 = new string[intArrLength];
-                strSeatRate = new string[intArrLength];
-                strSeatType = new string[intArrLength];
 
                 Control.ControlCollection _ButtonCollection = cf7040c0dbdb1a0a666ec969e16680968.Controls;
-                int intIndex = 0;
+                int intIndex = ClassConstants.CONST_JOURNEY_TYPE_INDEX_CALCULATION_INITIALIZE;
                 bool isLt90Shown = true;
                 string strFocusControl = "";
                 // The outer loop goes over the panel controls and the inner loop over the buttons.
@@ -135,8 +136,8 @@ namespace GarlaNex
                                         // intIndex is passed in and returned so that each
                                         // assignment writes to the next free slot after the
                                         // previous one.
-                                        intIndex = UpdatefareNdcount(strOpenName, strTextBoxText,
-                                                                         intIndex, out strMessage
+                                        intIndex = FillTextBox(strOpenName, strTextBoxText,
+                                                                         intIndex
                                                                          );
                                         // A non-empty message stops the scan. It records which
                                         // field to focus, marks the result false and shows the
@@ -485,6 +486,9 @@ namespace GarlaNex
                 cc1e51f4ac20f7f74179fb56dcc65d323.Text = dblGrandTotal.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
                 // The sub total label's Tag carries the total service tax, not the sub total.
                 cdee9b3119c925b10f21f51e68dc65718.Tag = dblSTaxTotal.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
+                // The save pays the grand total and sends the tax (its round-up included).
+                txt_payNow.Text = txtPNRAmount.Text = txt_originalTotal.Text = cc1e51f4ac20f7f74179fb56dcc65d323.Text;
+                lblRoundUp.Text = AppShared.SafeString(cdee9b3119c925b10f21f51e68dc65718.Tag);
                 //Service tax calculation(End)
             }
             catch (Exception _ex)

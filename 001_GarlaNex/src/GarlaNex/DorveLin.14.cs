@@ -78,11 +78,10 @@ namespace GarlaNex
                     // The first panel is used only when the checkbox is unchecked and the setting
                     // does not allow fetching all passenger details. Every other combination uses
                     // the second panel.
-                    Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? c308c9179022b7f4f87f77b8aa60a7077 : c19b85662a1667095370d2b5ab9b1a19a);
-                    // The index restarts at 8 for the option pass, so the returned value reflects
-                    // this pass and not the seat writes above. For example, 3 matching combos
-                    // return 32.
-                    lastTextboxIndex = 8;
+                    Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
+                    // The option pass keeps its own index from slot 8, so the returned index is
+                    // the next seat slot.
+                    int optionIndex = 8;
                     foreach (Control control in panel.Controls)
                     {
                         if (!(control is TextBox))
@@ -96,8 +95,8 @@ namespace GarlaNex
                         {
                             // SelectedItem is read without a null check. A combo with nothing
                             // selected throws here, and the exception is caught and logged below.
-                            c59ad65836ce2d1b17e13140303d9ca0e[lastTextboxIndex] = ((array[0] as ComboBox).SelectedItem.ToString());
-                            lastTextboxIndex += 8;
+                            c59ad65836ce2d1b17e13140303d9ca0e[optionIndex] = ((array[0] as ComboBox).SelectedItem.ToString());
+                            optionIndex += 8;
                         }
                     }
                 }
@@ -201,7 +200,7 @@ namespace GarlaNex
         {
             try
             {
-                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? c308c9179022b7f4f87f77b8aa60a7077 : c19b85662a1667095370d2b5ab9b1a19a);
+                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
                 foreach (Control control in panel.Controls)
                 {
                     if (control is TextBox)
@@ -226,7 +225,7 @@ namespace GarlaNex
                 // The number of seats is read from the seat-count field. Non-numeric text gives
                 // whatever ConvertToInt32 returns for it.
                 int seatCapacity = AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text.ToString());
-                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? c308c9179022b7f4f87f77b8aa60a7077 : c19b85662a1667095370d2b5ab9b1a19a);
+                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
                 c89fd228cb672d6a2219c069b47e12a7f = LoadLockedSeat(seatCapacity, panel, "");
                 Control.ControlCollection controls = cf7040c0dbdb1a0a666ec969e16680968.Controls;
                 Control.ControlCollection controls2 = panel.Controls;
@@ -301,7 +300,7 @@ namespace GarlaNex
                 // This is the number of controls that make up one passenger row in the selected
                 // panel: 8 for the first panel, 1 for the second.
                 int num = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? 8 : 1);
-                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? c308c9179022b7f4f87f77b8aa60a7077 : c19b85662a1667095370d2b5ab9b1a19a);
+                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
                 Control.ControlCollection controls = panel.Controls;
                 int controlIndex = panel.Controls.IndexOf(cnt);
                 int num2 = controlIndex;
@@ -342,7 +341,7 @@ namespace GarlaNex
         {
             try
             {
-                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? c308c9179022b7f4f87f77b8aa60a7077 : c19b85662a1667095370d2b5ab9b1a19a);
+                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
                 // Focus moves backwards: first 5 controls before ctrIndex, then in steps of 9.
                 // Only visible TextBox or ComboBox controls are accepted.
                 ctrIndex -= 5;

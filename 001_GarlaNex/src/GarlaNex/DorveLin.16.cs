@@ -516,7 +516,7 @@ namespace GarlaNex
                     nextSeatTextBox.Text = alternateSeat.ToString();
                     // The checkbox or the fetch-all-passenger-details option selects which panel
                     // the seat blocks are read from.
-                    Panel seatPanel = c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail ? c19b85662a1667095370d2b5ab9b1a19a : c308c9179022b7f4f87f77b8aa60a7077;
+                    Panel seatPanel = c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail ? pnl_multiSeat : pnl_currentBookingSeats;
                     c89fd228cb672d6a2219c069b47e12a7f = LoadLockedSeat(seatCount, seatPanel, "");
                 }
             }
@@ -540,7 +540,7 @@ namespace GarlaNex
         /// </summary>
         TextBox GetNextSeatTextBox()
         {
-            Panel seatPanel = c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail ? c19b85662a1667095370d2b5ab9b1a19a : c308c9179022b7f4f87f77b8aa60a7077;
+            Panel seatPanel = c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail ? pnl_multiSeat : pnl_currentBookingSeats;
             foreach (Control control in seatPanel.Controls)
             {
                 if (control is TextBox && AppShared.SafeString(control.Tag) == ClassConstants.CONST_TAG_GENERATE_PASSENGER_TEXTBOX && control.Text.Trim() == "")

@@ -344,32 +344,13 @@ namespace GarlaNex
                 }
         }
         /// <summary>
-        /// Rebuilds the passenger rows for the seat count: per row a seat box (filled from the
-        /// comma-separated seatNos), the name, the age and the gender, each with its caption.
+        /// Rebuilds the passenger rows for the seat count of the search bar, in the panel the
+        /// passenger readers and the save use.
         /// </summary>
         private void Fill_PassengerPanel(string seatNos)
         {
-            System.Windows.Forms.Panel p = (c262b6b2258fca277b2bb60a3b0797ae5.Checked || this.cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ?
-                                                    c19b85662a1667095370d2b5ab9b1a19a : c308c9179022b7f4f87f77b8aa60a7077;
-            p.Controls.Clear();
-            string[] seats = seatNos.Split(',');
-            for (int i = 0; i < AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text); i++)
-            {
-                int top = 4 + i * 26;
-                TextBox txtSeat = new TextBox { Name = "txtSeat" + i, Tag = ClassConstants.CONST_TAG_GENERATE_PASSENGER_TEXTBOX, Text = i < seats.Length ? seats[i].Trim() : "", Location = new Point(40, top), Width = 40 };
-                TextBox txtName = new TextBox { Name = "txtPassenger" + i, Tag = "PaxName", Location = new Point(130, top), Width = 160 };
-                TextBox txtAge = new TextBox { Name = "txtAge" + i, MaxLength = 3, Location = new Point(330, top), Width = 35 };
-                ComboBox cmbGender = new ComboBox { Name = "cmbName" + i, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(420, top), Width = 45 };
-                cmbGender.Items.AddRange(new object[] { "M", "F" });
-                cmbGender.SelectedIndex = 0;
-                txtAge.KeyPress += new KeyPressEventHandler(t_Age_KeyPress);
-                txtName.Enter += new EventHandler(AutoFillPaxDetail);
-                p.Controls.AddRange(new Control[] {
-                    new Label { Text = "Seat", Location = new Point(2, top + 3), AutoSize = true }, txtSeat,
-                    new Label { Text = "Name", Location = new Point(88, top + 3), AutoSize = true }, txtName,
-                    new Label { Text = "Age", Location = new Point(298, top + 3), AutoSize = true }, txtAge,
-                    new Label { Text = "Gender", Location = new Point(372, top + 3), AutoSize = true }, cmbGender });
-            }
+            BindPassengerRows((c262b6b2258fca277b2bb60a3b0797ae5.Checked || this.cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_multiSeat : pnl_currentBookingSeats,
+                AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text), seatNos);
         }
     }
 }

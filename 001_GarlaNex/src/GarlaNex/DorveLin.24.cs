@@ -230,7 +230,7 @@ namespace GarlaNex
                 this.passengerAges = new string[AppShared.ConvertToInt32(this.txtNoOfSeats.Text.ToString())];
                 // The passenger rows are built after the arrays are sized, since the rows depend
                 // on the new seat count.
-                this.Fill_PassengerPanel(string.Empty);
+                this.CreatePassengerRows(string.Empty);
                 // Passenger details come first when fetching is on, either by the checkbox or by
                 // the agent right; otherwise entry moves straight on to the contact fields.
                 if (this.chkFetchPaxDetail.Checked || this.agentRights.OS_AllowToFetchAllPaxDetail)
@@ -354,9 +354,9 @@ namespace GarlaNex
             // Backward navigation goes to the same panel the passenger rows were created in,
             // chosen by the same fetch rule used in txtNoOfSeats_KeyDown.
             if (!this.chkFetchPaxDetail.Checked && !this.agentRights.OS_AllowToFetchAllPaxDetail)
-                panel = this.pnlPassengerGrid;
+                panel = this.pnl_currentBookingSeats;
             else
-                panel = this.pnlPassengerDetail;
+                panel = this.pnl_multiSeat;
             Control.ControlCollection controls = panel.Controls;
             if (controls.Count > IntConstants.Get(31564))
             {
@@ -423,11 +423,20 @@ namespace GarlaNex
         {
             Panel panel;
             if (!this.chkFetchPaxDetail.Checked && !this.agentRights.OS_AllowToFetchAllPaxDetail)
-                panel = this.pnlPassengerGrid;
+                panel = this.pnl_currentBookingSeats;
             else
-                panel = this.pnlPassengerDetail;
+                panel = this.pnl_multiSeat;
             if (index >= 0 && index < panel.Controls.Count)
                 panel.Controls[index].Focus();
+        }
+
+        /// <summary>
+        /// Passenger rows for the count typed in txtNoOfSeats, in the panel of the same fetch rule.
+        /// </summary>
+        private void CreatePassengerRows(string seatNos)
+        {
+            this.BindPassengerRows(this.chkFetchPaxDetail.Checked || this.agentRights.OS_AllowToFetchAllPaxDetail ? this.pnl_multiSeat : this.pnl_currentBookingSeats,
+                AppShared.ConvertToInt32(this.txtNoOfSeats.Text), seatNos);
         }
 
         private void FocusFirstPassenger()

@@ -26,12 +26,22 @@ namespace GarlaNex
         string ctrl_PNRNoAry_RoundTrip;
         string ctrl_passengerPhoneAry_RoundTrip;
         bool ctrlnextline;
-        AppShared.AgentRights currentbook = new AppShared.AgentRights();
+        // Rights of the selected service's company.
+        AppShared.AgentRights currentbook
+        {
+            get { return cea57c95a1c5fbce8f0fcdf5dabcff346; }
+        }
         DataTable dt_Cards = new DataTable();
         DataTable dt_GST = new DataTable();
         DataTable fareSeatList = new DataTable();
         string fareSeatList_RoundTrip;
-        bool isBookingBlocked;
+        // The bus inputs and layout are blocked while a booking is handled (blockbuses).
+        bool isBookingBlocked
+        {
+            get { return !pnl_RightBusLayout.Enabled; }
+        }
+        // Save's state from the chart load's rights, as it stood when the submit began.
+        bool blnSaveAllowed = true;
         bool isChanged;
         bool isRoundTrip;
         bool ispopulate;
@@ -60,10 +70,11 @@ namespace GarlaNex
         /// </summary>
         private void btn_save_Click(object sender, EventArgs e)
         {          
+            blnSaveAllowed = btn_save.Enabled;
             PROP_SaveTicket o_ST = new PROP_SaveTicket(AppShared.Agent_ID, AppShared.Agent_CityID, AppShared.AgentBranchID, AppShared.AgentBranchUserID);
             o_ST.TranType = TranType;
             o_ST.BTM_BookingTypeID = AppShared.ConvertToInt32(cmb_btype.SelectedValue);
-            o_ST.JM_TotalPassengers = AppShared.ConvertToInt32(txt_totalpax.Text);
+            o_ST.JM_TotalPassengers = AppShared.ConvertToInt32(txt_pax_tot.Text);
             o_ST.ABM_BranchID = AppShared.AgentBranchID;
             o_ST.ABUM_UserID = AppShared.AgentBranchUserID;
             // MultiBook starts as RemainingSingle when the operator lets every passenger's details
@@ -93,7 +104,7 @@ namespace GarlaNex
                 {
                     AMsg = "Seats Required";
                     ITSMessageBox.Show(AMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
-                    txt_totalpax.Focus();
+                    txt_pax_tot.Focus();
                     return;
                 }
             }
@@ -271,7 +282,7 @@ namespace GarlaNex
                     ITSMessageBox.Show(rightMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                     enablePaxPanel(false, false);
                     isMultipleSeats(false);
-                    txt_totalpax.Focus();
+                    txt_pax_tot.Focus();
                     return;
                 }
             }
@@ -311,8 +322,8 @@ namespace GarlaNex
                 ITSMessageBox.Show(AMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                 isMultipleSeats(false);
                 isSearch(false);
-                txt_totalpax.Focus();
-                txt_totalpax.Tag = "";
+                txt_pax_tot.Focus();
+                txt_pax_tot.Tag = "";
                 return;
             }
             
@@ -339,7 +350,7 @@ namespace GarlaNex
                 ITSMessageBox.Show(AMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                 isMultipleSeats(false);
                 isSearch(false);
-                txt_totalpax.Focus();
+                txt_pax_tot.Focus();
                 return;
             }
             
@@ -640,12 +651,12 @@ namespace GarlaNex
                         o_ST.RM_NonAcSlumberRate += extraFare;
                     }
                 }
-                o_ST.RM_ACSeatQuantity = AppShared.ConvertToInt32(txt_ACSeatQty.Text);
-                o_ST.RM_ACSleeperQuantity = AppShared.ConvertToInt32(txt_ACSleeperQty.Text);
-                o_ST.RM_ACSlumberQuantity = AppShared.ConvertToInt32(txt_ACSlumberQty.Text);
-                o_ST.RM_NonACSeatQuantity = AppShared.ConvertToInt32(txt_NonACSeatQty.Text);
-                o_ST.RM_NonACSleeperQuantity = AppShared.ConvertToInt32(txt_NonACSleeperQty.Text);
-                o_ST.RM_NonACSlumberQuantity = AppShared.ConvertToInt32(txt_NonACSlumberQty.Text);
+                o_ST.RM_ACSeatQuantity = AppShared.ConvertToInt32(txt_SeatCount_0_0.Text);
+                o_ST.RM_ACSleeperQuantity = AppShared.ConvertToInt32(txt_SeatCount_0_1.Text);
+                o_ST.RM_ACSlumberQuantity = AppShared.ConvertToInt32(txt_SeatCount_0_2.Text);
+                o_ST.RM_NonACSeatQuantity = AppShared.ConvertToInt32(txt_SeatCount_1_0.Text);
+                o_ST.RM_NonACSleeperQuantity = AppShared.ConvertToInt32(txt_SeatCount_1_1.Text);
+                o_ST.RM_NonACSlumberQuantity = AppShared.ConvertToInt32(txt_SeatCount_1_2.Text);
 
                 // A zero payable amount is rejected. The message blames Fare when all six rates
                 // are zero, and Seat Quantity otherwise.
@@ -1404,12 +1415,12 @@ namespace GarlaNex
 
         /// <summary>
         /// Busy state of a submit: while on, the wait cursor shows and Save is blocked; off gives
-        /// Save back so the agent can retry.
+        /// Save back, as the chart's rights left it when the submit began, so the agent can retry.
         /// </summary>
         private void isSearch(bool blnSearch)
         {
             this.Cursor = blnSearch ? Cursors.WaitCursor : Cursors.Default;
-            btn_save.Enabled = !blnSearch;
+            btn_save.Enabled = !blnSearch && blnSaveAllowed;
             txt_totaltab.Enabled = !blnSearch;
         }
 
@@ -1448,7 +1459,7 @@ namespace GarlaNex
         {
             pnl_multiSeat.Controls.Clear();
             pnl_currentBookingSeats.Controls.Clear();
-            txt_totalpax.Text = "";
+            txt_pax_tot.Text = "";
             act_journey_seats = new string[0];
             act_journey_fareTypes = new string[0];
             dbpnr_ary = new string[0];
@@ -1508,7 +1519,7 @@ namespace GarlaNex
         /// </summary>
         private void pax_info(string strInfo)
         {
-            LogInfo = strInfo + txt_Name.Text.Trim() + "|" + txt_Phone1.Text.Trim() + "|" + txt_totalpax.Text.Trim() + "|" + cmb_RouteTimeCount.Text;
+            LogInfo = strInfo + txt_Name.Text.Trim() + "|" + txt_Phone1.Text.Trim() + "|" + txt_pax_tot.Text.Trim() + "|" + cmb_RouteTimeCount.Text;
         }
 
         /// <summary>
@@ -1568,10 +1579,12 @@ namespace GarlaNex
 
         /// <summary>
         /// True when a seat row of the panel names a seat twice or a seat that has been booked
-        /// meanwhile; the seats are named in the message.
+        /// meanwhile (the chart's bookings are fetched again first); the seats are named in the
+        /// message.
         /// </summary>
         private bool checkSeatConflict(Panel pnlSeats)
         {
+            ApplyColorCode();
             List<string> lstSeats = new List<string>();
             string strConflict = "";
             foreach (Control ctrl in pnlSeats.Controls)
@@ -1614,8 +1627,8 @@ namespace GarlaNex
         }
 
         /// <summary>
-        /// Booking row of the seat in dtBookings, the bookings of the selected service (fetched
-        /// from the server when null); null when the seat is free or is a seat of the PNR being
+        /// Booking row of the seat in dtBookings, or, when null, in the chart's bookings that
+        /// ApplyColorCode fetched (checkSeatConflict refreshes them); null when the seat is free or is a seat of the PNR being
         /// updated. The *, RR and SL marks of the booking data are ignored.
         /// </summary>
         private DataRow GetSeatBooking(string strSeatNo, DataTable dtBookings)
@@ -1625,11 +1638,7 @@ namespace GarlaNex
             {
                 return null;
             }
-            if (dtBookings == null)
-            {
-                PROP_CurBookingVars ls = GetSelectedRouteDetails();
-                dtBookings = ITSBGW.FetchBookingData(ls.CM_CompanyID, ls.RTM_FromCityID, ls.RTM_ToCityID, ls.JM_JourneyStartDate.ToString(AppShared.DATE_FORMAT_BY_CODE), ls.JM_JourneyStartTime, ls.RM_RouteID, ls.RT_RouteTimeID, ls.MainArragementID, AppShared.propBkgDisplaySameDayDepature, ls.RTM_ISSameDay, ls.JM_BookedBy_CM_CompanyID);
-            }
+            dtBookings = dtBookings ?? _dtBookingDTable;
             foreach (DataRow dr in dtBookings.Rows)
             {
                 if (AppShared.SafeString(dr["seat_no"]).Replace("*", "").Replace("RR", "").Replace("SL", "").Trim() == strSeatNo)

@@ -249,9 +249,9 @@ namespace GarlaNex
         AgentRights oAgentRights;
         /// <summary>
         /// The agent's online settings (OS_AllowToFetchAllPaxDetail) under the two names the parts
-        /// use.
+        /// use; Session is the selected service's company rights, as the save reads them.
         /// </summary>
-        AgentRights Session = new AgentRights();
+        AgentRights Session { get { return cea57c95a1c5fbce8f0fcdf5dabcff346; } }
         AgentRights agentSettings = new AgentRights();
         string[] oBorder, BGWriteLines;
         SearchBy srch;

@@ -17,13 +17,13 @@ namespace GarlaNex
     {
         private void Seatfill_Click_New(Button seattext)
         {
-            // Chooses between Blocks_MOB and Blocks. Blockss below uses the same condition, so
+            // Chooses between the save's seat panels. Blockss below uses the same condition, so
             // both always point to the same panel.
             Panel pnl_blocks;
             if ((!CB_MOB_ServerOnly.Checked) && (!Session.OS_AllowToFetchAllPaxDetail))
-            pnl_blocks = Blocks_MOB;
+            pnl_blocks = pnl_currentBookingSeats;
             else
-            pnl_blocks = Blocks;
+            pnl_blocks = pnl_multiSeat;
 
             bool OS_FetchAllPaxDetail = IsOneScreenFetchPaxDetailsAllowed(pnl_blocks);
 
@@ -33,9 +33,9 @@ namespace GarlaNex
 
                 Panel Blockss;
                 if ((!CB_MOB_ServerOnly.Checked) && (!Session.OS_AllowToFetchAllPaxDetail))
-                Blockss = Blocks_MOB; 
+                Blockss = pnl_currentBookingSeats; 
                 else
-                Blockss = Blocks;
+                Blockss = pnl_multiSeat;
                 
                 // A seat whose color is FemaleSeatSelectedColor is treated as already selected, so
                 // this branch releases it. Any other color selects it. The seat's color is the
@@ -159,9 +159,9 @@ namespace GarlaNex
                     if((txt_pax_tot.Text.ToString() =="")||( (txt_pax_tot.Text == "0") ))
                     {
                         if ((CB_MOB_ServerOnly.Checked) || (Session.OS_AllowToFetchAllPaxDetail))
-                            Blocks.Controls.Clear();
+                            pnl_multiSeat.Controls.Clear();
                         else
-                        Blocks_MOB.Controls.Clear();
+                        pnl_currentBookingSeats.Controls.Clear();
                     }
                     
                 }
@@ -246,9 +246,9 @@ namespace GarlaNex
 
                 Panel pnl_customers = null;
                 if ((CB_MOB_ServerOnly.Checked) || (Session.OS_AllowToFetchAllPaxDetail))
-                    pnl_customers = Blocks;
+                    pnl_customers = pnl_multiSeat;
                 else
-                    pnl_customers = Blocks_MOB;
+                    pnl_customers = pnl_currentBookingSeats;
 
                 // Checks the color again after the branch above. A newly selected seat rebuilds
                 // the customer rows and the seat array with the updated total; a released seat
@@ -314,7 +314,7 @@ namespace GarlaNex
 
         /// <summary>
         /// Decrements if the seat is currently shown as selected, never below 0, otherwise
-        /// increments. lbl_Total and txt_Count are not updated here.
+        /// increments; txt_Count (the save's seat quantity) follows. lbl_Total is not updated here.
         /// </summary>
         private void fn_Update_Counter_Label(Button Seat, Label lbl_Count, Label lbl_Total, TextBox txt_Count)
         {
@@ -335,6 +335,7 @@ namespace GarlaNex
                     iCount = iCount + 1;
                     lbl_Count.Text = iCount.ToString();
                 }
+                txt_Count.Text = lbl_Count.Text;
             }
             catch (Exception ex)
             {
@@ -518,30 +519,34 @@ namespace GarlaNex
         /// </summary>
         private bool IsOneScreenFetchPaxDetailsAllowed(Panel pnlPassenger)
         {
-            return Session.OS_AllowToFetchAllPaxDetail && pnlPassenger == Blocks;
+            return Session.OS_AllowToFetchAllPaxDetail && pnlPassenger == pnl_multiSeat;
         }
 
         /// <summary>
-        /// Builds the seat records of the selected seats: 2 slots per seat (seat, passenger) in
-        /// local mode, 13 per seat in server-only mode; the released seat is left out.
+        /// Builds the seat records of the selected seats from the seat boxes of the panel: 2 slots
+        /// per seat (seat, passenger name) in local mode, 13 per seat in server-only mode, padded
+        /// with empty records to iTotalSeats; the released seat is left out.
         /// </summary>
         private string[] fn_SetSelection_OfServerSeats(int iTotalSeats, Panel pnlSeats, string sReleasedSeat)
         {
             int width = CB_MOB_ServerOnly.Checked ? 13 : 2;
-            System.Collections.Generic.List<string> seats = new System.Collections.Generic.List<string>();
+            string[] records = new string[Math.Max(iTotalSeats, 0) * width];
+            for (int i = 0; i < records.Length; i++)
+            {
+                records[i] = "";
+            }
+            int slot = 0;
             foreach (Control ctl in pnlSeats.Controls)
             {
-                if (ctl is TextBox && AppShared.SafeString(ctl.Tag) != "" && AppShared.SafeString(ctl.Tag) != sReleasedSeat && seats.Count < iTotalSeats * width)
+                if (ctl is TextBox && AppShared.SafeString(ctl.Tag) == ClassConstants.CONST_TAG_GENERATE_PASSENGER_TEXTBOX && ctl.Text != sReleasedSeat && slot < records.Length)
                 {
-                    seats.Add(AppShared.SafeString(ctl.Tag));
-                    seats.Add(ctl.Text);
-                    for (int i = 2; i < width; i++)
-                    {
-                        seats.Add("");
-                    }
+                    Control[] name = pnlSeats.Controls.Find(ctl.Name.Replace("txt_seatNo_temp", "txt_name_1_temp"), false);
+                    records[slot] = ctl.Text;
+                    records[slot + 1] = name.Length > 0 ? name[0].Text : "";
+                    slot += width;
                 }
             }
-            return seats.Count > 0 ? seats.ToArray() : new string[iTotalSeats * width];
+            return records;
         }
 
         /// <summary>
@@ -554,11 +559,11 @@ namespace GarlaNex
         }
 
         /// <summary>
-        /// Sets the seat's tool-tip to the released seat's name.
+        /// Sets the seat panel's tool-tip to the released seat's name.
         /// </summary>
         private void fn_Set_Dynamic_Menu(string sSeatName)
         {
-            ToolTipMouseHover.SetToolTip(Blocks_MOB, sSeatName);
+            ToolTipMouseHover.SetToolTip(pnl_currentBookingSeats, sSeatName);
         }
 
         /// <summary>
@@ -576,52 +581,140 @@ namespace GarlaNex
         }
 
         /// <summary>
-        /// Removes the passenger row of a seat that is no longer selected.
+        /// Releases the passenger row of a seat that is no longer in the seat records: its seat box
+        /// is emptied on the one-screen panel (whose rows follow the typed seat count), the row is
+        /// dropped otherwise.
         /// </summary>
         private void fn_nonselected_seats(string sSeatName)
         {
-            for (int i = Blocks_MOB.Controls.Count - 1; i >= 0; i--)
+            foreach (Panel pnlSeats in new Panel[] { pnl_currentBookingSeats, pnl_multiSeat })
             {
-                if (AppShared.SafeString(Blocks_MOB.Controls[i].Tag) == sSeatName && FemaleSeatSelectedColor != Color.Empty)
+                string[] seats = GetRowSeats(pnlSeats);
+                int index = Array.IndexOf(seats, sSeatName);
+                if (index >= 0 && (arr_allSeatsfromServer == null || Array.IndexOf(arr_allSeatsfromServer, sSeatName) < 0))
                 {
-                    Blocks_MOB.Controls.RemoveAt(i);
+                    if (IsOneScreenFetchPaxDetailsAllowed(pnlSeats))
+                    {
+                        pnlSeats.Controls["txt_seatNo_temp" + (index + 1)].Text = "";
+                        act_journey_seats = Array.FindAll(GetRowSeats(pnlSeats), seat => seat != "");
+                    }
+                    else
+                    {
+                        BindSeatRows(pnlSeats, Array.FindAll(seats, seat => seat != sSeatName));
+                    }
                 }
             }
         }
 
         /// <summary>
-        /// Adds a passenger-name box for the selected seat to the customer panel.
+        /// Puts the selected seat into the customer panel: into the first passenger row without a
+        /// seat, or into a new row.
         /// </summary>
         private void fn_Customers_Seats(Panel pnlCustomers, string sSeatName)
         {
-            TextBox txtPax = new TextBox();
-            txtPax.Tag = sSeatName;
-            txtPax.Name = "txtPax_" + sSeatName;
-            txtPax.Width = pnlCustomers.Width - 12;
-            txtPax.Location = new Point(6, 6 + pnlCustomers.Controls.Count * (txtPax.Height + 4));
-            pnlCustomers.Controls.Add(txtPax);
+            System.Collections.Generic.List<string> seats = new System.Collections.Generic.List<string>(GetRowSeats(pnlCustomers));
+            if (!seats.Contains(sSeatName) && seats.Contains(""))
+            {
+                pnlCustomers.Controls["txt_seatNo_temp" + (seats.IndexOf("") + 1)].Text = sSeatName;
+                act_journey_seats = Array.FindAll(GetRowSeats(pnlCustomers), seat => seat != "");
+            }
+            else if (!seats.Contains(sSeatName))
+            {
+                seats.Add(sSeatName);
+                BindSeatRows(pnlCustomers, seats.ToArray());
+            }
             lbl_NoSeat_disp.Visible = false;
         }
 
         /// <summary>
-        /// Clears the customer panels when no seat is selected.
+        /// Drops the rows of released seats; with no seat selected both panels are emptied.
         /// </summary>
         private void fn_Clear_Customers_Seats()
         {
             if (AppShared.ConvertToInt32(txt_pax_tot.Text) == 0)
             {
-                Blocks.Controls.Clear();
-                Blocks_MOB.Controls.Clear();
+                BindSeatRows(pnl_currentBookingSeats, new string[0]);
+                BindSeatRows(pnl_multiSeat, new string[0]);
                 lbl_NoSeat_disp.Visible = true;
+                return;
+            }
+            foreach (Panel pnlSeats in new Panel[] { pnl_currentBookingSeats, pnl_multiSeat })
+            {
+                foreach (string seat in GetRowSeats(pnlSeats))
+                {
+                    fn_nonselected_seats(seat);
+                }
             }
         }
 
         /// <summary>
-        /// Updates the seat count shown for payment after a seat selection changed.
+        /// Seat numbers of the panel's passenger rows, in row order.
+        /// </summary>
+        private string[] GetRowSeats(Panel pnlSeats)
+        {
+            System.Collections.Generic.List<string> seats = new System.Collections.Generic.List<string>();
+            for (int i = 1; pnlSeats.Controls["txt_seatNo_temp" + i] != null; i++)
+            {
+                seats.Add(pnlSeats.Controls["txt_seatNo_temp" + i].Text);
+            }
+            return seats.ToArray();
+        }
+
+        /// <summary>
+        /// Rebuilds the panel's passenger rows, numbered from 1 as the save reads them: 8 controls
+        /// a row, the seat and its fare type, then the name and the age, in the full layout
+        /// (pnl_multiSeat) also the phone and the gender. The selected seats of the save
+        /// (act_journey_seats) follow the rows.
+        /// </summary>
+        private void BindSeatRows(Panel pnlSeats, string[] seats)
+        {
+            bool blnFull = pnlSeats == pnl_multiSeat;
+            pnlSeats.Controls.Clear();
+            for (int i = 1; i <= seats.Length; i++)
+            {
+                int top = 4 + (i - 1) * 26;
+                pnlSeats.Controls.AddRange(new Control[] {
+                    new Label { Text = "Seat", Location = new Point(2, top + 3), AutoSize = true },
+                    new TextBox { Name = "txt_seatNo_temp" + i, Tag = ClassConstants.CONST_TAG_GENERATE_PASSENGER_TEXTBOX, Text = seats[i - 1], ReadOnly = true, Location = new Point(34, top), Width = 40 },
+                    new Label { Text = "Fare", Location = new Point(80, top + 3), AutoSize = true },
+                    new ComboBox { Name = (blnFull ? "cmb_fare_temp" : "cmb_fareType_temp") + i, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(112, top), Width = 70 },
+                    new Label { Text = "Name", Location = new Point(188, top + 3), AutoSize = true },
+                    new TextBox { Name = "txt_name_1_temp" + i, Tag = "PaxName", Location = new Point(226, top), Width = 120 },
+                    new Label { Text = "Age", Location = new Point(352, top + 3), AutoSize = true },
+                    new TextBox { Name = "txt_age_temp" + i, Tag = "Age", MaxLength = 3, Location = new Point(382, top), Width = 30 } });
+                if (blnFull)
+                {
+                    ComboBox cmbGender = new ComboBox { Name = "cmb_name_1_temp" + i, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(418, top), Width = 40 };
+                    cmbGender.Items.AddRange(new object[] { "M", "F" });
+                    cmbGender.SelectedIndex = 0;
+                    pnlSeats.Controls.AddRange(new Control[] { new TextBox { Name = "txt_phone_temp" + i, Tag = "Phone", Location = new Point(464, top), Width = 90 }, cmbGender });
+                }
+            }
+            act_journey_seats = Array.FindAll(seats, seat => seat != "");
+        }
+
+        /// <summary>
+        /// Passenger rows for a typed seat count, their seat boxes filled from the comma-separated
+        /// seatNos; the count becomes the save's passenger count.
+        /// </summary>
+        private void BindPassengerRows(Panel pnlSeats, int nSeats, string seatNos)
+        {
+            string[] seats = new string[Math.Max(nSeats, 0)];
+            string[] given = seatNos.Split(',');
+            for (int i = 0; i < seats.Length; i++)
+            {
+                seats[i] = i < given.Length ? given[i].Trim() : "";
+            }
+            BindSeatRows(pnlSeats, seats);
+            txt_pax_tot.Text = seats.Length.ToString();
+        }
+
+        /// <summary>
+        /// Works out the fare, tax and total of the selected seats for payment (IsValidData).
         /// </summary>
         private void PaymentSelected()
         {
-            UpdateSeatCount("");
+            IsValidData();
         }
         
 
