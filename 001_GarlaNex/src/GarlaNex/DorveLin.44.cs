@@ -1453,13 +1453,20 @@ namespace GarlaNex
         }
 
         /// <summary>
-        /// Removes the seat rows of both passenger panels and the seats held for them.
+        /// Removes the seat rows of both passenger panels, the seats held for them and their
+        /// seat-class counts.
         /// </summary>
         private void resetPassengerPanel()
         {
             pnl_multiSeat.Controls.Clear();
             pnl_currentBookingSeats.Controls.Clear();
             txt_pax_tot.Text = "";
+            arr_allSeatsfromServer = null;
+            foreach (Control ctlCount in new Control[] { lbl_SeatCount_0_0, lbl_SeatCount_0_1, lbl_SeatCount_0_2, lbl_SeatCount_1_0, lbl_SeatCount_1_1, lbl_SeatCount_1_2,
+                txt_SeatCount_0_0, txt_SeatCount_0_1, txt_SeatCount_0_2, txt_SeatCount_1_0, txt_SeatCount_1_1, txt_SeatCount_1_2 })
+            {
+                ctlCount.Text = "0";
+            }
             act_journey_seats = new string[0];
             act_journey_fareTypes = new string[0];
             dbpnr_ary = new string[0];
