@@ -107,9 +107,17 @@ namespace Tests
                     ITSCache.CacheAllXMLData(true, bar, label);
             });
 
-            Assert.Equal(new[] { "401", "402", "403" }, Column(ITSCache.ds_RTPickUpDrop.Tables["tblRTPickUpDrop"], "RT_RouteTimeID"));
+            // the booking screen's sets: RoutePickupDrop by index (DorveLin.25/.28), App_BusArrangement by name (DorveLinDetails, DorveLin.6)
+            DataTableCollection route = ITSCache.ds_RTPickUpDrop.Tables;
+            Assert.Equal(5, route.Count);
+            Assert.Equal("Mumbai", route[0].Select("SourceFromAvlRouteID=" + Mumbai)[0]["FromCityName"]);
+            Assert.Equal(new[] { "Panaji" }, Column(new DataView(route[1], "FromCity_ID=" + Mumbai, "", DataViewRowState.CurrentRows).ToTable(), "ToCityName"));
+            Assert.Equal(new[] { "401", "402" }, Column(new DataView(route[2], "RTM_FromCityID=" + Mumbai + " AND RTM_ToCityID=" + Panaji, "", DataViewRowState.CurrentRows).ToTable(), "RT_RouteTimeID"));
             Assert.Equal(2, ITSCache.ds_AgentUserRights.Tables["tblAgentUsers"].Rows.Count);
-            Assert.Equal(8, ITSCache.ds_BusArrangement.Tables["tblBusArrangement"].Select("BAM_ArrangementID=" + Arrangement).Length);
+            Assert.Equal("BusArrangements", ITSCache.ds_BusArrangement.Tables[0].TableName);
+            Assert.Equal(6, ITSCache.ds_BusArrangement.Tables["BusArrangements"].Select("BAM_IsBlank=0 AND BAM_ArrangementID=" + Arrangement).Length);
+            Assert.Equal(8, ITSCache.ds_BusArrangement.Tables["Seats"].Select("BAM_ArrangementID=" + Arrangement).Length);
+            Assert.Equal(2, ITSCache.ds_BusArrangement.Tables["Color_Master"].Select("Seat_Type='Empty' AND Main_Chart_ID=" + Arrangement).Length);
             DataRow company = AppShared.dtAllCompany.Select("CM_CompanyID=" + Company)[0];
             Assert.Equal("KCT", company["AMCA_Code"]);
             Assert.Equal(CompanyAgent, AppShared.ConvertToInt32(company["AM_CompanyAgentID"]));

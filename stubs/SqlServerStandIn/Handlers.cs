@@ -202,6 +202,14 @@ namespace SqlServerStandIn
                 c.Set(Copy("tblExtraSubRouteRuleForAll", Where("tblExtraSubRouteRuleForAll", "AM_AgentID", agent)));
                 c.Set(Copy("tblIDProof", T("tblIDProof").Select()));
                 c.Set(Copy("tblOtherStateTax", T("tblOtherStateTax").Select()));
+                // the booking screen's RoutePickupDrop sets 1-4 and App_BusArrangement's Seats and Color_Master
+                c.Set(ToCities(agent));
+                c.Set(Services(agent));
+                c.Set(Copy("Route", T("Route").Select().Where(r => Where("AgentUser", "Agent_ID", agent, "CM_CompanyID", r["CM_CompanyID"]).Length > 0)));
+                c.Set(Companies(agent));
+                DataTable layout = BusArrangement(agent);
+                c.Set(layout.DefaultView.ToTable("Seats", false, "BAM_ArrangementID", "BAM_IsDeleted", "BAM_SeatNumber", "BAM_SeatCategory", "SM_SeatID"));
+                c.Set(layout.DefaultView.ToTable("Color_Master", false, "Main_Chart_ID", "seat_no", "Seat_Type"));
             });
             Add("spGenerateRouteTimePickupDropOffline", c => c.Set(RouteTimes(c.I("AM_AgentID"))));
             Add("spGetExtraRouteCond1_Log", c => c.Set(Copy("tblExtraRouteRuleForAll", Where("tblExtraRouteRuleForAll", "AM_AgentID", c.I("AM_AgentID")))));
@@ -537,12 +545,13 @@ namespace SqlServerStandIn
                 .Where(s => (company == 0 || ToInt(s["CM_CompanyID"]) == company) && ToDate(s["JM_JourneyStartDate"]) == date && ToInt(s["JM_JourneyStatus"]) != 2).ToArray();
         }
 
-        /// <summary>Route times the agent may sell (agent's company), one row per route time and boarding point.</summary>
+        /// <summary>Route times the agent may sell (agent's company), one row per route time and boarding point;
+        /// SourceFromAvlRouteID/FromCityName (the from-city) make it the booking screen's from-city list (RoutePickupDrop set 0).</summary>
         static DataTable RouteTimes(int agent)
         {
             DataTable t = Make("tblRTPickUpDrop", "CM_CompanyID:int", "AM_CompanyAgentID:int", "CompanyAgentID:int", "CompanyCode", "RouteID:int", "Route_ID:int", "RouteName", "Route_Name",
                 "RT_RouteTimeID:int", "JM_JourneyStartTime", "JM_JourneyCityTime", "RTM_ISSameDay:int", "FromCityId:int", "ToCityId:int", "MainArrangementID:int", "MinutesView:int",
-                "PickUp_Place", "PickUp_Time", "DropOff_Place", "DropOff_Time", "PhoneNos", "PhoneNos2");
+                "PickUp_Place", "PickUp_Time", "DropOff_Place", "DropOff_Time", "PhoneNos", "PhoneNos2", "SourceFromAvlRouteID:int", "FromCityName");
             foreach (DataRow a in Where("AgentUser", "Agent_ID", agent).GroupBy(r => ToInt(r["CM_CompanyID"])).Select(g => g.First()))
             {
                 DataRow co = Where("Company", "CM_CompanyID", a["CM_CompanyID"]).FirstOrDefault();
@@ -553,8 +562,52 @@ namespace SqlServerStandIn
                         DataRow drop = Where("PickupPoint", "RM_RouteID", r["RM_RouteID"], "PointType", "DROP").FirstOrDefault();
                         t.Rows.Add(a["CM_CompanyID"], a["CAM_CompanyAgntID"], a["CAM_CompanyAgntID"], co?["CM_CompanyCode"] ?? "", r["RM_RouteID"], r["RM_RouteID"], r["RM_RouteName"], r["RM_RouteName"],
                             rt["RT_RouteTimeID"], rt["RT_Time"], rt["RT_Time"], rt["RTM_ISSameDay"], r["FromCityID"], r["ToCityID"], r["MainArrangementID"], 0,
-                            pick?["PointName"] ?? "", pick?["PointTime"] ?? "", drop?["PointName"] ?? "", drop?["PointTime"] ?? "", pick?["PhoneNo"] ?? "", drop?["PhoneNo"] ?? "");
+                            pick?["PointName"] ?? "", pick?["PointTime"] ?? "", drop?["PointName"] ?? "", drop?["PointTime"] ?? "", pick?["PhoneNo"] ?? "", drop?["PhoneNo"] ?? "", r["FromCityID"], CityName(ToInt(r["FromCityID"])));
                     }
+            }
+            return t;
+        }
+
+        /// <summary>RoutePickupDrop set 1: the to-cities of each from-city (FromCity_ID) the agent sells.</summary>
+        static DataTable ToCities(int agent)
+        {
+            DataTable t = RouteTimes(agent).DefaultView.ToTable("tblRTToCity", true, "FromCityId", "ToCityId");
+            t.Columns["FromCityId"].ColumnName = "FromCity_ID";
+            t.Columns["ToCityId"].ColumnName = "SourceToAvlRouteID";
+            t.Columns.Add("ToCityName");
+            foreach (DataRow r in t.Rows) r["ToCityName"] = CityName(ToInt(r["SourceToAvlRouteID"]));
+            return t;
+        }
+
+        /// <summary>RoutePickupDrop set 2: the services (route times) with the columns the booking screen reads of the selected one.</summary>
+        static DataTable Services(int agent)
+        {
+            DataTable t = RouteTimes(agent);
+            t.TableName = "tblRTService";
+            foreach (string e in new[] { "RM_RouteID:RouteID", "RTM_FromCityID:FromCityId", "RTM_ToCityID:ToCityId", "TimingID:RT_RouteTimeID", "RouteGroupRTC_ID:RT_RouteTimeID",
+                "CM_CompanyCode:CompanyCode", "JM_BookedBy_CM_CompanyID:CM_CompanyID", "RouteNameDisplay:RouteName", "TimeDesc:JM_JourneyStartTime", "RTC_JourneyCityTime:JM_JourneyCityTime" })
+                t.Columns.Add(e.Split(':')[0], t.Columns[e.Split(':')[1]].DataType, e.Split(':')[1]);
+            t.Columns.Add("Stype", typeof(string), "JM_JourneyStartTime + ' ' + RouteName");
+            foreach (string c in new[] { "CM_CompanyName", "ReservationUserID:int", "FromCityStateID:int", "RT_BusCategoryID:int", "RT_IsServiceTax:int", "RT_RouteType:int" })
+                t.Columns.Add(c.Split(':')[0], c.EndsWith(":int") ? typeof(int) : typeof(string));
+            foreach (DataRow r in t.Rows)
+            {
+                r["CM_CompanyName"] = Where("Company", "CM_CompanyID", r["CM_CompanyID"]).First()["CM_CompanyName"];
+                r["ReservationUserID"] = Where("AgentUser", "Agent_ID", agent, "CM_CompanyID", r["CM_CompanyID"]).First()["Branch_UserId"];
+                r["FromCityStateID"] = Where("City", "CityID", r["FromCityId"]).First()["StateID"];
+                r["RT_BusCategoryID"] = 0; r["RT_IsServiceTax"] = 1; r["RT_RouteType"] = 0;
+            }
+            return t;
+        }
+
+        /// <summary>RoutePickupDrop set 4: the agent's companies.</summary>
+        static DataTable Companies(int agent)
+        {
+            DataTable t = Make("tblRTCompany", "CM_CompanyID:int", "CM_CompanyName", "AMCA_Code", "AM_CompanyAgentID:int");
+            foreach (DataRow a in Where("AgentUser", "Agent_ID", agent))
+            {
+                DataRow co = Where("Company", "CM_CompanyID", a["CM_CompanyID"]).First();
+                t.Rows.Add(co["CM_CompanyID"], co["CM_CompanyName"], co["AMCA_Code"], a["CAM_CompanyAgntID"]);
             }
             return t;
         }
@@ -563,14 +616,22 @@ namespace SqlServerStandIn
         static DataTable BusArrangement(int agent)
         {
             DataTable t = Make("tblBusArrangement", "AMCA_Code", "CM_CompanyID:int", "CM_CompanyName", "CM_ID:int", "BAM_ArrangementID:int", "BAM_SeatNumber", "seat_no",
-                "Seat_Type", "SM_SeatID:int", "SM_SeatCategory:int", "RowNo:int", "ColNo:int", "BAM_IsDeleted:int");
+                "Seat_Type", "SM_SeatID:int", "SM_SeatCategory:int", "RowNo:int", "ColNo:int", "BAM_IsDeleted:int",
+                "BAM_IsBlank:int", "BAM_LeftCount:int", "BAM_XPosition:int", "BAM_YPosition:int", "BAM_ReqHorizontalSpace:int", "BAM_ReqVerticalSpace:int", "BAM_ColSpan:int");
             foreach (int company in Where("AgentUser", "Agent_ID", agent).Select(r => ToInt(r["CM_CompanyID"])).Distinct())
             {
                 DataRow co = Where("Company", "CM_CompanyID", company).First();
                 foreach (int arr in Where("Route", "CM_CompanyID", company).Select(r => ToInt(r["MainArrangementID"])).Distinct())
+                {
+                    int cols = Where("Seat", "BAM_ArrangementID", arr).Max(s => ToInt(s["ColNo"]));
+                    // seats in a row of BAM_LeftCount places; the chart spaces them by BAM_XPosition
                     foreach (DataRow s in Where("Seat", "BAM_ArrangementID", arr))
-                        t.Rows.Add(co["AMCA_Code"], company, co["CM_CompanyName"], company, arr, s["SM_SeatName"], s["SM_SeatName"], s["Seat_Type"], s["SM_SeatID"], s["SM_SeatCategory"], s["RowNo"], s["ColNo"], 0);
+                        t.Rows.Add(co["AMCA_Code"], company, co["CM_CompanyName"], company, arr, s["SM_SeatName"], s["SM_SeatName"], s["Seat_Type"], s["SM_SeatID"], s["SM_SeatCategory"], s["RowNo"], s["ColNo"], 0,
+                            Same(s["Seat_Type"], "Empty") ? 1 : 0, cols, (ToInt(s["RowNo"]) - 1) * cols + ToInt(s["ColNo"]), s["RowNo"], 1, 1, 1);
+                }
             }
+            t.Columns.Add("BAM_SeatCategory", typeof(int), "SM_SeatCategory");
+            t.Columns.Add("Main_Chart_ID", typeof(int), "BAM_ArrangementID");
             return t;
         }
 

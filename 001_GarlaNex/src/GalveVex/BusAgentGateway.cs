@@ -231,7 +231,8 @@ namespace GalveVex
         /// </summary>
         static readonly System.Collections.Generic.Dictionary<string, string[]> ResultSetNames = new System.Collections.Generic.Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
         {
-            { "spGenerateAgent_AllXML", new[] { "tblAgentUsers", "tblRTPickUpDrop", "tblCompanyMarquee", "tblITSMarquee", "tblBusArrangement", "tblBooingType", "tblStopBooking", "tblMinutes4Route", "tblExtraRouteRuleForAll", "tblState", "tblExtraSubRouteRuleForAll", "tblIDProof", "tblOtherStateTax" } },
+            { "spGenerateAgent_AllXML", new[] { "tblAgentUsers", "tblRTPickUpDrop", "tblCompanyMarquee", "tblITSMarquee", "tblBusArrangement", "tblBooingType", "tblStopBooking", "tblMinutes4Route", "tblExtraRouteRuleForAll", "tblState", "tblExtraSubRouteRuleForAll", "tblIDProof", "tblOtherStateTax",
+                "tblRTToCity", "tblRTService", "tblRTRoute", "tblRTCompany", "Seats", "Color_Master" } },
             { "BSP_Validate_Re_Arrange_Seat_CountNew", new[] { "FareDetail" } }
         };
 

@@ -1971,7 +1971,7 @@ namespace GarlaNex
         /// combo, which the type-ahead search tells apart.
         /// </summary>
         public const string MarkUpAgent = "MarkUpAgent";
-        public const string ToCityShow = "cmb_tocity";
+        public const string ToCityShow = "TOCITYNAMES";
         public const string FromCityShow = "cmb_fcity";
 
         /// <summary>
@@ -2065,12 +2065,12 @@ namespace GarlaNex
         public static string CityName(int paraCityID)
         {
             DataSet dsCities = XmlSourceMemory ? ITSCache.ds_RTPickUpDrop : Decrypt_ReadXml("RoutePickupDrop.xml");
-            if (dsCities.Tables.Count == 0 || !dsCities.Tables[0].Columns.Contains("cityname"))
+            if (dsCities.Tables.Count == 0)
             {
                 return "";
             }
-            DataRow[] rows = dsCities.Tables[0].Select("cityid = " + paraCityID);
-            return rows.Length > 0 ? SafeString(rows[0]["cityname"]) : "";
+            DataRow[] rows = dsCities.Tables[0].Select("SourceFromAvlRouteID = " + paraCityID);
+            return rows.Length > 0 ? SafeString(rows[0]["FromCityName"]) : "";
         }
 
         #endregion

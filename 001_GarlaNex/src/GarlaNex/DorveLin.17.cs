@@ -103,6 +103,9 @@ namespace GarlaNex
 
                 AddTicket.RTM_FromCityID = AppShared.ConvertToInt32(dtPNRSeats.Rows[0][IFC.RTM_FromCityID]);
                 AddTicket.RTM_ToCityID = AppShared.ConvertToInt32(dtPNRSeats.Rows[0][IFC.RTM_ToCityID]);
+                // the PNR's boarding station and the one now chosen in the from-city list
+                public_from_city = AppShared.SafeString(dtPNRSeats.Rows[0][IFC.FC_CityName]);
+                public_from_city1 = cmb_fcity.Text;
 
                 // The rebuild only happens when the selected boarding station differs from the
                 // current one; otherwise the message at the end is shown.

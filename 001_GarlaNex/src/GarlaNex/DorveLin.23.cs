@@ -37,8 +37,8 @@ namespace GarlaNex
                 }
                 if (table.Rows.Count > 0)
                 {
-                    // A selected value of 12 gives "Wk_RouteTimeID=12".
-                    table.DefaultView.RowFilter = "Wk_RouteTimeID=" + notUsed2;
+                    // A selected value of 12 gives "RT_RouteTimeID=12".
+                    table.DefaultView.RowFilter = "RT_RouteTimeID=" + notUsed2;
                 }
                 table = table.DefaultView.ToTable();
                 if (table.Rows.Count > 0)
@@ -90,7 +90,7 @@ namespace GarlaNex
                     // the first entry when the list is non-empty.
                     if (table.Rows.Count > 0)
                     {
-                        this.cmb_RouteTimeCount.SelectedValue = AppShared.ConvertToInt32(table.Rows[0]["Wk_RouteTimeID"]);
+                        this.cmb_RouteTimeCount.SelectedValue = AppShared.ConvertToInt32(table.Rows[0]["RT_RouteTimeID"]);
                     }
                     else if (this.ceca1e8c285e48bf72d0f925ded3d9cc0.Rows.Count > 0)
                     {
@@ -141,7 +141,7 @@ namespace GarlaNex
                 DataTable table = this.ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
                 if (table.Rows.Count > 0)
                 {
-                    table.DefaultView.RowFilter = "Wk_RouteTimeID=" + convertToInt;
+                    table.DefaultView.RowFilter = "RT_RouteTimeID=" + convertToInt;
                 }
                 table = table.DefaultView.ToTable();
                 // With no matching row, userId stays 0. Jurisdiction rights are then skipped and

@@ -309,7 +309,7 @@ namespace GarlaNex
                 DataTable dt_tmp = c2de2d759cf71cf299894f7cfa88eef36.Copy();
                 // The city value is joined straight into the filter expression. This works because
                 // it is numeric.
-                dt_tmp.DefaultView.RowFilter = "cityid = " + c452391b8fc1044a0839b01b9a76a3be4;
+                dt_tmp.DefaultView.RowFilter = "SourceFromAvlRouteID = " + c452391b8fc1044a0839b01b9a76a3be4;
                 dt_tmp = dt_tmp.DefaultView.ToTable();
                 // SelectedValue is set only when the city exists in the loaded table, so an
                 // unknown city leaves the current selection alone.
@@ -388,13 +388,13 @@ namespace GarlaNex
             {
                 return;
             }
-            c2de2d759cf71cf299894f7cfa88eef36 = p_ds.Tables[0].Copy();
+            c2de2d759cf71cf299894f7cfa88eef36 = p_ds.Tables[0].DefaultView.ToTable(true, "SourceFromAvlRouteID", "FromCityName");
             ceca1e8c285e48bf72d0f925ded3d9cc0.Merge(p_ds.Tables[2], false, MissingSchemaAction.Ignore);
             ccd15cb533960dc0a3195d880dcad1458.Merge(p_ds.Tables[3], false, MissingSchemaAction.Ignore);
             cb2da8946bbabe70c74799c61f5f75d0f = true;
             cmb_fcity.DataSource = c2de2d759cf71cf299894f7cfa88eef36;
-            cmb_fcity.DisplayMember = c2de2d759cf71cf299894f7cfa88eef36.Columns.Contains("cityname") ? "cityname" : "cityid";
-            cmb_fcity.ValueMember = "cityid";
+            cmb_fcity.DisplayMember = "FromCityName";
+            cmb_fcity.ValueMember = "SourceFromAvlRouteID";
             cb2da8946bbabe70c74799c61f5f75d0f = false;
         }
 
@@ -419,11 +419,8 @@ namespace GarlaNex
             if (chkMultiStage.Checked) filter += (filter == "" ? "" : " AND ") + "is_multistage='1'";
             if (chkMultiAxle.Checked) filter += (filter == "" ? "" : " AND ") + "is_multiaxle='1'";
             if (chkAC.Checked) filter += (filter == "" ? "" : " AND ") + "is_ac=true";
-            if (dt.Columns.Contains("is_return"))
-            {
-                dt.DefaultView.RowFilter = filter;
-                dt = dt.DefaultView.ToTable();
-            }
+            dt.DefaultView.RowFilter = filter;
+            dt = dt.DefaultView.ToTable();
             BindRouteTimeCount(dt);
         }
 
@@ -435,8 +432,9 @@ namespace GarlaNex
         {
             cb2da8946bbabe70c74799c61f5f75d0f = true;
             cmb_RouteTimeCount.DataSource = dt;
-            cmb_RouteTimeCount.DisplayMember = dt.Columns.Contains("Stype") ? "Stype" : "services_id";
-            cmb_RouteTimeCount.ValueMember = dt.Columns.Contains("RT_RouteTimeID") ? "RT_RouteTimeID" : "services_id";
+            cmb_RouteTimeCount.DisplayMember = "Stype";
+            cmb_RouteTimeCount.ValueMember = "RT_RouteTimeID";
+            routeData = dt;
             cb2da8946bbabe70c74799c61f5f75d0f = false;
         }
 

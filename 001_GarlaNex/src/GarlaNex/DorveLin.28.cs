@@ -100,16 +100,16 @@ namespace GarlaNex
 
             if (c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables.Count > 0)
             {
-                if (c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[0].Rows.Count > 0)
+                if (c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].Rows.Count > 0)
                 {
 
                     // Destinations are narrowed to routes leaving the chosen departure city. If
                     // the table has no rows, the previous destination table is kept.
-                    c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[0].DefaultView.RowFilter = "FromCity_ID=" + fromCity;
-                    cc16eef0db4cc57526c106e703b77976b = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[0].DefaultView.ToTable();
+                    c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "FromCity_ID=" + fromCity;
+                    cc16eef0db4cc57526c106e703b77976b = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.ToTable();
                     // Clears the filter on the shared table so later readers of Tables[0] see
                     // every row, not only this city's.
-                    c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[0].DefaultView.RowFilter = "";
+                    c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "";
                 }
             }
             cc4856679710ef66fe9de635119a7da1e(cc16eef0db4cc57526c106e703b77976b);
@@ -264,8 +264,8 @@ namespace GarlaNex
         {
             cb2da8946bbabe70c74799c61f5f75d0f = true;
             cmb_tocity.DataSource = p_ToCities;
-            cmb_tocity.DisplayMember = p_ToCities.Columns.Contains("cityname") ? "cityname" : "cityid";
-            cmb_tocity.ValueMember = "cityid";
+            cmb_tocity.DisplayMember = "ToCityName";
+            cmb_tocity.ValueMember = "SourceToAvlRouteID";
             cb2da8946bbabe70c74799c61f5f75d0f = false;
         }
 
@@ -275,11 +275,8 @@ namespace GarlaNex
         private void c499365736b31dd3ec1227867790ecd27(int p_FromCityID, int p_ToCityID)
         {
             DataTable dt = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
-            if (dt.Columns.Contains("RTM_FromCityID") && dt.Columns.Contains("RTM_ToCityID"))
-            {
-                dt.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
-                dt = dt.DefaultView.ToTable();
-            }
+            dt.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
+            dt = dt.DefaultView.ToTable();
             BindRouteTimeCount(dt);
             c2183e55357704ec809a9952367447805.Text = (dt.Rows.Count > 0 ? "1" : "0") + " / " + dt.Rows.Count;
         }

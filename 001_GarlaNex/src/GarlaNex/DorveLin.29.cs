@@ -439,8 +439,8 @@ namespace GarlaNex
             }
             loadinginprocess = true;
             cmb_fcity.DataSource = p_ds.Tables[0].Copy();
-            cmb_fcity.DisplayMember = p_ds.Tables[0].Columns.Contains("cityname") ? "cityname" : "cityid";
-            cmb_fcity.ValueMember = "cityid";
+            cmb_fcity.DisplayMember = "FromCityName";
+            cmb_fcity.ValueMember = "SourceFromAvlRouteID";
             loadinginprocess = false;
         }
 
@@ -451,27 +451,24 @@ namespace GarlaNex
         {
             loadinginprocess = true;
             cmb_tocity.DataSource = p_dtToCity;
-            cmb_tocity.ValueMember = p_dtToCity.Columns.Contains("RM_ToCityID") ? "RM_ToCityID" : "cityid";
-            cmb_tocity.DisplayMember = p_dtToCity.Columns.Contains("cityname") ? "cityname" : cmb_tocity.ValueMember;
+            cmb_tocity.ValueMember = "SourceToAvlRouteID";
+            cmb_tocity.DisplayMember = "ToCityName";
             loadinginprocess = false;
         }
 
         /// <summary>
         /// Keeps the route times of the city pair in dtBookingRouteTime and binds them to the
-        /// route-time list, valued by RouteGroupRTC_ID.
+        /// route-time list, valued by RT_RouteTimeID.
         /// </summary>
         private void FillBookingRouteTime(int p_FromCityID, int p_ToCityID)
         {
             dtBookingRouteTime = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
-            if (dtBookingRouteTime.Columns.Contains("RTM_FromCityID") && dtBookingRouteTime.Columns.Contains("RTM_ToCityID"))
-            {
-                dtBookingRouteTime.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
-                dtBookingRouteTime = dtBookingRouteTime.DefaultView.ToTable();
-            }
+            dtBookingRouteTime.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
+            dtBookingRouteTime = dtBookingRouteTime.DefaultView.ToTable();
             loadinginprocess = true;
             cmb_RouteTimeCount.DataSource = dtBookingRouteTime.Copy();
             cmb_RouteTimeCount.DisplayMember = "RTC_JourneyCityTime";
-            cmb_RouteTimeCount.ValueMember = "RouteGroupRTC_ID";
+            cmb_RouteTimeCount.ValueMember = "RT_RouteTimeID";
             loadinginprocess = false;
         }
 

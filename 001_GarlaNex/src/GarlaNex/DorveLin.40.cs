@@ -129,9 +129,9 @@ namespace GarlaNex
 				DataTable dataTable = routeData.Copy();
 				if (dataTable.Rows.Count > 0)
 				{
-					// For example, "PerformancePeriod=3" keeps only the rows for period 3. An
+					// For example, "RT_RouteTimeID=3" keeps only the rows of service 3. An
 					// empty table skips the filter and passes through unchanged.
-					dataTable.DefaultView.RowFilter = "PerformancePeriod=" + performancePeriod;
+					dataTable.DefaultView.RowFilter = "RT_RouteTimeID=" + performancePeriod;
 				}
 				// Materialises the filtered rows. Only the first one is selected, and when no rows
 				// match, the current route is left as it was.

@@ -164,7 +164,7 @@ namespace GarlaNex
         /// </summary>
         private string GetButtonInfo(Button btnSeat)
         {
-            return AppShared.SafeString(ccc6262f1d987cc0630e9ce0d25c20180.GetToolTip(btnSeat));
+            return AppShared.SafeString(ToolTipMouseHover.GetToolTip(btnSeat));
         }
     }
 }

@@ -390,8 +390,7 @@ namespace GarlaNex
                         lObj.MouseHover += new System.EventHandler(lObj_MouseHover);
                         lObj.Click += new EventHandler(lObj_Click);
                         lObj.KeyDown += new KeyEventHandler(lObj_KeyDown);
-                        lObj.MouseDown += new MouseEventHandler(SeatButton_MouseRightClick);
-                        lObj.MouseDown += new MouseEventHandler(seatName_MouseDown);
+                        lObj.MouseDown += new MouseEventHandler(lObj_MouseDown);
                         lObj.MouseUp += new MouseEventHandler(seatName_MouseUp);
                         lObj.MouseMove += new MouseEventHandler(lObj_MouseMove);
                     }
@@ -614,6 +613,21 @@ namespace GarlaNex
         {
             Button seat = sender as Button;
             ToolTipMouseHover.SetToolTip(seat, AppShared.SafeString(seat.Tag).Replace("|", ""));
+        }
+
+        /// <summary>
+        /// A right click books the seat picked up by a drag (SeatButton_MouseRightClick); a left
+        /// press on a held or unsold seat starts its drag (seatName_MouseDown); free and booked
+        /// seats are left to lObj_Click.
+        /// </summary>
+        private void lObj_MouseDown(object sender, MouseEventArgs e)
+        {
+            SeatButton_MouseRightClick(sender, e);
+            int code = GetBrownieCode((sender as Button).BackColor);
+            if (code == (int)seatColor.Reserved || code == (int)seatColor.NotAvailable)
+            {
+                seatName_MouseDown(sender, e);
+            }
         }
 
         private void lObj_MouseMove(object sender, MouseEventArgs e)

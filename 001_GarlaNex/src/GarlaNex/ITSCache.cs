@@ -478,7 +478,13 @@ namespace GarlaNex
                     ds_BusArrangement = AppShared.ConvertDataTabelToDataSet(dsXML.Tables["tblBusArrangement"].Copy());
                     ds_BookingType = AppShared.ConvertDataTabelToDataSet(dsXML.Tables["tblBooingType"].Copy());
                     ds_AllStopBooking = AppShared.ConvertDataTabelToDataSet(dsXML.Tables["tblStopBooking"].Copy());
-                    // The booking screen reads these sets from memory; no XML file is written.
+                    // The booking screen reads these sets from memory, by index (RoutePickupDrop: cities, to-cities,
+                    // services, routes, companies) and by name (App_BusArrangement: BusArrangements, Seats, Color_Master).
+                    foreach (string name in new string[] { "tblRTToCity", "tblRTService", "tblRTRoute", "tblRTCompany" })
+                        ds_RTPickUpDrop.Tables.Add(dsXML.Tables[name].Copy());
+                    ds_BusArrangement.Tables[0].TableName = "BusArrangements";
+                    ds_BusArrangement.Tables.Add(dsXML.Tables["Seats"].Copy());
+                    ds_BusArrangement.Tables.Add(dsXML.Tables["Color_Master"].Copy());
                     AppShared.XmlSourceMemory = true;
 
                     if (ds_BusArrangement.Tables.Count > 0)
