@@ -585,17 +585,20 @@ namespace SqlServerStandIn
             DataTable t = RouteTimes(agent);
             t.TableName = "tblRTService";
             foreach (string e in new[] { "RM_RouteID:RouteID", "RTM_FromCityID:FromCityId", "RTM_ToCityID:ToCityId", "TimingID:RT_RouteTimeID", "RouteGroupRTC_ID:RT_RouteTimeID",
-                "CM_CompanyCode:CompanyCode", "JM_BookedBy_CM_CompanyID:CM_CompanyID", "RouteNameDisplay:RouteName", "TimeDesc:JM_JourneyStartTime", "RTC_JourneyCityTime:JM_JourneyCityTime" })
+                "CM_CompanyCode:CompanyCode", "JM_BookedBy_CM_CompanyID:CM_CompanyID", "RouteNameDisplay:RouteName", "TimeDesc:JM_JourneyStartTime", "RTC_JourneyCityTime:JM_JourneyCityTime",
+                "departureTime:JM_JourneyStartTime" })
                 t.Columns.Add(e.Split(':')[0], t.Columns[e.Split(':')[1]].DataType, e.Split(':')[1]);
             t.Columns.Add("Stype", typeof(string), "JM_JourneyStartTime + ' ' + RouteName");
-            foreach (string c in new[] { "CM_CompanyName", "ReservationUserID:int", "FromCityStateID:int", "RT_BusCategoryID:int", "RT_IsServiceTax:int", "RT_RouteType:int" })
+            t.Columns.Add("DepartureNightBoolean", typeof(string), "IIF(JM_JourneyStartTime >= '18:00', 'True', 'False')");
+            t.Columns.Add("arrivalNightBoolean", typeof(string), "'False'");
+            foreach (string c in new[] { "CM_CompanyName", "ReservationUserID:int", "FromCityStateID:int", "RT_BusCategoryID:int", "RT_IsServiceTax:int", "RT_RouteType:int", "ServiceType:int" })
                 t.Columns.Add(c.Split(':')[0], c.EndsWith(":int") ? typeof(int) : typeof(string));
             foreach (DataRow r in t.Rows)
             {
                 r["CM_CompanyName"] = Where("Company", "CM_CompanyID", r["CM_CompanyID"]).First()["CM_CompanyName"];
                 r["ReservationUserID"] = Where("AgentUser", "Agent_ID", agent, "CM_CompanyID", r["CM_CompanyID"]).First()["Branch_UserId"];
                 r["FromCityStateID"] = Where("City", "CityID", r["FromCityId"]).First()["StateID"];
-                r["RT_BusCategoryID"] = 0; r["RT_IsServiceTax"] = 1; r["RT_RouteType"] = 0;
+                r["RT_BusCategoryID"] = 0; r["RT_IsServiceTax"] = 1; r["RT_RouteType"] = 0; r["ServiceType"] = 0;
             }
             return t;
         }

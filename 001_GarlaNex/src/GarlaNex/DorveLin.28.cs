@@ -107,7 +107,7 @@ namespace GarlaNex
                     // the table has no rows, the previous destination table is kept.
                     c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "FromCity_ID=" + fromCity;
                     cc16eef0db4cc57526c106e703b77976b = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.ToTable();
-                    // Clears the filter on the shared table so later readers of Tables[0] see
+                    // Clears the filter on the shared table so later readers of Tables[1] see
                     // every row, not only this city's.
                     c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "";
                 }
@@ -144,9 +144,9 @@ namespace GarlaNex
             DataTable dtbl = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
             if (dtbl.Rows.Count > 0)
             {
-                dtbl.DefaultView.RowFilter = "services_id=" + count;
+                dtbl.DefaultView.RowFilter = "RT_RouteTimeID=" + count;
             }
-            // Filter on services_id. When no row matches, the label keeps its earlier text, but
+            // Filter on RT_RouteTimeID. When no row matches, the label keeps its earlier text, but
             // the index and count are still updated.
             dtbl = dtbl.DefaultView.ToTable();
             c0affa9c953d3b0763485b7674ebbbbd1 = count;

@@ -325,7 +325,7 @@ namespace GarlaNex
             {
                 // Keeps only rows for the selected route time. The filter is skipped on an empty
                 // copy, and ToTable then just returns an empty table.
-                dtSource.DefaultView.RowFilter = "TimeCount = " + nTimeCount;
+                dtSource.DefaultView.RowFilter = "RT_RouteTimeID = " + nTimeCount;
             }
             dtSource = dtSource.DefaultView.ToTable();
 

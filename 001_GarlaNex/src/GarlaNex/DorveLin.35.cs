@@ -185,7 +185,7 @@ namespace GarlaNex
                 DataTable dt = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
                 // The filter runs on a copy, so the shared table's default view is left untouched.
                 // ToTable then keeps only the rows for the selected time count.
-                dt.DefaultView.RowFilter = ("JNY_TIME_COUNT=" + AppShared.ConvertToInt32(cmb_RouteTimeCount.SelectedValue));
+                dt.DefaultView.RowFilter = ("RT_RouteTimeID=" + AppShared.ConvertToInt32(cmb_RouteTimeCount.SelectedValue));
                 dt = dt.DefaultView.ToTable();
                 // When no row matches, no report opens and no message is shown.
                 if (dt.Rows.Count > 0)
