@@ -438,7 +438,7 @@ namespace GarlaNex
                 return;
             }
             loadinginprocess = true;
-            cmb_fcity.DataSource = p_ds.Tables[0].Copy();
+            cmb_fcity.DataSource = p_ds.Tables[0].DefaultView.ToTable(true, "SourceFromAvlRouteID", "FromCityName");
             cmb_fcity.DisplayMember = "FromCityName";
             cmb_fcity.ValueMember = "SourceFromAvlRouteID";
             loadinginprocess = false;
