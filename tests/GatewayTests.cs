@@ -113,7 +113,7 @@ namespace Tests
             Assert.Equal("Mumbai", route[0].Select("SourceFromAvlRouteID=" + Mumbai)[0]["FromCityName"]);
             Assert.Equal(new[] { "Panaji" }, Column(new DataView(route[1], "FromCity_ID=" + Mumbai, "", DataViewRowState.CurrentRows).ToTable(), "ToCityName"));
             Assert.Equal(new[] { "401", "402" }, Column(new DataView(route[2], "RTM_FromCityID=" + Mumbai + " AND RTM_ToCityID=" + Panaji, "", DataViewRowState.CurrentRows).ToTable(), "RT_RouteTimeID"));
-            Assert.Equal(new[] { "Deccan Star Bus", "Konkan Coastline Travels" }, Column(route[4], "CM_CompanyName"));
+            Assert.Equal(new[] { "Deccan Star Bus", "Konkan Coastline Travels" }, Column(route[Constants.ds_CompanyTable], "CM_CompanyName"));
             Assert.Equal(2, ITSCache.ds_AgentUserRights.Tables["tblAgentUsers"].Rows.Count);
             Assert.Equal("BusArrangements", ITSCache.ds_BusArrangement.Tables[0].TableName);
             Assert.Equal(6, ITSCache.ds_BusArrangement.Tables["BusArrangements"].Select("BAM_IsBlank=0 AND BAM_ArrangementID=" + Arrangement).Length);

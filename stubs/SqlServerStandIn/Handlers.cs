@@ -591,11 +591,12 @@ namespace SqlServerStandIn
             t.Columns.Add("Stype", typeof(string), "JM_JourneyStartTime + ' ' + RouteName");
             t.Columns.Add("DepartureNightBoolean", typeof(string), "IIF(JM_JourneyStartTime >= '18:00', 'True', 'False')");
             t.Columns.Add("arrivalNightBoolean", typeof(string), "'False'");
-            foreach (string c in new[] { "CM_CompanyName", "ReservationUserID:int", "FromCityStateID:int", "RT_BusCategoryID:int", "RT_IsServiceTax:int", "RT_RouteType:int", "ServiceType:int" })
+            foreach (string c in new[] { "CM_CompanyName", "CM_CompanyType:int", "ReservationUserID:int", "FromCityStateID:int", "RT_BusCategoryID:int", "RT_IsServiceTax:int", "RT_RouteType:int", "ServiceType:int" })
                 t.Columns.Add(c.Split(':')[0], c.EndsWith(":int") ? typeof(int) : typeof(string));
             foreach (DataRow r in t.Rows)
             {
                 r["CM_CompanyName"] = Where("Company", "CM_CompanyID", r["CM_CompanyID"]).First()["CM_CompanyName"];
+                r["CM_CompanyType"] = Where("Company", "CM_CompanyID", r["CM_CompanyID"]).First()["CM_CompanyType"];
                 r["ReservationUserID"] = Where("AgentUser", "Agent_ID", agent, "CM_CompanyID", r["CM_CompanyID"]).First()["Branch_UserId"];
                 r["FromCityStateID"] = Where("City", "CityID", r["FromCityId"]).First()["StateID"];
                 r["RT_BusCategoryID"] = 0; r["RT_IsServiceTax"] = 1; r["RT_RouteType"] = 0; r["ServiceType"] = 0;

@@ -168,8 +168,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Columns of the cached company table (Constants.ds_CompanyTable), named as the booking
-    /// balance check reads the same table (EnumCommon, EnumCMD).
+    /// Columns of the cached company table (Constants.ds_CompanyTable), as the modify check reads them.
     /// </summary>
     public static class ITSBus
     {

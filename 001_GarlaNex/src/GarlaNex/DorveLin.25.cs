@@ -240,13 +240,13 @@ namespace GarlaNex
                 }
 
                 DataTable dtCompany = new DataTable();
-                // The company table is read only when the data set holds it. Otherwise dtCompany
-                // stays empty and the multiple-company flag is set to false.
-                if (ds.Tables.Count > Constants.ds_CompanyTable)
+                // Table index 4 is read only when the data set has at least five tables. Otherwise
+                // dtCompany stays empty and the multiple-company flag is set to false.
+                if (ds.Tables.Count > 4)
                 {
                     // Taking distinct rows over the listed columns means the same company repeated
                     // across rows still counts as one.
-                    dtCompany = ds.Tables[Constants.ds_CompanyTable].DefaultView.ToTable(true, new string[] { "", "" });
+                    dtCompany = ds.Tables[4].DefaultView.ToTable(true, new string[] { "", "" });
                 }
 
                 // More than one distinct row is needed. A single company, or none at all, disables

@@ -282,13 +282,13 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Booking modes (JBM_BookingMode) of a ticket; the cached company table (the index the
-    /// booking balance check reads it at); the theme ids F7 cycles through, from CPN_BLACK up to
-    /// CPN_COUNT (the highest theme id the theme painter knows).
+    /// Booking modes (JBM_BookingMode) of a ticket; the index of the cached company table (the
+    /// route data's set 4, which the multiple-company check reads too); the theme ids F7 cycles
+    /// through, from CPN_BLACK up to CPN_COUNT (the highest theme id the theme painter knows).
     /// </summary>
     public static class Constants
     {
-        public const int ds_CompanyTable = 2;
+        public const int ds_CompanyTable = 4;
         public const int CPN_BLACK = 0;
         public const int CPN_COUNT = AppShared.THEME_LaBlack;
 
