@@ -584,7 +584,7 @@ namespace SqlServerStandIn
         {
             DataTable t = RouteTimes(agent);
             t.TableName = "tblRTService";
-            foreach (string e in new[] { "RM_RouteID:RouteID", "RTM_FromCityID:FromCityId", "RTM_ToCityID:ToCityId", "TimingID:RT_RouteTimeID", "RouteGroupRTC_ID:RT_RouteTimeID",
+            foreach (string e in new[] { "RM_RouteID:RouteID", "RTM_FromCityID:FromCityId", "RTM_ToCityID:ToCityId", "TimingID:RT_RouteTimeID",
                 "CM_CompanyCode:CompanyCode", "JM_BookedBy_CM_CompanyID:CM_CompanyID", "RouteNameDisplay:RouteName", "TimeDesc:JM_JourneyStartTime", "RTC_JourneyCityTime:JM_JourneyCityTime",
                 "departureTime:JM_JourneyStartTime" })
                 t.Columns.Add(e.Split(':')[0], t.Columns[e.Split(':')[1]].DataType, e.Split(':')[1]);

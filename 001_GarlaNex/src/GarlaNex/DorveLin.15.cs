@@ -198,11 +198,11 @@ namespace GarlaNex
 				// is allowed.
 				if (!this.c262b6b2258fca277b2bb60a3b0797ae5.Checked && !this.cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail)
 				{
-					panel = this.c308c9179022b7f4f87f77b8aa60a7077;
+					panel = this.pnl_currentBookingSeats;
 				}
 				else
 				{
-					panel = this.c19b85662a1667095370d2b5ab9b1a19a;
+					panel = this.pnl_multiSeat;
 				}
 				Panel srcParent = panel;
 				IEnumerator enumerator = srcParent.Controls.GetEnumerator();

@@ -248,7 +248,7 @@ namespace GarlaNex
                 // This chooses the same panel the passenger fields are built in, so the right
                 // panel is cleared.
                 System.Windows.Forms.Panel p = (c262b6b2258fca277b2bb60a3b0797ae5.Checked || this.cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ?
-                                                        c19b85662a1667095370d2b5ab9b1a19a : c308c9179022b7f4f87f77b8aa60a7077;
+                                                        pnl_multiSeat : pnl_currentBookingSeats;
                 p.Controls.Clear();
                 if (SeatPanel != null)
                 {

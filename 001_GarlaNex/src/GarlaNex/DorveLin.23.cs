@@ -82,7 +82,7 @@ namespace GarlaNex
                     if (table.Rows.Count > 0)
                     {
                         DataView view = table.DefaultView;
-                        object[] objArray1 = new object[] { "ProgramIndicator='1' And FromCityID=", convertToInt, " And ToCityID=", convertToInt2, " And TimingID=", convertToInt4, " And RouteID=", convertToInt3 };
+                        object[] objArray1 = new object[] { "ProgramIndicator='1' And FromCityID=", convertToInt, " And ToCityID=", convertToInt2, " And TimingID=", convertToInt3, " And RouteID=", convertToInt4 };
                         view.RowFilter = string.Concat(objArray1);
                     }
                     table = table.DefaultView.ToTable();

@@ -133,7 +133,7 @@ namespace GarlaNex
                     loadinginprocess = false;
                     // The shared view is filtered and copied into dtToCity, then the filter is
                     // cleared so other readers of ds.Tables[1] see every row again.
-                    c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "RM_FromCityID=" + BookingRequest.RTM_FromCityID;
+                    c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "FromCity_ID=" + BookingRequest.RTM_FromCityID;
                     dtToCity = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.ToTable();
                     c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "";
                     FillTocity(dtToCity);
@@ -155,7 +155,7 @@ namespace GarlaNex
                     // method stops before anything reads dtrtc.Rows[0].
                     if (dtrtc.Rows.Count > 0)
                     {
-                        cmb_RouteTimeCount.SelectedValue = AppShared.ConvertToInt32(dtrtc.Rows[0]["RouteGroupRTC_ID"]);
+                        cmb_RouteTimeCount.SelectedValue = AppShared.ConvertToInt32(dtrtc.Rows[0]["RT_RouteTimeID"]);
                     }
                     else
                     {
@@ -504,34 +504,31 @@ namespace GarlaNex
         }
 
         /// <summary>
-        /// Draws the seat arrangement of the booked service (the row's arrangement, else the
-        /// booking's) and colours the booked seats.
+        /// Draws the seat arrangement of the booked service (the booking's arrangement) and
+        /// colours the booked seats.
         /// </summary>
         private void FillArrangmantByBookingDate(DataRow p_Row)
         {
-            int arrangementID = p_Row.Table.Columns.Contains("MainArragementID") ? AppShared.ConvertToInt32(p_Row["MainArragementID"]) : BookingRequest.MainArragementID;
+            int arrangementID = BookingRequest.MainArragementID;
             c15802a782a8374846b6abddc2834cf94.MainArragementID = arrangementID;
             BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, arrangementID, true);
             ApplyColorCode();
         }
 
         /// <summary>
-        /// Binds the pick-up and drop lists to the points of the booked route and route time.
+        /// Binds the pick-up and drop lists to the points of the booked route and route time, as
+        /// FillAddress fetches them.
         /// </summary>
         private void FillPickUpDropPointByBookingDate(DataRow p_Row)
         {
-            DataTable dtPoints = c3f79ed632a93167a54d3a29c6eadc1fd.Copy();
-            if (dtPoints.Columns.Contains("RM_RouteID") && dtPoints.Columns.Contains("RT_RouteTimeID"))
-            {
-                dtPoints.DefaultView.RowFilter = "RM_RouteID=" + AppShared.ConvertToInt32(p_Row["RM_RouteID"]) + " AND RT_RouteTimeID=" + AppShared.ConvertToInt32(p_Row["RT_RouteTimeID"]);
-                dtPoints = dtPoints.DefaultView.ToTable();
-            }
-            cmb_pickuppoint.DataSource = dtPoints;
-            cmb_pickuppoint.DisplayMember = "PM_PickupName";
-            cmb_pickuppoint.ValueMember = "PM_PickupID";
-            cmb_dropoffpoint.DataSource = dtPoints.Copy();
-            cmb_dropoffpoint.DisplayMember = "DM_DropName";
-            cmb_dropoffpoint.ValueMember = "DM_DropID";
+            DataTable dtPoints = ITSBGW.FetchPickUpDrop(BookingRequest.CM_CompanyID, BookingRequest.RTM_FromCityID, BookingRequest.RTM_ToCityID, BookingRequest.RM_RouteID, BookingRequest.RT_RouteTimeID,
+                BookingRequest.JM_JourneyStartDate.ToString("yyyy-MM-dd"), AppShared.ConvertToInt32(p_Row["RTM_ISSameDay"]));
+            cmb_pickuppoint.DataSource = new DataView(dtPoints, "PointType='PICKUP'", "", DataViewRowState.CurrentRows).ToTable();
+            cmb_pickuppoint.DisplayMember = "PointName";
+            cmb_pickuppoint.ValueMember = "PointID";
+            cmb_dropoffpoint.DataSource = new DataView(dtPoints, "PointType='DROP'", "", DataViewRowState.CurrentRows).ToTable();
+            cmb_dropoffpoint.DisplayMember = "PointName";
+            cmb_dropoffpoint.ValueMember = "PointID";
         }
 
         /// <summary>

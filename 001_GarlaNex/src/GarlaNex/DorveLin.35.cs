@@ -292,10 +292,7 @@ namespace GarlaNex
         /// </summary>
         private void cdbbe34d7e05d91cca8c43f33f0843407(DataRow p_Row)
         {
-            if (p_Row.Table.Columns.Contains("RT_RouteTimeID"))
-            {
-                cmb_RouteTimeCount.SelectedValue = p_Row["RT_RouteTimeID"];
-            }
+            cmb_RouteTimeCount.SelectedValue = p_Row["RT_RouteTimeID"];
             cbd4fbc3c0f1d67baf51cc8fc7349e5dc();
         }
 

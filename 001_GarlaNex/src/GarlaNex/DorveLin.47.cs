@@ -75,9 +75,9 @@ namespace GarlaNex
                 if (ceca1e8c285e48bf72d0f925ded3d9cc0.Rows.Count == 0)
                 {
                     DataRow dataRow = ceca1e8c285e48bf72d0f925ded3d9cc0.NewRow();
-                    dataRow["DisplayText"] =
+                    dataRow["Stype"] =
                         "Select";
-                    dataRow["Tc2curRouteTimes_id"] =
+                    dataRow["RT_RouteTimeID"] =
                         3;
                     ceca1e8c285e48bf72d0f925ded3d9cc0.Rows.Add(dataRow);
                 }
@@ -85,9 +85,9 @@ namespace GarlaNex
                 cmb_RouteTimeCount.DataSource =
                     ceca1e8c285e48bf72d0f925ded3d9cc0;
                 cmb_RouteTimeCount.DisplayMember =
-                    "DisplayText";
+                    "Stype";
                 cmb_RouteTimeCount.ValueMember =
-                    "Tc2curRouteTimes_id";
+                    "RT_RouteTimeID";
                 cb2da8946bbabe70c74799c61f5f75d0f =
                     false;
                 // The Contains check also matches any real time whose display text happens to
@@ -107,7 +107,7 @@ namespace GarlaNex
                         10)
                     {
                         dataTable2.DefaultView.RowFilter =
-                            "Tc2curRouteTimes_id <> " +
+                            "RT_RouteTimeID <> " +
                             this.c6ae1eea596d58743783f715d276e09da;
                         dataTable2 =
                             dataTable2.DefaultView.ToTable();
@@ -136,7 +136,7 @@ namespace GarlaNex
                         // This tests the first row of the full list, not the combo's selected
                         // text, so a "Select" placeholder in row 0 marks the field "N/A" in red.
                         if (!AppShared.SafeString
-                            (ceca1e8c285e48bf72d0f925ded3d9cc0.Rows[0]["DisplayText"])
+                            (ceca1e8c285e48bf72d0f925ded3d9cc0.Rows[0]["Stype"])
                             .Contains("Select"))
                         {
                             ced0e3fea6ace2167feca21729f26436e.ReadOnly =

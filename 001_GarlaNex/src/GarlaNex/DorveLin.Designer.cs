@@ -184,7 +184,6 @@ namespace GarlaNex
             this.cf7040c0dbdb1a0a666ec969e16680968 = new System.Windows.Forms.Panel();
             this.cfef012f58c54f91a95a530dc11b195c9 = new System.Windows.Forms.TextBox();
             this.chkBoxAll = new System.Windows.Forms.CheckBox();
-            this.chkFetchPaxDetail = new System.Windows.Forms.CheckBox();
             this.chkGST = new System.Windows.Forms.CheckBox();
             this.chkNotAllowToPrint = new System.Windows.Forms.CheckBox();
             this.chk_gst = new System.Windows.Forms.CheckBox();
@@ -252,7 +251,6 @@ namespace GarlaNex
             this.lbl_view = new System.Windows.Forms.Label();
             this.magicbox = new System.Windows.Forms.Panel();
             this.p_view = new System.Windows.Forms.PictureBox();
-            this.pb_multbook = new System.Windows.Forms.CheckBox();
             this.pb_save = new System.Windows.Forms.PictureBox();
             this.pctMouseCursor = new System.Windows.Forms.PictureBox();
             this.picBoxClose = new System.Windows.Forms.PictureBox();
@@ -394,7 +392,6 @@ namespace GarlaNex
             this.BW_TerminalMsg = new System.ComponentModel.BackgroundWorker();
             this.Blocks = new System.Windows.Forms.Panel();
             this.Blocks_MOB = new System.Windows.Forms.Panel();
-            this.CB_MOB_ServerOnly = new System.Windows.Forms.CheckBox();
             this.ItsMarquee = new System.Windows.Forms.Label();
             this.LogoBW = new System.Windows.Forms.PictureBox();
             this.MarqueeControl = new GarlaNex.MarqueeLabel();
@@ -637,12 +634,6 @@ namespace GarlaNex
             this.Blocks_MOB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Blocks_MOB.Name = "Blocks_MOB";
             this.Blocks_MOB.Size = new System.Drawing.Size(280, 90);
-            // 
-            // CB_MOB_ServerOnly
-            // 
-            this.CB_MOB_ServerOnly.Location = new System.Drawing.Point(6, 206);
-            this.CB_MOB_ServerOnly.Name = "CB_MOB_ServerOnly";
-            this.CB_MOB_ServerOnly.Size = new System.Drawing.Size(280, 21);
             // 
             // ItsMarquee
             // 
@@ -1323,7 +1314,6 @@ namespace GarlaNex
             // 
             this.pnlPax.Controls.Add(this.Blocks);
             this.pnlPax.Controls.Add(this.Blocks_MOB);
-            this.pnlPax.Controls.Add(this.CB_MOB_ServerOnly);
             this.pnlPax.Controls.Add(this.c262b6b2258fca277b2bb60a3b0797ae5);
             this.pnlPax.Controls.Add(this.c633dc173cfe8716ef6406bb2fb7ed290);
             this.pnlPax.Controls.Add(this.c684c50b5796039b57cda93f9c2dbad77);
@@ -2659,11 +2649,6 @@ namespace GarlaNex
             this.chkBoxAll.Name = "chkBoxAll";
             this.Controls.Add(this.chkBoxAll);
             // 
-            // chkFetchPaxDetail
-            // 
-            this.chkFetchPaxDetail.Name = "chkFetchPaxDetail";
-            this.Controls.Add(this.chkFetchPaxDetail);
-            // 
             // chkGST
             // 
             this.chkGST.Name = "chkGST";
@@ -2996,11 +2981,6 @@ namespace GarlaNex
             // 
             this.p_view.Name = "p_view";
             this.Controls.Add(this.p_view);
-            // 
-            // pb_multbook
-            // 
-            this.pb_multbook.Name = "pb_multbook";
-            this.Controls.Add(this.pb_multbook);
             // 
             // pb_save
             // 
@@ -4073,14 +4053,13 @@ namespace GarlaNex
             this.cmb_fcity.DropDown += new System.EventHandler(this.cmb_fcity_DropDown);
             this.cmb_tocity.DropDown += new System.EventHandler(this.cmb_tocity_DropDown);
             this.cmbJourneyDate.DropDown += new System.EventHandler(this.cmbJourneyDate_DropDown);
-            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Frm_Booking_KeyUp);
             this.cmb_tocity.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cmb_tocity_KeyUp);
             this.cmb_RouteTimeCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmb_RouteTimeCount_KeyDown);
             this.cmbJourneyDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbJourneyDate_KeyDown);
             this.cmb_btype.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmb_btype_KeyDown);
             this.cmbAgent.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbAgent_KeyDown);
             this.txtNoOfSeats.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNoOfSeats_KeyDown);
-            this.chkFetchPaxDetail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.chkFetchPaxDetail_KeyDown);
+            this.c262b6b2258fca277b2bb60a3b0797ae5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.chkFetchPaxDetail_KeyDown);
             this.txtMobileNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMobileNo_KeyDown);
             this.txtAltMobileNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAltMobileNo_KeyDown);
             this.txtPassengerName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPassengerName_KeyDown);
@@ -4326,7 +4305,6 @@ namespace GarlaNex
         private System.ComponentModel.BackgroundWorker BW_TerminalMsg;
         private System.Windows.Forms.Panel Blocks;
         private System.Windows.Forms.Panel Blocks_MOB;
-        private System.Windows.Forms.CheckBox CB_MOB_ServerOnly;
         private System.Windows.Forms.Label ItsMarquee;
         private System.Windows.Forms.PictureBox LogoBW;
         private GarlaNex.MarqueeLabel MarqueeControl;
@@ -4514,7 +4492,6 @@ namespace GarlaNex
         private System.Windows.Forms.Panel cf7040c0dbdb1a0a666ec969e16680968;
         private System.Windows.Forms.TextBox cfef012f58c54f91a95a530dc11b195c9;
         private System.Windows.Forms.CheckBox chkBoxAll;
-        private System.Windows.Forms.CheckBox chkFetchPaxDetail;
         private System.Windows.Forms.CheckBox chkGST;
         private System.Windows.Forms.CheckBox chkNotAllowToPrint;
         private System.Windows.Forms.CheckBox chk_gst;
@@ -4581,7 +4558,6 @@ namespace GarlaNex
         private System.Windows.Forms.Label lbl_view;
         private System.Windows.Forms.Panel magicbox;
         private System.Windows.Forms.PictureBox p_view;
-        private System.Windows.Forms.CheckBox pb_multbook;
         private System.Windows.Forms.PictureBox pb_save;
         private System.Windows.Forms.PictureBox pctMouseCursor;
         private System.Windows.Forms.PictureBox picBoxClose;

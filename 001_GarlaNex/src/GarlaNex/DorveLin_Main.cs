@@ -15,6 +15,12 @@ namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        // The "fetch all passenger details" check box under the names the seat selection, the save
+        // and the passenger count use, so that all of them choose the same passenger panel.
+        CheckBox CB_MOB_ServerOnly { get { return c262b6b2258fca277b2bb60a3b0797ae5; } }
+        CheckBox pb_multbook { get { return c262b6b2258fca277b2bb60a3b0797ae5; } }
+        CheckBox chkFetchPaxDetail { get { return c262b6b2258fca277b2bb60a3b0797ae5; } }
+
         private void Seatfill_Click_New(Button seattext)
         {
             // Chooses between the save's seat panels. Blockss below uses the same condition, so
