@@ -21,7 +21,8 @@ namespace GarlaNex
         string[] idproof_names;
         string[] idproof_num;
         string[] idproofids_new;
-        AppShared.TransactionType intTransactionType;
+        // DoBooking's Modify is the save's TranType (Update).
+        AppShared.TransactionType intTransactionType { get { return TranType; } set { TranType = value; } }
         bool loadinginprocess;
         string totalamount;
         AppShared.AgentRights ucSettings = new AppShared.AgentRights();

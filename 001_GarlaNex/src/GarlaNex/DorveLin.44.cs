@@ -16,7 +16,8 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        TelsaRio.Class.PROP.PROP_ModifyData BookingHistory_edit = new TelsaRio.Class.PROP.PROP_ModifyData();
+        // The booking being changed, as DoBooking loads it.
+        TelsaRio.Class.PROP.PROP_ModifyData BookingHistory_edit { get { return BookingRequest; } set { BookingRequest = value; } }
         string LogInfo;
         string[] act_journey_fareTypes;
         string[] act_journey_seats;
