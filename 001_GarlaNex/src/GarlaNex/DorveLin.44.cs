@@ -1592,7 +1592,8 @@ namespace GarlaNex
         /// </summary>
         private bool checkSeatConflict(Panel pnlSeats)
         {
-            ApplyColorCode();
+            PROP_CurBookingVars ls = GetSelectedRouteDetails();
+            _dtBookingDTable = ITSBGW.FetchBookingData(ls.CM_CompanyID, ls.RTM_FromCityID, ls.RTM_ToCityID, ls.JM_JourneyStartDate.ToString(AppShared.DATE_FORMAT_BY_CODE), ls.JM_JourneyStartTime, ls.RM_RouteID, ls.RT_RouteTimeID, ls.MainArragementID, AppShared.propBkgDisplaySameDayDepature, ls.RTM_ISSameDay, ls.JM_BookedBy_CM_CompanyID);
             List<string> lstSeats = new List<string>();
             string strConflict = "";
             foreach (Control ctrl in pnlSeats.Controls)
@@ -1635,9 +1636,9 @@ namespace GarlaNex
         }
 
         /// <summary>
-        /// Booking row of the seat in dtBookings, or, when null, in the chart's bookings that
-        /// ApplyColorCode fetched (checkSeatConflict refreshes them); null when the seat is free or is a seat of the PNR being
-        /// updated. The *, RR and SL marks of the booking data are ignored.
+        /// Booking row of the seat in dtBookings, or, when null, in the chart's bookings (fetched by
+        /// ApplyColorCode, again by checkSeatConflict without repainting the selection); null when
+        /// the seat is free or is a seat of the PNR being updated. The *, RR and SL marks of the booking data are ignored.
         /// </summary>
         private DataRow GetSeatBooking(string strSeatNo, DataTable dtBookings)
         {
