@@ -277,6 +277,7 @@ namespace Tests
             change.JM_ModifyBy = BranchUser;
             change.JM_PassengerName = "Anil K Desai";
             Assert.Equal(pnr.ToString(), ITSBGW.InsertBooking(change));
+            Assert.True(AppShared.PrintTicket);   // the modify's @PrintTicket output offers the reprint
 
             DataTable rows = ITSBGW.FetchAllBookingDataByPNRNO(pnr, Agent);
             Assert.Equal(new[] { "9" }, Column(rows, "SM_SeatName"));

@@ -112,11 +112,12 @@ namespace GalveVex
                     AddInParameter(DbCommand, "@JM_BookedBy_CM_CompanyID", SqlDbType.Int, paraObjSAVE.JM_BookedBy_CM_CompanyID);
                     // Only the modify call gets the modifier, the seat fare string and the
                     // @PrintTicket output.
+                    SqlParameter objparameterPrintTicket = null;
                     if (paraObjSAVE.TranType == AppConstants.TranState.MODIFY)
                     {
                         AddInParameter(DbCommand, "@JM_ModifyBy", SqlDbType.VarChar, paraObjSAVE.JM_ModifyBy);
                         AddInParameter(DbCommand, "@SeatFareString", SqlDbType.VarChar, paraObjSAVE.SeatFareTypeString);
-                        AddOutParameter(DbCommand, "@PrintTicket", SqlDbType.Bit);
+                        objparameterPrintTicket = AddOutParameter(DbCommand, "@PrintTicket", SqlDbType.Bit);
                     }
                     AddInParameter(DbCommand, "@MultiBook", SqlDbType.Int, paraObjSAVE.MultiBook);
 
@@ -142,10 +143,12 @@ namespace GalveVex
                         strMsg = AppShared.SafeString(objparameterReturnMsg.Value);
                         if (paraObjSAVE.TranType == AppConstants.TranState.INSERT && objparameterPNRNO != null)
                         {
-                            // PrintTicket comes from the @PNRNO output converted to a boolean. On
-                            // a modify it stays false because of the reset above.
+                            // On an insert PrintTicket comes from the @PNRNO output converted to a
+                            // boolean (the PNRs come back in @ReturnMsg); on a modify from the
+                            // @PrintTicket output.
                             AppShared.PrintTicket = AppShared.ConvertToBoolean(objparameterPNRNO.Value);
                         }
+                        if (objparameterPrintTicket != null) { AppShared.PrintTicket = AppShared.ConvertToBoolean(objparameterPrintTicket.Value); }
                         AppShared.IsRouteTimeInActive = AppShared.ConvertToBoolean(objparameterRouteTimeActive.Value);
                         AppShared.IsArrangementChanged = AppShared.ConvertToBoolean(objparameterArrangementChanged.Value) == true;
                         AppShared.IsTimeChanged = AppShared.ConvertToBoolean(objparameterTimeChanged.Value) == true;
