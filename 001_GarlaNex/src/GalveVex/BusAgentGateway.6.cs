@@ -203,11 +203,14 @@ namespace GalveVex
                         AddInParameter(cmd, "@cam_CompanyAgentID", SqlDbType.Int, cam_CompanyAgentID);
                         AddInParameter(cmd, "@new_Password", SqlDbType.VarChar, new_Password);
                         
-                        //set user password to varible
-                        AppShared.CurrentUserPassword = new_Password;
-
                         //execute store procedure
                         result = ExecuteStoreProcedure(cmd);
+
+                        //set user password to varible
+                        if (result)
+                        {
+                            AppShared.CurrentUserPassword = new_Password;
+                        }
                     }
                 }
             }
