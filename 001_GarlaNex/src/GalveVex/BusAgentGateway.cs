@@ -64,9 +64,9 @@ namespace GalveVex
                 string a = "It seems that system is unable to connect with database server.\r\nPlease check the network connectivity and may also verify the availability of database server then Retry.";
                 if (ITSMessageBox.Show(a, AppShared.MessageTitle, ITSMessageBox.MessageButtons.RetryCancel, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Error) == ITSMessageBox.DialogResult.Retry)
                 {
-                    // Retry calls FetchServerDate, but this call still returns the unopened
-                    // connection created above.
+                    // Retry calls FetchServerDate and then opens a new connection for this call.
                     FetchServerDate();
+                    paraSQLCon = OpenConnection(paraSQLCon);
                 }
                 else
                 {
@@ -106,9 +106,10 @@ namespace GalveVex
         public static bool ExecuteStoreProcedure(String paraQry)
         {
             bool flag = false;
+            SqlConnection con = null;
             try
             {
-                SqlConnection con = new SqlConnection();
+                con = new SqlConnection();
                 con = OpenConnection(con);
                 if (con.State == ConnectionState.Open)
                 {
@@ -122,11 +123,14 @@ namespace GalveVex
                     // rethrown.
                     flag = true;
                 }
-                CloseConnection(con);
             }
             catch (Exception ex)
             {
                 AppShared.ErrorLog("Problem in Executing SP " + paraQry + "" + ex.ToString());
+            }
+            finally
+            {
+                CloseConnection(con);
             }
             return flag;
         }
@@ -153,9 +157,10 @@ namespace GalveVex
         public static DataTable GetDataTable(String paraQry)
         {
             DataTable dt = new DataTable();
+            SqlConnection con = null;
             try
             {
-                SqlConnection con = new SqlConnection();
+                con = new SqlConnection();
                 con = OpenConnection(con);
                 if (con.State == ConnectionState.Open)
                 {
@@ -167,11 +172,14 @@ namespace GalveVex
                         int intAffectedRecord = adapter.Fill(dt);
                     }
                 }
-                CloseConnection(con);
             }
             catch (Exception ex)
             {
                 AppShared.ErrorLog("Problem in GetDataTable Qry:" + paraQry + "" + ex.ToString());
+            }
+            finally
+            {
+                CloseConnection(con);
             }
             // Failures return an empty table, never null, so callers cannot tell an error from a
             // result with no rows.
