@@ -101,15 +101,15 @@ namespace GarlaNex
                 string strSheatCase = "";
                 for (int i = 0; i < dtComputer.Rows.Count; i++)
                 {
-                    strSheatCase = strSheatCase + " WHEN drpseat ='" + dtComputer.Rows[i]["drpseat"] + "' THEN 23";
+                    strSheatCase = strSheatCase + " OR drpseat ='" + dtComputer.Rows[i]["drpseat"] + "'";
                 }
 
                 if (strSheatCase.Length > 0)
                 {
                     int end = strSheatCase.Length;
-                    strSheatCase = " Case " + strSheatCase.Substring(5, end - 6) + " ELSE 0 END";
+                    strSheatCase = strSheatCase.Substring(4, end - 4);
 
-                    dtTempComputer.DefaultView.RowFilter = "23 = " + strSheatCase;
+                    dtTempComputer.DefaultView.RowFilter = strSheatCase;
                     dtTempComputer = dtTempComputer.DefaultView.ToTable();
 
                     matchedValues = new string[dtTempComputer.Rows.Count];
