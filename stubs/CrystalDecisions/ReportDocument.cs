@@ -54,6 +54,13 @@ namespace CrystalDecisions.CrystalReports.Engine
             OnChanged();
         }
 
+        /// <summary>Closes the report file and lets go of the data given to the document.</summary>
+        public void Close()
+        {
+            FileName = null;
+            DataTable = null;
+        }
+
         public void SetDataSource(DataTable dataTable)
         {
             DataTable = dataTable;

@@ -220,6 +220,12 @@ namespace GarlaNex
                     {
                         MessageBox.Show("Crystal Report:" + ex.Message);
                     }
+                    finally
+                    {
+                        CD.Close();
+                        CD.Dispose();
+                        CrystalReportViewer1.Dispose();
+                    }
                 }
                 else
                 {
