@@ -230,11 +230,11 @@ namespace GarlaNex
                     // and tocityid is the current origin.
                     strFilterscopy = "cityid=" + nToID + " and tocityid=" + nFromID;
 
-                    // The filter is set on Tables[0], but the rows are read from Tables[2]'s view,
-                    // and afterwards only Tables[2]'s filter is cleared.
+                    // The filter is set on Tables[0], the rows are read from Tables[0]'s view,
+                    // and afterwards Tables[0]'s filter is cleared.
                     dsVehicleTypes.Tables[0].DefaultView.RowFilter = strFilterscopy;
-                    dtSeats = dsVehicleTypes.Tables[2].DefaultView.ToTable();
-                    dsVehicleTypes.Tables[2].DefaultView.RowFilter = "";
+                    dtSeats = dsVehicleTypes.Tables[0].DefaultView.ToTable();
+                    dsVehicleTypes.Tables[0].DefaultView.RowFilter = "";
 
                     if (dtSeats.Rows.Count == 0)
                     {
