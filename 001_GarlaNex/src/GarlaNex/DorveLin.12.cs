@@ -233,8 +233,8 @@ namespace GarlaNex
                                       ClassConstants.
                                           CONST_JOURNEY_TYPE_INDEX_CALCULATION_INCREMENT_AFTER_EVERY_ITERATION)
                     {
-                        if (c375282adec48c7ac4c5482c0a9d0227c[intCounter] != null ||
-                            c375282adec48c7ac4c5482c0a9d0227c[intCounter] == "" ||
+                        if (c375282adec48c7ac4c5482c0a9d0227c[intCounter] != null &&
+                            c375282adec48c7ac4c5482c0a9d0227c[intCounter] != "" &&
                             c6074fa915c626e80cfcc52bfe80996f3 != null)
                         {
                             // The fare slot is overwritten in place with the fare plus the
@@ -244,7 +244,7 @@ namespace GarlaNex
                                 AppShared.ConvertToDouble(c375282adec48c7ac4c5482c0a9d0227c[intCounter]) + dblPerSeat);
 
                             // An empty slot counts as zero toward the total.
-                            dblTotalAmount += AppShared.ConvertToInt32(string.IsNullOrEmpty(c375282adec48c7ac4c5482c0a9d0227c[intCounter])
+                            dblTotalAmount += AppShared.ConvertToDouble(string.IsNullOrEmpty(c375282adec48c7ac4c5482c0a9d0227c[intCounter])
                                                                  ? ClassConstants.
                                                                        CONST_NUMBER_PASSENGERS_IN_JOURNEYTYPE_ZERO
                                                                  : c375282adec48c7ac4c5482c0a9d0227c[
