@@ -270,11 +270,11 @@ namespace GarlaNex
                             {
                                 (item3 as Button).BackColor = ce9cce097917ad3ddd47a4f865ebe2437;
                                 (item3 as Button).ForeColor = Color.White;
-                                // When the checkbox is unchecked the index moves by 8, otherwise
+                                // When the first panel is in use the index moves by 8, otherwise
                                 // by 1. It moves only when a matching button was found. If no
                                 // button matches, the same entry is tried again for the next
                                 // TextBox.
-                                num = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked) ? (num + 8) : (num + 1));
+                                num = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? (num + 8) : (num + 1));
                                 break;
                             }
                         }
