@@ -28,8 +28,9 @@ namespace GarlaNex
                 char s = '0';
                 bool set = false;
                 // Convert.ToInt32 on a char gives its UTF-16 character code, not a parsed digit,
-                // so seatNoHolder[0] becomes a code point; "U" is treated as a start of 0.
-                int Tseat = seatNoHolder == "U" ? 0 : Convert.ToInt32(seatNoHolder[0]);
+                // so seatNoHolder[0] becomes a letter position (A = 1) that is turned back into a
+                // code point below; "U" is treated as a start of 0.
+                int Tseat = seatNoHolder == "U" ? 0 : Convert.ToInt32(seatNoHolder[0]) - 64;
                 // Code point of the requested seat's first character; it is the starting point for
                 // the backward search and is stepped down one letter at a time.
                 int returnSeat = seatNo == "U" ? 0 : Convert.ToInt32(seatNo[0]);
