@@ -221,7 +221,7 @@ namespace GarlaNex
                         {
                             // The cutoff is the slot time on the chosen date minus Rate minutes.
                             // For example, 10:30 with Rate 45 gives 09:45.
-                            DateTime stdt = new DateTime(dtp_date.Value.Year, dtp_date.Value.Month, dtp_date.Value.Day, hr, min, 0);
+                            DateTime stdt = new DateTime(dtp_date.Value.Year, dtp_date.Value.Month, dtp_date.Value.Day, (_chkAMPM == "AM" && hr == 12) ? 0 : hr, min, 0);
 
                             dt1 = stdt.AddMinutes(-AppShared.ConvertToInt32(Rate));
                         }
@@ -320,9 +320,14 @@ namespace GarlaNex
                             {
                                 if (_chkAMPM1 == "AM")
                                 {
-                                    // AddDays(0) leaves the cutoff unchanged.
-                                    dt1 = dt1.AddDays(0);
+                                    // The cutoff moves with the slot, and the open check is
+                                    // repeated against the later cutoff.
+                                    dt1 = dt1.AddDays(+1);
                                     dt = dt.AddDays(+1);
+                                    if (DateTime.Compare(this.ServerDateTime, dt1) < 0)
+                                    {
+                                        boolAM = true;
+                                    }
                                 }
                             }
                         }
