@@ -25,7 +25,7 @@ namespace GarlaNex
                 // The journey date is passed as a "dd/MM/yyyy" string. A single row only makes the
                 // result true; the message, the flag and the city ID need at least two rows, and
                 // the name shown is taken from Rows[1] while the city ID is taken from Rows[0].
-                int _RouteID = cv.RM_RouteID; int _RT_RouteTimeID = cv.RT_RouteTimeID; dt_StopData = ITSBGW.FetchStopBookingData(_CompID, _RouteID, _RT_RouteTimeID, cv.JM_JourneyStartDate.ToString("dd/MM/yyyy"), 
+                int _RouteID = cv.RM_RouteID; int _RT_RouteTimeID = cv.RT_RouteTimeID; dt_StopData = ITSBGW.FetchStopBookingData(_CompID, _RouteID, _RT_RouteTimeID, cv.JM_JourneyStartDate.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), 
                 cv.RTM_FromCityID, cv.RTM_ToCityID, cv.RTM_ISSameDay); _bStatus = (dt_StopData.Rows.Count > 0); if (dt_StopData.Rows.Count > 1) { string _stopname = AppShared
                 .SafeString(dt_StopData.Rows[1]["STM_StopName"].ToString()); ITSMessageBox.Show("Your Selected Route " + c990a901e7dbf0b7e3334f30f45f8ea5b.Text + 
                 " for SUMI time Frame.for the Selection of Your Route will be under "  
