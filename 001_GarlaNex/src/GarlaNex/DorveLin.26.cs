@@ -54,19 +54,18 @@ namespace GarlaNex
                 isFromLoadedFirstTime = false;
                 if (dtFromCityList.Rows.Count > 0)
                 {
-                    // The first sorted city is the fallback source for the destination filter when
-                    // the first filter finds no rows.
+                    // The destinations are filtered by the first sorted city.
                     int fromCityId = AppShared.ConvertToInt32(dtFromCityList.Rows[0]["FromCityId"]);
                     dtToCityList = cs_loc.Tables[1].Copy();
                     // The row filter is set only on a non-empty table. An empty table skips
                     // filtering and falls through to the fallback below.
                     if (dtToCityList.Rows.Count > 0)
                     {
-                        dtToCityList.DefaultView.RowFilter = "FromCityId=" + vCompanyId;
+                        dtToCityList.DefaultView.RowFilter = "FromCityId=" + fromCityId;
                     }
                     dtToCityList = dtToCityList.DefaultView.ToTable();
-                    // If the first filter leaves nothing, the destination list is rebuilt from a
-                    // fresh copy filtered by the first origin city instead.
+                    // If the first filter leaves nothing, the same filter is applied again to a
+                    // fresh copy.
                     if (dtToCityList.Rows.Count == 0)
                     {
                         dtToCityList = cs_loc.Tables[1].Copy();
@@ -90,11 +89,12 @@ namespace GarlaNex
             {
                 dtToCity.Copy();
                 DataTable dt2 = ITSCache.dtExtraSubRoute.Copy();
-                if (dt2.Rows.Count > 0)
+                if (dt2.Rows.Count > 0 && dtToCity.Rows.Count > 0)
                 {
                     dt2.DefaultView.RowFilter = "FromCityId=" + dtToCity.Rows[0]["FromCityId"].ToString();
                     dt2 = dt2.DefaultView.ToTable();
                 }
+                else dt2.Rows.Clear();
                 string[] colNames = { "ToCityName", "ToCityId" };
                 dtToCityList = new DataTable();
                 dtToCityList = dtToCity.DefaultView.ToTable(false, colNames);
