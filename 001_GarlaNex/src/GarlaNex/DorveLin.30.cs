@@ -134,8 +134,7 @@ namespace GarlaNex
                     {
                         DataTable objDataTable = ITSBGW.FetchAllBookingDataByPNRNO(nPNRNO, AppShared.Agent_ID);
 
-                        // When no row comes back, both checks are skipped and the print prompt
-                        // still appears.
+                        // When no row comes back, the ticket is not offered for printing.
                         if (objDataTable.Rows.Count > 0)
                         {
                             var canShowTicket = AppShared.ConvertToInt32(objDataTable.Rows[0]["PNRNO"]);
@@ -160,6 +159,14 @@ namespace GarlaNex
                                 cmb_tocity.Focus();
                                 return;
                             }
+                        }
+                        else
+                        {
+                            ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                            c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                            c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
+                            cmb_tocity.Focus();
+                            return;
                         }
 
                         var drResult = ITSMessageBox.Show("Do you want take print?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Question);
