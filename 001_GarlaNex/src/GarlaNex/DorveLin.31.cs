@@ -189,6 +189,7 @@ namespace GarlaNex
                     }
                     else if (AppShared.ConvertToInt32(dtCancelledSeat.Rows[0][StringDecryptor.Decrypt(10135)]) != AppShared.Agent_ID)
                     {
+                        blockbuses();
                         ITSMessageBox.Show(StringDecryptor.Decrypt(43807), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                         isDashBoard = false;
                         txbox_EnterCodeKeyDown = false;
