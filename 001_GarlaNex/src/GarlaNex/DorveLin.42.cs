@@ -41,7 +41,7 @@ namespace GarlaNex
                 if (dtTemp.Rows.Count == 0)
                 {
                     ITSMessageBox.Show(EnumBusResource.MESSAGE_FLR.ToString(), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
-                    return bReturn;
+                    return false;
                 }
 
                 string sNegativeBal = "";
@@ -116,7 +116,7 @@ namespace GarlaNex
 
                     if (c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID == (int)EnumBookingTypeID.Company_OnBehalf)
                     {
-                        bReturn = AppShared.ConvertToBoolean(dtTemp.Rows[1][EnumBookingType.BTM_AllowOnBehalf.ToString()]);
+                        bReturn = AppShared.ConvertToBoolean(dtTemp.Rows[0][EnumBookingType.BTM_AllowOnBehalf.ToString()]);
                         if (!bReturn)
                         {
                             ITSMessageBox.Show(EnumBusResource.MESSAGE_NOT_ALLOWED.ToString(), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
@@ -156,7 +156,7 @@ namespace GarlaNex
                         }
                     }
 
-                    if (oModify.JM_TotalPassengers != oModify.JM_TotalPassengers)
+                    if (oSave.JM_TotalPassengers != oModify.JM_TotalPassengers)
                     {
                         if (same_Company || oModify.BTM_BookingTypeID == (int)EnumBookingTypeID.Wallet_OnBehalf)
                         {
@@ -205,7 +205,7 @@ namespace GarlaNex
                     else if (oSave.BTM_BookingTypeID == (int)EnumBusBookType.Counter)
                     {
                         sNegativeBal = EnumBusResource.MESSAGE_COUNTER_BAL.ToString() + (sCompanyType != "" ? "|[Company Type=" + sCompanyType : "");
-                        bReturn = AppShared.ConvertToBoolean(dtTemp.Rows[1][EnumBookingType.BTM_AllowBooking.ToString()]);
+                        bReturn = AppShared.ConvertToBoolean(dtTemp.Rows[0][EnumBookingType.BTM_AllowBooking.ToString()]);
                     }
                     else if (oSave.BTM_BookingTypeID == (int)EnumBusBookType.Offline)
                     {
