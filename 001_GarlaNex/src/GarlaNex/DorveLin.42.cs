@@ -145,9 +145,9 @@ namespace GarlaNex
                         }
                     }
 
-                    // Both the from city and the to city must differ to reach this check; a change
-                    // to only one of them passes.
-                    if (c048866b9fcb3b987d77092b571a558e2.RTM_FromCityID != oSave.RTM_FromCityID && c048866b9fcb3b987d77092b571a558e2.RTM_ToCityID != oSave.RTM_ToCityID)
+                    // A change of the from city or of the to city is refused for Counter bookings,
+                    // and for Offline bookings on the same journey.
+                    if (c048866b9fcb3b987d77092b571a558e2.RTM_FromCityID != oSave.RTM_FromCityID || c048866b9fcb3b987d77092b571a558e2.RTM_ToCityID != oSave.RTM_ToCityID)
                     {
                         if (oSave.BTM_BookingTypeID == (int)EnumBookingType.Counter || (oSave.BTM_BookingTypeID == (int)EnumBookingType.OfflineBooking && same_Company == true))
                         {

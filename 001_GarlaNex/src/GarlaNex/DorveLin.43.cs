@@ -96,18 +96,15 @@ namespace GarlaNex
                                 return false;
                             }
                         }
-                        if (c048866b9fcb3b987d77092b571a558e2.RTM_FromCityID != tabSaveTicket.RTM_FromCityID)
+                        if (c048866b9fcb3b987d77092b571a558e2.RTM_FromCityID != tabSaveTicket.RTM_FromCityID || c048866b9fcb3b987d77092b571a558e2.RTM_ToCityID != tabSaveTicket.RTM_ToCityID)
                         {
-                            if (c048866b9fcb3b987d77092b571a558e2.RTM_ToCityID != tabSaveTicket.RTM_ToCityID)
+                            if (tabSaveTicket.BTM_BookingTypeID == AppShared.BookingType.PhoneBooking || (tabSaveTicket.BTM_BookingTypeID == AppShared.BookingType.CardBooking && onResale == true))
                             {
-                                if (tabSaveTicket.BTM_BookingTypeID == AppShared.BookingType.PhoneBooking || (tabSaveTicket.BTM_BookingTypeID == AppShared.BookingType.CardBooking && onResale == true))
-                                {
-                                    ITSMessageBox.Show("Not allowed to change sectors.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Info);
-                                    return false;
-                                }                                
+                                ITSMessageBox.Show("Not allowed to change sectors.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Info);
+                                return false;
                             }
                         }
-                        if (modifyData.JM_TotalPassengers != modifyData.JM_TotalPassengers)
+                        if (tabSaveTicket.JM_TotalPassengers != modifyData.JM_TotalPassengers)
                         {
                             if (onResale || modifyData.BTM_BookingTypeID == AppShared.BookingType.PhoneBooking)
                             {
