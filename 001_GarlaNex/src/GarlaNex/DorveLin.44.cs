@@ -422,6 +422,14 @@ namespace GarlaNex
                 o_ST.GST_StateID = propObj.GST_StateID;
                 bool blnValid = validateFare();
                 isChanged = false;
+                if (!blnValid)
+                {
+                    AMsg = "Fare Type Required";
+                    ITSMessageBox.Show(AMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                    isMultipleSeats(false);
+                    isSearch(false);
+                    return;
+                }
 
                 try
                 {
@@ -1023,7 +1031,7 @@ namespace GarlaNex
                     string seats = "";
                     o_ST.PassengerPhoneAry = new string[1];
                     o_ST.PNRNoAry = new string[1];
-                    o_ST.PNRNoAry[0] = "IPHL000886";
+                    o_ST.PNRNoAry[0] = "";
                     o_ST.PassengerPhoneAry[0] = o_ST.JM_Phone1;
 
                     LB.PNRAmount = txtPNRAmount.Text.ToString();
