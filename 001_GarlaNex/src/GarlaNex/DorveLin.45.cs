@@ -5,11 +5,27 @@ using CrystalDecisions.CrystalReports.Engine;
 using TelsaRio.Class;
 using TelsaRio.Class.PROP;
 using System.IO.Ports;
+using System.ComponentModel;
 
 namespace GarlaNex
 {
     public partial class DorveLin : Form
     {
+        #region Fields
+        private readonly Queue<List<PROP_SMS>> pendingSmsBatches = new Queue<List<PROP_SMS>>();
+        #endregion
+
+        /// <summary>
+        /// Starts the next queued batch of notices once the worker has finished the last one.
+        /// </summary>
+        private void SendPendingSms(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (pendingSmsBatches.Count > 0 && !c03539bf1f6eb2f3790adf364f830298f.IsBusy)
+            {
+                c03539bf1f6eb2f3790adf364f830298f.RunWorkerAsync(pendingSmsBatches.Dequeue());
+            }
+        }
+
         /// <summary>
         /// Sets the city enabling.
         /// </summary>
@@ -75,11 +91,15 @@ namespace GarlaNex
                         lstPropSms.Add(opropSms);
                     }
                 }
-                // If the worker is still busy, this batch is dropped rather than queued and no
-                // notice is sent for it.
+                // If the worker is still busy, this batch is queued and sent once the worker
+                // completes.
                 if (!c03539bf1f6eb2f3790adf364f830298f.IsBusy)
                 {
                     c03539bf1f6eb2f3790adf364f830298f.RunWorkerAsync(lstPropSms);
+                }
+                else
+                {
+                    pendingSmsBatches.Enqueue(lstPropSms);
                 }
 
             }

@@ -3643,6 +3643,7 @@ namespace GarlaNex
             this.Controls.Add(this.Rb_all);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.DorveLin_Closing);
             this.c03539bf1f6eb2f3790adf364f830298f.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorker_SMS_EMAIL_PRINT_1_DoWork);
+            this.c03539bf1f6eb2f3790adf364f830298f.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.SendPendingSms);
             // 
             // txt_counter
             // 
