@@ -26,8 +26,8 @@ namespace GarlaNex
         /// <summary>
         /// Confirms a seat change on an existing PNR: validates the ticked seats, checks change
         /// rights and booking cut-off, makes sure the journey cities match, asks the agent, then
-        /// cancels the old seats and books the new ones in one call. Every exception is swallowed
-        /// by the outer catch, so a failure part way leaves the form as it stood with no message.
+        /// cancels the old seats and books the new ones in one call. The outer catch shows and logs
+        /// every exception, so a failure part way leaves the form as it stood.
         /// </summary>
         private void btnYes_Click(object sender, EventArgs e)
         {
@@ -487,8 +487,10 @@ namespace GarlaNex
                 System.Windows.Forms.Application.DoEvents();
 
             }
-            catch
+            catch (Exception ex)
             {
+                ITSMessageBox.Show(ex.Message, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
+                AppShared.ErrorLog(ex.ToString());
             }
         }
         #endregion
