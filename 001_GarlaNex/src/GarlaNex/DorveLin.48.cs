@@ -79,8 +79,8 @@ namespace GarlaNex
                                 dateofextraroute_Start = new DateTime(AppShared.ConvertToInt32(strDateFrom[0]), AppShared.ConvertToInt32(strDateFrom[1]), AppShared.ConvertToInt32(strDateFrom[2]));
                                 dateofextraroute_End = new DateTime(AppShared.ConvertToInt32(strDateTo[0]), AppShared.ConvertToInt32(strDateTo[1]), AppShared.ConvertToInt32(strDateTo[2]));
                                 // The range is inclusive at both ends and compares against the
-                                // picker's full value.
-                                if (dtp_date.Value >= dateofextraroute_Start && dtp_date.Value <= dateofextraroute_End)
+                                // picker's date part only.
+                                if (dtp_date.Value.Date >= dateofextraroute_Start && dtp_date.Value.Date <= dateofextraroute_End)
                                 {
                                     bool blnAlreadyAvaible = false;
 
