@@ -25,8 +25,8 @@ namespace GarlaNex
             inArray = strTemp.Split(strSplitter);
             
             // The stop text is comma-separated, and its third field is shown as the fare. Text
-            // without a comma shows the default all-age line.
-            if (inArray.Length > 1)
+            // with fewer than three fields shows the default all-age line.
+            if (inArray.Length > 2)
             {
                 lbl_fareData.Text = "WATER FRONT" + ":" + "  " + inArray[2].Trim();
             }
@@ -43,7 +43,7 @@ namespace GarlaNex
             string strTemp = cmb_to.Text;
             inArray = strTemp.Split(strSplitter);
             
-            if (inArray.Length > 1)
+            if (inArray.Length > 2)
             {
                 lbl_fareData.Text = "WATER FRONT" + ":" + "  " + inArray[2].Trim();
                
