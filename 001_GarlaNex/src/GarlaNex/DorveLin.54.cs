@@ -63,10 +63,9 @@ namespace GarlaNex
                 rowFilter += " and  DESTINATIONID=" + iNewSouce;
                 rowFilter += " AND VIA IS NOT NULL";
                 rowFilter += " AND ROUTEIDS IS NOT NULL";
-                // This repeats the source check against the original id, so SOURCEID must equal
-                // both the first row's DESTINATIONID and the given id. A row is found only when
-                // that destination routes back to itself.
-                rowFilter += " and SOURCEID=" + strDestinationID + "";
+                // This repeats the destination check against the original id, so the reverse row
+                // must lead from the first row's DESTINATIONID back to the given id.
+                rowFilter += " and DESTINATIONID=" + strDestinationID + "";
 
                 dtFiltered.DefaultView.RowFilter = rowFilter;
                 dtFiltered = dtFiltered.DefaultView.ToTable();
