@@ -354,11 +354,11 @@ namespace GarlaNex
                 ref totalscharge,
                 taxDetails.CM_ServiceTaxRoundUp,
                 taxDetails.CM_IsSTNonAcLoginAgent);
-            // When the computed charge is zero or less, the fare text stands in for the scharge
+            // When the computed charge is zero or less, zero stands in for the scharge
             // value. For seat "12" with fare 450 and no charge, this gives "... and scharge =
-            // 450".
+            // 0".
             string AsParameter = string.Concat("CE_SeatNo = '", btnblock.Text.ToString(), "' AND CE_TotalTariff = ", fare, " AND BaseTariff = ", baseamt, " and scharge = ", scharge >
-        0 ? scharge.ToString() : fare.ToString());
+        0 ? scharge.ToString() : "0");
             fare = AsParameter;
             return fare;
         }
