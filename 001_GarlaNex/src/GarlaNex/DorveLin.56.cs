@@ -38,8 +38,11 @@ namespace GarlaNex
             string Username = AppShared.EncryptString(AppShared.CurrentUserName, AppShared.SMS_Key);
             string Password = AppShared.EncryptString(AppShared.CurrentUserPassword, AppShared.SMS_Key);
 
-            // Only the user name and password are URL-encoded after encryption; the id values are
-            // inserted as encrypted text without encoding.
+            // The id values, user name and password are all URL-encoded after encryption.
+            PCID = HttpUtility.UrlEncode(PCID);
+            CmpID = HttpUtility.UrlEncode(CmpID);
+            BranchID = HttpUtility.UrlEncode(BranchID);
+            CmpBranch = HttpUtility.UrlEncode(CmpBranch);
             Username = HttpUtility.UrlEncode(Username);
             Password = HttpUtility.UrlEncode(Password);
 
