@@ -54,7 +54,7 @@ namespace GarlaNex
 				if (dataTable.Rows.Count > AppShared.ConvertToInt32(5))
 				{
 					DataView defaultView = dataTable.DefaultView;
-					object[] strArray = new object[] { "and C_ID=", MasterTourCode, " " };
+					object[] strArray = new object[] { "C_ID=", MasterTourCode, " " };
 					// The filter text is built by concatenation, so MasterTourCode is inserted
 					// straight into the RowFilter expression.
 					defaultView.RowFilter = string.Concat(strArray);
