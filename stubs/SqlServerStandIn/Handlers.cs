@@ -628,10 +628,11 @@ namespace SqlServerStandIn
                 foreach (int arr in Where("Route", "CM_CompanyID", company).Select(r => ToInt(r["MainArrangementID"])).Distinct())
                 {
                     int cols = Where("Seat", "BAM_ArrangementID", arr).Max(s => ToInt(s["ColNo"]));
-                    // seats in a row of BAM_LeftCount places; the chart spaces them by BAM_XPosition
+                    // seats in a row of BAM_LeftCount places; the chart places them by BAM_XPosition in the row
+                    // and BAM_YPosition (the row)
                     foreach (DataRow s in Where("Seat", "BAM_ArrangementID", arr))
                         t.Rows.Add(co["AMCA_Code"], company, co["CM_CompanyName"], company, arr, s["SM_SeatName"], s["SM_SeatName"], s["Seat_Type"], s["SM_SeatID"], s["SM_SeatCategory"], s["RowNo"], s["ColNo"], 0,
-                            Same(s["Seat_Type"], "Empty") ? 1 : 0, cols, (ToInt(s["RowNo"]) - 1) * cols + ToInt(s["ColNo"]), s["RowNo"], 1, 1, 1);
+                            Same(s["Seat_Type"], "Empty") ? 1 : 0, cols, s["ColNo"], s["RowNo"], 1, 1, 1);
                 }
             }
             t.Columns.Add("BAM_SeatCategory", typeof(int), "SM_SeatCategory");

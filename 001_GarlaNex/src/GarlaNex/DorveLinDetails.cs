@@ -51,7 +51,16 @@ namespace GarlaNex
                         FLastUpDownValue = (LControl.Name == "panel2" ? false : true);
                     }
 
-                    (LControl as Panel).Controls.Clear();
+                    while ((LControl as Panel).Controls.Count > 0)
+                    {
+                        Control LOld = (LControl as Panel).Controls[0];
+                        Font LOldFont = LOld.Font;
+                        LOld.Dispose();
+                        if (!ReferenceEquals(LOldFont, LControl.Font))
+                        {
+                            LOldFont.Dispose();
+                        }
+                    }
                     pnlActiveChart = LControl as Panel;
                 }
                 else
@@ -250,7 +259,7 @@ namespace GarlaNex
                         LreqHorizontalSpace = ldt.Rows[i]["BAM_ReqHorizontalSpace"].ToString();
                         LreqVerticalSpace = ldt.Rows[i]["BAM_ReqVerticalSpace"].ToString();
                         // LLegFlag holds BAM_IsBlank. It chooses the size, the offset and the
-                        // style branch below, and it multiplies the vertical position.
+                        // style branch below.
                         LLegFlag = ldt.Rows[i]["BAM_IsBlank"].ToString();
                         LColSpan = ldt.Rows[i]["BAM_ColSpan"].ToString();
                         LMinBand = ldt.Rows[i]["BAM_SeatNumber"].ToString();
@@ -267,9 +276,8 @@ namespace GarlaNex
                     bool IsODBClosed = AppShared.ConvertToBoolean(_ClosedSeats.Rows[0]["MSM_IsODBMinute"].ToString());
                     if (IsODBClosed)
                     {
-                        // This indexes seats with the layout row's i, so it relies on both tables
-                        // keeping the same row order after filtering.
-                        lObj.Name = AppShared.SafeString(seats.Rows[i]["BAM_SeatNumber"]) + strsProperty;
+                        // This uses the seat number of the current layout row.
+                        lObj.Name = AppShared.SafeString(ldt.Rows[i]["BAM_SeatNumber"]) + strsProperty;
                     }
                     else
                     {
@@ -336,9 +344,8 @@ namespace GarlaNex
                         }
                     }
                     // X is AdditionalWidth + LrightCount*(pos-1)*29. With LrightCount 2, pos 3 and
-                    // isMain this is 10 + 2*2*29 = 126. Y adds flag*(pos-1)*30, so when the flag
-                    // is 0 every normal seat sits on the same row at HorSpaceBtwSeats.
-                    lObj.Location = new Point(AdditionalWidth + (AppShared.ConvertToInt32(LrightCount) * (AppShared.ConvertToInt32(LYPos) - 1)) * 29, HorSpaceBtwSeats + (AppShared.ConvertToInt32(LLegFlag) * (AppShared.ConvertToInt32(LXPos) - 1) * 30));
+                    // isMain this is 10 + 2*2*29 = 126. Y adds (pos-1)*30 to HorSpaceBtwSeats.
+                    lObj.Location = new Point(AdditionalWidth + (AppShared.ConvertToInt32(LrightCount) * (AppShared.ConvertToInt32(LYPos) - 1)) * 29, HorSpaceBtwSeats + ((AppShared.ConvertToInt32(LXPos) - 1) * 30));
                     if (LLegFlag == "0")
                     {
 
