@@ -65,8 +65,8 @@ namespace GarlaNex {
                                 toDate = new DateTime(AppShared.ConvertToInt32(splitDateTo[0]), AppShared.ConvertToInt32(splitDateTo[1]), AppShared.ConvertToInt32(splitDateTo[2]));
                                 // The selected date must fall within the route's from and to
                                 // dates, inclusive, for the row to be offered.
-                                if (dtp_date.Value >= fromDate) {
-                                    if (dtp_date.Value <= toDate) {
+                                if (dtp_date.Value.Date >= fromDate) {
+                                    if (dtp_date.Value.Date <= toDate) {
                                         Boolean exists = false;
                                         // A row is added only when no row with the same route,
                                         // company, sub-route and direction is already in the list,
@@ -132,12 +132,12 @@ namespace GarlaNex {
                     }
                     string filterdateRUT1 = "";
                     if (varr_EXTRARUT != "") {
-                        filterdateRUT1 = "and Rut_Id not in(" + varr_EXTRARUT + ")";
+                        filterdateRUT1 = "Rut_Id not in(" + varr_EXTRARUT + ")";
                     }
                     // With no ids, "not in(0)" keeps the filter well formed and removes only rows
                     // with Rut_Id 0.
                     if (varr_EXTRARUT == "") {
-                        filterdateRUT1 = " and Rut_Id not in(0)";
+                        filterdateRUT1 = "Rut_Id not in(0)";
                     }
                     if (filterdateRUT1 != "") {
                         if (dt_CompanyRoutes1.Rows.Count > 0) {
@@ -169,13 +169,13 @@ namespace GarlaNex {
                         }
                     }
                     if (varr_EXTRARUT != "" && filterdateRUT1 == "") {
-                        filterdateRUT1 = "and Rut_Id not in(" + varr_EXTRARUT + ")";
+                        filterdateRUT1 = "Rut_Id not in(" + varr_EXTRARUT + ")";
                     }
                     else if (varr_EXTRARUT != "" && filterdateRUT1 != "") {
                         filterdateRUT1 += "and Rut_Id not in(" + varr_EXTRARUT + ")";
                     }
                     if (varr_EXTRARUT == "") {
-                        filterdateRUT1 = " and Rut_Id not in(0)";
+                        filterdateRUT1 = "Rut_Id not in(0)";
                     }
                     if (filterdateRUT1 != "") {
                         if (dt_ExtraDayRoutes.Rows.Count > 0) {
@@ -218,13 +218,13 @@ namespace GarlaNex {
                         }
                     }
                     if (varr_EXTRARUT != "" && filterdateRUT1 == "") {
-                        filterdateRUT1 = "and Rut_Id not in(" + varr_EXTRARUT + ")";
+                        filterdateRUT1 = "Rut_Id not in(" + varr_EXTRARUT + ")";
                     }
                     else if (varr_EXTRARUT != "" && filterdateRUT1 != "") {
                         filterdateRUT1 += "and Rut_Id not in(" + varr_EXTRARUT + ")";
                     }
                     if (varr_EXTRARUT == "") {
-                        filterdateRUT1 = " and Rut_Id not in(0)";
+                        filterdateRUT1 = "Rut_Id not in(0)";
                     }
                     if (filterdateRUT1 != "") {
                         if (dt_ExtraDayRoutes.Rows.Count > 0) {
@@ -259,13 +259,13 @@ namespace GarlaNex {
                         varr_EXTRARUT = varr_EXTRARUT.Remove(varr_EXTRARUT.Length - 1);
                     }
                     if (varr_EXTRARUT != "" && filterdateRUT1 == "") {
-                        filterdateRUT1 = "and Rut_Id not in(" + varr_EXTRARUT + ")";
+                        filterdateRUT1 = "Rut_Id not in(" + varr_EXTRARUT + ")";
                     }
                     else if (varr_EXTRARUT != "" && filterdateRUT1 != "") {
                         filterdateRUT1 += "and Rut_Id not in(" + varr_EXTRARUT + ")";
                     }
                     if (varr_EXTRARUT == "") {
-                        filterdateRUT1 = " and Rut_Id not in(0)";
+                        filterdateRUT1 = "Rut_Id not in(0)";
                     }
                     if (filterdateRUT1 != "") {
                         if (dt_ExtraDayRoutes.Rows.Count > 0) {
