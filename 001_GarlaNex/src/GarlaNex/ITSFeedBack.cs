@@ -71,6 +71,7 @@ namespace GarlaNex
                 //---- information to be passed to Insert FeedBack Procedure ---------
 
                 bool returnvalue = ITSBGW.InsertFeedBack(AppShared.Company_Id, AppShared.Branch_Id, AppShared.Branch_CityId, AppShared.SafeString(txtUserName.Text), AppShared.SafeString(txtFeedBack.Text), ResourceValues.GetInt(7972), AppShared.Agent_ID, AppShared.AgentBranchID, AppShared.AgentBranchUserID);
+                if (!returnvalue) throw new InvalidOperationException("Feedback could not be saved.");
 
                 string tempEmailID = ""; string companyEmail = "";  //Email ID's
 
@@ -91,10 +92,10 @@ namespace GarlaNex
 
                 System.Net.WebClient client = new System.Net.WebClient(); client.Headers.Add(ResourceText.GetString(3457), ResourceText.GetString(3496) + AppShared.CurrentGalveVexAssembly); System.Net.WebClient webclient = client;
 
-                // Only the company e-mail and the raw name and feedback text go into the address;
+                // Only the company e-mail and the encoded name and feedback text go into the address;
                 // tempEmailID stays empty, so the Replace call has no effect, and nothing read
                 // back is checked before the success message.
-                string tostring = webclient.UploadString(AppShared.DomainName + ResourceText.GetString(26114) + tempEmailID.Replace(ResourceText.GetString(5452), ResourceText.GetString(26157)) + ResourceText.GetString(26164) + txtUserName.Text.ToString() + ResourceText.GetString(26183) + txtFeedBack.Text.ToString() + ResourceText.GetString(26192) + companyEmail, ResourceText.GetString(5125), "");
+                string tostring = webclient.UploadString(AppShared.DomainName + ResourceText.GetString(26114) + tempEmailID.Replace(ResourceText.GetString(5452), ResourceText.GetString(26157)) + ResourceText.GetString(26164) + Uri.EscapeDataString(txtUserName.Text.ToString()) + ResourceText.GetString(26183) + Uri.EscapeDataString(txtFeedBack.Text.ToString()) + ResourceText.GetString(26192) + companyEmail, ResourceText.GetString(5125), "");
                 // The form closes once the notice is dismissed, so a second save cannot reuse the
                 // same input.
                 ITSMessageBox.Show(ResourceText.GetString(26231), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ResourceValues.GetInt(8024)); sms2_btn_close_Click(btnClose, new System.EventArgs());
@@ -102,10 +103,10 @@ namespace GarlaNex
 
             catch (Exception ex)
             {
-                // Any failure in storing or sending is only logged, and the form closes without a
-                // message to the user.
+                // Any failure in storing or sending is logged and shown to the user, and the form
+                // stays open so the input can be saved again.
                 AppShared.ErrorLog(ResourceText.GetString(26290) + ex.ToString());
-                sms2_btn_close_Click(btnClose, new System.EventArgs());
+                ITSMessageBox.Show(ex.Message, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
             }
         }
 
