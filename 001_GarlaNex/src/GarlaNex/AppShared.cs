@@ -569,12 +569,11 @@ namespace GarlaNex
 
             WebClient webClient = new WebClient();
 
-            webClient.Headers.Add(StringTable.Get(3457), StringTable.Get(3496) + CurrentGalveVexAssembly);
-
             Stream strmRead = null;
             bool HasFile = true;
             try
             {
+                webClient.Headers.Add(StringTable.Get(3457), StringTable.Get(3496) + CurrentGalveVexAssembly);
                 strmRead = webClient.OpenRead(dbParameterURL);
             }
             catch (Exception ex)

@@ -269,6 +269,13 @@ namespace GarlaNex
                     if (!bckgrndSerer4InternetConn.IsBusy && AppShared.TestServer4 == 0)
                         bckgrndSerer4InternetConn.RunWorkerAsync("HTTPS://BER/" + AppShared.KeyFileLocation);
                 }
+                else if (TryCounter > 3 && !AppShared.HasInternet && !bckgrndServer1InternetConn.IsBusy && !bckgrndServer2InternetConn.IsBusy
+                    && !bckgrndSerer3InternetConn.IsBusy && !bckgrndSerer4InternetConn.IsBusy)
+                {
+                    tmrInternetConnChecker.Stop();
+                    tmrClientSecret.Start();
+                    tmrClientSecret.Enabled = true;
+                }
 
                 lbl_Test6.Visible = AppShared.TestServer1 == 1 ? true : false;
                 lbl_Test7.Visible = AppShared.TestServer2 == 1 ? true : false;
@@ -582,7 +589,8 @@ namespace GarlaNex
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.ToString());
+                AppShared.ErrorLog(ex.ToString());
+                e.Result = false;
             }
         }
 
@@ -602,7 +610,7 @@ namespace GarlaNex
                     wc_ip1.Headers.Add("CurrentITSAgentVersion", "V:-" + AppShared.CurrentGalveVexAssembly);
                     string URL_ip1 = "";
                     URL_ip1 = AppShared.DomainName + "/Agents/GetPublicIPAddress.aspx";
-                    AppShared.LiveIP = wc_ip1.UploadString(URL_ip1, "GET", "");
+                    AppShared.LiveIP = wc_ip1.DownloadString(URL_ip1);
                 }
                 catch
                 {
@@ -639,6 +647,11 @@ namespace GarlaNex
                         System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 
                 pctbx_Test2.Image = Resources.Arrow;
+            }
+            else if (!tmrInternetConnChecker.Enabled && TryCounter < 50 && !tmrClientSecret.Enabled)
+            {
+                tmrClientSecret.Start();
+                tmrClientSecret.Enabled = true;
             }
         }
 
