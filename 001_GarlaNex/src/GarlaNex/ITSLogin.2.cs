@@ -54,7 +54,7 @@ namespace GarlaNex
                 AppShared.Company_Id = AppShared.ConvertToInt32(dtBranchData.Rows[0][AppShared.CompanyManagement_CompanyId.ToString()]);
                 AppShared.Branch_CityId = AppShared.ConvertToInt32(dtBranchData.Rows[0][AppShared.BRM_CityId.ToString()]);
 
-                AppShared.CompanyName = AppShared.SafeString(dtBranchData.Rows[0][AppShared.CompanyName.ToString()]);
+                AppShared.CompanyName = AppShared.SafeString(dtBranchData.Rows[0]["CompanyName"]);
                 // AgentBranchID is read from the same column as RegistrationID here, and a
                 // successful login overwrites it with the value returned by VerifyAgentLogin.
                 AppShared.AgentBranchID = AppShared.ConvertToInt32(dtBranchData.Rows[0][AppShared.TableColumns.ValueMember_DatabaseColumn.ToString()]);
