@@ -391,7 +391,8 @@ namespace GarlaNex
 
 
             // These are the minimum sizes. The form is 281 wide, the message 250 and the title
-            // 258. They grow only when the widest line is over 250.
+            // 258. They grow when the widest line is over 250, or when a row of three or four
+            // buttons needs more room.
             this.Width = 281;
             lblMessage.Width = 250;
             CallerLabel2.Width = 258;
@@ -409,6 +410,23 @@ namespace GarlaNex
                 labelWidth = labelWidth + 21;
             }
 
+
+            // Rows of three or four buttons need every button, the gaps between them and one gap
+            // at each end. The extra 7 px makes panel4 exactly that wide once the form is sized.
+            int buttonCount = 0;
+            if (m_MessageButton == ITSMessageBox.MessageButtons.AbortRetryIgnore)
+            {
+                buttonCount = 4;
+            }
+            if (m_MessageButton == ITSMessageBox.MessageButtons.YesNoIgnore || m_MessageButton == ITSMessageBox.MessageButtons.RetryCancel
+                || m_MessageButton == ITSMessageBox.MessageButtons.YesNo || m_MessageButton == ITSMessageBox.MessageButtons.YesNoCancel)
+            {
+                buttonCount = 3;
+            }
+            if (buttonCount > 0)
+            {
+                labelWidth = Math.Max(labelWidth, (buttonCount * (75 + space)) + space + 7);
+            }
 
             // Example: a widest line of 300 gives a message of 300, a title of 308 and a form of
             // 312. panel4 then becomes 293.
@@ -482,9 +500,9 @@ namespace GarlaNex
             }
             if (m_MessageButton == ITSMessageBox.MessageButtons.YesNoIgnore)
             {
-                // Three buttons. Example: the first at 131 - 54 - 37 = 40, the second at 142, the
-                // third at 40 + 150 + 54 = 244. This puts the middle button near the centre.
-                int left = (panel4.Width / 2) - (space * 2) - (btnYes.Width / 2);
+                // Three buttons, centred as one row: the first starts at half of the panel width
+                // left over beside the buttons and gaps, and each next one is 102 px further.
+                int left = (panel4.Width - (btnYes.Width * 3) - (space * 2)) / 2;
                 int top = btnYes.Location.Y;
                 btnYes.Location = new Point(left, top);
                 btnYes.Text = "Yes";
@@ -502,11 +520,10 @@ namespace GarlaNex
             }
             if (m_MessageButton == ITSMessageBox.MessageButtons.AbortRetryIgnore)
             {
-                // This one starts from this.Width, not panel4.Width, so at minimum width it sits 9
-                // px further right than the other three-button layouts. Retry, Yes, Ignore and
+                // The four buttons are centred as one row in panel4. Retry, Yes, Ignore and
                 // Cancel are placed left to right. Cancel's formula starts from btnYes's new X, so
-                // it lands on the same X as Ignore.
-                int left = (this.Width / 2) - (space * 2) - (btnYes.Width / 2);
+                // it lands one button and gap right of Ignore.
+                int left = (panel4.Width - (btnYes.Width * 4) - (space * 3)) / 2;
                 int top = btnYes.Location.Y;
                 btnRetry.Location = new Point(left, top);
                 btnRetry.Text = "Retry";
@@ -529,7 +546,7 @@ namespace GarlaNex
             // Retry, Yes and No(btnCancel) use the three-button spacing.
             if (m_MessageButton == ITSMessageBox.MessageButtons.RetryCancel)
             {
-                int left = (panel4.Width / 2) - (space * 2) - (btnYes.Width / 2);
+                int left = (panel4.Width - (btnYes.Width * 3) - (space * 2)) / 2;
                 int top = btnYes.Location.Y;
                 btnRetry.Location = new Point(left, top);
                 btnRetry.Text = "Retry";
@@ -549,7 +566,7 @@ namespace GarlaNex
             // DialogResult.No.
             if (m_MessageButton == ITSMessageBox.MessageButtons.YesNo)
             {
-                int left = (panel4.Width / 2) - (space * 2) - (btnYes.Width / 2);
+                int left = (panel4.Width - (btnYes.Width * 3) - (space * 2)) / 2;
                 int top = btnYes.Location.Y;
                 btnYes.Location = new Point(left, top);
                 btnYes.Text = "Yes";
@@ -568,7 +585,7 @@ namespace GarlaNex
 
             if (m_MessageButton == ITSMessageBox.MessageButtons.YesNoCancel)
             {
-                int left = (panel4.Width / 2) - (space * 2) - (btnYes.Width / 2);
+                int left = (panel4.Width - (btnYes.Width * 3) - (space * 2)) / 2;
                 int top = btnYes.Location.Y;
                 // Shifted 5 px left. The following buttons are measured from the shifted btnYes,
                 // so the whole row moves.
