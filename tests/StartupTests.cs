@@ -45,8 +45,9 @@ namespace Tests
             // The exit question: OK (btnYes) exits, Cancel does not.
             Assert.Equal(ITSMessageBox.DialogResult.Ok, Answer(ITSMessageBox.MessageButtons.OKCancel, "btnYes"));
             Assert.Equal(ITSMessageBox.DialogResult.Cancel, Answer(ITSMessageBox.MessageButtons.OKCancel, "btnCancel"));
-            // Retry and Cancel both come back as Retry, as the code says.
-            Assert.Equal(ITSMessageBox.DialogResult.Retry, Answer(ITSMessageBox.MessageButtons.RetryCancel, "btnCancel"));
+            // The connection retry question: Yes (the default button) retries, No cancels.
+            Assert.Equal(ITSMessageBox.DialogResult.Retry, Answer(ITSMessageBox.MessageButtons.RetryCancel, "btnYes"));
+            Assert.Equal(ITSMessageBox.DialogResult.Cancel, Answer(ITSMessageBox.MessageButtons.RetryCancel, "btnCancel"));
         }
 
         [Fact]

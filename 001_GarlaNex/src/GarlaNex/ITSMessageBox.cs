@@ -120,7 +120,7 @@ namespace GarlaNex
             MessageDefaultButton messageDefaultButton, MessageIcon messageicon)
         {
             // Cancel is returned whenever the form's result has no mapping below, e.g. the Ok
-            // layout closed with Abort, or YesYes_PrintEditNo closed with No.
+            // layout closed with Abort.
             DialogResult messageResult = DialogResult.Cancel;
             ITSMessage alert = new ITSMessage(DisplayMessage, MessageTitle,
                 messageBoxButton, messageDefaultButton, messageicon);
@@ -176,13 +176,15 @@ namespace GarlaNex
             }
             else if (messageBoxButton == MessageButtons.YesYes_PrintEditNo)
             {
-                // This layout has no branch for No, so a No result falls through to Cancel.
+                // Any result not mapped here falls through to Cancel.
                 if (result == System.Windows.Forms.DialogResult.Yes)
                     messageResult = DialogResult.Yes;
                 else if (result == System.Windows.Forms.DialogResult.Retry)
                     messageResult = DialogResult.Edit;
                 else if (result == System.Windows.Forms.DialogResult.Ignore)
                     messageResult = DialogResult.YesAndPrint;
+                else if (result == System.Windows.Forms.DialogResult.No)
+                    messageResult = DialogResult.No;
             }
             else if (messageBoxButton == MessageButtons.YesPrintNo)
             {
@@ -197,9 +199,10 @@ namespace GarlaNex
             }
             else if (messageBoxButton == MessageButtons.RetryCancel)
             {
-                // Retry is returned for every way the form closes, including Cancel, so callers
-                // cannot tell the two buttons apart.
-                messageResult = DialogResult.Retry;
+                // Retry and Yes (the default button) are returned as Retry; No (btnCancel) and
+                // Escape leave Cancel.
+                if (result == System.Windows.Forms.DialogResult.Retry || result == System.Windows.Forms.DialogResult.Yes)
+                    messageResult = DialogResult.Retry;
             }
             else if (messageBoxButton == MessageButtons.OKCancel)
             {
@@ -282,6 +285,8 @@ namespace GarlaNex
                     messageResult = DialogResult.Edit;
                 else if (result == System.Windows.Forms.DialogResult.Ignore)
                     messageResult = DialogResult.YesAndPrint;
+                else if (result == System.Windows.Forms.DialogResult.No)
+                    messageResult = DialogResult.No;
             }
             else if (messageBoxButton == MessageButtons.YesPrintNo)
             {
@@ -294,7 +299,8 @@ namespace GarlaNex
             }
             else if (messageBoxButton == MessageButtons.RetryCancel)
             {
-                messageResult = DialogResult.Retry;
+                if (result == System.Windows.Forms.DialogResult.Retry || result == System.Windows.Forms.DialogResult.Yes)
+                    messageResult = DialogResult.Retry;
             }
             alert.Dispose();
             GC.Collect();
