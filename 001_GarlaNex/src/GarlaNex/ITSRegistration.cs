@@ -441,7 +441,7 @@ namespace GarlaNex
             this.txt_MailId.Size = new System.Drawing.Size(163, 19);
             this.txt_MailId.TabIndex = 2;
             this.txt_MailId.Tag = "Mail Id";
-            this.txt_MailId.Text = "MailID";
+            this.txt_MailId.Text = "Mail Id";
             this.txt_MailId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_MailId_KeyDown);
             this.txt_MailId.Leave += new System.EventHandler(this.myTextBox_Leave_FormatText);
             this.txt_MailId.Enter += new System.EventHandler(this.myTextBox_Enter_FormatText);
