@@ -133,7 +133,7 @@ namespace GarlaNex
             CM_ID.Visible = false;
             int i2 = DGrid_Company.Columns.Add(CM_ID);
             //---------------------
-            DGrid_Company.Columns[0].Width = dt_Company.Rows.Count < 5 ? 342 : 325;
+            DGrid_Company.Columns[1].Width = dt_Company.Rows.Count < 5 ? 342 : 325;
             DGrid_Company.Columns[2].Visible = false;
             DGrid_Company.Columns[1].HeaderText = "Route Name";
 
