@@ -97,8 +97,17 @@ namespace GarlaNex.bin.Debug.AgentReports
         }
 
         /// <summary>
-        /// Auto-property holding whatever value callers assign.
+        /// Short name of the embedded .rpt file; assigned values are ignored.
         /// </summary>
-        public override string ResourceName { get; set; }
+        public override string ResourceName
+        {
+            get
+            {
+                return "Crystal_Report113.rpt";
+            }
+            set
+            {
+            }
+        }
     }
 }
