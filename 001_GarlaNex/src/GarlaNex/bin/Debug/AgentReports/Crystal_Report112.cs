@@ -97,8 +97,17 @@ namespace GarlaNex.bin.Debug.AgentReports
         }
 
         /// <summary>
-        /// Auto-property holding whatever value callers assign.
+        /// Name of the embedded report layout file.
         /// </summary>
-        public override string ResourceName { get; set; }
+        public override string ResourceName
+        {
+            get
+            {
+                return "Crystal_Report112.rpt";
+            }
+            set
+            {
+            }
+        }
     }
 }
