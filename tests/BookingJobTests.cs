@@ -129,6 +129,29 @@ namespace Tests
         }
 
         [Fact]
+        public void GstDialog_KeepsTheStatePickedByTypingAfterEnter()
+        {
+            Cache();
+            PROP_GST gst = new PROP_GST();
+            var messages = Ui.RunStaClosingMessages(() =>
+            {
+                using (frmFetchGSTDetail form = new frmFetchGSTDetail(ref gst))
+                {
+                    form.Show();
+                    ComboBox state = Field<ComboBox>(form, "cboState");
+                    MethodInfo keyPress = typeof(frmFetchGSTDetail).GetMethod("cbo_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                    foreach (char key in "g\r")   // types "g" (only Goa is left), then Enter
+                        keyPress.Invoke(form, new object[] { state, new KeyPressEventArgs(key) });
+                    Field<TextBox>(form, "txtGST_RegName").Text = "Sunrise Tours";
+                    Field<TextBox>(form, "txtGSTNO").Text = "30ABCDE1234F1Z5";
+                    Field<Button>(form, "btnSelect").PerformClick();
+                }
+            });
+            Assert.Empty(messages);
+            Assert.Equal(2, gst.GST_StateID);   // Goa, not the first state of the full list
+        }
+
+        [Fact]
         public void MarkUpDialog_StoresANumberAndRefusesAnEmptyOrWrongEntry()
         {
             // as DorveLin.30/.31/.37/.39/.46 open it: new ITSMarkUp() then ShowDialog()

@@ -127,9 +127,12 @@ namespace GarlaNex
                     if (iKeyAscii >= 65 && iKeyAscii <= 90 || (iKeyAscii >= 97 && iKeyAscii <= 122) || iKeyAscii == 8)
                     {
                         // The hidden txtboxtext builds up the typed prefix across key presses;
-                        // Enter or leaving the combo clears it. Backspace (8) is appended as a
-                        // character, not removed.
-                        txtboxtext.Text += e.KeyChar;
+                        // Enter or leaving the combo clears it. Backspace (8) removes the last
+                        // typed character.
+                        if (iKeyAscii == 8)
+                            txtboxtext.Text = txtboxtext.Text.Length > 0 ? txtboxtext.Text.Substring(0, txtboxtext.Text.Length - 1) : "";
+                        else
+                            txtboxtext.Text += e.KeyChar;
                         if (txtboxtext.Text.Trim() != "")
                         {
                             DataTable dt = ITSCache.dtStateName.Copy();
@@ -162,7 +165,10 @@ namespace GarlaNex
                     {
                         // Enter restores the full state list so the next search starts over.
                         txtboxtext.Text = "";
+                        object selState = cboState.SelectedValue;
                         SetRowData();
+                        if (selState != null)
+                            cboState.SelectedValue = selState;
                     }
                 }
             }
