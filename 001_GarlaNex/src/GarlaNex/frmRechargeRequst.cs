@@ -67,9 +67,9 @@ namespace GarlaNex
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // Only emptiness is checked here, so a non-numeric amount still reaches the insert as
-            // whatever ConvertToDouble returns for it.
-            if (AppShared.SafeString(txtAmount.Text) != "")
+            // The amount must be present and numeric before the insert is attempted.
+            double dAmount;
+            if (AppShared.SafeString(txtAmount.Text) != "" && double.TryParse(AppShared.SafeString(txtAmount.Text), out dAmount))
             {
                 DataTable dt = ITSBGW.InsertAgentRechargeRequest(AppShared.Company_Id,
                     AppShared.Agent_ID, AppShared.CAM_CompanyAgentID,
