@@ -41,7 +41,7 @@ namespace Tests
             return typeof(FormDownload).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        /// <summary>Runs a worker's DoWork in <paramref name="currentDirectory"/> (the download is saved there).</summary>
+        /// <summary>Runs a worker's DoWork in <paramref name="currentDirectory"/>, as a start from a shortcut does.</summary>
         private void RunStep(string doWork, string currentDirectory)
         {
             string savedDirectory = Environment.CurrentDirectory;
@@ -87,11 +87,13 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(webFolder, "downloads"));
             File.WriteAllBytes(Path.Combine(webFolder, "downloads", "GalveVex.exe"), served);
             StartWeb("dbhost");
+            string exe = AppDomain.CurrentDomain.BaseDirectory + "GalveVex.exe";   // where the code starts it
+            File.Delete(exe);
 
             RunStep("backgroundWorker_Exe_DoWork", webFolder);
 
             Assert.Equal("", (string)Field("errorconsole"));
-            Assert.Equal(served, File.ReadAllBytes(Path.Combine(webFolder, "GalveVex.exe")));
+            Assert.Equal(served, File.ReadAllBytes(exe));
         }
 
         [Fact]

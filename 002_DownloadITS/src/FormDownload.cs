@@ -140,7 +140,7 @@ namespace DownloadITS
                     Directory.CreateDirectory(BaseFileLocations);
                 }
 
-                Client.DownloadFile(AppShared.DomainName + "downloads/" + exePath, exePath);
+                Client.DownloadFile(AppShared.DomainName + "downloads/" + exePath, AppDomain.CurrentDomain.BaseDirectory + exePath);
                 Application.DoEvents();
             }
             catch (Exception ex)
