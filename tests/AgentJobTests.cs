@@ -106,7 +106,7 @@ namespace Tests
         {
             Func<decimal[]> shown = () =>
             {
-                // as btn_CheckBalance_Click (DorveLin.36.cs) fetches and names the two tables
+                // as btn_CheckBalance_Click (DorveLin.Buttons.cs) fetches and names the two tables
                 bool enough;
                 System.Data.DataTable balance = ITSBGW.CheckAgentBalance(AppShared.Company_Id, AppShared.Agent_ID, 0, out enough);
                 System.Data.DataTable collection = ITSBGW.FetchCollectionByUser(AppShared.Agent_ID, AppShared.Branch_Id, AppShared.Branch_User_Id, AppShared.AgentBranchID, AppShared.AgentBranchUserID);

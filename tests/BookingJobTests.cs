@@ -76,7 +76,7 @@ namespace Tests
             PROP_SaveTicket ticket = NewTicket(DateTime.Today.AddDays(42), "1");
             ticket.RM_RouteID = 203; ticket.RT_RouteTimeID = 404; ticket.RTM_ToCityID = 4;   // Mumbai - Kolhapur 20:00, withdrawn
             ITSBGW.InsertBooking(ticket);
-            Assert.True(AppShared.IsRouteTimeInActive);   // DorveLin.17.cs then asks for a new time
+            Assert.True(AppShared.IsRouteTimeInActive);   // DorveLin.Reissue.cs then asks for a new time
         }
         #endregion
 
@@ -106,7 +106,7 @@ namespace Tests
         public void GstDialog_WritesWhatIsEnteredIntoTheObjectItIsHanded()
         {
             Cache();
-            // a modified booking's stored values, as DorveLin.44.cs hands them over
+            // a modified booking's stored values, as DorveLin.Save.cs hands them over
             PROP_GST gst = new PROP_GST { GST_StateID = 1, GST_RegName = "Old Name", GST_RegNo = "27ABCDE1234F1Z5" };
             string shownNumber = null;
             object shownState = null;
@@ -154,7 +154,7 @@ namespace Tests
         [Fact]
         public void MarkUpDialog_StoresANumberAndRefusesAnEmptyOrWrongEntry()
         {
-            // as DorveLin.30/.31/.37/.39/.46 open it: new ITSMarkUp() then ShowDialog()
+            // as DorveLin.BookingSearch/.PnrCode/.BookingGrid/.BookingSlip/.SeatChange open it: new ITSMarkUp() then ShowDialog()
             double before = AppShared.AddMarkUpAmount;
             Func<string, string> enter = text =>
             {
@@ -187,7 +187,7 @@ namespace Tests
             Cache();
             AppShared.journeySeats1 = "^1,^2,";
             AppShared.IDProofString = "";
-            // the new-booking path of DorveLin.44.cs seeds all three fields with the passenger count
+            // the new-booking path of DorveLin.Save.cs seeds all three fields with the passenger count
             prop_DIProof proof = new prop_DIProof { IDPRoofID = "2", SeatNo = "2", CardNumber = "2" };
             string formed = null;
             System.Collections.Generic.List<string> messages;

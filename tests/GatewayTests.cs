@@ -42,7 +42,7 @@ namespace Tests
         internal static string Day(DateTime date) { return date.ToString("yyyy-MM-dd"); }
 
         /// <summary>A sale of the seats on the 21:30 Mumbai - Panaji service of that date as the booking
-        /// screen builds it (DorveLin.17.cs builds Parameters the same way).</summary>
+        /// screen builds it (DorveLin.Reissue.cs builds Parameters the same way).</summary>
         internal static PROP_SaveTicket NewTicket(DateTime date, params string[] seats)
         {
             PROP_SaveTicket ticket = new PROP_SaveTicket(Agent, AgentCity, AgentBranch, AgentBranchUser);
@@ -107,7 +107,7 @@ namespace Tests
                     ITSCache.CacheAllXMLData(true, bar, label);
             });
 
-            // the booking screen's sets: RoutePickupDrop by index (DorveLin.25/.28), App_BusArrangement by name (DorveLinDetails, DorveLin.6)
+            // the booking screen's sets: RoutePickupDrop by index (DorveLin.RouteData/.SelectionChanged), App_BusArrangement by name (DorveLinDetails, DorveLin.SeatColors)
             DataTableCollection route = ITSCache.ds_RTPickUpDrop.Tables;
             Assert.Equal(5, route.Count);
             Assert.Equal("Mumbai", route[0].Select("SourceFromAvlRouteID=" + Mumbai)[0]["FromCityName"]);

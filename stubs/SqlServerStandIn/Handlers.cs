@@ -640,7 +640,7 @@ namespace SqlServerStandIn
             return t;
         }
 
-        /// <summary>spSaveTicket / spModifyTicket. Seats come from @Parameters (records "," fields "|", DorveLin.17.cs):
+        /// <summary>spSaveTicket / spModifyTicket. Seats come from @Parameters (records "," fields "|", DorveLin.Reissue.cs):
         /// FromCityName|SeatName|SeatFare|twwsrid|twwserid|C or FromCityName||SeatName|SeatID|SeatQty|SeatFare|twwsrid|twwserid|C|SeatCategory.</summary>
         static void SaveTicket(Call c, bool modify)
         {

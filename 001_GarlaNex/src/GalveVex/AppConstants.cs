@@ -4,7 +4,7 @@ using System.Data.SqlTypes;
 namespace GalveVex
 {
     /// <summary>
-    /// Values that InsertBooking (BusAgentGateway.2.cs) sends or compares.
+    /// Values that InsertBooking (BusAgentGateway.InsertBooking.cs) sends or compares.
     /// </summary>
     public static class AppConstants
     {

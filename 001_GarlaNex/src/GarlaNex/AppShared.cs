@@ -1302,8 +1302,8 @@ namespace GarlaNex
         /// <summary>
         /// Booking type ids (BTM_BookingTypeID) whose create, modify and cancel rights are checked
         /// one by one. 1 is the booked (agent) ticket and 2 the phone booking, as the ticket list
-        /// titles them (DorveLin.36.cs); 6 is the company-card booking, the type whose card id is
-        /// read back when a ticket is edited (DorveLin.29.cs).
+        /// titles them (DorveLin.Buttons.cs); 6 is the company-card booking, the type whose card id is
+        /// read back when a ticket is edited (DorveLin.LoadPnr.cs).
         /// </summary>
         public static class BookingType
         {
@@ -1982,13 +1982,13 @@ namespace GarlaNex
 
         /// <summary>
         /// Booking types for which a changed booking offers to print the ticket (the same types,
-        /// 1 and 2, for which a new booking offers it in DorveLin.44.cs).
+        /// 1 and 2, for which a new booking offers it in DorveLin.Save.cs).
         /// </summary>
         public const int BookingType_ONLINE_ID = 1;
         public const int BookingType_API_ID = 2;
 
         /// <summary>
-        /// Texts of the seat change (DorveLin.46.cs).
+        /// Texts of the seat change (DorveLin.SeatChange.cs).
         /// </summary>
         public const string MsgYesPrint = "Do you want to print ticket?";
         public const string _EMPTY = "";

@@ -2,7 +2,7 @@ namespace GarlaNex
 {
     /// <summary>
     /// Columns of the booking rows of a PNR (ITSBGW.FetchAllBookingDataByPNRNO) that the re-issue
-    /// reads (DorveLin.17.cs).
+    /// reads (DorveLin.Reissue.cs).
     /// </summary>
     public static class IFC
     {
@@ -68,7 +68,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Columns of the booking rows of a PNR that the seat change reads (DorveLin.46.cs).
+    /// Columns of the booking rows of a PNR that the seat change reads (DorveLin.SeatChange.cs).
     /// </summary>
     public static class FETCH_ALL_BOOKING_DATA_COL
     {
@@ -100,7 +100,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Columns of the service search table (DorveLin.27.cs), and the two icon texts of a
+    /// Columns of the service search table (DorveLin.ServiceSearch.cs), and the two icon texts of a
     /// service: the first when the bus name holds it, the second otherwise.
     /// </summary>
     public static class CommonString
@@ -140,7 +140,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Cached company setting: its table and the columns the re-issue reads (DorveLin.17.cs).
+    /// Cached company setting: its table and the columns the re-issue reads (DorveLin.Reissue.cs).
     /// The cache keeps the agent's user, company and setting rows in one table.
     /// </summary>
     public static class DMT
@@ -155,7 +155,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Cached agent user rules: the table and the ticketing-type column (DorveLin.19.cs).
+    /// Cached agent user rules: the table and the ticketing-type column (DorveLin.TicketingChecks.cs).
     /// </summary>
     public static class CONS_DB
     {
@@ -184,7 +184,7 @@ namespace GarlaNex
 
     /// <summary>
     /// Column names used through their names (ToString or string concatenation) in the booking
-    /// balance check (DorveLin.42.cs).
+    /// balance check (DorveLin.BalanceCheck.cs).
     /// </summary>
     public enum EnumCommon
     {

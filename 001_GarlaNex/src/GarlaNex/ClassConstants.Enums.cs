@@ -2,7 +2,7 @@ namespace GarlaNex
 {
     /// <summary>
     /// Booking types (BTM_BookingTypeID) of the agent kinds the re-issue treats apart
-    /// (DorveLin.17.cs).
+    /// (DorveLin.Reissue.cs).
     /// </summary>
     public static class ITSBusPOS
     {
@@ -50,7 +50,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Booking types (BTM_BookingTypeID) of the booking balance check (DorveLin.42.cs).
+    /// Booking types (BTM_BookingTypeID) of the booking balance check (DorveLin.BalanceCheck.cs).
     /// </summary>
     public enum EnumBookingTypeID
     {

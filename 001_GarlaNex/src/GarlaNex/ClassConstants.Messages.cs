@@ -1,7 +1,7 @@
 namespace GarlaNex
 {
     /// <summary>
-    /// Messages of the booking balance check (DorveLin.42.cs); the name of each is the text shown.
+    /// Messages of the booking balance check (DorveLin.BalanceCheck.cs); the name of each is the text shown.
     /// </summary>
     public enum EnumBusResource
     {
@@ -24,7 +24,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Texts of the ticketing checks (DorveLin.19.cs); MSG_TICKETINGTYPE is the company filter of
+    /// Texts of the ticketing checks (DorveLin.TicketingChecks.cs); MSG_TICKETINGTYPE is the company filter of
     /// the agent user rules.
     /// </summary>
     public static class GlobalMessages
@@ -35,7 +35,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Texts of the passenger count box (DorveLin.22.cs); Msg_Tag_NoChange is the box's Tag that
+    /// Texts of the passenger count box (DorveLin.PassengerFields.cs); Msg_Tag_NoChange is the box's Tag that
     /// skips its leave handling.
     /// </summary>
     public static class Messages
@@ -45,7 +45,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Text the fields of the older booking screen are reset to (GalveVex DorveLin.2.cs).
+    /// Text the fields of the older booking screen are reset to (DorveLin.PanelLayout.cs).
     /// </summary>
     public static class modErrorhandling
     {

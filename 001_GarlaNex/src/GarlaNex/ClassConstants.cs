@@ -3,8 +3,8 @@ using System.Drawing;
 namespace GarlaNex
 {
     /// <summary>
-    /// Values of the passenger check and the fare and service-tax totals (DorveLin.12.cs). The
-    /// service-tax tables, filters and columns are those the fare filter of DorveLin.55.cs reads.
+    /// Values of the passenger check and the fare and service-tax totals (DorveLin.Validation.cs). The
+    /// service-tax tables, filters and columns are those the fare filter of DorveLin.FareFilter.cs reads.
     /// </summary>
     public static class ClassConstants
     {
@@ -73,7 +73,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Booking types of an agent block-seat ticket whose amount is checked (DorveLin.19.cs).
+    /// Booking types of an agent block-seat ticket whose amount is checked (DorveLin.TicketingChecks.cs).
     /// </summary>
     public static class CONS_SBTRANSTYPE_BOOKING
     {
@@ -82,7 +82,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// The online booking type, whose ticketing right is checked (DorveLin.19.cs).
+    /// The online booking type, whose ticketing right is checked (DorveLin.TicketingChecks.cs).
     /// </summary>
     public static class CONS_NO
     {
@@ -156,7 +156,7 @@ namespace GarlaNex
     }
 
     /// <summary>
-    /// Image of the save button (GalveVex DorveLin.2.cs).
+    /// Image of the save button (DorveLin.PanelLayout.cs).
     /// </summary>
     public static class Shell
     {

@@ -14,9 +14,9 @@ namespace GarlaNex
         bool IsA4;
         // The send panel is placed by the form's own reading direction.
         bool IsLTR { get { return this.RightToLeft != RightToLeft.Yes; } }
-        // The channel the panel opens for is the one the save (DorveLin.49.cs) acts on.
+        // The channel the panel opens for is the one the save (DorveLin.SendPanelSave.cs) acts on.
         AppShared.EmailSms _ReservationChannel { get { return _EmailSms; } set { _EmailSms = value; } }
-        // The send box is the first commit's textBox1 (read by the save, DorveLin.49.cs).
+        // The send box is the first commit's textBox1 (read by the save, DorveLin.SendPanelSave.cs).
         TextBox ctlSendTo { get { return textBox1; } }
         // The booking's mobile number and e-mail as read by Clean(); they prefill the send box.
         string MobileNum { get { return strBookingMsgText; } }
