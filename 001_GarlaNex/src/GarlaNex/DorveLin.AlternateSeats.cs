@@ -8,7 +8,7 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        bool c34f7c48cab8fa1514107de1cd5145622;
+        bool searchSeatBackward;
         #endregion
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace GarlaNex
                 {
                     if (!StringCheckEmpty(s.ToString(), StringEnmType.StringIsEmpty))
                     {
-                        foreach (Control btn in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+                        foreach (Control btn in pnlCurrentSeatChart.Controls)
                         {
                             if (btn is Button)
                             {
@@ -68,16 +68,16 @@ namespace GarlaNex
                         if (!set)
                         {
                             Tseat = Tseat + 1;
-                            // c34f7c48cab8fa1514107de1cd5145622 is a form field shared by all the
+                            // searchSeatBackward is a form field shared by all the
                             // seat finders; once true, this method never searches forward again
                             // until another method resets it.
-                            if (Tseat <= 90 && !c34f7c48cab8fa1514107de1cd5145622)
+                            if (Tseat <= 90 && !searchSeatBackward)
                             {
                                 s = (char)Tseat;
                             }
                             else
                             {
-                                c34f7c48cab8fa1514107de1cd5145622 = true;
+                                searchSeatBackward = true;
                                 while (true)
                                 {
                                     returnSeat -= 1;
@@ -122,13 +122,13 @@ namespace GarlaNex
                         // s was judged empty, so skip it with the same forward-then-backward
                         // stepping as above.
                         Tseat = Tseat + 1;
-                        if (Tseat <= 90 && !c34f7c48cab8fa1514107de1cd5145622)
+                        if (Tseat <= 90 && !searchSeatBackward)
                         {
                             s = (char)Tseat;
                         }
                         else
                         {
-                            c34f7c48cab8fa1514107de1cd5145622 = true;
+                            searchSeatBackward = true;
                             while (true)
                             {
                                 returnSeat -= 1;
@@ -170,7 +170,7 @@ namespace GarlaNex
             {
                 // Clears the shared backward-search flag so a flag left over from an earlier
                 // search cannot affect the next finder.
-                c34f7c48cab8fa1514107de1cd5145622 = false;
+                searchSeatBackward = false;
                 string seatNumber = "S";
                 bool set = false;
                 // Only the digits after "S" are used, so "S3" starts the scan at S4. Text that
@@ -183,7 +183,7 @@ namespace GarlaNex
                     {
                         break;
                     }
-                    foreach (Control btn in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+                    foreach (Control btn in pnlCurrentSeatChart.Controls)
                     {
                         if (btn is Button)
                         {
@@ -241,7 +241,7 @@ namespace GarlaNex
             string ReturnAlternateSeat = "";
             try
             {
-                c34f7c48cab8fa1514107de1cd5145622 = false;
+                searchSeatBackward = false;
                 char s = '0';
                 bool set = false;
                 int Tseat = 0;
@@ -263,7 +263,7 @@ namespace GarlaNex
                 {
                     if (!StringCheckEmpty(s.ToString() + (Tseat == 0 ? "" : Tseat.ToString()), StringEnmType.StringIsEmpty))
                     {
-                        foreach (Control btn in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+                        foreach (Control btn in pnlCurrentSeatChart.Controls)
                         {
                             if (btn is Button)
                             {
@@ -289,13 +289,13 @@ namespace GarlaNex
                         if (!set)
                         {
                             seatLetter = seatLetter + 1;
-                            if (seatLetter <= 90 && !c34f7c48cab8fa1514107de1cd5145622)
+                            if (seatLetter <= 90 && !searchSeatBackward)
                             {
                                 s = (char)seatLetter;
                             }
                             else
                             {
-                                c34f7c48cab8fa1514107de1cd5145622 = true;
+                                searchSeatBackward = true;
                                 while (true)
                                 {
                                     returnSeat -= 1;
@@ -366,7 +366,7 @@ namespace GarlaNex
                     {
                         break;
                     }
-                    foreach (Control btn in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+                    foreach (Control btn in pnlCurrentSeatChart.Controls)
                     {
                         if (btn is Button)
                         {
@@ -429,7 +429,7 @@ namespace GarlaNex
                 {
                     // The shared flag picks which argument the numeric search receives, so its
                     // value from earlier searches affects this call.
-                    alternateSeat = FindNextAvailableSeat(seatNo, seatNo, c34f7c48cab8fa1514107de1cd5145622 ? "UNREADABLE_3581" : "UNREADABLE_5485");
+                    alternateSeat = FindNextAvailableSeat(seatNo, seatNo, searchSeatBackward ? "UNREADABLE_3581" : "UNREADABLE_5485");
                     if (alternateSeat == "")
                     {
                         // Fallback: scan from the start of the single-letter seats ("U" gives a
@@ -444,7 +444,7 @@ namespace GarlaNex
                     {
                         // Set before the numeric fallback so GetAlternativeSeat, if reached,
                         // searches backward only.
-                        c34f7c48cab8fa1514107de1cd5145622 = true;
+                        searchSeatBackward = true;
                         alternateSeat = FindNextAvailableSeat("UNREADABLE_3247", "UNREADABLE_3247", "UNREADABLE_5485");
                     }
                     if (alternateSeat == "")
@@ -467,7 +467,7 @@ namespace GarlaNex
                     {
                         // Single-letter seat with no free letter found; the flag is set before the
                         // numeric search is tried.
-                        c34f7c48cab8fa1514107de1cd5145622 = true;
+                        searchSeatBackward = true;
                         alternateSeat = FindNextAvailableSeat("UNREADABLE_3247", "UNREADABLE_35704", "UNREADABLE_5485");
                     }
                 }
@@ -482,7 +482,7 @@ namespace GarlaNex
                     }
                     if (alternateSeat == "")
                     {
-                        c34f7c48cab8fa1514107de1cd5145622 = true;
+                        searchSeatBackward = true;
                         alternateSeat = FindNextAvailableSeat("UNREADABLE_3247", "UNREADABLE_35704", "UNREADABLE_5485");
                     }
                 }
@@ -502,7 +502,7 @@ namespace GarlaNex
             {
                 // Seat count comes from the count box through AppShared.ConvertToInt32 and is
                 // passed on to rebuild the selected seat blocks.
-                int seatCount = AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text.ToString());
+                int seatCount = AppShared.ConvertToInt32(t_NoOfSeats.Text.ToString());
                 // sender is expected to be a TextBox; any other sender makes this null and the
                 // resulting exception is logged below.
                 string seatNo = (sender as TextBox).Text;
@@ -517,8 +517,8 @@ namespace GarlaNex
                     nextSeatTextBox.Text = alternateSeat.ToString();
                     // The checkbox or the fetch-all-passenger-details option selects which panel
                     // the seat blocks are read from.
-                    Panel seatPanel = c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail ? pnl_multiSeat : pnl_currentBookingSeats;
-                    c89fd228cb672d6a2219c069b47e12a7f = LoadLockedSeat(seatCount, seatPanel, "");
+                    Panel seatPanel = chkFetchAllPaxDetail.Checked || SelectedCompanyRights.OS_AllowToFetchAllPaxDetail ? pnl_multiSeat : pnl_currentBookingSeats;
+                    lockedSeats = LoadLockedSeat(seatCount, seatPanel, "");
                 }
             }
             catch (Exception ex)
@@ -541,7 +541,7 @@ namespace GarlaNex
         /// </summary>
         TextBox GetNextSeatTextBox()
         {
-            Panel seatPanel = c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail ? pnl_multiSeat : pnl_currentBookingSeats;
+            Panel seatPanel = chkFetchAllPaxDetail.Checked || SelectedCompanyRights.OS_AllowToFetchAllPaxDetail ? pnl_multiSeat : pnl_currentBookingSeats;
             foreach (Control control in seatPanel.Controls)
             {
                 if (control is TextBox && AppShared.SafeString(control.Tag) == ClassConstants.CONST_TAG_GENERATE_PASSENGER_TEXTBOX && control.Text.Trim() == "")

@@ -67,7 +67,7 @@ namespace GarlaNex
                 // being changed.
                 if (EnumBusTransactionType.Booking == oSave.TranType)
                 {
-                    dtTemp.DefaultView.RowFilter = EnumCommon.CM_CompanyID + " = " + c048866b9fcb3b987d77092b571a558e2.JM_BookedBy_CM_CompanyID + " And " + EnumBookingType.BTM_BookingTypeID + " = " + c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID;
+                    dtTemp.DefaultView.RowFilter = EnumCommon.CM_CompanyID + " = " + EditedBooking.JM_BookedBy_CM_CompanyID + " And " + EnumBookingType.BTM_BookingTypeID + " = " + EditedBooking.BTM_BookingTypeID;
                     dtTemp = dtTemp.DefaultView.ToTable();
 
                     // No setup row for the booked-by company and booking type means the change is
@@ -90,7 +90,7 @@ namespace GarlaNex
                     // both depend on it.
                     bool same_Company = IsSameJourneyDetail(oModify);
 
-                    if (c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID == (int)EnumBookingTypeID.Normal)
+                    if (EditedBooking.BTM_BookingTypeID == (int)EnumBookingTypeID.Normal)
                     {
                         // The message text is prepared before the permission is read, so it is
                         // ready if the booking is refused below.
@@ -114,7 +114,7 @@ namespace GarlaNex
                         }
                     }
 
-                    if (c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID == (int)EnumBookingTypeID.Company_OnBehalf)
+                    if (EditedBooking.BTM_BookingTypeID == (int)EnumBookingTypeID.Company_OnBehalf)
                     {
                         bReturn = AppShared.ConvertToBoolean(dtTemp.Rows[0][EnumBookingType.BTM_AllowOnBehalf.ToString()]);
                         if (!bReturn)
@@ -147,7 +147,7 @@ namespace GarlaNex
 
                     // A change of the from city or of the to city is refused for Counter bookings,
                     // and for Offline bookings on the same journey.
-                    if (c048866b9fcb3b987d77092b571a558e2.RTM_FromCityID != oSave.RTM_FromCityID || c048866b9fcb3b987d77092b571a558e2.RTM_ToCityID != oSave.RTM_ToCityID)
+                    if (EditedBooking.RTM_FromCityID != oSave.RTM_FromCityID || EditedBooking.RTM_ToCityID != oSave.RTM_ToCityID)
                     {
                         if (oSave.BTM_BookingTypeID == (int)EnumBookingType.Counter || (oSave.BTM_BookingTypeID == (int)EnumBookingType.OfflineBooking && same_Company == true))
                         {
@@ -166,7 +166,7 @@ namespace GarlaNex
                     }
 
                     // Either checkbox being ticked blocks the change.
-                    if (c262b6b2258fca277b2bb60a3b0797ae5.Checked || c567a9aad4bfe4e6372726f4d96b38fa0.Checked)
+                    if (chkFetchAllPaxDetail.Checked || c567a9aad4bfe4e6372726f4d96b38fa0.Checked)
                     {
                         ITSMessageBox.Show(EnumBusResource.MESSAGE_OFL_CANCELLATION_RETURN.ToString(), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                         return false;

@@ -18,28 +18,28 @@ namespace GarlaNex
             // The cell value is compared with header texts, so action cells are recognised by the
             // caption they display. SafeString turns the cell's object value into a string before
             // that comparison.
-            string headerText = AppShared.SafeString(this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            string headerText = AppShared.SafeString(this.RowDataCur.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             if (headerText != A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24467) && headerText != A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54320) && headerText != A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54335))
             {
                 // Only the three action columns get the per-column style. Every other column keeps
                 // the grid-wide default that is set further down.
-                foreach (DataGridViewColumn current in this.cba82b0b89c5dee4f331ee3684b8598a4.Columns)
+                foreach (DataGridViewColumn current in this.RowDataCur.Columns)
                 {
                     if (current.HeaderText == A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54320) || current.HeaderText == A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24467) || current.HeaderText == A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54335))
                     {
                         current.DefaultCellStyle.SelectionForeColor = global::System.Drawing.Color.Crimson;
                         // Using the grid's background colour as the selection background makes a
                         // selected action cell look unselected, except for its text colour.
-                        current.DefaultCellStyle.SelectionBackColor = this.cba82b0b89c5dee4f331ee3684b8598a4.BackgroundColor;
+                        current.DefaultCellStyle.SelectionBackColor = this.RowDataCur.BackgroundColor;
                     }
                 }
                 // These three lines reach the cell's DataGridView and change the grid-wide
                 // DefaultCellStyle, not a single cell. Each one overwrites the previous one, and
                 // the colour-by-theme lines below overwrite them again. The row index only picks
                 // which row is used to reach the grid.
-                this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54320)].DataGridView.DefaultCellStyle.SelectionForeColor = global::System.Drawing.Color.Red;
-                this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24467)].DataGridView.DefaultCellStyle.SelectionForeColor = global::System.Drawing.Color.Red;
-                this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54335)].DataGridView.DefaultCellStyle.SelectionForeColor = global::System.Drawing.Color.Red;
+                this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54320)].DataGridView.DefaultCellStyle.SelectionForeColor = global::System.Drawing.Color.Red;
+                this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24467)].DataGridView.DefaultCellStyle.SelectionForeColor = global::System.Drawing.Color.Red;
+                this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54335)].DataGridView.DefaultCellStyle.SelectionForeColor = global::System.Drawing.Color.Red;
                 // The theme decides the selection text colour for the data columns. Any theme that
                 // is not matched below gets Maroon.
                 global::System.Drawing.Color selectionForeColor = global::System.Drawing.Color.Black;
@@ -61,13 +61,13 @@ namespace GarlaNex
                 }
                 // This also sets the grid-wide DefaultCellStyle, so the last assignment wins. The
                 // column-level styles set above still take priority for the three action columns.
-                this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(28182)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
-                this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(12662)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
-                this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(9798)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
-                this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54348)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
-                this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(9831)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
-                this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54367)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
-                this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(9270)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
+                this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(28182)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
+                this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(12662)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
+                this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(9798)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
+                this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54348)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
+                this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(9831)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
+                this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54367)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
+                this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(9270)].DataGridView.DefaultCellStyle.SelectionForeColor = selectionForeColor;
             }
         }
         /// <summary>
@@ -92,18 +92,18 @@ namespace GarlaNex
                 // conversion below throws. The empty catch hides that failure, so the later
                 // fetches can run with this preset value.
                 int num = A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36172);
-                this.cb2da8946bbabe70c74799c61f5f75d0f = (A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36176) != 0);
+                this.suppressSelectionEvents = (A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36176) != 0);
                 try
                 {
                     // The raw text is kept in a field as well as converted, because the cancel
                     // confirmation message shows the text as it appears in the grid.
-                    this.c443ea17daf0c4c1da9100a49a8c88e61 = AppShared.SafeString(this.cba82b0b89c5dee4f331ee3684b8598a4.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(12662)].Value);
-                    num = AppShared.ConvertToInt32(this.c443ea17daf0c4c1da9100a49a8c88e61);
+                    this.pnrSearchText = AppShared.SafeString(this.RowDataCur.Rows[e.RowIndex].Cells[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(12662)].Value);
+                    num = AppShared.ConvertToInt32(this.pnrSearchText);
                 }
                 catch
                 {
                 }
-                if (this.cba82b0b89c5dee4f331ee3684b8598a4.Columns[e.ColumnIndex].HeaderText.ToUpper() == A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54335).ToUpper())
+                if (this.RowDataCur.Columns[e.ColumnIndex].HeaderText.ToUpper() == A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54335).ToUpper())
                 {
                     DataTable dataTable = new DataTable();
                     // The booking is fetched again from the data layer rather than taken from the
@@ -139,10 +139,10 @@ namespace GarlaNex
                                     // grid is unbound first, and DoEvents lets the cleared screen
                                     // repaint. Only then are the modify helpers called with the
                                     // fetched booking table.
-                                    this.cb40f624059c2694ec2a90e195a8ad047.Visible = (A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36216) != 0);
-                                    this.cba82b0b89c5dee4f331ee3684b8598a4.DataSource = null;
+                                    this.grpTicketDetails.Visible = (A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36216) != 0);
+                                    this.RowDataCur.DataSource = null;
                                     global::System.Windows.Forms.Application.DoEvents();
-                                    this.c8d31f8db27b047bbacfe9253764eecfb(A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36220) != 0, A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36224) != 0);
+                                    this.SetMenuAndDragSeat(A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36220) != 0, A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36224) != 0);
                                     this.ToogleControlsHabilty(A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36228) != 0);
                                     this.DoBooking(dataTable);
                                     global::System.Windows.Forms.Application.DoEvents();
@@ -160,7 +160,7 @@ namespace GarlaNex
                 }
                 else
                 {
-                    if (this.cba82b0b89c5dee4f331ee3684b8598a4.Columns[e.ColumnIndex].HeaderText.ToUpper() == A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24467).ToUpper())
+                    if (this.RowDataCur.Columns[e.ColumnIndex].HeaderText.ToUpper() == A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24467).ToUpper())
                     {
                         // This is the cancel path. The data layer returns one row per seat of the
                         // booking.
@@ -194,7 +194,7 @@ namespace GarlaNex
                                     ITSMessageBox.Show(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(65550), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36272));
                                     // The flag is set only on the branch where the booking is not
                                     // owned by this agent, right before returning.
-                                    this.c9d9d24613b1efb5e187dd041ba00e8ca = (A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36276) != 0);
+                                    this.isChartLoadPending = (A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36276) != 0);
                                     return;
                                 }
                                 else
@@ -282,7 +282,7 @@ namespace GarlaNex
                                         }
                                         else
                                         {
-                                            text = A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(61593) + this.c443ea17daf0c4c1da9100a49a8c88e61 + ((text2 != "") ? (A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(61680) + text2 + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(35438)) : "") + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(61709) + text5;
+                                            text = A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(61593) + this.pnrSearchText + ((text2 != "") ? (A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(61680) + text2 + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(35438)) : "") + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(61709) + text5;
                                             // This compares the dialog result as an int with a
                                             // constant, unlike the other dialogs, which compare
                                             // with MessageDialogResult.Yes. Any result other than
@@ -296,8 +296,8 @@ namespace GarlaNex
                                                 // the data-layer call.
                                                 this.xbtn_Cancel_Click(dataTable);
                                                 global::System.Windows.Forms.Application.DoEvents();
-                                                this.cb40f624059c2694ec2a90e195a8ad047.BringToFront();
-                                                PROP_CurBookingVars proP_CurBookingVars = this.cbd4fbc3c0f1d67baf51cc8fc7349e5dc();
+                                                this.grpTicketDetails.BringToFront();
+                                                PROP_CurBookingVars proP_CurBookingVars = this.GetCurrentRouteDetails();
                                                 int cM_CompanyID = proP_CurBookingVars.CM_CompanyID;
                                                 DateTime jM_JourneyStartDate = proP_CurBookingVars.JM_JourneyStartDate;
                                                 dataTable = ITSBGW.FetchTicketDetailsByBookingType(cM_CompanyID, jM_JourneyStartDate.ToString(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(27479)), proP_CurBookingVars.RM_RouteID, proP_CurBookingVars.RT_RouteTimeID, proP_CurBookingVars.MainArragementID, AppShared.Agent_ID, proP_CurBookingVars.RTM_FromCityID, num3, proP_CurBookingVars.RTM_ISSameDay);
@@ -306,9 +306,9 @@ namespace GarlaNex
                                                 // Clears the selected booking and the transaction
                                                 // type so that a later action cannot reuse the
                                                 // cancelled booking.
-                                                this.c443ea17daf0c4c1da9100a49a8c88e61 = "";
+                                                this.pnrSearchText = "";
                                                 num = A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36448);
-                                                this.ce31da12173444a5cf6c9ed3c75b4de0f = (AppShared.TransactionType)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36452);
+                                                this.currentTransactionType = (AppShared.TransactionType)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36452);
                                                 global::System.Windows.Forms.Application.DoEvents();
                                             }
                                             return;
@@ -326,12 +326,12 @@ namespace GarlaNex
                     }
                     else
                     {
-                        if (this.cba82b0b89c5dee4f331ee3684b8598a4.Columns[e.ColumnIndex].HeaderText.ToUpper() == A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54320).ToUpper())
+                        if (this.RowDataCur.Columns[e.ColumnIndex].HeaderText.ToUpper() == A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(54320).ToUpper())
                         {
                             // Reprint checks the logged-in agent's rights held by the form. It
                             // does not check the booking's owner or status the way the other two
                             // paths do.
-                            if (!this.c15802a782a8374846b6abddc2834cf94.CurrentAgentRIGHTS.ReprintAgentTKT)
+                            if (!this.selectedRouteVars.CurrentAgentRIGHTS.ReprintAgentTKT)
                             {
                                 text = A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(65900);
                                 ITSMessageBox.Show(text, AppShared.MessageTitle, (ITSMessageBox.MessageIcon)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36460));
@@ -352,9 +352,9 @@ namespace GarlaNex
                                     // The state is then cleared in the same way as after a
                                     // cancellation.
                                     this.PrintTickets(num);
-                                    this.c443ea17daf0c4c1da9100a49a8c88e61 = "";
+                                    this.pnrSearchText = "";
                                     num = A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36476);
-                                    this.ce31da12173444a5cf6c9ed3c75b4de0f = (AppShared.TransactionType)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36480);
+                                    this.currentTransactionType = (AppShared.TransactionType)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36480);
                                     return;
                                 }
                             }
@@ -363,7 +363,7 @@ namespace GarlaNex
                 }
                 // The flag is reset only when no branch has returned early. The early-return paths
                 // leave it as it was set at the start of the handler.
-                this.cb2da8946bbabe70c74799c61f5f75d0f = (A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36484) != 0);
+                this.suppressSelectionEvents = (A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(36484) != 0);
             }
             catch
             {

@@ -16,23 +16,23 @@ namespace GarlaNex
             bool functionReturnValue = false;
             // The split result is never null and always has at least one element, so the real gate
             // is the token count below.
-            string[] strInput = c443ea17daf0c4c1da9100a49a8c88e61.Split(' ');
+            string[] strInput = pnrSearchText.Split(' ');
             if (strInput != null && strInput.Length > 0)
             {
-                if (c443ea17daf0c4c1da9100a49a8c88e61.Trim() != "" && strInput.Length >= 3)
+                if (pnrSearchText.Trim() != "" && strInput.Length >= 3)
                 {
-                    this.c6b90cb8a673995b237930beb98f5f6c2.Visible = true;
+                    this.pnlBusNoSuggestions.Visible = true;
                     // Base width before ShowAllBusNos widens it. Example: 14 tokens gives links at
                     // indices 0 and 7. Only index 0 adds 50, then the trailing link adds 100, so
                     // the width is 675 + 50 + 100 = 825.
-                    this.c6b90cb8a673995b237930beb98f5f6c2.Width = 675;
-                    this.c6b90cb8a673995b237930beb98f5f6c2.Height = 30;
+                    this.pnlBusNoSuggestions.Width = 675;
+                    this.pnlBusNoSuggestions.Height = 30;
                     // This must run after the width is reset to 675, because ShowAllBusNos only
                     // adds to the current width.
                     ShowAllBusNos(strInput, cBusNos);
                     // Docks the strip against the right edge of that control, at the same Y.
-                    c6b90cb8a673995b237930beb98f5f6c2.Location = new Point(this.c3b3520a42047a08888e5c49bc878ff19.Location.X + this.c3b3520a42047a08888e5c49bc878ff19.Width, this.c3b3520a42047a08888e5c49bc878ff19.Location.Y);
-                    c6b90cb8a673995b237930beb98f5f6c2.BringToFront();
+                    pnlBusNoSuggestions.Location = new Point(this.pnlMarker.Location.X + this.pnlMarker.Width, this.pnlMarker.Location.Y);
+                    pnlBusNoSuggestions.BringToFront();
                     functionReturnValue = true;
                 }
             }
@@ -42,7 +42,7 @@ namespace GarlaNex
         private void ShowAllBusNos(string[] cBusNos, string cSearchText)
         {
             // Clears the links from any earlier call so repeated searches don't stack up.
-            this.c6b90cb8a673995b237930beb98f5f6c2.Controls.Clear();
+            this.pnlBusNoSuggestions.Controls.Clear();
             int X1 = 10;
             int Y1 = 8;
             Label objLabel = new Label();
@@ -54,7 +54,7 @@ namespace GarlaNex
             objLabel.Size = new Size(13, 13);
             objLabel.Text = "Bus Nos : " + "" + cSearchText + ". Do you mean...";
             objLabel.Font = new Font("Microsoft Sans Serif", (float)8.25, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            c6b90cb8a673995b237930beb98f5f6c2.Controls.Add(objLabel);
+            pnlBusNoSuggestions.Controls.Add(objLabel);
             X1 = 45;
             Y1 = 30;
             // Only every seventh token becomes a link, starting at index 0. With 14 tokens,
@@ -73,12 +73,12 @@ namespace GarlaNex
                 // clicked.
                 lnkBusNo.Text = lnkBusNo.Text.ToString().Replace("\0" + "", "");
                 lnkBusNo.LinkClicked += new LinkLabelLinkClickedEventHandler(cmbItems_LinkClicked);
-                c6b90cb8a673995b237930beb98f5f6c2.Controls.Add(lnkBusNo);
+                pnlBusNoSuggestions.Controls.Add(lnkBusNo);
                 // The link at index Length-7 adds no width. When Length is not a multiple of 7, no
                 // index matches and every link adds 50.
                 if (i != cBusNos.Length - 7)
                 {
-                    c6b90cb8a673995b237930beb98f5f6c2.Width = c6b90cb8a673995b237930beb98f5f6c2.Width + 50;
+                    pnlBusNoSuggestions.Width = pnlBusNoSuggestions.Width + 50;
                 }
                 Point locBusNo = lnkBusNo.Location;
                 // Links sit 50 px apart on one row: 45, 95, 145 and so on.
@@ -100,8 +100,8 @@ namespace GarlaNex
             lnk10Rows.Tag = "New";
             lnk10Rows.Font = new Font("Microsoft Sans Serif", (float)8.25, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             lnk10Rows.LinkClicked += new LinkLabelLinkClickedEventHandler(cmbItems_LinkClicked);
-            c6b90cb8a673995b237930beb98f5f6c2.Controls.Add(lnk10Rows);
-            c6b90cb8a673995b237930beb98f5f6c2.Width = c6b90cb8a673995b237930beb98f5f6c2.Width + 100;
+            pnlBusNoSuggestions.Controls.Add(lnk10Rows);
+            pnlBusNoSuggestions.Width = pnlBusNoSuggestions.Width + 100;
         }
 
 
@@ -117,7 +117,7 @@ namespace GarlaNex
                 {
                     ResetPessangerSearch(true);
                     c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
-                    c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                    isChartLoadPending = true;
                     cmb_tocity.Focus();
                     return;
                 }
@@ -126,11 +126,11 @@ namespace GarlaNex
                     // The link text is used as the booking number for the mode-specific action
                     // below.
                     int nPNRNO = AppShared.ConvertToInt32(oLink.Text);
-                    if (cf666243839d256bb9012a49d76b041be == "New")
+                    if (seatLinkMode == "New")
                     {
                         MakeBooking(nPNRNO, true);
                     }
-                    if (cf666243839d256bb9012a49d76b041be == "CheckTicket")
+                    if (seatLinkMode == "CheckTicket")
                     {
                         DataTable objDataTable = ITSBGW.FetchAllBookingDataByPNRNO(nPNRNO, AppShared.Agent_ID);
 
@@ -145,7 +145,7 @@ namespace GarlaNex
                                 CloseThisForm();
                                 ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                                 cmb_tocity.Focus();
-                                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                                isChartLoadPending = false;
                                 c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                                 return;
                             }
@@ -154,7 +154,7 @@ namespace GarlaNex
                             if (AppShared.ConvertToInt32(objDataTable.Rows[0]["AgentID"]) != AppShared.Agent_ID)
                             {
                                 ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
-                                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                                isChartLoadPending = false;
                                 c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                                 cmb_tocity.Focus();
                                 return;
@@ -163,7 +163,7 @@ namespace GarlaNex
                         else
                         {
                             ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
-                            c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                            isChartLoadPending = false;
                             c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                             cmb_tocity.Focus();
                             return;
@@ -181,13 +181,13 @@ namespace GarlaNex
                             bool blnPrint = PrintTickets(nPNRNO);
                         }
                     }
-                    if (cf666243839d256bb9012a49d76b041be == "LowestFare")
+                    if (seatLinkMode == "LowestFare")
                     {
                         DataTable dtTicketSource = ITSBGW.FetchAllBookingDataByPNRNO(nPNRNO, AppShared.Agent_ID);
                         ResetPessangerSearch(false);
                         // This flag chooses the GDS path, which returns straight away. The non-GDS
                         // path falls through to the remaining mode checks.
-                        if (c6b76ec5030eb3ade97172d3e6a94dd55 == true)
+                        if (seatDragStarted == true)
                         {
                             SearchByBookingLowestFare_GDS(nPNRNO);
                             return;
@@ -197,7 +197,7 @@ namespace GarlaNex
                             SearchByBookingLowestFare(nPNRNO);
                         }
                     }
-                    if (cf666243839d256bb9012a49d76b041be == "ChangeBookingLowestFare")
+                    if (seatLinkMode == "ChangeBookingLowestFare")
                     {
                         SearchByBookingLowestFare_GDS(nPNRNO);
                     }
@@ -210,7 +210,7 @@ namespace GarlaNex
             }
             // The mode is cleared after a normal finish or a caught error, so the next click needs
             // it set again. The early returns above skip this line and leave the mode as it was.
-            cf666243839d256bb9012a49d76b041be = "";
+            seatLinkMode = "";
         }
 
         private void cmbBusNOLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -219,21 +219,21 @@ namespace GarlaNex
             try
             {
                 // Cleared first so a failed highlight never leaves an old mode behind.
-                cf666243839d256bb9012a49d76b041be = "";
+                seatLinkMode = "";
 
 
                 if (HighLightBus("BusNo"))
                 {
                     // A link click on the strip now runs the lowest-fare flow with the clicked
                     // number.
-                    cf666243839d256bb9012a49d76b041be = "LowestFare";
+                    seatLinkMode = "LowestFare";
                 }
                 else
                 {
                     // When there is no strip, the stored text itself is taken as the booking
                     // number.
-                    c443ea17daf0c4c1da9100a49a8c88e61 = c443ea17daf0c4c1da9100a49a8c88e61.Replace("\0" + "", "");
-                    c6b483dbccd419e754c175ebe8deb00ac.Text = AppShared.SafeString(c443ea17daf0c4c1da9100a49a8c88e61);
+                    pnrSearchText = pnrSearchText.Replace("\0" + "", "");
+                    c6b483dbccd419e754c175ebe8deb00ac.Text = AppShared.SafeString(pnrSearchText);
                     SearchByBookingLowestFare(AppShared.ConvertToInt32(c6b483dbccd419e754c175ebe8deb00ac.Text));
                     Application.DoEvents();
                 }
@@ -258,14 +258,14 @@ namespace GarlaNex
                 CloseThisForm();
                 ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                 cmb_tocity.Focus();
-                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                isChartLoadPending = false;
                 c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                 return;
             }
             if (AppShared.ConvertToInt32(dtAllData.Rows[0]["AgentID"]) != AppShared.Agent_ID)
             {
                 ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
-                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                isChartLoadPending = false;
                 c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                 cmb_tocity.Focus();
                 return;
@@ -283,13 +283,13 @@ namespace GarlaNex
             }
             ResetPessangerSearch(true);
             // Picks which of the two values becomes the active one before binding.
-            if (cd51ba1b33d3b0885f4cbc37b6a92e173)
+            if (useSeatChart2)
             {
-                cf7040c0dbdb1a0a666ec969e16680968 = ccb637d27e3704a558a6a01442afab287;
+                pnlCurrentSeatChart = pnlSeatChart2;
             }
             else
             {
-                cf7040c0dbdb1a0a666ec969e16680968 = c81c4ed73547a08f9719833ebc84d5f47;
+                pnlCurrentSeatChart = pnlSeatChart1;
             }
 
             // BindData is given the table under this name.
@@ -299,7 +299,7 @@ namespace GarlaNex
 
             ResetPessangerSearch(true);
 
-            ced0e3fea6ace2167feca21729f26436e.Focus();
+            t_NoOfSeats.Focus();
         }
 
         /// <summary>
@@ -311,23 +311,23 @@ namespace GarlaNex
             var nBusId = AppShared.ConvertToInt32(dtAllData.Rows[0]["BusID"]);
             Application.DoEvents();
 
-            if (cd51ba1b33d3b0885f4cbc37b6a92e173)
+            if (useSeatChart2)
             {
-                cf7040c0dbdb1a0a666ec969e16680968 = ccb637d27e3704a558a6a01442afab287;
+                pnlCurrentSeatChart = pnlSeatChart2;
             }
             else
             {
-                cf7040c0dbdb1a0a666ec969e16680968 = c81c4ed73547a08f9719833ebc84d5f47;
+                pnlCurrentSeatChart = pnlSeatChart1;
             }
 
             dtAllData.TableName = "BookingSource";
 
             BindData(dtAllData);
 
-            cfed84366beb5bff1199fd6a6011298b6.Focus();
+            t_PhoneNumber.Focus();
 
             int nTimeCount = AppShared.ConvertToInt32(cmb_RouteTimeCount.SelectedValue);
-            DataTable dtSource = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            DataTable dtSource = dtRouteTimes.Copy();
             if (dtSource.Rows.Count > 0)
             {
                 // Keeps only rows for the selected route time. The filter is skipped on an empty
@@ -340,7 +340,7 @@ namespace GarlaNex
             if (dtSource.Rows.Count > 0)
             {
                 Application.DoEvents();
-                BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, c15802a782a8374846b6abddc2834cf94.MainArragementID, true);
+                BusArrangement(pnlSeatChart1, pnlSeatChart2, selectedRouteVars.MainArragementID, true);
                 Application.DoEvents();
                 ApplyColorCode();
             }
@@ -356,7 +356,7 @@ namespace GarlaNex
                 // mode.
                 if (HighLightBus("BOOKING"))
                 {
-                    cf666243839d256bb9012a49d76b041be = "LowestFare";
+                    seatLinkMode = "LowestFare";
                     return;
                 }
 
@@ -387,8 +387,8 @@ namespace GarlaNex
         /// </summary>
         private void CloseThisForm()
         {
-            c6b90cb8a673995b237930beb98f5f6c2.Controls.Clear();
-            c6b90cb8a673995b237930beb98f5f6c2.Visible = false;
+            pnlBusNoSuggestions.Controls.Clear();
+            pnlBusNoSuggestions.Visible = false;
         }
 
         /// <summary>
@@ -400,7 +400,7 @@ namespace GarlaNex
             CloseThisForm();
             if (p_ClearText)
             {
-                c443ea17daf0c4c1da9100a49a8c88e61 = "";
+                pnrSearchText = "";
                 c6b483dbccd419e754c175ebe8deb00ac.Text = "";
             }
         }
@@ -456,7 +456,7 @@ namespace GarlaNex
         /// </summary>
         private bool ProcessSearchText(bool p_IsPnrLoading, int p_OrderByBooking)
         {
-            int nPNRNO = AppShared.ConvertToInt32(AppShared.SafeString(c443ea17daf0c4c1da9100a49a8c88e61).Replace("\0", "").Trim());
+            int nPNRNO = AppShared.ConvertToInt32(AppShared.SafeString(pnrSearchText).Replace("\0", "").Trim());
             if (nPNRNO <= 0)
             {
                 return false;

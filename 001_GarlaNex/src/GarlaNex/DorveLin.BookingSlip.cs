@@ -333,7 +333,7 @@ namespace GarlaNex
         private void AddNewBookingClick()
         {
             Agentreset();
-            c9dc6c39f24fd1aa9030a4d4f002846e3();
+            ClearPreviousBooking();
             ApplyColorCode();
             cmb_tocity.Focus();
         }

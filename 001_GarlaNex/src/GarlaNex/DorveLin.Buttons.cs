@@ -24,9 +24,9 @@ namespace GarlaNex
             // needs a tag to filter on.
             if (AppShared.SafeString(l_btn.Tag) == "")
             {
-                this.ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = "Route Time";
-                this.ccc6262f1d987cc0630e9ce0d25c20180.ToolTipIcon = ToolTipIcon.Info;
-                this.ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(l_btn, GetRouteTimeToolTipText(l_btn));
+                this.sharedToolTip.ToolTipTitle = "Route Time";
+                this.sharedToolTip.ToolTipIcon = ToolTipIcon.Info;
+                this.sharedToolTip.SetToolTip(l_btn, GetRouteTimeToolTipText(l_btn));
                 return;
             }
 
@@ -172,8 +172,8 @@ namespace GarlaNex
                             l_sTree += Environment.NewLine;
                         }
                     }
-                    this.ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = "Route Time";
-                    this.ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(l_btn, l_sTree);
+                    this.sharedToolTip.ToolTipTitle = "Route Time";
+                    this.sharedToolTip.SetToolTip(l_btn, l_sTree);
                 }
 
             }
@@ -198,7 +198,7 @@ namespace GarlaNex
             }
             if (e.KeyCode == Keys.Space)
             {
-                cfed84366beb5bff1199fd6a6011298b6.Focus();
+                t_PhoneNumber.Focus();
             }
         }
 
@@ -216,7 +216,7 @@ namespace GarlaNex
             DialogResult result = l_ofrm_CompanyInfo.ShowDialog();
 
             bool l_bRet = this.cmb_tocity.Focus();
-            this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+            this.isChartLoadPending = false;
             this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
         }
 
@@ -243,7 +243,7 @@ namespace GarlaNex
             // are updated.
             Application.DoEvents();
 
-            GroupBox l_grpTicketDetails = this.cb40f624059c2694ec2a90e195a8ad047;
+            GroupBox l_grpTicketDetails = this.grpTicketDetails;
             string l_sTitle = "Ticket Details";
             string l_sBooked = l_iBookingType == 1 ? " - Booked" : "";
             string l_sPhone = l_iBookingType == 2 ? " - Phone Booking" : "";
@@ -261,14 +261,14 @@ namespace GarlaNex
         private void btn_RouteFilter_Click(object sender, EventArgs e)
         {
             ClearRouteSelection();
-            this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+            this.isChartLoadPending = false;
             this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
 
             ITSRouteFilter l_ofrm = new ITSRouteFilter();
             if (l_ofrm.ShowDialog() == DialogResult.Cancel)
             {
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
-                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                this.isChartLoadPending = false;
                 bool l_bRet = this.cmb_tocity.Focus();
                 return;
             }
@@ -281,11 +281,11 @@ namespace GarlaNex
 
             // Commits the reloaded rows before counting, so the count label matches the table
             // shown.
-            this.ceca1e8c285e48bf72d0f925ded3d9cc0.AcceptChanges();
-            this.c2183e55357704ec809a9952367447805.Text = "Count : " + this.ceca1e8c285e48bf72d0f925ded3d9cc0.Rows.Count;
+            this.dtRouteTimes.AcceptChanges();
+            this.lblRouteTimeCount.Text = "Count : " + this.dtRouteTimes.Rows.Count;
             // Red "Clear Filter" text shows that a route filter is now applied.
-            this.cd8bc326d8a0ad6a579dbc6d89a7fad33.Text = "Clear Filter";
-            this.cd8bc326d8a0ad6a579dbc6d89a7fad33.LinkColor = System.Drawing.Color.Red;
+            this.lnkCompanyFilter.Text = "Clear Filter";
+            this.lnkCompanyFilter.LinkColor = System.Drawing.Color.Red;
             bool l_bFocus = this.cmb_RouteTimeCount.Focus();
         }
 
@@ -295,7 +295,7 @@ namespace GarlaNex
         /// </summary>
         private void btn_CheckBalance_Click(object sender, EventArgs e)
         {
-            this.c8900d85ddfd6bb8ce3b31d7b6ed6d5fc.Text = "Please Wait";
+            this.txtBalanceCaption.Text = "Please Wait";
             Application.DoEvents();
 
             bool l_bExpressCounter = false;
@@ -325,12 +325,12 @@ namespace GarlaNex
 
             Application.DoEvents();
 
-            this.c8900d85ddfd6bb8ce3b31d7b6ed6d5fc.Text = "Balance";
+            this.txtBalanceCaption.Text = "Balance";
 
             ITSAgentBALInfo l_ofrm = new ITSAgentBALInfo(l_dsCollAndBalance);
             Application.DoEvents();
             DialogResult result = l_ofrm.ShowDialog();
-            bool l_bRet = this.ced0e3fea6ace2167feca21729f26436e.Focus();
+            bool l_bRet = this.t_NoOfSeats.Focus();
             Application.DoEvents();
         }
 
@@ -340,7 +340,7 @@ namespace GarlaNex
             if (e.ColumnIndex < 0)
                 return;
 
-            string l_sColumnHeaderText = this.cba82b0b89c5dee4f331ee3684b8598a4.Columns[e.ColumnIndex].HeaderText;
+            string l_sColumnHeaderText = this.RowDataCur.Columns[e.ColumnIndex].HeaderText;
 
             // Only the action columns "Order", "Main" and "Zkt" show a hand cursor; the cursor is
             // set on the whole form and reset when the pointer leaves one of these cells.
@@ -355,7 +355,7 @@ namespace GarlaNex
             if (e.ColumnIndex < 0)
                 return;
 
-            string l_sColumnHeaderText = this.cba82b0b89c5dee4f331ee3684b8598a4.Columns[e.ColumnIndex].HeaderText;
+            string l_sColumnHeaderText = this.RowDataCur.Columns[e.ColumnIndex].HeaderText;
 
             if (l_sColumnHeaderText == "Order" || l_sColumnHeaderText == "Main" || l_sColumnHeaderText == "Zkt")
             {
@@ -366,15 +366,15 @@ namespace GarlaNex
 
         #region Ticket list helpers
         // The ticket grid and its group box are the first commit's bookingGrid and bookingGroupBox.
-        DataGridView cba82b0b89c5dee4f331ee3684b8598a4 { get { return bookingGrid; } }
-        GroupBox cb40f624059c2694ec2a90e195a8ad047 { get { return bookingGroupBox; } }
+        DataGridView RowDataCur { get { return bookingGrid; } }
+        GroupBox grpTicketDetails { get { return bookingGroupBox; } }
 
         /// <summary>
         /// Puts the cursor back to the arrow after the ticket grid's action columns.
         /// </summary>
         private void RowDataCurResetControl()
         {
-            this.cba82b0b89c5dee4f331ee3684b8598a4.Cursor = Cursors.Default;
+            this.RowDataCur.Cursor = Cursors.Default;
             this.Cursor = Cursors.Default;
         }
 
@@ -401,7 +401,7 @@ namespace GarlaNex
         /// </summary>
         private void LoadRouteTimes(int p_FromCityID, int p_ToCityID)
         {
-            c499365736b31dd3ec1227867790ecd27(p_FromCityID, p_ToCityID);
+            LoadServicesBetweenCities(p_FromCityID, p_ToCityID);
         }
         #endregion
     }

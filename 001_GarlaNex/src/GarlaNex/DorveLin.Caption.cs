@@ -19,12 +19,12 @@ namespace GarlaNex
            
             // The plain caption collapses line breaks to spaces, while the letter-by-letter panel
             // below is built from the unmodified text.
-            c51c11e9c3913f8acd651f89222544a34.Text =  mtmpC.Replace(System.Environment.NewLine, " ")  + Environment.NewLine;
+            txtAgentCaption.Text =  mtmpC.Replace(System.Environment.NewLine, " ")  + Environment.NewLine;
 
 
             // Clear first so that calling this again replaces the previous caption instead of
             // stacking labels.
-            c7092c28e0bb9f6d256590af2beb14b63.Controls.Clear();
+            pnlAgentCaption.Controls.Clear();
 
             mtmpC = mtmpC.ToUpper();
             int mLeft = 30;
@@ -64,7 +64,7 @@ namespace GarlaNex
                 myLabel.TextAlign = ContentAlignment.TopCenter;
                 myLabel.Font = new System.Drawing.Font(ResolveResource.defaultFontName, 16F, (System.Drawing.FontStyle)(FontStyle.Bold), ((System.Drawing.GraphicsUnit)(GraphicsUnit.Point)), ((byte)(0)));
 
-                c7092c28e0bb9f6d256590af2beb14b63.Controls.Add(myLabel);
+                pnlAgentCaption.Controls.Add(myLabel);
 
 
                 if (mC.ToString() != "" + Environment.NewLine)
@@ -79,9 +79,9 @@ namespace GarlaNex
                 }
 
             }
-            c7092c28e0bb9f6d256590af2beb14b63.Visible = true;
+            pnlAgentCaption.Visible = true;
             string mS = paraAgentCompanyName;
-            c3b6bbeba9a998a44e458a6d0e990fd0f.Controls.Clear();
+            pnlCompanyCaption.Controls.Clear();
             mS = mS.ToUpper();
             mLeft = 32;
             mTop = 24;
@@ -116,7 +116,7 @@ namespace GarlaNex
                 myLabel.TextAlign = ContentAlignment.TopCenter;
                 myLabel.Font = new System.Drawing.Font(ResolveResource.defaultFontName, 13.8F, (System.Drawing.FontStyle)(FontStyle.Bold), ((System.Drawing.GraphicsUnit)(GraphicsUnit.Point)), ((byte)(0)));
 
-                c3b6bbeba9a998a44e458a6d0e990fd0f.Controls.Add(myLabel);
+                pnlCompanyCaption.Controls.Add(myLabel);
 
 
                 if (mC.ToString() != "" + Environment.NewLine)
@@ -131,14 +131,14 @@ namespace GarlaNex
                 }
 
             }
-            c3b6bbeba9a998a44e458a6d0e990fd0f.Visible = true;
+            pnlCompanyCaption.Visible = true;
 
             // Stop then Start restarts the timer's countdown from zero on each caption change. The
             // interval is set after Start, so the new 5000 ms applies from this point.
-            cf656e5255a80ab943eb5c7a8764e5acf.Stop();
-            cf656e5255a80ab943eb5c7a8764e5acf.Start();
-            cf656e5255a80ab943eb5c7a8764e5acf.Enabled = true;
-            cf656e5255a80ab943eb5c7a8764e5acf.Interval = 5000;
+            DispLblSlideLeft.Stop();
+            DispLblSlideLeft.Start();
+            DispLblSlideLeft.Enabled = true;
+            DispLblSlideLeft.Interval = 5000;
 
 
         }
@@ -167,7 +167,7 @@ namespace GarlaNex
             mRouteTimeID = AppShared.ConvertToInt32(cmb_RouteTimeCount.SelectedValue);
 
             // Filter a copy so the shared table's DefaultView filter is left untouched.
-            DataTable mDT = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            DataTable mDT = dtRouteTimes.Copy();
 
             mDT.DefaultView.RowFilter = "RT_RouteTimeID=" + mRouteTimeID + "";
 
@@ -187,7 +187,7 @@ namespace GarlaNex
 
             chkPreBook_Click(false);
 
-            mDT = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            mDT = dtRouteTimes.Copy();
 
             // Look up the RouteTimeID of the row with this route, bridator endpoints and departure
             // time, and put it back into the combo; if none matches, the selection becomes 0.
@@ -211,7 +211,7 @@ namespace GarlaNex
             // refreshes the route details.
             if (pString == "BusOpeing")
             {
-                c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                isChartLoadPending = true;
                 LoadArrangement();
             }
             else if (pString == "FillClick")
@@ -273,7 +273,7 @@ namespace GarlaNex
         /// </summary>
         private void ManageVisibility(bool blnShow, bool blnEnable)
         {
-            cf7040c0dbdb1a0a666ec969e16680968.Visible = blnShow;
+            pnlCurrentSeatChart.Visible = blnShow;
             enablePaxPanel(blnEnable, false);
         }
 
@@ -285,7 +285,7 @@ namespace GarlaNex
         private void SetStopRoute(DataRow drRouteTime)
         {
             bool blnHasStops = _UOW;
-            ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(cmb_RouteTimeCount, blnHasStops ? AppShared.SafeString(drRouteTime["Condition"]) : "");
+            sharedToolTip.SetToolTip(cmb_RouteTimeCount, blnHasStops ? AppShared.SafeString(drRouteTime["Condition"]) : "");
         }
 
         /// <summary>

@@ -8,8 +8,8 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        bool c5016afec846634ba62eec9649d68c879;
-        AppShared.LoadChart c8685ec10e960a4bab951a225e07ce60e = AppShared.LoadChart.None;
+        bool isJourneyDateLoading;
+        AppShared.LoadChart chartLoadSource = AppShared.LoadChart.None;
         #endregion
 
         /// <summary>
@@ -19,19 +19,19 @@ namespace GarlaNex
         /// </summary>
         private void cmb_RouteTimeCount_LoadChart(object sender, EventArgs e)
         {
-            if (this.ce95b18c2c7434a84bf70bc89dc720df5)
+            if (this.routeTimeSyncPending)
             {
-                this.c15802a782a8374846b6abddc2834cf94.MainArragementID = 0;
+                this.selectedRouteVars.MainArragementID = 0;
                 int convertToInt = 0;
                 int convertToInt2 = 0;
                 int convertToInt3 = 0;
                 int convertToInt4 = 0;
                 // Filtering is done on a copy, so the shared table's default view is left
                 // unchanged.
-                DataTable table = this.ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+                DataTable table = this.dtRouteTimes.Copy();
                 int notUsed2 = 0;
                 // On an empty source, the id stays 0 and the filter matches nothing.
-                if (this.ceca1e8c285e48bf72d0f925ded3d9cc0.Rows.Count > 0)
+                if (this.dtRouteTimes.Rows.Count > 0)
                 {
                     notUsed2 = AppShared.ConvertToInt32(this.cmb_RouteTimeCount.SelectedValue);
                 }
@@ -49,36 +49,36 @@ namespace GarlaNex
                     convertToInt3 = AppShared.ConvertToInt32(table.Rows[0]["TimingID"]);
                     AppShared.SafeString(table.Rows[0]["TimeDesc"]);
                     this.GenerateDataFromXML();
-                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    this.suppressSelectionEvents = false;
                     // 0 means the column was missing or not numeric, so the current city selection
                     // is kept.
                     if (convertToInt != 0)
                     {
                         this.cmb_fcity.SelectedValue = convertToInt;
                     }
-                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    this.suppressSelectionEvents = false;
                     if (convertToInt != 0)
                     {
                         this.cmb_fcity_SelectedIndexChanged(this.cmb_fcity, new EventArgs());
                     }
-                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    this.suppressSelectionEvents = false;
                     if (convertToInt2 != 0)
                     {
                         this.cmb_tocity.SelectedValue = convertToInt2;
                     }
-                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    this.suppressSelectionEvents = false;
                     if (convertToInt2 != 0)
                     {
                         this.cmb_fcity_SelectedIndexChanged(this.cmb_fcity, new EventArgs());
                     }
                     if ((convertToInt != 0) && (convertToInt2 != 0))
                     {
-                        this.c499365736b31dd3ec1227867790ecd27(convertToInt, convertToInt2);
+                        this.LoadServicesBetweenCities(convertToInt, convertToInt2);
                     }
                     // The status column is refreshed on the shared table, so a new copy is taken;
                     // the earlier copy is stale.
-                    this.ceca1e8c285e48bf72d0f925ded3d9cc0 = this.SetStatusToRouteTimeCount(this.ceca1e8c285e48bf72d0f925ded3d9cc0, "ProgramIndicator");
-                    table = this.ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+                    this.dtRouteTimes = this.SetStatusToRouteTimeCount(this.dtRouteTimes, "ProgramIndicator");
+                    table = this.dtRouteTimes.Copy();
                     if (table.Rows.Count > 0)
                     {
                         DataView view = table.DefaultView;
@@ -92,15 +92,15 @@ namespace GarlaNex
                     {
                         this.cmb_RouteTimeCount.SelectedValue = AppShared.ConvertToInt32(table.Rows[0]["RT_RouteTimeID"]);
                     }
-                    else if (this.ceca1e8c285e48bf72d0f925ded3d9cc0.Rows.Count > 0)
+                    else if (this.dtRouteTimes.Rows.Count > 0)
                     {
                         this.cmb_RouteTimeCount.SelectedIndex = 0;
                     }
                 }
                 // A one-shot flag, cleared even when no route-time row matched.
-                this.ce95b18c2c7434a84bf70bc89dc720df5 = false;
+                this.routeTimeSyncPending = false;
             }
-            else if (this.c9d9d24613b1efb5e187dd041ba00e8ca)
+            else if (this.isChartLoadPending)
             {
                 this.LoadArrangement();
             }
@@ -112,7 +112,7 @@ namespace GarlaNex
         /// </summary>
         private void LoadArrangement()
         {
-            if (this.c9d9d24613b1efb5e187dd041ba00e8ca)
+            if (this.isChartLoadPending)
             {
                 // Returns before the flag is cleared, so for a "NEW" entry the load stays pending
                 // until a real route time is chosen.
@@ -122,23 +122,23 @@ namespace GarlaNex
                 }
                 // Cleared before any DoEvents call. A nested event that reaches LoadArrangement
                 // while the UI is pumped then returns at once instead of loading twice.
-                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                this.isChartLoadPending = false;
                 // Seven PerformStep calls follow with step 1, so the bar ends exactly at Maximum 7
                 // just before it is hidden. Adding or removing a stage means changing this value
                 // too.
-                this.ce59275003aeb805acd1b72c667fed361.Maximum = 7;
-                this.ce59275003aeb805acd1b72c667fed361.Minimum = 0;
-                this.ce59275003aeb805acd1b72c667fed361.Value = 0;
-                this.ce59275003aeb805acd1b72c667fed361.Step = 1;
-                this.ce59275003aeb805acd1b72c667fed361.Visible = true;
-                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
-                this.ce59275003aeb805acd1b72c667fed361.Update();
+                this.progressBarChartLoad.Maximum = 7;
+                this.progressBarChartLoad.Minimum = 0;
+                this.progressBarChartLoad.Value = 0;
+                this.progressBarChartLoad.Step = 1;
+                this.progressBarChartLoad.Visible = true;
+                this.progressBarChartLoad.PerformStep();
+                this.progressBarChartLoad.Update();
                 // Lets the progress bar repaint between stages. It also processes queued input,
                 // which is why the guard flag is already cleared.
                 Application.DoEvents();
                 int convertToInt = AppShared.ConvertToInt32(this.cmb_RouteTimeCount.SelectedValue);
                 int userId = 0;
-                DataTable table = this.ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+                DataTable table = this.dtRouteTimes.Copy();
                 if (table.Rows.Count > 0)
                 {
                     table.DefaultView.RowFilter = "RT_RouteTimeID=" + convertToInt;
@@ -151,37 +151,37 @@ namespace GarlaNex
                     this.SetRouteTimeCount(table.Rows[0]);
                     userId = AppShared.ConvertToInt32(table.Rows[0]["ReservationUserID"]);
                 }
-                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
-                this.ce59275003aeb805acd1b72c667fed361.Update();
+                this.progressBarChartLoad.PerformStep();
+                this.progressBarChartLoad.Update();
                 Application.DoEvents();
-                this.BusArrangement(this.c81c4ed73547a08f9719833ebc84d5f47, this.ccb637d27e3704a558a6a01442afab287, this.c15802a782a8374846b6abddc2834cf94.MainArragementID, true);
-                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
-                this.ce59275003aeb805acd1b72c667fed361.Update();
+                this.BusArrangement(this.pnlSeatChart1, this.pnlSeatChart2, this.selectedRouteVars.MainArragementID, true);
+                this.progressBarChartLoad.PerformStep();
+                this.progressBarChartLoad.Update();
                 Application.DoEvents();
                 this.ApplyColorCode();
-                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
-                this.ce59275003aeb805acd1b72c667fed361.Update();
+                this.progressBarChartLoad.PerformStep();
+                this.progressBarChartLoad.Update();
                 Application.DoEvents();
                 this.EnableDisableButton();
-                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
-                this.ce59275003aeb805acd1b72c667fed361.Update();
+                this.progressBarChartLoad.PerformStep();
+                this.progressBarChartLoad.Update();
                 Application.DoEvents();
                 if (table.Rows.Count > 0)
                 {
                     this.ControlRights_Jurisdiction(table.Rows[0]);
                 }
-                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
-                this.ce59275003aeb805acd1b72c667fed361.Update();
+                this.progressBarChartLoad.PerformStep();
+                this.progressBarChartLoad.Update();
                 Application.DoEvents();
                 AppShared.SetUserRights(userId);
-                this.ce59275003aeb805acd1b72c667fed361.PerformStep();
-                this.ce59275003aeb805acd1b72c667fed361.Update();
+                this.progressBarChartLoad.PerformStep();
+                this.progressBarChartLoad.Update();
                 Application.DoEvents();
-                this.ce59275003aeb805acd1b72c667fed361.Visible = false;
+                this.progressBarChartLoad.Visible = false;
                 this.cbf7ae05646f751cf150054c5624a0ebe = false;
-                if (this.c8685ec10e960a4bab951a225e07ce60e == AppShared.LoadChart.LoadSingle)
+                if (this.chartLoadSource == AppShared.LoadChart.LoadSingle)
                 {
-                    bool flag = this.ced0e3fea6ace2167feca21729f26436e.Focus();
+                    bool flag = this.t_NoOfSeats.Focus();
                 }
             }
         }
@@ -192,10 +192,10 @@ namespace GarlaNex
         /// </summary>
         private void cmb_fcity_DropDown(object sender, EventArgs e)
         {
-            this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+            this.lblJourneyDateText.Text = "";
             if (!this.c4fb1901ab4e3ba6ed6e65842a3a5087c)
             {
-                this.c8685ec10e960a4bab951a225e07ce60e = AppShared.LoadChart.FromCityChanged;
+                this.chartLoadSource = AppShared.LoadChart.FromCityChanged;
                 this.LoadArrangement();
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
             }
@@ -204,11 +204,11 @@ namespace GarlaNex
         private void cmb_tocity_DropDown(object sender, EventArgs e)
         {
             // Restores the to-city remembered on Enter before the list opens.
-            this.cmb_tocity.SelectedValue = this.cbfe83f30d510acc140c9d53c371428cc;
-            this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+            this.cmb_tocity.SelectedValue = this.savedToCityID;
+            this.lblJourneyDateText.Text = "";
             if (!this.c4fb1901ab4e3ba6ed6e65842a3a5087c)
             {
-                this.c8685ec10e960a4bab951a225e07ce60e = AppShared.LoadChart.ToCityChanged;
+                this.chartLoadSource = AppShared.LoadChart.ToCityChanged;
                 this.LoadArrangement();
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
             }
@@ -218,7 +218,7 @@ namespace GarlaNex
         {
             if (!this.c4fb1901ab4e3ba6ed6e65842a3a5087c)
             {
-                this.c8685ec10e960a4bab951a225e07ce60e = AppShared.LoadChart.JourneyDateChanged;
+                this.chartLoadSource = AppShared.LoadChart.JourneyDateChanged;
                 this.LoadArrangement();
                 // This handler does not set the once-only flag, so every open tries a load.
                 // LoadArrangement still acts only while a load is pending.
@@ -228,9 +228,9 @@ namespace GarlaNex
 
         private void cmbJourneyDate_LoadChart(object sender, EventArgs e)
         {
-            if (!this.c4fb1901ab4e3ba6ed6e65842a3a5087c && !this.c5016afec846634ba62eec9649d68c879)
+            if (!this.c4fb1901ab4e3ba6ed6e65842a3a5087c && !this.isJourneyDateLoading)
             {
-                this.c1a68c36b8315e2d44438fb5b6dc3bcfb = false;
+                this.matchJourneyDateText = false;
                 int num = AppShared.ConvertToInt32(this.cmbJourneyDate.SelectedValue);
                 DataTable table = new DataTable();
                 // A value of 0 means no usable date. The list is rebound and the entry for the
@@ -238,12 +238,12 @@ namespace GarlaNex
                 if (num == 0)
                 {
                     ITSMessageBox.Show("Date selection wrong.\nPlease select again.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.FutureDate);
-                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
-                    this.cmbJourneyDate.DataSource = this.cc45277572883c95b7f755aa18b19b4e0;
+                    this.suppressSelectionEvents = false;
+                    this.cmbJourneyDate.DataSource = this.dtJourneyDateList;
                     this.cmbJourneyDate.DisplayMember = "Fare_Type";
                     this.cmbJourneyDate.ValueMember = "FareID";
-                    this.cmbJourneyDate.MaxDropDownItems = this.cc45277572883c95b7f755aa18b19b4e0.Rows.Count;
-                    table = this.cc45277572883c95b7f755aa18b19b4e0.Copy();
+                    this.cmbJourneyDate.MaxDropDownItems = this.dtJourneyDateList.Rows.Count;
+                    table = this.dtJourneyDateList.Copy();
                     DataView view = table.DefaultView;
                     // For 5 March 2024 the filter reads "IsActive =1 And FareDay = 5 And FareMonth
                     // = 3 And FareYear =2024".
@@ -259,32 +259,32 @@ namespace GarlaNex
                 {
                     // Set while this branch runs, so selection events raised by the work below do
                     // not re-enter it. Reset at the end.
-                    this.c5016afec846634ba62eec9649d68c879 = true;
-                    this.c15802a782a8374846b6abddc2834cf94.RTM_FromCityID = AppShared.ConvertToInt32(this.cmb_fcity.SelectedValue);
-                    this.c15802a782a8374846b6abddc2834cf94.RTM_ToCityID = AppShared.ConvertToInt32(this.cmb_tocity.SelectedValue);
+                    this.isJourneyDateLoading = true;
+                    this.selectedRouteVars.RTM_FromCityID = AppShared.ConvertToInt32(this.cmb_fcity.SelectedValue);
+                    this.selectedRouteVars.RTM_ToCityID = AppShared.ConvertToInt32(this.cmb_tocity.SelectedValue);
                     try
                     {
                         // CancelAsync only requests cancellation, so RunWorkerAsync can still
                         // throw while the worker is busy. The catch absorbs this and the chart
                         // load below still runs.
-                        if (this.c12d9b8351f1999ccf5cc24c8d079774d.IsBusy)
+                        if (this.bgwLoadRouteTimes.IsBusy)
                         {
-                            this.c12d9b8351f1999ccf5cc24c8d079774d.CancelAsync();
+                            this.bgwLoadRouteTimes.CancelAsync();
                         }
-                        this.c12d9b8351f1999ccf5cc24c8d079774d.RunWorkerAsync();
+                        this.bgwLoadRouteTimes.RunWorkerAsync();
                     }
                     catch
                     {
                     }
-                    if (this.ce95b18c2c7434a84bf70bc89dc720df5)
+                    if (this.routeTimeSyncPending)
                     {
                         // Arms the pending-load flag so LoadArrangement actually runs.
-                        this.c9d9d24613b1efb5e187dd041ba00e8ca = true;
-                        this.c8685ec10e960a4bab951a225e07ce60e = AppShared.LoadChart.JourneyDateChanged;
+                        this.isChartLoadPending = true;
+                        this.chartLoadSource = AppShared.LoadChart.JourneyDateChanged;
                         this.LoadArrangement();
                     }
-                    this.c5016afec846634ba62eec9649d68c879 = false;
-                    this.ce95b18c2c7434a84bf70bc89dc720df5 = false;
+                    this.isJourneyDateLoading = false;
+                    this.routeTimeSyncPending = false;
                 }
             }
         }
@@ -298,19 +298,19 @@ namespace GarlaNex
             if (e.KeyCode == Keys.F11)
             {
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
-                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
-                this.ce95b18c2c7434a84bf70bc89dc720df5 = false;
+                this.isChartLoadPending = false;
+                this.routeTimeSyncPending = false;
                 // In add mode, F11 is refused until an existing order has been loaded.
-                if (!this.cd7f56d90bd37eef116b332d5f50fd317 && (this.ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.AddRecord))
+                if (!this.isOrderLoaded && (this.currentTransactionType == AppShared.TransactionType.AddRecord))
                 {
                     string message = "To update existing order, first load order.";
                     ITSMessageBox.Show(message, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                 }
                 else
                 {
-                    this.c29813e6aa6dd9505522500c606cb3336.Text = "";
-                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
-                    this.cb2da8946bbabe70c74799c61f5f75d0f = false;
+                    this.lblJourneyDateText.Text = "";
+                    this.suppressSelectionEvents = false;
+                    this.suppressSelectionEvents = false;
                     Application.DoEvents();
                     Cursor.Position = new Point(0, 0);
                     bool notUsed = this.cmb_RouteTimeCount.Focus();
@@ -319,7 +319,7 @@ namespace GarlaNex
             if (e.KeyCode == Keys.F3)
             {
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
-                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                this.isChartLoadPending = false;
                 bool flag2 = this.cmb_tocity.Focus();
             }
         }
@@ -328,13 +328,13 @@ namespace GarlaNex
         {
             if (e.KeyCode == Keys.F4)
             {
-                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
-                this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+                this.isChartLoadPending = false;
+                this.lblJourneyDateText.Text = "";
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                 this.cbf7ae05646f751cf150054c5624a0ebe = false;
                 // Remembers the from-city before re-running its handler, then moves on to the
                 // to-city.
-                this.c452391b8fc1044a0839b01b9a76a3be4 = AppShared.ConvertToInt32(this.cmb_fcity.SelectedValue);
+                this.savedFromCityID = AppShared.ConvertToInt32(this.cmb_fcity.SelectedValue);
                 this.cmb_fcity_SelectedIndexChanged(this.cmb_fcity, new EventArgs());
                 bool focused = this.cmb_tocity.Focus();
             }
@@ -343,7 +343,7 @@ namespace GarlaNex
             {
                 bool menuFocused = this.c6b483dbccd419e754c175ebe8deb00ac.Focus();
                 this.c6b483dbccd419e754c175ebe8deb00ac.Text = "";
-                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                this.isChartLoadPending = false;
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
             }
         }
@@ -357,13 +357,13 @@ namespace GarlaNex
             if (e.KeyCode == Keys.Enter)
             {
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
-                this.c29813e6aa6dd9505522500c606cb3336.Text = "";
-                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                this.lblJourneyDateText.Text = "";
+                this.isChartLoadPending = false;
                 this.cbf7ae05646f751cf150054c5624a0ebe = false;
                 int toCityId = AppShared.ConvertToInt32(this.cmb_tocity.SelectedValue);
                 // This value is read back when the to-city list next opens.
-                this.cbfe83f30d510acc140c9d53c371428cc = toCityId;
-                this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+                this.savedToCityID = toCityId;
+                this.lblJourneyDateText.Text = "";
                 // Clearing the tag makes the route-time list start without a carried-over marker.
                 this.cmb_RouteTimeCount.Tag = "";
                 bool focused = this.cmbJourneyDate.Focus();
@@ -371,8 +371,8 @@ namespace GarlaNex
             if (e.KeyCode == Keys.Escape)
             {
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
-                this.c9d9d24613b1efb5e187dd041ba00e8ca = false;
-                this.c29813e6aa6dd9505522500c606cb3336.Text = "";
+                this.isChartLoadPending = false;
+                this.lblJourneyDateText.Text = "";
                 bool fromFocused = this.cmb_fcity.Focus();
             }
         }

@@ -10,8 +10,8 @@ namespace GarlaNex
     {
         #region Fields
         bool blTempHoldInternetType;
-        string c1190dac331bf6fd84266c5a6516ef386;
-        DataTable cd480b4ba3a81f1f8ed38275716d7c226 = new DataTable();
+        string commissionAmountText;
+        DataTable dtCommissionSlabs = new DataTable();
         #endregion
 
         /// <summary>
@@ -21,17 +21,17 @@ namespace GarlaNex
         {
             double dteCommissionAmount = 0;
             AmountToBeConsidered = 78 - 32;
-            for (int iLoop = 32; iLoop < c375282adec48c7ac4c5482c0a9d0227c.Length;
+            for (int iLoop = 32; iLoop < seatSlotFares.Length;
            iLoop += 4)
             {
-                AmountToBeConsidered = AmountToBeConsidered + AppShared.ConvertToInt32(c375282adec48c7ac4c5482c0a9d0227c[iLoop]);
+                AmountToBeConsidered = AmountToBeConsidered + AppShared.ConvertToInt32(seatSlotFares[iLoop]);
             }//For
             double rangeToAmount = 0;
             //Range To Amount
             try
             {
                 int iLoop = 0;
-                while (iLoop < cd480b4ba3a81f1f8ed38275716d7c226.Rows.Count)
+                while (iLoop < dtCommissionSlabs.Rows.Count)
                 {
                     // A zero amount matches no slab, so the commission stays 0.
                     if (AmountToBeConsidered == 0)
@@ -39,24 +39,24 @@ namespace GarlaNex
                         break;
                     }
                     int intForCompanyId = AppShared.ConvertToInt32(
-                   cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]["BCM_ForCompanyId"]);
-                    int intBookingFor = AppShared.ConvertToInt32(cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]
+                   dtCommissionSlabs.Rows[iLoop]["BCM_ForCompanyId"]);
+                    int intBookingFor = AppShared.ConvertToInt32(dtCommissionSlabs.Rows[iLoop]
                    ["BCM_BookingFor"]);
-                    int intComm_Type = AppShared.ConvertToInt32(cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]
+                    int intComm_Type = AppShared.ConvertToInt32(dtCommissionSlabs.Rows[iLoop]
                    ["BCM_CType"]);
                     // rangeToAmount carries over from the last row whose BCM_CType is non-zero, so
                     // the test on line 75 may use an upper bound read from an earlier row.
-                    if (AppShared.ConvertToDouble(cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]["BCM_CType"]) !=
+                    if (AppShared.ConvertToDouble(dtCommissionSlabs.Rows[iLoop]["BCM_CType"]) !=
                    0)
                     {
-                        rangeToAmount = AppShared.ConvertToDouble(cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]
+                        rangeToAmount = AppShared.ConvertToDouble(dtCommissionSlabs.Rows[iLoop]
                        ["BCM_ToAmount"]);
                     }
                     if (intForCompanyId == 5)
                     {
-                        double rangeFromAmount = AppShared.ConvertToDouble(cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]
+                        double rangeFromAmount = AppShared.ConvertToDouble(dtCommissionSlabs.Rows[iLoop]
                        ["BCM_FromAmount"]);
-                        double rangeUptoAmount = AppShared.ConvertToDouble(cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]
+                        double rangeUptoAmount = AppShared.ConvertToDouble(dtCommissionSlabs.Rows[iLoop]
                        ["BCM_ToAmount"]);
                         // Both bounds are inclusive, so an amount equal to one slab's upper bound
                         // and the next slab's lower bound takes the earlier row, because the loop
@@ -64,9 +64,9 @@ namespace GarlaNex
                         if (AmountToBeConsidered >= rangeFromAmount && AmountToBeConsidered <=
                        rangeUptoAmount && AmountToBeConsidered != 0)
                         {
-                            double dteCL_Operator = AppShared.ConvertToDouble(cd480b4ba3a81f1f8ed38275716d7c226
+                            double dteCL_Operator = AppShared.ConvertToDouble(dtCommissionSlabs
                            .Rows[iLoop]["BCM_CL_Operator"]);
-                            double dteTotalCommission = AppShared.ConvertToDouble(cd480b4ba3a81f1f8ed38275716d7c226
+                            double dteTotalCommission = AppShared.ConvertToDouble(dtCommissionSlabs
                            .Rows[iLoop]["BCM_TotalCommission"]);
                             // A zero operator percentage means the slab pays the flat
                             // BCM_TotalCommission. Otherwise the commission is a percentage of the
@@ -87,13 +87,13 @@ namespace GarlaNex
                     {
                         double fromAmount = 0;
                         double dteTotalCommision = 0;
-                        if (AppShared.ConvertToDouble(cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]["BCM_FromAmount"]) != 0)
+                        if (AppShared.ConvertToDouble(dtCommissionSlabs.Rows[iLoop]["BCM_FromAmount"]) != 0)
                         {
-                            fromAmount = AppShared.ConvertToDouble(cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]["BCM_FromAmount"]);
+                            fromAmount = AppShared.ConvertToDouble(dtCommissionSlabs.Rows[iLoop]["BCM_FromAmount"]);
                         }
-                        if (AppShared.ConvertToDouble(cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]["BCM_CL_Operator"]) != 0)
+                        if (AppShared.ConvertToDouble(dtCommissionSlabs.Rows[iLoop]["BCM_CL_Operator"]) != 0)
                         {
-                            dteTotalCommision = AppShared.ConvertToDouble(cd480b4ba3a81f1f8ed38275716d7c226.Rows[iLoop]["BCM_CL_Operator"]);
+                            dteTotalCommision = AppShared.ConvertToDouble(dtCommissionSlabs.Rows[iLoop]["BCM_CL_Operator"]);
                         }
                         if (intBookingFor == 5)
                         {
@@ -116,10 +116,10 @@ namespace GarlaNex
                 // The label, the reformatted amount box and the stored string are only updated
                 // when no exception is thrown; after an error the method still returns whatever
                 // amount was reached.
-                cd9d613270c14f146b121e769b86cb4d8.Text = "Total : Rs." + dteCommissionAmount.ToString(AppShared.gCurrencyFormat);
-                double doubleVal = AppShared.ConvertToDouble(c3d010095c7369c24dfbb0c1d19fdd0ee.Text);
-                c3d010095c7369c24dfbb0c1d19fdd0ee.Text = doubleVal.ToString(AppShared.gCurrencyFormat);
-                c1190dac331bf6fd84266c5a6516ef386 = dteCommissionAmount.ToString();
+                txtCommissionTotal.Text = "Total : Rs." + dteCommissionAmount.ToString(AppShared.gCurrencyFormat);
+                double doubleVal = AppShared.ConvertToDouble(txtTotalAmount.Text);
+                txtTotalAmount.Text = doubleVal.ToString(AppShared.gCurrencyFormat);
+                commissionAmountText = dteCommissionAmount.ToString();
             }
             catch (System.Exception Ex)
             {
@@ -201,10 +201,10 @@ namespace GarlaNex
                 // The gateway result is not checked; focus moves and the tag is set whether the
                 // release worked or not.
                 bool result = ITSBGW.ReleaseTempHold(bvar.CM_CompanyID, BranchId, UserId, bvar.RTM_FromCityID, bvar.RTM_ToCityID, bvar.JM_JourneyStartDate.ToString(AppShared.gSystemDateFormat), bvar.JM_JourneyStartTime, bvar.JM_JourneyCityTime, bvar.RM_RouteID, bvar.RT_RouteTimeID, strContraticketNo);
-                ced0e3fea6ace2167feca21729f26436e.Focus();
+                t_NoOfSeats.Focus();
                 // The "Secondary" tag is set after Focus, so any Enter handler that reads the tag
                 // sees the value it had before this call.
-                ced0e3fea6ace2167feca21729f26436e.Tag = "Secondary";
+                t_NoOfSeats.Tag = "Secondary";
             }
             catch (System.Exception Ex)
             {

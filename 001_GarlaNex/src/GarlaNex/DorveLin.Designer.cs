@@ -44,8 +44,8 @@ namespace GarlaNex
             this.txtNotes = new System.Windows.Forms.TextBox();
             this.txtPhone = new System.Windows.Forms.TextBox();
             this.txtCity = new System.Windows.Forms.TextBox();
-            this.c83e1b95c7631294558d4410c50567252 = new System.Windows.Forms.Label();
-            this.c43183b9361404f6cb5d6ab936d40d65e = new System.Windows.Forms.ProgressBar();
+            this.lblCacheFile = new System.Windows.Forms.Label();
+            this.progressBarCache = new System.Windows.Forms.ProgressBar();
             this.AccountHandling = new System.Windows.Forms.PictureBox();
             this.AccountStatement = new System.Windows.Forms.PictureBox();
             this.cmb_from = new System.Windows.Forms.ComboBox();
@@ -53,9 +53,9 @@ namespace GarlaNex
             this.LblDateTime = new System.Windows.Forms.Label();
             this.linkSales = new System.Windows.Forms.LinkLabel();
             this.linkPayment = new System.Windows.Forms.PictureBox();
-            this.c01429d778e3678a5ca06b4a7465ed18e = new System.Windows.Forms.LinkLabel();
-            this.cd8f33c264f76e899f5b8a87f62d10354 = new System.Windows.Forms.PictureBox();
-            this.c7f1a8a9b23cedfd4f8090f3cbad22573 = new System.Windows.Forms.PictureBox();
+            this.lnkCargoLogin = new System.Windows.Forms.LinkLabel();
+            this.picbRemove = new System.Windows.Forms.PictureBox();
+            this.picbAdd = new System.Windows.Forms.PictureBox();
             this.TextBox3 = new System.Windows.Forms.TextBox();
             this.lblfresh = new System.Windows.Forms.Label();
             this.lblDisco = new System.Windows.Forms.Label();
@@ -127,62 +127,62 @@ namespace GarlaNex
             this.btn_save = new System.Windows.Forms.Button();
             this.btn_srvtax = new System.Windows.Forms.Button();
             this.btn_updateticket = new System.Windows.Forms.Button();
-            this.c00b569f17576cbf782676e007fadf065 = new System.Windows.Forms.TextBox();
-            this.c03539bf1f6eb2f3790adf364f830298f = new System.ComponentModel.BackgroundWorker();
-            this.c04952767d4d4740e49230ff72036958e = new System.Windows.Forms.Panel();
-            this.c12d9b8351f1999ccf5cc24c8d079774d = new System.ComponentModel.BackgroundWorker();
-            this.c14929dda5f6555e7ab948d5caabd3318 = new System.Windows.Forms.Panel();
-            this.c19b85662a1667095370d2b5ab9b1a19a = new System.Windows.Forms.Panel();
-            this.c19c2f22dd841c9b855c80df5260d1a8a = new System.Windows.Forms.Label();
+            this.txtOpenTicketPnr = new System.Windows.Forms.TextBox();
+            this.bgwSendSms = new System.ComponentModel.BackgroundWorker();
+            this.pnlLedBanner1 = new System.Windows.Forms.Panel();
+            this.bgwLoadRouteTimes = new System.ComponentModel.BackgroundWorker();
+            this.pnlColorLegend = new System.Windows.Forms.Panel();
+            this.pnlPaxEntry = new System.Windows.Forms.Panel();
+            this.lblLastBookingType = new System.Windows.Forms.Label();
             this.c25ffbf01d5b2bfc6aaf78e24ca52289b = new System.Windows.Forms.Panel();
-            this.c29d02828babfbec7844281aacf30550e = new System.Windows.Forms.TextBox();
-            this.c382f9d593752c62714a2bdc6cf653470 = new System.Windows.Forms.TextBox();
-            this.c3a3f9fcb9e214362a610ecc2036f3091 = new System.Windows.Forms.Label();
-            this.c3b3520a42047a08888e5c49bc878ff19 = new System.Windows.Forms.Panel();
-            this.c3b6bbeba9a998a44e458a6d0e990fd0f = new System.Windows.Forms.Panel();
-            this.c3d010095c7369c24dfbb0c1d19fdd0ee = new System.Windows.Forms.TextBox();
-            this.c3d1f89a34529bb2d084819668e3c8fcf = new System.Windows.Forms.Panel();
-            this.c41811119dae772e166ead3cd7a09fc97 = new System.Windows.Forms.TextBox();
-            this.c4ba9a39fba6ccc7df1554eccb79d0583 = new System.Windows.Forms.TextBox();
-            this.c50067d3a8ea6de25befd906d55279d3c = new System.Windows.Forms.Timer(this.components);
-            this.c51c11e9c3913f8acd651f89222544a34 = new System.Windows.Forms.TextBox();
-            this.c553578cf33bb29cff9da21b4532c17ac = new System.Windows.Forms.Panel();
+            this.txtBookedSeats = new System.Windows.Forms.TextBox();
+            this.t_Text = new System.Windows.Forms.TextBox();
+            this.lblLastBookingStatus = new System.Windows.Forms.Label();
+            this.pnlMarker = new System.Windows.Forms.Panel();
+            this.pnlCompanyCaption = new System.Windows.Forms.Panel();
+            this.txtTotalAmount = new System.Windows.Forms.TextBox();
+            this.pnlSlider = new System.Windows.Forms.Panel();
+            this.txtTCAmountSeatCount = new System.Windows.Forms.TextBox();
+            this.txtAgentPhoneCount = new System.Windows.Forms.TextBox();
+            this.TmrMultiColorCaption = new System.Windows.Forms.Timer(this.components);
+            this.txtAgentCaption = new System.Windows.Forms.TextBox();
+            this.pnlLedBanner2 = new System.Windows.Forms.Panel();
             this.c567a9aad4bfe4e6372726f4d96b38fa0 = new System.Windows.Forms.CheckBox();
             this.c58bd08901e23bd5781678e880891bbbf = new System.Windows.Forms.Panel();
-            this.c5f38abe3c16c96aa5fef6fe4a4159d15 = new System.Windows.Forms.Label();
+            this.lblLastBookingDate = new System.Windows.Forms.Label();
             this.c67d6dd90ccfa0710d1daaec3a4991fd3 = new System.Windows.Forms.Panel();
-            this.c6e123613b55e20f13b2baf92ae66cce7 = new System.Windows.Forms.TextBox();
-            this.c6f162b6ae20c7e289f3cecb9f6617c74 = new System.Windows.Forms.TextBox();
-            this.c7092c28e0bb9f6d256590af2beb14b63 = new System.Windows.Forms.Panel();
-            this.c7662f4fa7a762ca83547d8be0f289ac3 = new System.Windows.Forms.TextBox();
-            this.c7aa27683d82f437e5bb3c73dc2c6492d = new System.Windows.Forms.Timer(this.components);
-            this.c7e9075574068dadea0aa59985d8c5027 = new System.Windows.Forms.TextBox();
-            this.c85d8ed62b48943b53b4c5e14b5a1a460 = new System.ComponentModel.BackgroundWorker();
-            this.c889435c2010ec9c8a2444065677a5ed6 = new System.Windows.Forms.TextBox();
-            this.c8900d85ddfd6bb8ce3b31d7b6ed6d5fc = new System.Windows.Forms.TextBox();
-            this.c8f1699a5377fcf86e9637998101ef4df = new System.Windows.Forms.TextBox();
-            this.c98c03dd7931a7cc2b9e88124d7d24a5c = new System.Windows.Forms.TextBox();
-            this.c9d06d63bb4ecaa175d216d00f7435c5d = new System.Windows.Forms.TextBox();
-            this.c9f81660395acbc1c3981e51c488eb502 = new System.Windows.Forms.Label();
-            this.ca920e637569a486ba474bb0dd3a60c29 = new System.Windows.Forms.TextBox();
-            this.cb13abf58215fa60393cd4c297ca23aa3 = new System.Windows.Forms.CheckBox();
-            this.cb2b146499a3afe01da49d8ceea040f49 = new System.Windows.Forms.Label();
+            this.txtServiceChargesSeatCount = new System.Windows.Forms.TextBox();
+            this.txtFareSeatCount = new System.Windows.Forms.TextBox();
+            this.pnlAgentCaption = new System.Windows.Forms.Panel();
+            this.t_PassengerName = new System.Windows.Forms.TextBox();
+            this.TmrPnlLShow = new System.Windows.Forms.Timer(this.components);
+            this.txtTextLength = new System.Windows.Forms.TextBox();
+            this.bgwRefreshRouteData = new System.ComponentModel.BackgroundWorker();
+            this.txtAvailableSeats = new System.Windows.Forms.TextBox();
+            this.txtBalanceCaption = new System.Windows.Forms.TextBox();
+            this.txtTempleTaxSeatCount = new System.Windows.Forms.TextBox();
+            this.txtPhoneNumberLength = new System.Windows.Forms.TextBox();
+            this.txtConfirmCount = new System.Windows.Forms.TextBox();
+            this.lblLastBookingHeader = new System.Windows.Forms.Label();
+            this.txtAgentConfirmCount = new System.Windows.Forms.TextBox();
+            this.chkSTaxSeatCount = new System.Windows.Forms.CheckBox();
+            this.lblLastBookingAmount = new System.Windows.Forms.Label();
             this.cb_samepax = new System.Windows.Forms.CheckBox();
-            this.cc1e51f4ac20f7f74179fb56dcc65d323 = new System.Windows.Forms.TextBox();
-            this.ccb66519cb631b1bf8ba5f0a42d085a92 = new System.Windows.Forms.Panel();
-            this.cd17a6c6123354efba23b203c4abd4fd4 = new System.Windows.Forms.Label();
-            this.cd53d68029470ddf443767a6e8a09fc25 = new System.Windows.Forms.TextBox();
-            this.cd9d613270c14f146b121e769b86cb4d8 = new System.Windows.Forms.TextBox();
-            this.cdc9bf561b2ea3a761554e54961c0b85a = new System.Windows.Forms.TextBox();
-            this.cdee9b3119c925b10f21f51e68dc65718 = new System.Windows.Forms.TextBox();
-            this.ce206eca5df11b8e6359c87059e74e37d = new System.Windows.Forms.TextBox();
-            this.ce59275003aeb805acd1b72c667fed361 = new System.Windows.Forms.ProgressBar();
-            this.ceb2379e58b46a9480d1404771c26377f = new System.Windows.Forms.Label();
+            this.txtGrandTotal = new System.Windows.Forms.TextBox();
+            this.pnlStopBooking = new System.Windows.Forms.Panel();
+            this.lblLastBookingTime = new System.Windows.Forms.Label();
+            this.txtFareTotal = new System.Windows.Forms.TextBox();
+            this.txtCommissionTotal = new System.Windows.Forms.TextBox();
+            this.txtGBSTaxSeatCount = new System.Windows.Forms.TextBox();
+            this.txtSubTotal = new System.Windows.Forms.TextBox();
+            this.txtTotalSeats = new System.Windows.Forms.TextBox();
+            this.progressBarChartLoad = new System.Windows.Forms.ProgressBar();
+            this.lblLastBookingPNR = new System.Windows.Forms.Label();
             this.cecb11e16585d6f60f6b49d30766db4be = new System.Windows.Forms.Panel();
-            this.cf4478726c2849fd9abefd9dfb8f80454 = new System.Windows.Forms.Label();
-            this.cf656e5255a80ab943eb5c7a8764e5acf = new System.Windows.Forms.Timer(this.components);
-            this.cf7040c0dbdb1a0a666ec969e16680968 = new System.Windows.Forms.Panel();
-            this.cfef012f58c54f91a95a530dc11b195c9 = new System.Windows.Forms.TextBox();
+            this.lblLastBookingRoute = new System.Windows.Forms.Label();
+            this.DispLblSlideLeft = new System.Windows.Forms.Timer(this.components);
+            this.pnlCurrentSeatChart = new System.Windows.Forms.Panel();
+            this.txtCompanyCardCount = new System.Windows.Forms.TextBox();
             this.chkBoxAll = new System.Windows.Forms.CheckBox();
             this.chkGST = new System.Windows.Forms.CheckBox();
             this.chkNotAllowToPrint = new System.Windows.Forms.CheckBox();
@@ -403,40 +403,40 @@ namespace GarlaNex
             this.ToolTipMouseHover = new System.Windows.Forms.ToolTip(this.components);
             this.TxtBkDt = new System.Windows.Forms.TextBox();
             this.TxtBkDt_To = new System.Windows.Forms.TextBox();
-            this.c074932f32cfdcf470b6afc143dcc6f2c = new System.Windows.Forms.Panel();
-            this.c115dff4f931fb73c53981378294baa89 = new System.Windows.Forms.TextBox();
-            this.c13ef6ab7d11926f7adcdcda30d428536 = new System.Windows.Forms.LinkLabel();
-            this.c2183e55357704ec809a9952367447805 = new System.Windows.Forms.Label();
-            this.c262b6b2258fca277b2bb60a3b0797ae5 = new System.Windows.Forms.CheckBox();
-            this.c29813e6aa6dd9505522500c606cb3336 = new System.Windows.Forms.Label();
-            this.c31865be07ae9f07de8af5c7a035c07a8 = new System.Windows.Forms.ComboBox();
-            this.c3f7f3104ef830626f5b49cdae3347b1a = new System.Windows.Forms.Label();
+            this.pnlGST = new System.Windows.Forms.Panel();
+            this.txtGSTSearchNo = new System.Windows.Forms.TextBox();
+            this.BusScheduleLink = new System.Windows.Forms.LinkLabel();
+            this.lblRouteTimeCount = new System.Windows.Forms.Label();
+            this.chkFetchAllPaxDetail = new System.Windows.Forms.CheckBox();
+            this.lblJourneyDateText = new System.Windows.Forms.Label();
+            this.cmbBookType = new System.Windows.Forms.ComboBox();
+            this.lblAvailableService = new System.Windows.Forms.Label();
             this.c5158c70b6312a47e2f45ff0ed2bef6c9 = new System.Windows.Forms.Panel();
             this.c556e09a96607549be3b75c3d0fb6b39f = new System.Windows.Forms.Panel();
-            this.c633dc173cfe8716ef6406bb2fb7ed290 = new System.Windows.Forms.TextBox();
-            this.c65536811fd73af592bc0216f5c1114c7 = new System.Windows.Forms.Button();
-            this.c684c50b5796039b57cda93f9c2dbad77 = new System.Windows.Forms.TextBox();
+            this.txtTCAmount = new System.Windows.Forms.TextBox();
+            this.btnDragSeat = new System.Windows.Forms.Button();
+            this.txtTempleTax = new System.Windows.Forms.TextBox();
             this.c6b483dbccd419e754c175ebe8deb00ac = new System.Windows.Forms.TextBox();
-            this.c6b90cb8a673995b237930beb98f5f6c2 = new System.Windows.Forms.Panel();
-            this.c6ee4bb0eddd06365481a10043952bc27 = new System.Windows.Forms.Panel();
+            this.pnlBusNoSuggestions = new System.Windows.Forms.Panel();
+            this.pnlGSTList = new System.Windows.Forms.Panel();
             this.c801eafa3c61961d37d2baa199745ff51 = new System.Windows.Forms.Panel();
-            this.c886f00ed8bd72b0044fad0ba8cef849b = new System.Windows.Forms.TextBox();
-            this.c97305c24bc034428b12ec2e3ec055fe9 = new System.Windows.Forms.TextBox();
-            this.c990a901e7dbf0b7e3334f30f45f8ea5b = new System.Windows.Forms.Label();
+            this.txtSTax = new System.Windows.Forms.TextBox();
+            this.txtGBSTax = new System.Windows.Forms.TextBox();
+            this.lblServiceDetails = new System.Windows.Forms.Label();
             this.ca1681d126be6c5b184fc6b9ce01f07f1 = new System.Windows.Forms.Panel();
             this.bookingGroupBox = new System.Windows.Forms.GroupBox();
-            this.cb89404c5896e78971c3cb107af706516 = new System.Windows.Forms.Label();
+            this.lblSelectedDate = new System.Windows.Forms.Label();
             this.bookingGrid = new System.Windows.Forms.DataGridView();
             this.cc8323e3807397e82a864ff83da945dc5 = new System.Windows.Forms.ComboBox();
-            this.ccc6262f1d987cc0630e9ce0d25c20180 = new System.Windows.Forms.ToolTip(this.components);
+            this.sharedToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.cd4668989b35360c5f461236dbe0842ed = new System.Windows.Forms.ComboBox();
-            this.cd8bc326d8a0ad6a579dbc6d89a7fad33 = new System.Windows.Forms.LinkLabel();
-            this.ce87f1e114c80737769d9dc3fd3d219e0 = new System.Windows.Forms.TextBox();
-            this.ced0e3fea6ace2167feca21729f26436e = new System.Windows.Forms.TextBox();
-            this.cf107639a8926b1eb9466dd0bf46824f5 = new System.Windows.Forms.PictureBox();
+            this.lnkCompanyFilter = new System.Windows.Forms.LinkLabel();
+            this.txtServiceCharges = new System.Windows.Forms.TextBox();
+            this.t_NoOfSeats = new System.Windows.Forms.TextBox();
+            this.picAgentCommission = new System.Windows.Forms.PictureBox();
             this.cfa4a7b17f76c0162776bf99715623502 = new System.Windows.Forms.Panel();
-            this.cfd37a142f914ce5e13e843f9293e6275 = new System.Windows.Forms.TextBox();
-            this.cfed84366beb5bff1199fd6a6011298b6 = new System.Windows.Forms.TextBox();
+            this.txtFareAmount = new System.Windows.Forms.TextBox();
+            this.t_PhoneNumber = new System.Windows.Forms.TextBox();
             this.chkAllPax = new System.Windows.Forms.CheckBox();
             this.chk_FemalePax = new System.Windows.Forms.CheckBox();
             this.dat_chkDt = new System.Windows.Forms.DateTimePicker();
@@ -489,8 +489,8 @@ namespace GarlaNex
             this.txt_SeatCount_1_2 = new System.Windows.Forms.TextBox();
             this.txt_chkRemk = new System.Windows.Forms.TextBox();
             this.txt_pax_tot = new System.Windows.Forms.TextBox();
-            this.c81c4ed73547a08f9719833ebc84d5f47 = new System.Windows.Forms.Panel();
-            this.ccb637d27e3704a558a6a01442afab287 = new System.Windows.Forms.Panel();
+            this.pnlSeatChart1 = new System.Windows.Forms.Panel();
+            this.pnlSeatChart2 = new System.Windows.Forms.Panel();
             this.chkReturn = new System.Windows.Forms.CheckBox();
             this.chkTransit = new System.Windows.Forms.CheckBox();
             this.chkMultiStage = new System.Windows.Forms.CheckBox();
@@ -618,7 +618,7 @@ namespace GarlaNex
             ((System.ComponentModel.ISupportInitialize)(this.PB_Logo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LogoBW)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PB_HideShowRightPane)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cf107639a8926b1eb9466dd0bf46824f5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picAgentCommission)).BeginInit();
             this.SuspendLayout();
             // 
             // Blocks
@@ -690,59 +690,59 @@ namespace GarlaNex
             this.TxtBkDt_To.Name = "TxtBkDt_To";
             this.TxtBkDt_To.Size = new System.Drawing.Size(90, 21);
             // 
-            // c074932f32cfdcf470b6afc143dcc6f2c
+            // pnlGST
             // 
-            this.c074932f32cfdcf470b6afc143dcc6f2c.Location = new System.Drawing.Point(198, 440);
-            this.c074932f32cfdcf470b6afc143dcc6f2c.Name = "c074932f32cfdcf470b6afc143dcc6f2c";
-            this.c074932f32cfdcf470b6afc143dcc6f2c.Size = new System.Drawing.Size(90, 40);
+            this.pnlGST.Location = new System.Drawing.Point(198, 440);
+            this.pnlGST.Name = "pnlGST";
+            this.pnlGST.Size = new System.Drawing.Size(90, 40);
             // 
-            // c115dff4f931fb73c53981378294baa89
+            // txtGSTSearchNo
             // 
-            this.c115dff4f931fb73c53981378294baa89.Location = new System.Drawing.Point(1090, 22);
-            this.c115dff4f931fb73c53981378294baa89.Name = "c115dff4f931fb73c53981378294baa89";
-            this.c115dff4f931fb73c53981378294baa89.Size = new System.Drawing.Size(80, 21);
+            this.txtGSTSearchNo.Location = new System.Drawing.Point(1090, 22);
+            this.txtGSTSearchNo.Name = "txtGSTSearchNo";
+            this.txtGSTSearchNo.Size = new System.Drawing.Size(80, 21);
             // 
-            // c13ef6ab7d11926f7adcdcda30d428536
+            // BusScheduleLink
             // 
-            this.c13ef6ab7d11926f7adcdcda30d428536.Location = new System.Drawing.Point(6, 6);
-            this.c13ef6ab7d11926f7adcdcda30d428536.AutoSize = false;
-            this.c13ef6ab7d11926f7adcdcda30d428536.Name = "c13ef6ab7d11926f7adcdcda30d428536";
-            this.c13ef6ab7d11926f7adcdcda30d428536.Size = new System.Drawing.Size(206, 18);
+            this.BusScheduleLink.Location = new System.Drawing.Point(6, 6);
+            this.BusScheduleLink.AutoSize = false;
+            this.BusScheduleLink.Name = "BusScheduleLink";
+            this.BusScheduleLink.Size = new System.Drawing.Size(206, 18);
             // 
-            // c2183e55357704ec809a9952367447805
+            // lblRouteTimeCount
             // 
-            this.c2183e55357704ec809a9952367447805.Location = new System.Drawing.Point(6, 54);
-            this.c2183e55357704ec809a9952367447805.AutoSize = false;
-            this.c2183e55357704ec809a9952367447805.Name = "c2183e55357704ec809a9952367447805";
-            this.c2183e55357704ec809a9952367447805.Size = new System.Drawing.Size(206, 18);
+            this.lblRouteTimeCount.Location = new System.Drawing.Point(6, 54);
+            this.lblRouteTimeCount.AutoSize = false;
+            this.lblRouteTimeCount.Name = "lblRouteTimeCount";
+            this.lblRouteTimeCount.Size = new System.Drawing.Size(206, 18);
             // 
-            // c262b6b2258fca277b2bb60a3b0797ae5
+            // chkFetchAllPaxDetail
             // 
-            this.c262b6b2258fca277b2bb60a3b0797ae5.Location = new System.Drawing.Point(6, 231);
-            this.c262b6b2258fca277b2bb60a3b0797ae5.Name = "c262b6b2258fca277b2bb60a3b0797ae5";
-            this.c262b6b2258fca277b2bb60a3b0797ae5.Size = new System.Drawing.Size(280, 21);
+            this.chkFetchAllPaxDetail.Location = new System.Drawing.Point(6, 231);
+            this.chkFetchAllPaxDetail.Name = "chkFetchAllPaxDetail";
+            this.chkFetchAllPaxDetail.Size = new System.Drawing.Size(280, 21);
             // 
-            // c29813e6aa6dd9505522500c606cb3336
+            // lblJourneyDateText
             // 
-            this.c29813e6aa6dd9505522500c606cb3336.Location = new System.Drawing.Point(6, 186);
-            this.c29813e6aa6dd9505522500c606cb3336.AutoSize = false;
-            this.c29813e6aa6dd9505522500c606cb3336.Name = "c29813e6aa6dd9505522500c606cb3336";
-            this.c29813e6aa6dd9505522500c606cb3336.Size = new System.Drawing.Size(206, 18);
+            this.lblJourneyDateText.Location = new System.Drawing.Point(6, 186);
+            this.lblJourneyDateText.AutoSize = false;
+            this.lblJourneyDateText.Name = "lblJourneyDateText";
+            this.lblJourneyDateText.Size = new System.Drawing.Size(206, 18);
             // 
-            // c31865be07ae9f07de8af5c7a035c07a8
+            // cmbBookType
             // 
-            this.c31865be07ae9f07de8af5c7a035c07a8.Location = new System.Drawing.Point(1014, 22);
-            this.c31865be07ae9f07de8af5c7a035c07a8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.c31865be07ae9f07de8af5c7a035c07a8.FormattingEnabled = true;
-            this.c31865be07ae9f07de8af5c7a035c07a8.Name = "c31865be07ae9f07de8af5c7a035c07a8";
-            this.c31865be07ae9f07de8af5c7a035c07a8.Size = new System.Drawing.Size(70, 21);
+            this.cmbBookType.Location = new System.Drawing.Point(1014, 22);
+            this.cmbBookType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbBookType.FormattingEnabled = true;
+            this.cmbBookType.Name = "cmbBookType";
+            this.cmbBookType.Size = new System.Drawing.Size(70, 21);
             // 
-            // c3f7f3104ef830626f5b49cdae3347b1a
+            // lblAvailableService
             // 
-            this.c3f7f3104ef830626f5b49cdae3347b1a.Location = new System.Drawing.Point(6, 78);
-            this.c3f7f3104ef830626f5b49cdae3347b1a.AutoSize = false;
-            this.c3f7f3104ef830626f5b49cdae3347b1a.Name = "c3f7f3104ef830626f5b49cdae3347b1a";
-            this.c3f7f3104ef830626f5b49cdae3347b1a.Size = new System.Drawing.Size(206, 18);
+            this.lblAvailableService.Location = new System.Drawing.Point(6, 78);
+            this.lblAvailableService.AutoSize = false;
+            this.lblAvailableService.Name = "lblAvailableService";
+            this.lblAvailableService.Size = new System.Drawing.Size(206, 18);
             // 
             // c5158c70b6312a47e2f45ff0ed2bef6c9
             // 
@@ -756,25 +756,25 @@ namespace GarlaNex
             this.c556e09a96607549be3b75c3d0fb6b39f.Name = "c556e09a96607549be3b75c3d0fb6b39f";
             this.c556e09a96607549be3b75c3d0fb6b39f.Size = new System.Drawing.Size(90, 40);
             // 
-            // c633dc173cfe8716ef6406bb2fb7ed290
+            // txtTCAmount
             // 
-            this.c633dc173cfe8716ef6406bb2fb7ed290.Location = new System.Drawing.Point(6, 106);
-            this.c633dc173cfe8716ef6406bb2fb7ed290.Name = "c633dc173cfe8716ef6406bb2fb7ed290";
-            this.c633dc173cfe8716ef6406bb2fb7ed290.Size = new System.Drawing.Size(280, 21);
+            this.txtTCAmount.Location = new System.Drawing.Point(6, 106);
+            this.txtTCAmount.Name = "txtTCAmount";
+            this.txtTCAmount.Size = new System.Drawing.Size(280, 21);
             // 
-            // c65536811fd73af592bc0216f5c1114c7
+            // btnDragSeat
             // 
-            this.c65536811fd73af592bc0216f5c1114c7.Location = new System.Drawing.Point(6, 6);
-            this.c65536811fd73af592bc0216f5c1114c7.UseVisualStyleBackColor = true;
-            this.c65536811fd73af592bc0216f5c1114c7.Visible = false;
-            this.c65536811fd73af592bc0216f5c1114c7.Name = "c65536811fd73af592bc0216f5c1114c7";
-            this.c65536811fd73af592bc0216f5c1114c7.Size = new System.Drawing.Size(40, 30);
+            this.btnDragSeat.Location = new System.Drawing.Point(6, 6);
+            this.btnDragSeat.UseVisualStyleBackColor = true;
+            this.btnDragSeat.Visible = false;
+            this.btnDragSeat.Name = "btnDragSeat";
+            this.btnDragSeat.Size = new System.Drawing.Size(40, 30);
             // 
-            // c684c50b5796039b57cda93f9c2dbad77
+            // txtTempleTax
             // 
-            this.c684c50b5796039b57cda93f9c2dbad77.Location = new System.Drawing.Point(6, 56);
-            this.c684c50b5796039b57cda93f9c2dbad77.Name = "c684c50b5796039b57cda93f9c2dbad77";
-            this.c684c50b5796039b57cda93f9c2dbad77.Size = new System.Drawing.Size(280, 21);
+            this.txtTempleTax.Location = new System.Drawing.Point(6, 56);
+            this.txtTempleTax.Name = "txtTempleTax";
+            this.txtTempleTax.Size = new System.Drawing.Size(280, 21);
             // 
             // c6b483dbccd419e754c175ebe8deb00ac
             // 
@@ -782,17 +782,17 @@ namespace GarlaNex
             this.c6b483dbccd419e754c175ebe8deb00ac.Name = "c6b483dbccd419e754c175ebe8deb00ac";
             this.c6b483dbccd419e754c175ebe8deb00ac.Size = new System.Drawing.Size(90, 21);
             // 
-            // c6b90cb8a673995b237930beb98f5f6c2
+            // pnlBusNoSuggestions
             // 
-            this.c6b90cb8a673995b237930beb98f5f6c2.Location = new System.Drawing.Point(6, 40);
-            this.c6b90cb8a673995b237930beb98f5f6c2.Name = "c6b90cb8a673995b237930beb98f5f6c2";
-            this.c6b90cb8a673995b237930beb98f5f6c2.Size = new System.Drawing.Size(200, 24);
+            this.pnlBusNoSuggestions.Location = new System.Drawing.Point(6, 40);
+            this.pnlBusNoSuggestions.Name = "pnlBusNoSuggestions";
+            this.pnlBusNoSuggestions.Size = new System.Drawing.Size(200, 24);
             // 
-            // c6ee4bb0eddd06365481a10043952bc27
+            // pnlGSTList
             // 
-            this.c6ee4bb0eddd06365481a10043952bc27.Location = new System.Drawing.Point(582, 440);
-            this.c6ee4bb0eddd06365481a10043952bc27.Name = "c6ee4bb0eddd06365481a10043952bc27";
-            this.c6ee4bb0eddd06365481a10043952bc27.Size = new System.Drawing.Size(90, 40);
+            this.pnlGSTList.Location = new System.Drawing.Point(582, 440);
+            this.pnlGSTList.Name = "pnlGSTList";
+            this.pnlGSTList.Size = new System.Drawing.Size(90, 40);
             // 
             // c801eafa3c61961d37d2baa199745ff51
             // 
@@ -800,24 +800,24 @@ namespace GarlaNex
             this.c801eafa3c61961d37d2baa199745ff51.Name = "c801eafa3c61961d37d2baa199745ff51";
             this.c801eafa3c61961d37d2baa199745ff51.Size = new System.Drawing.Size(90, 40);
             // 
-            // c886f00ed8bd72b0044fad0ba8cef849b
+            // txtSTax
             // 
-            this.c886f00ed8bd72b0044fad0ba8cef849b.Location = new System.Drawing.Point(6, 6);
-            this.c886f00ed8bd72b0044fad0ba8cef849b.Name = "c886f00ed8bd72b0044fad0ba8cef849b";
-            this.c886f00ed8bd72b0044fad0ba8cef849b.Size = new System.Drawing.Size(280, 21);
+            this.txtSTax.Location = new System.Drawing.Point(6, 6);
+            this.txtSTax.Name = "txtSTax";
+            this.txtSTax.Size = new System.Drawing.Size(280, 21);
             // 
-            // c97305c24bc034428b12ec2e3ec055fe9
+            // txtGBSTax
             // 
-            this.c97305c24bc034428b12ec2e3ec055fe9.Location = new System.Drawing.Point(6, 31);
-            this.c97305c24bc034428b12ec2e3ec055fe9.Name = "c97305c24bc034428b12ec2e3ec055fe9";
-            this.c97305c24bc034428b12ec2e3ec055fe9.Size = new System.Drawing.Size(280, 21);
+            this.txtGBSTax.Location = new System.Drawing.Point(6, 31);
+            this.txtGBSTax.Name = "txtGBSTax";
+            this.txtGBSTax.Size = new System.Drawing.Size(280, 21);
             // 
-            // c990a901e7dbf0b7e3334f30f45f8ea5b
+            // lblServiceDetails
             // 
-            this.c990a901e7dbf0b7e3334f30f45f8ea5b.Location = new System.Drawing.Point(6, 30);
-            this.c990a901e7dbf0b7e3334f30f45f8ea5b.AutoSize = false;
-            this.c990a901e7dbf0b7e3334f30f45f8ea5b.Name = "c990a901e7dbf0b7e3334f30f45f8ea5b";
-            this.c990a901e7dbf0b7e3334f30f45f8ea5b.Size = new System.Drawing.Size(206, 18);
+            this.lblServiceDetails.Location = new System.Drawing.Point(6, 30);
+            this.lblServiceDetails.AutoSize = false;
+            this.lblServiceDetails.Name = "lblServiceDetails";
+            this.lblServiceDetails.Size = new System.Drawing.Size(206, 18);
             // 
             // ca1681d126be6c5b184fc6b9ce01f07f1
             // 
@@ -832,12 +832,12 @@ namespace GarlaNex
             this.bookingGroupBox.Name = "bookingGroupBox";
             this.bookingGroupBox.Size = new System.Drawing.Size(206, 200);
             // 
-            // cb89404c5896e78971c3cb107af706516
+            // lblSelectedDate
             // 
-            this.cb89404c5896e78971c3cb107af706516.Location = new System.Drawing.Point(6, 210);
-            this.cb89404c5896e78971c3cb107af706516.AutoSize = false;
-            this.cb89404c5896e78971c3cb107af706516.Name = "cb89404c5896e78971c3cb107af706516";
-            this.cb89404c5896e78971c3cb107af706516.Size = new System.Drawing.Size(206, 18);
+            this.lblSelectedDate.Location = new System.Drawing.Point(6, 210);
+            this.lblSelectedDate.AutoSize = false;
+            this.lblSelectedDate.Name = "lblSelectedDate";
+            this.lblSelectedDate.Size = new System.Drawing.Size(206, 18);
             // 
             // bookingGrid
             // 
@@ -863,32 +863,32 @@ namespace GarlaNex
             this.cd4668989b35360c5f461236dbe0842ed.Name = "cd4668989b35360c5f461236dbe0842ed";
             this.cd4668989b35360c5f461236dbe0842ed.Size = new System.Drawing.Size(206, 21);
             // 
-            // cd8bc326d8a0ad6a579dbc6d89a7fad33
+            // lnkCompanyFilter
             // 
-            this.cd8bc326d8a0ad6a579dbc6d89a7fad33.Location = new System.Drawing.Point(780, 46);
-            this.cd8bc326d8a0ad6a579dbc6d89a7fad33.AutoSize = false;
-            this.cd8bc326d8a0ad6a579dbc6d89a7fad33.Name = "cd8bc326d8a0ad6a579dbc6d89a7fad33";
-            this.cd8bc326d8a0ad6a579dbc6d89a7fad33.Size = new System.Drawing.Size(200, 16);
+            this.lnkCompanyFilter.Location = new System.Drawing.Point(780, 46);
+            this.lnkCompanyFilter.AutoSize = false;
+            this.lnkCompanyFilter.Name = "lnkCompanyFilter";
+            this.lnkCompanyFilter.Size = new System.Drawing.Size(200, 16);
             // 
-            // ce87f1e114c80737769d9dc3fd3d219e0
+            // txtServiceCharges
             // 
-            this.ce87f1e114c80737769d9dc3fd3d219e0.Location = new System.Drawing.Point(6, 131);
-            this.ce87f1e114c80737769d9dc3fd3d219e0.Name = "ce87f1e114c80737769d9dc3fd3d219e0";
-            this.ce87f1e114c80737769d9dc3fd3d219e0.Size = new System.Drawing.Size(280, 21);
+            this.txtServiceCharges.Location = new System.Drawing.Point(6, 131);
+            this.txtServiceCharges.Name = "txtServiceCharges";
+            this.txtServiceCharges.Size = new System.Drawing.Size(280, 21);
             // 
-            // ced0e3fea6ace2167feca21729f26436e
+            // t_NoOfSeats
             // 
-            this.ced0e3fea6ace2167feca21729f26436e.Location = new System.Drawing.Point(842, 22);
-            this.ced0e3fea6ace2167feca21729f26436e.Name = "ced0e3fea6ace2167feca21729f26436e";
-            this.ced0e3fea6ace2167feca21729f26436e.Size = new System.Drawing.Size(50, 21);
+            this.t_NoOfSeats.Location = new System.Drawing.Point(842, 22);
+            this.t_NoOfSeats.Name = "t_NoOfSeats";
+            this.t_NoOfSeats.Size = new System.Drawing.Size(50, 21);
             // 
-            // cf107639a8926b1eb9466dd0bf46824f5
+            // picAgentCommission
             // 
-            this.cf107639a8926b1eb9466dd0bf46824f5.Location = new System.Drawing.Point(6, 156);
-            this.cf107639a8926b1eb9466dd0bf46824f5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.cf107639a8926b1eb9466dd0bf46824f5.TabStop = false;
-            this.cf107639a8926b1eb9466dd0bf46824f5.Name = "cf107639a8926b1eb9466dd0bf46824f5";
-            this.cf107639a8926b1eb9466dd0bf46824f5.Size = new System.Drawing.Size(206, 24);
+            this.picAgentCommission.Location = new System.Drawing.Point(6, 156);
+            this.picAgentCommission.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.picAgentCommission.TabStop = false;
+            this.picAgentCommission.Name = "picAgentCommission";
+            this.picAgentCommission.Size = new System.Drawing.Size(206, 24);
             // 
             // cfa4a7b17f76c0162776bf99715623502
             // 
@@ -896,17 +896,17 @@ namespace GarlaNex
             this.cfa4a7b17f76c0162776bf99715623502.Name = "cfa4a7b17f76c0162776bf99715623502";
             this.cfa4a7b17f76c0162776bf99715623502.Size = new System.Drawing.Size(90, 40);
             // 
-            // cfd37a142f914ce5e13e843f9293e6275
+            // txtFareAmount
             // 
-            this.cfd37a142f914ce5e13e843f9293e6275.Location = new System.Drawing.Point(6, 81);
-            this.cfd37a142f914ce5e13e843f9293e6275.Name = "cfd37a142f914ce5e13e843f9293e6275";
-            this.cfd37a142f914ce5e13e843f9293e6275.Size = new System.Drawing.Size(280, 21);
+            this.txtFareAmount.Location = new System.Drawing.Point(6, 81);
+            this.txtFareAmount.Name = "txtFareAmount";
+            this.txtFareAmount.Size = new System.Drawing.Size(280, 21);
             // 
-            // cfed84366beb5bff1199fd6a6011298b6
+            // t_PhoneNumber
             // 
-            this.cfed84366beb5bff1199fd6a6011298b6.Location = new System.Drawing.Point(898, 22);
-            this.cfed84366beb5bff1199fd6a6011298b6.Name = "cfed84366beb5bff1199fd6a6011298b6";
-            this.cfed84366beb5bff1199fd6a6011298b6.Size = new System.Drawing.Size(110, 21);
+            this.t_PhoneNumber.Location = new System.Drawing.Point(898, 22);
+            this.t_PhoneNumber.Name = "t_PhoneNumber";
+            this.t_PhoneNumber.Size = new System.Drawing.Size(110, 21);
             // 
             // chkAllPax
             // 
@@ -1125,11 +1125,11 @@ namespace GarlaNex
             this.pnlBooking.Controls.Add(this.ScheduleRunTimer);
             this.pnlBooking.Controls.Add(this.TxtBkDt);
             this.pnlBooking.Controls.Add(this.TxtBkDt_To);
-            this.pnlBooking.Controls.Add(this.c074932f32cfdcf470b6afc143dcc6f2c);
+            this.pnlBooking.Controls.Add(this.pnlGST);
             this.pnlBooking.Controls.Add(this.c5158c70b6312a47e2f45ff0ed2bef6c9);
             this.pnlBooking.Controls.Add(this.c556e09a96607549be3b75c3d0fb6b39f);
             this.pnlBooking.Controls.Add(this.c6b483dbccd419e754c175ebe8deb00ac);
-            this.pnlBooking.Controls.Add(this.c6ee4bb0eddd06365481a10043952bc27);
+            this.pnlBooking.Controls.Add(this.pnlGSTList);
             this.pnlBooking.Controls.Add(this.c801eafa3c61961d37d2baa199745ff51);
             this.pnlBooking.Controls.Add(this.ca1681d126be6c5b184fc6b9ce01f07f1);
             this.pnlBooking.Controls.Add(this.cfa4a7b17f76c0162776bf99715623502);
@@ -1284,7 +1284,7 @@ namespace GarlaNex
             this.pnlHeader.Controls.Add(this.LogoBW);
             this.pnlHeader.Controls.Add(this.PB_HideShowRightPane);
             this.pnlHeader.Controls.Add(this.PB_Logo);
-            this.pnlHeader.Controls.Add(this.cd8bc326d8a0ad6a579dbc6d89a7fad33);
+            this.pnlHeader.Controls.Add(this.lnkCompanyFilter);
             this.pnlHeader.Controls.Add(this.lblCaption);
             this.pnlHeader.Controls.Add(this.lblCompCity);
             this.pnlHeader.Controls.Add(this.lblCompanyName);
@@ -1314,13 +1314,13 @@ namespace GarlaNex
             // 
             this.pnlPax.Controls.Add(this.Blocks);
             this.pnlPax.Controls.Add(this.Blocks_MOB);
-            this.pnlPax.Controls.Add(this.c262b6b2258fca277b2bb60a3b0797ae5);
-            this.pnlPax.Controls.Add(this.c633dc173cfe8716ef6406bb2fb7ed290);
-            this.pnlPax.Controls.Add(this.c684c50b5796039b57cda93f9c2dbad77);
-            this.pnlPax.Controls.Add(this.c886f00ed8bd72b0044fad0ba8cef849b);
-            this.pnlPax.Controls.Add(this.c97305c24bc034428b12ec2e3ec055fe9);
-            this.pnlPax.Controls.Add(this.ce87f1e114c80737769d9dc3fd3d219e0);
-            this.pnlPax.Controls.Add(this.cfd37a142f914ce5e13e843f9293e6275);
+            this.pnlPax.Controls.Add(this.chkFetchAllPaxDetail);
+            this.pnlPax.Controls.Add(this.txtTCAmount);
+            this.pnlPax.Controls.Add(this.txtTempleTax);
+            this.pnlPax.Controls.Add(this.txtSTax);
+            this.pnlPax.Controls.Add(this.txtGBSTax);
+            this.pnlPax.Controls.Add(this.txtServiceCharges);
+            this.pnlPax.Controls.Add(this.txtFareAmount);
             this.pnlPax.Controls.Add(this.chk_FemalePax);
             this.pnlPax.Controls.Add(this.lbl_NoSeat_disp);
             this.pnlPax.Controls.Add(this.txt_pax_tot);
@@ -1343,10 +1343,10 @@ namespace GarlaNex
             // 
             // pnlSearch
             // 
-            this.pnlSearch.Controls.Add(this.c115dff4f931fb73c53981378294baa89);
-            this.pnlSearch.Controls.Add(this.c31865be07ae9f07de8af5c7a035c07a8);
-            this.pnlSearch.Controls.Add(this.ced0e3fea6ace2167feca21729f26436e);
-            this.pnlSearch.Controls.Add(this.cfed84366beb5bff1199fd6a6011298b6);
+            this.pnlSearch.Controls.Add(this.txtGSTSearchNo);
+            this.pnlSearch.Controls.Add(this.cmbBookType);
+            this.pnlSearch.Controls.Add(this.t_NoOfSeats);
+            this.pnlSearch.Controls.Add(this.t_PhoneNumber);
             this.pnlSearch.Controls.Add(this.chkReturn);
             this.pnlSearch.Controls.Add(this.chkTransit);
             this.pnlSearch.Controls.Add(this.chkMultiStage);
@@ -1377,10 +1377,10 @@ namespace GarlaNex
             // 
             // pnlSeatMap
             // 
-            this.pnlSeatMap.Controls.Add(this.c65536811fd73af592bc0216f5c1114c7);
-            this.pnlSeatMap.Controls.Add(this.c6b90cb8a673995b237930beb98f5f6c2);
-            this.pnlSeatMap.Controls.Add(this.c81c4ed73547a08f9719833ebc84d5f47);
-            this.pnlSeatMap.Controls.Add(this.ccb637d27e3704a558a6a01442afab287);
+            this.pnlSeatMap.Controls.Add(this.btnDragSeat);
+            this.pnlSeatMap.Controls.Add(this.pnlBusNoSuggestions);
+            this.pnlSeatMap.Controls.Add(this.pnlSeatChart1);
+            this.pnlSeatMap.Controls.Add(this.pnlSeatChart2);
             this.pnlSeatMap.Location = new System.Drawing.Point(6, 6);
             this.pnlSeatMap.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlSeatMap.Name = "pnlSeatMap";
@@ -1394,16 +1394,16 @@ namespace GarlaNex
             // 
             // pnlSummary
             // 
-            this.pnlSummary.Controls.Add(this.c13ef6ab7d11926f7adcdcda30d428536);
-            this.pnlSummary.Controls.Add(this.c2183e55357704ec809a9952367447805);
-            this.pnlSummary.Controls.Add(this.c29813e6aa6dd9505522500c606cb3336);
-            this.pnlSummary.Controls.Add(this.c3f7f3104ef830626f5b49cdae3347b1a);
-            this.pnlSummary.Controls.Add(this.c990a901e7dbf0b7e3334f30f45f8ea5b);
+            this.pnlSummary.Controls.Add(this.BusScheduleLink);
+            this.pnlSummary.Controls.Add(this.lblRouteTimeCount);
+            this.pnlSummary.Controls.Add(this.lblJourneyDateText);
+            this.pnlSummary.Controls.Add(this.lblAvailableService);
+            this.pnlSummary.Controls.Add(this.lblServiceDetails);
             this.pnlSummary.Controls.Add(this.bookingGroupBox);
-            this.pnlSummary.Controls.Add(this.cb89404c5896e78971c3cb107af706516);
+            this.pnlSummary.Controls.Add(this.lblSelectedDate);
             this.pnlSummary.Controls.Add(this.cc8323e3807397e82a864ff83da945dc5);
             this.pnlSummary.Controls.Add(this.cd4668989b35360c5f461236dbe0842ed);
-            this.pnlSummary.Controls.Add(this.cf107639a8926b1eb9466dd0bf46824f5);
+            this.pnlSummary.Controls.Add(this.picAgentCommission);
             this.pnlSummary.Dock = System.Windows.Forms.DockStyle.Right;
             this.pnlSummary.Location = new System.Drawing.Point(0, 0);
             this.pnlSummary.Name = "pnlSummary";
@@ -1457,19 +1457,19 @@ namespace GarlaNex
             this.txt_pax_tot.Name = "txt_pax_tot";
             this.txt_pax_tot.Size = new System.Drawing.Size(280, 21);
             // 
-            // c81c4ed73547a08f9719833ebc84d5f47
+            // pnlSeatChart1
             // 
-            this.c81c4ed73547a08f9719833ebc84d5f47.Location = new System.Drawing.Point(6, 6);
-            this.c81c4ed73547a08f9719833ebc84d5f47.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.c81c4ed73547a08f9719833ebc84d5f47.Name = "c81c4ed73547a08f9719833ebc84d5f47";
-            this.c81c4ed73547a08f9719833ebc84d5f47.Size = new System.Drawing.Size(428, 170);
+            this.pnlSeatChart1.Location = new System.Drawing.Point(6, 6);
+            this.pnlSeatChart1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlSeatChart1.Name = "pnlSeatChart1";
+            this.pnlSeatChart1.Size = new System.Drawing.Size(428, 170);
             // 
-            // ccb637d27e3704a558a6a01442afab287
+            // pnlSeatChart2
             // 
-            this.ccb637d27e3704a558a6a01442afab287.Location = new System.Drawing.Point(6, 182);
-            this.ccb637d27e3704a558a6a01442afab287.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ccb637d27e3704a558a6a01442afab287.Name = "ccb637d27e3704a558a6a01442afab287";
-            this.ccb637d27e3704a558a6a01442afab287.Size = new System.Drawing.Size(428, 170);
+            this.pnlSeatChart2.Location = new System.Drawing.Point(6, 182);
+            this.pnlSeatChart2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlSeatChart2.Name = "pnlSeatChart2";
+            this.pnlSeatChart2.Size = new System.Drawing.Size(428, 170);
             // 
             // chkReturn
             // 
@@ -2262,7 +2262,7 @@ namespace GarlaNex
             ((System.ComponentModel.ISupportInitialize)(this.PB_Logo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.LogoBW)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PB_HideShowRightPane)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cf107639a8926b1eb9466dd0bf46824f5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picAgentCommission)).EndInit();
             // 
             // ACCESSCARDPNl
             // 
@@ -2394,90 +2394,90 @@ namespace GarlaNex
             this.btn_updateticket.Name = "btn_updateticket";
             this.Controls.Add(this.btn_updateticket);
             // 
-            // c00b569f17576cbf782676e007fadf065
+            // txtOpenTicketPnr
             // 
-            this.c00b569f17576cbf782676e007fadf065.Name = "c00b569f17576cbf782676e007fadf065";
-            this.Controls.Add(this.c00b569f17576cbf782676e007fadf065);
+            this.txtOpenTicketPnr.Name = "txtOpenTicketPnr";
+            this.Controls.Add(this.txtOpenTicketPnr);
             // 
-            // c04952767d4d4740e49230ff72036958e
+            // pnlLedBanner1
             // 
-            this.c04952767d4d4740e49230ff72036958e.Name = "c04952767d4d4740e49230ff72036958e";
-            this.Controls.Add(this.c04952767d4d4740e49230ff72036958e);
+            this.pnlLedBanner1.Name = "pnlLedBanner1";
+            this.Controls.Add(this.pnlLedBanner1);
             // 
-            // c14929dda5f6555e7ab948d5caabd3318
+            // pnlColorLegend
             // 
-            this.c14929dda5f6555e7ab948d5caabd3318.Name = "c14929dda5f6555e7ab948d5caabd3318";
-            this.Controls.Add(this.c14929dda5f6555e7ab948d5caabd3318);
+            this.pnlColorLegend.Name = "pnlColorLegend";
+            this.Controls.Add(this.pnlColorLegend);
             // 
-            // c19b85662a1667095370d2b5ab9b1a19a
+            // pnlPaxEntry
             // 
-            this.c19b85662a1667095370d2b5ab9b1a19a.Name = "c19b85662a1667095370d2b5ab9b1a19a";
-            this.Controls.Add(this.c19b85662a1667095370d2b5ab9b1a19a);
+            this.pnlPaxEntry.Name = "pnlPaxEntry";
+            this.Controls.Add(this.pnlPaxEntry);
             // 
-            // c19c2f22dd841c9b855c80df5260d1a8a
+            // lblLastBookingType
             // 
-            this.c19c2f22dd841c9b855c80df5260d1a8a.Name = "c19c2f22dd841c9b855c80df5260d1a8a";
-            this.Controls.Add(this.c19c2f22dd841c9b855c80df5260d1a8a);
+            this.lblLastBookingType.Name = "lblLastBookingType";
+            this.Controls.Add(this.lblLastBookingType);
             // 
             // c25ffbf01d5b2bfc6aaf78e24ca52289b
             // 
             this.c25ffbf01d5b2bfc6aaf78e24ca52289b.Name = "c25ffbf01d5b2bfc6aaf78e24ca52289b";
             this.Controls.Add(this.c25ffbf01d5b2bfc6aaf78e24ca52289b);
             // 
-            // c29d02828babfbec7844281aacf30550e
+            // txtBookedSeats
             // 
-            this.c29d02828babfbec7844281aacf30550e.Name = "c29d02828babfbec7844281aacf30550e";
-            this.Controls.Add(this.c29d02828babfbec7844281aacf30550e);
+            this.txtBookedSeats.Name = "txtBookedSeats";
+            this.Controls.Add(this.txtBookedSeats);
             // 
-            // c382f9d593752c62714a2bdc6cf653470
+            // t_Text
             // 
-            this.c382f9d593752c62714a2bdc6cf653470.Name = "c382f9d593752c62714a2bdc6cf653470";
-            this.Controls.Add(this.c382f9d593752c62714a2bdc6cf653470);
+            this.t_Text.Name = "t_Text";
+            this.Controls.Add(this.t_Text);
             // 
-            // c3a3f9fcb9e214362a610ecc2036f3091
+            // lblLastBookingStatus
             // 
-            this.c3a3f9fcb9e214362a610ecc2036f3091.Name = "c3a3f9fcb9e214362a610ecc2036f3091";
-            this.Controls.Add(this.c3a3f9fcb9e214362a610ecc2036f3091);
+            this.lblLastBookingStatus.Name = "lblLastBookingStatus";
+            this.Controls.Add(this.lblLastBookingStatus);
             // 
-            // c3b3520a42047a08888e5c49bc878ff19
+            // pnlMarker
             // 
-            this.c3b3520a42047a08888e5c49bc878ff19.Name = "c3b3520a42047a08888e5c49bc878ff19";
-            this.Controls.Add(this.c3b3520a42047a08888e5c49bc878ff19);
+            this.pnlMarker.Name = "pnlMarker";
+            this.Controls.Add(this.pnlMarker);
             // 
-            // c3b6bbeba9a998a44e458a6d0e990fd0f
+            // pnlCompanyCaption
             // 
-            this.c3b6bbeba9a998a44e458a6d0e990fd0f.Name = "c3b6bbeba9a998a44e458a6d0e990fd0f";
-            this.Controls.Add(this.c3b6bbeba9a998a44e458a6d0e990fd0f);
+            this.pnlCompanyCaption.Name = "pnlCompanyCaption";
+            this.Controls.Add(this.pnlCompanyCaption);
             // 
-            // c3d010095c7369c24dfbb0c1d19fdd0ee
+            // txtTotalAmount
             // 
-            this.c3d010095c7369c24dfbb0c1d19fdd0ee.Name = "c3d010095c7369c24dfbb0c1d19fdd0ee";
-            this.Controls.Add(this.c3d010095c7369c24dfbb0c1d19fdd0ee);
+            this.txtTotalAmount.Name = "txtTotalAmount";
+            this.Controls.Add(this.txtTotalAmount);
             // 
-            // c3d1f89a34529bb2d084819668e3c8fcf
+            // pnlSlider
             // 
-            this.c3d1f89a34529bb2d084819668e3c8fcf.Name = "c3d1f89a34529bb2d084819668e3c8fcf";
-            this.Controls.Add(this.c3d1f89a34529bb2d084819668e3c8fcf);
+            this.pnlSlider.Name = "pnlSlider";
+            this.Controls.Add(this.pnlSlider);
             // 
-            // c41811119dae772e166ead3cd7a09fc97
+            // txtTCAmountSeatCount
             // 
-            this.c41811119dae772e166ead3cd7a09fc97.Name = "c41811119dae772e166ead3cd7a09fc97";
-            this.Controls.Add(this.c41811119dae772e166ead3cd7a09fc97);
+            this.txtTCAmountSeatCount.Name = "txtTCAmountSeatCount";
+            this.Controls.Add(this.txtTCAmountSeatCount);
             // 
-            // c4ba9a39fba6ccc7df1554eccb79d0583
+            // txtAgentPhoneCount
             // 
-            this.c4ba9a39fba6ccc7df1554eccb79d0583.Name = "c4ba9a39fba6ccc7df1554eccb79d0583";
-            this.Controls.Add(this.c4ba9a39fba6ccc7df1554eccb79d0583);
+            this.txtAgentPhoneCount.Name = "txtAgentPhoneCount";
+            this.Controls.Add(this.txtAgentPhoneCount);
             // 
-            // c51c11e9c3913f8acd651f89222544a34
+            // txtAgentCaption
             // 
-            this.c51c11e9c3913f8acd651f89222544a34.Name = "c51c11e9c3913f8acd651f89222544a34";
-            this.Controls.Add(this.c51c11e9c3913f8acd651f89222544a34);
+            this.txtAgentCaption.Name = "txtAgentCaption";
+            this.Controls.Add(this.txtAgentCaption);
             // 
-            // c553578cf33bb29cff9da21b4532c17ac
+            // pnlLedBanner2
             // 
-            this.c553578cf33bb29cff9da21b4532c17ac.Name = "c553578cf33bb29cff9da21b4532c17ac";
-            this.Controls.Add(this.c553578cf33bb29cff9da21b4532c17ac);
+            this.pnlLedBanner2.Name = "pnlLedBanner2";
+            this.Controls.Add(this.pnlLedBanner2);
             // 
             // c567a9aad4bfe4e6372726f4d96b38fa0
             // 
@@ -2489,160 +2489,160 @@ namespace GarlaNex
             this.c58bd08901e23bd5781678e880891bbbf.Name = "c58bd08901e23bd5781678e880891bbbf";
             this.Controls.Add(this.c58bd08901e23bd5781678e880891bbbf);
             // 
-            // c5f38abe3c16c96aa5fef6fe4a4159d15
+            // lblLastBookingDate
             // 
-            this.c5f38abe3c16c96aa5fef6fe4a4159d15.Name = "c5f38abe3c16c96aa5fef6fe4a4159d15";
-            this.Controls.Add(this.c5f38abe3c16c96aa5fef6fe4a4159d15);
+            this.lblLastBookingDate.Name = "lblLastBookingDate";
+            this.Controls.Add(this.lblLastBookingDate);
             // 
             // c67d6dd90ccfa0710d1daaec3a4991fd3
             // 
             this.c67d6dd90ccfa0710d1daaec3a4991fd3.Name = "c67d6dd90ccfa0710d1daaec3a4991fd3";
             this.Controls.Add(this.c67d6dd90ccfa0710d1daaec3a4991fd3);
             // 
-            // c6e123613b55e20f13b2baf92ae66cce7
+            // txtServiceChargesSeatCount
             // 
-            this.c6e123613b55e20f13b2baf92ae66cce7.Name = "c6e123613b55e20f13b2baf92ae66cce7";
-            this.Controls.Add(this.c6e123613b55e20f13b2baf92ae66cce7);
+            this.txtServiceChargesSeatCount.Name = "txtServiceChargesSeatCount";
+            this.Controls.Add(this.txtServiceChargesSeatCount);
             // 
-            // c6f162b6ae20c7e289f3cecb9f6617c74
+            // txtFareSeatCount
             // 
-            this.c6f162b6ae20c7e289f3cecb9f6617c74.Name = "c6f162b6ae20c7e289f3cecb9f6617c74";
-            this.Controls.Add(this.c6f162b6ae20c7e289f3cecb9f6617c74);
+            this.txtFareSeatCount.Name = "txtFareSeatCount";
+            this.Controls.Add(this.txtFareSeatCount);
             // 
-            // c7092c28e0bb9f6d256590af2beb14b63
+            // pnlAgentCaption
             // 
-            this.c7092c28e0bb9f6d256590af2beb14b63.Name = "c7092c28e0bb9f6d256590af2beb14b63";
-            this.Controls.Add(this.c7092c28e0bb9f6d256590af2beb14b63);
+            this.pnlAgentCaption.Name = "pnlAgentCaption";
+            this.Controls.Add(this.pnlAgentCaption);
             // 
-            // c7662f4fa7a762ca83547d8be0f289ac3
+            // t_PassengerName
             // 
-            this.c7662f4fa7a762ca83547d8be0f289ac3.Name = "c7662f4fa7a762ca83547d8be0f289ac3";
-            this.Controls.Add(this.c7662f4fa7a762ca83547d8be0f289ac3);
+            this.t_PassengerName.Name = "t_PassengerName";
+            this.Controls.Add(this.t_PassengerName);
             // 
-            // c7e9075574068dadea0aa59985d8c5027
+            // txtTextLength
             // 
-            this.c7e9075574068dadea0aa59985d8c5027.Name = "c7e9075574068dadea0aa59985d8c5027";
-            this.Controls.Add(this.c7e9075574068dadea0aa59985d8c5027);
+            this.txtTextLength.Name = "txtTextLength";
+            this.Controls.Add(this.txtTextLength);
             // 
-            // c889435c2010ec9c8a2444065677a5ed6
+            // txtAvailableSeats
             // 
-            this.c889435c2010ec9c8a2444065677a5ed6.Name = "c889435c2010ec9c8a2444065677a5ed6";
-            this.Controls.Add(this.c889435c2010ec9c8a2444065677a5ed6);
+            this.txtAvailableSeats.Name = "txtAvailableSeats";
+            this.Controls.Add(this.txtAvailableSeats);
             // 
-            // c8900d85ddfd6bb8ce3b31d7b6ed6d5fc
+            // txtBalanceCaption
             // 
-            this.c8900d85ddfd6bb8ce3b31d7b6ed6d5fc.Name = "c8900d85ddfd6bb8ce3b31d7b6ed6d5fc";
-            this.Controls.Add(this.c8900d85ddfd6bb8ce3b31d7b6ed6d5fc);
+            this.txtBalanceCaption.Name = "txtBalanceCaption";
+            this.Controls.Add(this.txtBalanceCaption);
             // 
-            // c8f1699a5377fcf86e9637998101ef4df
+            // txtTempleTaxSeatCount
             // 
-            this.c8f1699a5377fcf86e9637998101ef4df.Name = "c8f1699a5377fcf86e9637998101ef4df";
-            this.Controls.Add(this.c8f1699a5377fcf86e9637998101ef4df);
+            this.txtTempleTaxSeatCount.Name = "txtTempleTaxSeatCount";
+            this.Controls.Add(this.txtTempleTaxSeatCount);
             // 
-            // c98c03dd7931a7cc2b9e88124d7d24a5c
+            // txtPhoneNumberLength
             // 
-            this.c98c03dd7931a7cc2b9e88124d7d24a5c.Name = "c98c03dd7931a7cc2b9e88124d7d24a5c";
-            this.Controls.Add(this.c98c03dd7931a7cc2b9e88124d7d24a5c);
+            this.txtPhoneNumberLength.Name = "txtPhoneNumberLength";
+            this.Controls.Add(this.txtPhoneNumberLength);
             // 
-            // c9d06d63bb4ecaa175d216d00f7435c5d
+            // txtConfirmCount
             // 
-            this.c9d06d63bb4ecaa175d216d00f7435c5d.Name = "c9d06d63bb4ecaa175d216d00f7435c5d";
-            this.Controls.Add(this.c9d06d63bb4ecaa175d216d00f7435c5d);
+            this.txtConfirmCount.Name = "txtConfirmCount";
+            this.Controls.Add(this.txtConfirmCount);
             // 
-            // c9f81660395acbc1c3981e51c488eb502
+            // lblLastBookingHeader
             // 
-            this.c9f81660395acbc1c3981e51c488eb502.Name = "c9f81660395acbc1c3981e51c488eb502";
-            this.Controls.Add(this.c9f81660395acbc1c3981e51c488eb502);
+            this.lblLastBookingHeader.Name = "lblLastBookingHeader";
+            this.Controls.Add(this.lblLastBookingHeader);
             // 
-            // ca920e637569a486ba474bb0dd3a60c29
+            // txtAgentConfirmCount
             // 
-            this.ca920e637569a486ba474bb0dd3a60c29.Name = "ca920e637569a486ba474bb0dd3a60c29";
-            this.Controls.Add(this.ca920e637569a486ba474bb0dd3a60c29);
+            this.txtAgentConfirmCount.Name = "txtAgentConfirmCount";
+            this.Controls.Add(this.txtAgentConfirmCount);
             // 
-            // cb13abf58215fa60393cd4c297ca23aa3
+            // chkSTaxSeatCount
             // 
-            this.cb13abf58215fa60393cd4c297ca23aa3.Name = "cb13abf58215fa60393cd4c297ca23aa3";
-            this.Controls.Add(this.cb13abf58215fa60393cd4c297ca23aa3);
+            this.chkSTaxSeatCount.Name = "chkSTaxSeatCount";
+            this.Controls.Add(this.chkSTaxSeatCount);
             // 
-            // cb2b146499a3afe01da49d8ceea040f49
+            // lblLastBookingAmount
             // 
-            this.cb2b146499a3afe01da49d8ceea040f49.Name = "cb2b146499a3afe01da49d8ceea040f49";
-            this.Controls.Add(this.cb2b146499a3afe01da49d8ceea040f49);
+            this.lblLastBookingAmount.Name = "lblLastBookingAmount";
+            this.Controls.Add(this.lblLastBookingAmount);
             // 
             // cb_samepax
             // 
             this.cb_samepax.Name = "cb_samepax";
             this.Controls.Add(this.cb_samepax);
             // 
-            // cc1e51f4ac20f7f74179fb56dcc65d323
+            // txtGrandTotal
             // 
-            this.cc1e51f4ac20f7f74179fb56dcc65d323.Name = "cc1e51f4ac20f7f74179fb56dcc65d323";
-            this.Controls.Add(this.cc1e51f4ac20f7f74179fb56dcc65d323);
+            this.txtGrandTotal.Name = "txtGrandTotal";
+            this.Controls.Add(this.txtGrandTotal);
             // 
-            // ccb66519cb631b1bf8ba5f0a42d085a92
+            // pnlStopBooking
             // 
-            this.ccb66519cb631b1bf8ba5f0a42d085a92.Name = "ccb66519cb631b1bf8ba5f0a42d085a92";
-            this.Controls.Add(this.ccb66519cb631b1bf8ba5f0a42d085a92);
+            this.pnlStopBooking.Name = "pnlStopBooking";
+            this.Controls.Add(this.pnlStopBooking);
             // 
-            // cd17a6c6123354efba23b203c4abd4fd4
+            // lblLastBookingTime
             // 
-            this.cd17a6c6123354efba23b203c4abd4fd4.Name = "cd17a6c6123354efba23b203c4abd4fd4";
-            this.Controls.Add(this.cd17a6c6123354efba23b203c4abd4fd4);
+            this.lblLastBookingTime.Name = "lblLastBookingTime";
+            this.Controls.Add(this.lblLastBookingTime);
             // 
-            // cd53d68029470ddf443767a6e8a09fc25
+            // txtFareTotal
             // 
-            this.cd53d68029470ddf443767a6e8a09fc25.Name = "cd53d68029470ddf443767a6e8a09fc25";
-            this.Controls.Add(this.cd53d68029470ddf443767a6e8a09fc25);
+            this.txtFareTotal.Name = "txtFareTotal";
+            this.Controls.Add(this.txtFareTotal);
             // 
-            // cd9d613270c14f146b121e769b86cb4d8
+            // txtCommissionTotal
             // 
-            this.cd9d613270c14f146b121e769b86cb4d8.Name = "cd9d613270c14f146b121e769b86cb4d8";
-            this.Controls.Add(this.cd9d613270c14f146b121e769b86cb4d8);
+            this.txtCommissionTotal.Name = "txtCommissionTotal";
+            this.Controls.Add(this.txtCommissionTotal);
             // 
-            // cdc9bf561b2ea3a761554e54961c0b85a
+            // txtGBSTaxSeatCount
             // 
-            this.cdc9bf561b2ea3a761554e54961c0b85a.Name = "cdc9bf561b2ea3a761554e54961c0b85a";
-            this.Controls.Add(this.cdc9bf561b2ea3a761554e54961c0b85a);
+            this.txtGBSTaxSeatCount.Name = "txtGBSTaxSeatCount";
+            this.Controls.Add(this.txtGBSTaxSeatCount);
             // 
-            // cdee9b3119c925b10f21f51e68dc65718
+            // txtSubTotal
             // 
-            this.cdee9b3119c925b10f21f51e68dc65718.Name = "cdee9b3119c925b10f21f51e68dc65718";
-            this.Controls.Add(this.cdee9b3119c925b10f21f51e68dc65718);
+            this.txtSubTotal.Name = "txtSubTotal";
+            this.Controls.Add(this.txtSubTotal);
             // 
-            // ce206eca5df11b8e6359c87059e74e37d
+            // txtTotalSeats
             // 
-            this.ce206eca5df11b8e6359c87059e74e37d.Name = "ce206eca5df11b8e6359c87059e74e37d";
-            this.Controls.Add(this.ce206eca5df11b8e6359c87059e74e37d);
+            this.txtTotalSeats.Name = "txtTotalSeats";
+            this.Controls.Add(this.txtTotalSeats);
             // 
-            // ce59275003aeb805acd1b72c667fed361
+            // progressBarChartLoad
             // 
-            this.ce59275003aeb805acd1b72c667fed361.Name = "ce59275003aeb805acd1b72c667fed361";
-            this.Controls.Add(this.ce59275003aeb805acd1b72c667fed361);
+            this.progressBarChartLoad.Name = "progressBarChartLoad";
+            this.Controls.Add(this.progressBarChartLoad);
             // 
-            // ceb2379e58b46a9480d1404771c26377f
+            // lblLastBookingPNR
             // 
-            this.ceb2379e58b46a9480d1404771c26377f.Name = "ceb2379e58b46a9480d1404771c26377f";
-            this.Controls.Add(this.ceb2379e58b46a9480d1404771c26377f);
+            this.lblLastBookingPNR.Name = "lblLastBookingPNR";
+            this.Controls.Add(this.lblLastBookingPNR);
             // 
             // cecb11e16585d6f60f6b49d30766db4be
             // 
             this.cecb11e16585d6f60f6b49d30766db4be.Name = "cecb11e16585d6f60f6b49d30766db4be";
             this.Controls.Add(this.cecb11e16585d6f60f6b49d30766db4be);
             // 
-            // cf4478726c2849fd9abefd9dfb8f80454
+            // lblLastBookingRoute
             // 
-            this.cf4478726c2849fd9abefd9dfb8f80454.Name = "cf4478726c2849fd9abefd9dfb8f80454";
-            this.Controls.Add(this.cf4478726c2849fd9abefd9dfb8f80454);
+            this.lblLastBookingRoute.Name = "lblLastBookingRoute";
+            this.Controls.Add(this.lblLastBookingRoute);
             // 
-            // cf7040c0dbdb1a0a666ec969e16680968
+            // pnlCurrentSeatChart
             // 
-            this.cf7040c0dbdb1a0a666ec969e16680968.Name = "cf7040c0dbdb1a0a666ec969e16680968";
-            this.Controls.Add(this.cf7040c0dbdb1a0a666ec969e16680968);
+            this.pnlCurrentSeatChart.Name = "pnlCurrentSeatChart";
+            this.Controls.Add(this.pnlCurrentSeatChart);
             // 
-            // cfef012f58c54f91a95a530dc11b195c9
+            // txtCompanyCardCount
             // 
-            this.cfef012f58c54f91a95a530dc11b195c9.Name = "cfef012f58c54f91a95a530dc11b195c9";
-            this.Controls.Add(this.cfef012f58c54f91a95a530dc11b195c9);
+            this.txtCompanyCardCount.Name = "txtCompanyCardCount";
+            this.Controls.Add(this.txtCompanyCardCount);
             // 
             // chkBoxAll
             // 
@@ -3642,8 +3642,8 @@ namespace GarlaNex
             this.Rb_all.Name = "Rb_all";
             this.Controls.Add(this.Rb_all);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.DorveLin_Closing);
-            this.c03539bf1f6eb2f3790adf364f830298f.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorker_SMS_EMAIL_PRINT_1_DoWork);
-            this.c03539bf1f6eb2f3790adf364f830298f.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.SendPendingSms);
+            this.bgwSendSms.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorker_SMS_EMAIL_PRINT_1_DoWork);
+            this.bgwSendSms.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.SendPendingSms);
             // 
             // txt_counter
             // 
@@ -3894,22 +3894,22 @@ namespace GarlaNex
             // 
             this.TextBox3.Name = "TextBox3";
             this.Controls.Add(this.TextBox3);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.t_Age);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblage);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.t_Name);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblName);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.cb_city);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblCity);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.cb_icard);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblIDetails);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.txtIDNumber);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblIDNumber);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.txtRemarks);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblRemarks);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.cb_discount);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblDisco);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.cb_freshh);
-            this.c19b85662a1667095370d2b5ab9b1a19a.Controls.Add(this.lblfresh);
+            this.pnlPaxEntry.Controls.Add(this.t_Age);
+            this.pnlPaxEntry.Controls.Add(this.lblage);
+            this.pnlPaxEntry.Controls.Add(this.t_Name);
+            this.pnlPaxEntry.Controls.Add(this.lblName);
+            this.pnlPaxEntry.Controls.Add(this.cb_city);
+            this.pnlPaxEntry.Controls.Add(this.lblCity);
+            this.pnlPaxEntry.Controls.Add(this.cb_icard);
+            this.pnlPaxEntry.Controls.Add(this.lblIDetails);
+            this.pnlPaxEntry.Controls.Add(this.txtIDNumber);
+            this.pnlPaxEntry.Controls.Add(this.lblIDNumber);
+            this.pnlPaxEntry.Controls.Add(this.txtRemarks);
+            this.pnlPaxEntry.Controls.Add(this.lblRemarks);
+            this.pnlPaxEntry.Controls.Add(this.cb_discount);
+            this.pnlPaxEntry.Controls.Add(this.lblDisco);
+            this.pnlPaxEntry.Controls.Add(this.cb_freshh);
+            this.pnlPaxEntry.Controls.Add(this.lblfresh);
             this.t_Age.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_Age_KeyUp);
             this.t_Name.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_Name_KeyUp);
             this.cb_city.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cb_city_KeyUp);
@@ -3919,27 +3919,27 @@ namespace GarlaNex
             this.cb_discount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cb_discount_KeyUp);
             this.cb_freshh.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cb_freshh_KeyUp);
             this.t_Age.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.t_Age_KeyPress);
-            this.cfed84366beb5bff1199fd6a6011298b6.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_PhoneNumber_KeyUp);
-            this.c382f9d593752c62714a2bdc6cf653470.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_Text_KeyUp);
-            this.ced0e3fea6ace2167feca21729f26436e.Leave += new System.EventHandler(this.t_Age_Leave);
-            this.cfed84366beb5bff1199fd6a6011298b6.Leave += new System.EventHandler(this.t_IDNumber_Leave);
-            this.c262b6b2258fca277b2bb60a3b0797ae5.CheckedChanged += new System.EventHandler(this.chkIsNotPaxTracing_CheckedChanged);
+            this.t_PhoneNumber.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_PhoneNumber_KeyUp);
+            this.t_Text.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_Text_KeyUp);
+            this.t_NoOfSeats.Leave += new System.EventHandler(this.t_Age_Leave);
+            this.t_PhoneNumber.Leave += new System.EventHandler(this.t_IDNumber_Leave);
+            this.chkFetchAllPaxDetail.CheckedChanged += new System.EventHandler(this.chkIsNotPaxTracing_CheckedChanged);
             this.TextBox3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox3_KeyPress);
             // 
-            // c7f1a8a9b23cedfd4f8090f3cbad22573
+            // picbAdd
             // 
-            this.c7f1a8a9b23cedfd4f8090f3cbad22573.Name = "c7f1a8a9b23cedfd4f8090f3cbad22573";
-            this.Controls.Add(this.c7f1a8a9b23cedfd4f8090f3cbad22573);
+            this.picbAdd.Name = "picbAdd";
+            this.Controls.Add(this.picbAdd);
             // 
-            // cd8f33c264f76e899f5b8a87f62d10354
+            // picbRemove
             // 
-            this.cd8f33c264f76e899f5b8a87f62d10354.Name = "cd8f33c264f76e899f5b8a87f62d10354";
-            this.Controls.Add(this.cd8f33c264f76e899f5b8a87f62d10354);
+            this.picbRemove.Name = "picbRemove";
+            this.Controls.Add(this.picbRemove);
             // 
-            // c01429d778e3678a5ca06b4a7465ed18e
+            // lnkCargoLogin
             // 
-            this.c01429d778e3678a5ca06b4a7465ed18e.Name = "c01429d778e3678a5ca06b4a7465ed18e";
-            this.Controls.Add(this.c01429d778e3678a5ca06b4a7465ed18e);
+            this.lnkCargoLogin.Name = "lnkCargoLogin";
+            this.Controls.Add(this.lnkCargoLogin);
             // 
             // linkPayment
             // 
@@ -3976,14 +3976,14 @@ namespace GarlaNex
             this.TOPUPPOPUP.Controls.Add(this.AccountHandling);
             this.AccountStatement.Click += new System.EventHandler(this.AccountStatement_Click);
             this.AccountHandling.Click += new System.EventHandler(this.AccountStatement_Click);
-            this.cf656e5255a80ab943eb5c7a8764e5acf.Tick += new System.EventHandler(this.DispLblSlideLeft_Tick);
-            this.c50067d3a8ea6de25befd906d55279d3c.Tick += new System.EventHandler(this.TmrMultiColorCaption_Tick);
-            this.c7aa27683d82f437e5bb3c73dc2c6492d.Tick += new System.EventHandler(this.TmrPnlLShow_Tick);
+            this.DispLblSlideLeft.Tick += new System.EventHandler(this.DispLblSlideLeft_Tick);
+            this.TmrMultiColorCaption.Tick += new System.EventHandler(this.TmrMultiColorCaption_Tick);
+            this.TmrPnlLShow.Tick += new System.EventHandler(this.TmrPnlLShow_Tick);
             this.LEDDetailsViewSlideLeft.Tick += new System.EventHandler(this.LEDDetailsViewSlideLeft_Tick);
             this.LblDateTime.Click += new System.EventHandler(this.LblDateTime_Click);
-            this.c85d8ed62b48943b53b4c5e14b5a1a460.WorkerSupportsCancellation = true;
-            this.c85d8ed62b48943b53b4c5e14b5a1a460.DoWork += new System.ComponentModel.DoWorkEventHandler(this.RefreshRouteData_DoWork);
-            this.c85d8ed62b48943b53b4c5e14b5a1a460.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.RefreshRouteData_RunWorkerCompleted);
+            this.bgwRefreshRouteData.WorkerSupportsCancellation = true;
+            this.bgwRefreshRouteData.DoWork += new System.ComponentModel.DoWorkEventHandler(this.RefreshRouteData_DoWork);
+            this.bgwRefreshRouteData.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.RefreshRouteData_RunWorkerCompleted);
             this.cmb_from.TextChanged += new System.EventHandler(this.cmb_from_TextChanged);
             this.cmb_to.TextChanged += new System.EventHandler(this.cmb_to_TextChanged);
             this.lbl_CardRemarks.Click += new System.EventHandler(this.lbl_CardRemarks_Click);
@@ -3993,29 +3993,29 @@ namespace GarlaNex
             this.linkPayment.MouseLeave += new System.EventHandler(this.linkPayment_MouseLeave);
             this.linkSales.MouseLeave += new System.EventHandler(this.linkSales_MouseLeave);
             // 
-            // c43183b9361404f6cb5d6ab936d40d65e
+            // progressBarCache
             // 
-            this.c43183b9361404f6cb5d6ab936d40d65e.Name = "c43183b9361404f6cb5d6ab936d40d65e";
-            this.Controls.Add(this.c43183b9361404f6cb5d6ab936d40d65e);
-            this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseEnter += new System.EventHandler(this.picbAdd_MouseEnter);
+            this.progressBarCache.Name = "progressBarCache";
+            this.Controls.Add(this.progressBarCache);
+            this.picbAdd.MouseEnter += new System.EventHandler(this.picbAdd_MouseEnter);
             // 
-            // c83e1b95c7631294558d4410c50567252
+            // lblCacheFile
             // 
-            this.c83e1b95c7631294558d4410c50567252.Name = "c83e1b95c7631294558d4410c50567252";
-            this.Controls.Add(this.c83e1b95c7631294558d4410c50567252);
-            this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseHover += new System.EventHandler(this.picbAdd_MouseHover);
-            this.c7f1a8a9b23cedfd4f8090f3cbad22573.MouseLeave += new System.EventHandler(this.picbAdd_MouseLeave);
-            this.cd8f33c264f76e899f5b8a87f62d10354.MouseEnter += new System.EventHandler(this.picbRemove_MouseEnter);
-            this.cd8f33c264f76e899f5b8a87f62d10354.MouseHover += new System.EventHandler(this.picbRemove_MouseHover);
-            this.cd8f33c264f76e899f5b8a87f62d10354.MouseLeave += new System.EventHandler(this.picbRemove_MouseLeave);
+            this.lblCacheFile.Name = "lblCacheFile";
+            this.Controls.Add(this.lblCacheFile);
+            this.picbAdd.MouseHover += new System.EventHandler(this.picbAdd_MouseHover);
+            this.picbAdd.MouseLeave += new System.EventHandler(this.picbAdd_MouseLeave);
+            this.picbRemove.MouseEnter += new System.EventHandler(this.picbRemove_MouseEnter);
+            this.picbRemove.MouseHover += new System.EventHandler(this.picbRemove_MouseHover);
+            this.picbRemove.MouseLeave += new System.EventHandler(this.picbRemove_MouseLeave);
             this.c6b483dbccd419e754c175ebe8deb00ac.MouseHover += new System.EventHandler(this.txtFromPlace_MouseHover);
-            this.c01429d778e3678a5ca06b4a7465ed18e.Click += new System.EventHandler(this.CargoLogin_Click);
-            this.c01429d778e3678a5ca06b4a7465ed18e.MouseEnter += new System.EventHandler(this.CargoLogin_MouseEnter);
-            this.c01429d778e3678a5ca06b4a7465ed18e.MouseLeave += new System.EventHandler(this.CargoLogin_MouseLeave);
-            this.c13ef6ab7d11926f7adcdcda30d428536.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BusScheduleLink_LinkClicked);
-            this.c13ef6ab7d11926f7adcdcda30d428536.MouseEnter += new System.EventHandler(this.BusScheduleLink_MouseEnter);
-            this.c13ef6ab7d11926f7adcdcda30d428536.MouseHover += new System.EventHandler(this.BusScheduleLink_MouseHover);
-            this.c13ef6ab7d11926f7adcdcda30d428536.MouseLeave += new System.EventHandler(this.BusScheduleLink_MouseLeave);
+            this.lnkCargoLogin.Click += new System.EventHandler(this.CargoLogin_Click);
+            this.lnkCargoLogin.MouseEnter += new System.EventHandler(this.CargoLogin_MouseEnter);
+            this.lnkCargoLogin.MouseLeave += new System.EventHandler(this.CargoLogin_MouseLeave);
+            this.BusScheduleLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BusScheduleLink_LinkClicked);
+            this.BusScheduleLink.MouseEnter += new System.EventHandler(this.BusScheduleLink_MouseEnter);
+            this.BusScheduleLink.MouseHover += new System.EventHandler(this.BusScheduleLink_MouseHover);
+            this.BusScheduleLink.MouseLeave += new System.EventHandler(this.BusScheduleLink_MouseLeave);
             // 
             // txtCity
             // 
@@ -4060,7 +4060,7 @@ namespace GarlaNex
             this.cmb_btype.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmb_btype_KeyDown);
             this.cmbAgent.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbAgent_KeyDown);
             this.txtNoOfSeats.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNoOfSeats_KeyDown);
-            this.c262b6b2258fca277b2bb60a3b0797ae5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.chkFetchPaxDetail_KeyDown);
+            this.chkFetchAllPaxDetail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.chkFetchPaxDetail_KeyDown);
             this.txtMobileNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMobileNo_KeyDown);
             this.txtAltMobileNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAltMobileNo_KeyDown);
             this.txtPassengerName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPassengerName_KeyDown);
@@ -4103,9 +4103,9 @@ namespace GarlaNex
             this.roundLbl.Click += new System.EventHandler(this.roundLbl_Click);
             this.roundLbl.MouseEnter += new System.EventHandler(this.roundLbl_MouseEnter);
             this.txt_SeatNo.Enter += new System.EventHandler(this.txt_SeatNo_Enter);
-            this.c12d9b8351f1999ccf5cc24c8d079774d.WorkerSupportsCancellation = true;
-            this.c12d9b8351f1999ccf5cc24c8d079774d.DoWork += new System.ComponentModel.DoWorkEventHandler(this.LoadRouteTimes_DoWork);
-            this.c12d9b8351f1999ccf5cc24c8d079774d.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.LoadRouteTimes_RunWorkerCompleted);
+            this.bgwLoadRouteTimes.WorkerSupportsCancellation = true;
+            this.bgwLoadRouteTimes.DoWork += new System.ComponentModel.DoWorkEventHandler(this.LoadRouteTimes_DoWork);
+            this.bgwLoadRouteTimes.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.LoadRouteTimes_RunWorkerCompleted);
             // 
             // toolStripLogout
             // 
@@ -4227,8 +4227,8 @@ namespace GarlaNex
             this.backgroundWorker2.WorkerSupportsCancellation = true;
             this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_GetAllToolTip_DoWork);
             this.backgroundWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_GetAllToolTip_DoWork);
-            this.ccc6262f1d987cc0630e9ce0d25c20180.Draw += new System.Windows.Forms.DrawToolTipEventHandler(this.cbx_SearchByType_DrawItem);
-            this.ccc6262f1d987cc0630e9ce0d25c20180.Popup += new System.Windows.Forms.PopupEventHandler(this.cbx_SearchByType_Popup);
+            this.sharedToolTip.Draw += new System.Windows.Forms.DrawToolTipEventHandler(this.cbx_SearchByType_DrawItem);
+            this.sharedToolTip.Popup += new System.Windows.Forms.PopupEventHandler(this.cbx_SearchByType_Popup);
             this.cbx_SearchByType.TextChanged += new System.EventHandler(this.cbx_SearchByType_TextChanged);
             this.BtnViewPanel.Click += new System.EventHandler(this.BtnViewPanel_Click);
             this.btnRefreshGSTList.Click += new System.EventHandler(this.btnRefreshGSTList_Click);
@@ -4317,38 +4317,38 @@ namespace GarlaNex
         private System.Windows.Forms.ToolTip ToolTipMouseHover;
         private System.Windows.Forms.TextBox TxtBkDt;
         private System.Windows.Forms.TextBox TxtBkDt_To;
-        private System.Windows.Forms.Panel c074932f32cfdcf470b6afc143dcc6f2c;
-        private System.Windows.Forms.TextBox c115dff4f931fb73c53981378294baa89;
-        private System.Windows.Forms.LinkLabel c13ef6ab7d11926f7adcdcda30d428536;
-        private System.Windows.Forms.Label c2183e55357704ec809a9952367447805;
-        private System.Windows.Forms.CheckBox c262b6b2258fca277b2bb60a3b0797ae5;
-        private System.Windows.Forms.Label c29813e6aa6dd9505522500c606cb3336;
-        private System.Windows.Forms.ComboBox c31865be07ae9f07de8af5c7a035c07a8;
-        private System.Windows.Forms.Label c3f7f3104ef830626f5b49cdae3347b1a;
+        private System.Windows.Forms.Panel pnlGST;
+        private System.Windows.Forms.TextBox txtGSTSearchNo;
+        private System.Windows.Forms.LinkLabel BusScheduleLink;
+        private System.Windows.Forms.Label lblRouteTimeCount;
+        private System.Windows.Forms.CheckBox chkFetchAllPaxDetail;
+        private System.Windows.Forms.Label lblJourneyDateText;
+        private System.Windows.Forms.ComboBox cmbBookType;
+        private System.Windows.Forms.Label lblAvailableService;
         private System.Windows.Forms.Panel c5158c70b6312a47e2f45ff0ed2bef6c9;
         private System.Windows.Forms.Panel c556e09a96607549be3b75c3d0fb6b39f;
-        private System.Windows.Forms.TextBox c633dc173cfe8716ef6406bb2fb7ed290;
-        private System.Windows.Forms.Button c65536811fd73af592bc0216f5c1114c7;
-        private System.Windows.Forms.TextBox c684c50b5796039b57cda93f9c2dbad77;
+        private System.Windows.Forms.TextBox txtTCAmount;
+        private System.Windows.Forms.Button btnDragSeat;
+        private System.Windows.Forms.TextBox txtTempleTax;
         private System.Windows.Forms.TextBox c6b483dbccd419e754c175ebe8deb00ac;
-        private System.Windows.Forms.Panel c6b90cb8a673995b237930beb98f5f6c2;
-        private System.Windows.Forms.Panel c6ee4bb0eddd06365481a10043952bc27;
+        private System.Windows.Forms.Panel pnlBusNoSuggestions;
+        private System.Windows.Forms.Panel pnlGSTList;
         private System.Windows.Forms.Panel c801eafa3c61961d37d2baa199745ff51;
-        private System.Windows.Forms.TextBox c886f00ed8bd72b0044fad0ba8cef849b;
-        private System.Windows.Forms.TextBox c97305c24bc034428b12ec2e3ec055fe9;
-        private System.Windows.Forms.Label c990a901e7dbf0b7e3334f30f45f8ea5b;
+        private System.Windows.Forms.TextBox txtSTax;
+        private System.Windows.Forms.TextBox txtGBSTax;
+        private System.Windows.Forms.Label lblServiceDetails;
         private System.Windows.Forms.Panel ca1681d126be6c5b184fc6b9ce01f07f1;
-        private System.Windows.Forms.Label cb89404c5896e78971c3cb107af706516;
+        private System.Windows.Forms.Label lblSelectedDate;
         private System.Windows.Forms.ComboBox cc8323e3807397e82a864ff83da945dc5;
-        private System.Windows.Forms.ToolTip ccc6262f1d987cc0630e9ce0d25c20180;
+        private System.Windows.Forms.ToolTip sharedToolTip;
         private System.Windows.Forms.ComboBox cd4668989b35360c5f461236dbe0842ed;
-        private System.Windows.Forms.LinkLabel cd8bc326d8a0ad6a579dbc6d89a7fad33;
-        private System.Windows.Forms.TextBox ce87f1e114c80737769d9dc3fd3d219e0;
-        private System.Windows.Forms.TextBox ced0e3fea6ace2167feca21729f26436e;
-        private System.Windows.Forms.PictureBox cf107639a8926b1eb9466dd0bf46824f5;
+        private System.Windows.Forms.LinkLabel lnkCompanyFilter;
+        private System.Windows.Forms.TextBox txtServiceCharges;
+        private System.Windows.Forms.TextBox t_NoOfSeats;
+        private System.Windows.Forms.PictureBox picAgentCommission;
         private System.Windows.Forms.Panel cfa4a7b17f76c0162776bf99715623502;
-        private System.Windows.Forms.TextBox cfd37a142f914ce5e13e843f9293e6275;
-        private System.Windows.Forms.TextBox cfed84366beb5bff1199fd6a6011298b6;
+        private System.Windows.Forms.TextBox txtFareAmount;
+        private System.Windows.Forms.TextBox t_PhoneNumber;
         private System.Windows.Forms.CheckBox chkAllPax;
         private System.Windows.Forms.CheckBox chk_FemalePax;
         private System.Windows.Forms.DateTimePicker dat_chkDt;
@@ -4401,8 +4401,8 @@ namespace GarlaNex
         private System.Windows.Forms.TextBox txt_SeatCount_1_2;
         private System.Windows.Forms.TextBox txt_chkRemk;
         private System.Windows.Forms.TextBox txt_pax_tot;
-        private System.Windows.Forms.Panel c81c4ed73547a08f9719833ebc84d5f47;
-        private System.Windows.Forms.Panel ccb637d27e3704a558a6a01442afab287;
+        private System.Windows.Forms.Panel pnlSeatChart1;
+        private System.Windows.Forms.Panel pnlSeatChart2;
         private System.Windows.Forms.CheckBox chkReturn;
         private System.Windows.Forms.CheckBox chkTransit;
         private System.Windows.Forms.CheckBox chkMultiStage;
@@ -4436,62 +4436,62 @@ namespace GarlaNex
         private System.Windows.Forms.Button btn_save;
         private System.Windows.Forms.Button btn_srvtax;
         private System.Windows.Forms.Button btn_updateticket;
-        private System.Windows.Forms.TextBox c00b569f17576cbf782676e007fadf065;
-        private System.ComponentModel.BackgroundWorker c03539bf1f6eb2f3790adf364f830298f;
-        private System.Windows.Forms.Panel c04952767d4d4740e49230ff72036958e;
-        private System.ComponentModel.BackgroundWorker c12d9b8351f1999ccf5cc24c8d079774d;
-        private System.Windows.Forms.Panel c14929dda5f6555e7ab948d5caabd3318;
-        private System.Windows.Forms.Panel c19b85662a1667095370d2b5ab9b1a19a;
-        private System.Windows.Forms.Label c19c2f22dd841c9b855c80df5260d1a8a;
+        private System.Windows.Forms.TextBox txtOpenTicketPnr;
+        private System.ComponentModel.BackgroundWorker bgwSendSms;
+        private System.Windows.Forms.Panel pnlLedBanner1;
+        private System.ComponentModel.BackgroundWorker bgwLoadRouteTimes;
+        private System.Windows.Forms.Panel pnlColorLegend;
+        private System.Windows.Forms.Panel pnlPaxEntry;
+        private System.Windows.Forms.Label lblLastBookingType;
         private System.Windows.Forms.Panel c25ffbf01d5b2bfc6aaf78e24ca52289b;
-        private System.Windows.Forms.TextBox c29d02828babfbec7844281aacf30550e;
-        private System.Windows.Forms.TextBox c382f9d593752c62714a2bdc6cf653470;
-        private System.Windows.Forms.Label c3a3f9fcb9e214362a610ecc2036f3091;
-        private System.Windows.Forms.Panel c3b3520a42047a08888e5c49bc878ff19;
-        private System.Windows.Forms.Panel c3b6bbeba9a998a44e458a6d0e990fd0f;
-        private System.Windows.Forms.TextBox c3d010095c7369c24dfbb0c1d19fdd0ee;
-        private System.Windows.Forms.Panel c3d1f89a34529bb2d084819668e3c8fcf;
-        private System.Windows.Forms.TextBox c41811119dae772e166ead3cd7a09fc97;
-        private System.Windows.Forms.TextBox c4ba9a39fba6ccc7df1554eccb79d0583;
-        private System.Windows.Forms.Timer c50067d3a8ea6de25befd906d55279d3c;
-        private System.Windows.Forms.TextBox c51c11e9c3913f8acd651f89222544a34;
-        private System.Windows.Forms.Panel c553578cf33bb29cff9da21b4532c17ac;
+        private System.Windows.Forms.TextBox txtBookedSeats;
+        private System.Windows.Forms.TextBox t_Text;
+        private System.Windows.Forms.Label lblLastBookingStatus;
+        private System.Windows.Forms.Panel pnlMarker;
+        private System.Windows.Forms.Panel pnlCompanyCaption;
+        private System.Windows.Forms.TextBox txtTotalAmount;
+        private System.Windows.Forms.Panel pnlSlider;
+        private System.Windows.Forms.TextBox txtTCAmountSeatCount;
+        private System.Windows.Forms.TextBox txtAgentPhoneCount;
+        private System.Windows.Forms.Timer TmrMultiColorCaption;
+        private System.Windows.Forms.TextBox txtAgentCaption;
+        private System.Windows.Forms.Panel pnlLedBanner2;
         private System.Windows.Forms.CheckBox c567a9aad4bfe4e6372726f4d96b38fa0;
         private System.Windows.Forms.Panel c58bd08901e23bd5781678e880891bbbf;
-        private System.Windows.Forms.Label c5f38abe3c16c96aa5fef6fe4a4159d15;
+        private System.Windows.Forms.Label lblLastBookingDate;
         private System.Windows.Forms.Panel c67d6dd90ccfa0710d1daaec3a4991fd3;
-        private System.Windows.Forms.TextBox c6e123613b55e20f13b2baf92ae66cce7;
-        private System.Windows.Forms.TextBox c6f162b6ae20c7e289f3cecb9f6617c74;
-        private System.Windows.Forms.Panel c7092c28e0bb9f6d256590af2beb14b63;
-        private System.Windows.Forms.TextBox c7662f4fa7a762ca83547d8be0f289ac3;
-        private System.Windows.Forms.Timer c7aa27683d82f437e5bb3c73dc2c6492d;
-        private System.Windows.Forms.TextBox c7e9075574068dadea0aa59985d8c5027;
-        private System.ComponentModel.BackgroundWorker c85d8ed62b48943b53b4c5e14b5a1a460;
-        private System.Windows.Forms.TextBox c889435c2010ec9c8a2444065677a5ed6;
-        private System.Windows.Forms.TextBox c8900d85ddfd6bb8ce3b31d7b6ed6d5fc;
-        private System.Windows.Forms.TextBox c8f1699a5377fcf86e9637998101ef4df;
-        private System.Windows.Forms.TextBox c98c03dd7931a7cc2b9e88124d7d24a5c;
-        private System.Windows.Forms.TextBox c9d06d63bb4ecaa175d216d00f7435c5d;
-        private System.Windows.Forms.Label c9f81660395acbc1c3981e51c488eb502;
-        private System.Windows.Forms.TextBox ca920e637569a486ba474bb0dd3a60c29;
-        private System.Windows.Forms.CheckBox cb13abf58215fa60393cd4c297ca23aa3;
-        private System.Windows.Forms.Label cb2b146499a3afe01da49d8ceea040f49;
+        private System.Windows.Forms.TextBox txtServiceChargesSeatCount;
+        private System.Windows.Forms.TextBox txtFareSeatCount;
+        private System.Windows.Forms.Panel pnlAgentCaption;
+        private System.Windows.Forms.TextBox t_PassengerName;
+        private System.Windows.Forms.Timer TmrPnlLShow;
+        private System.Windows.Forms.TextBox txtTextLength;
+        private System.ComponentModel.BackgroundWorker bgwRefreshRouteData;
+        private System.Windows.Forms.TextBox txtAvailableSeats;
+        private System.Windows.Forms.TextBox txtBalanceCaption;
+        private System.Windows.Forms.TextBox txtTempleTaxSeatCount;
+        private System.Windows.Forms.TextBox txtPhoneNumberLength;
+        private System.Windows.Forms.TextBox txtConfirmCount;
+        private System.Windows.Forms.Label lblLastBookingHeader;
+        private System.Windows.Forms.TextBox txtAgentConfirmCount;
+        private System.Windows.Forms.CheckBox chkSTaxSeatCount;
+        private System.Windows.Forms.Label lblLastBookingAmount;
         private System.Windows.Forms.CheckBox cb_samepax;
-        private System.Windows.Forms.TextBox cc1e51f4ac20f7f74179fb56dcc65d323;
-        private System.Windows.Forms.Panel ccb66519cb631b1bf8ba5f0a42d085a92;
-        private System.Windows.Forms.Label cd17a6c6123354efba23b203c4abd4fd4;
-        private System.Windows.Forms.TextBox cd53d68029470ddf443767a6e8a09fc25;
-        private System.Windows.Forms.TextBox cd9d613270c14f146b121e769b86cb4d8;
-        private System.Windows.Forms.TextBox cdc9bf561b2ea3a761554e54961c0b85a;
-        private System.Windows.Forms.TextBox cdee9b3119c925b10f21f51e68dc65718;
-        private System.Windows.Forms.TextBox ce206eca5df11b8e6359c87059e74e37d;
-        private System.Windows.Forms.ProgressBar ce59275003aeb805acd1b72c667fed361;
-        private System.Windows.Forms.Label ceb2379e58b46a9480d1404771c26377f;
+        private System.Windows.Forms.TextBox txtGrandTotal;
+        private System.Windows.Forms.Panel pnlStopBooking;
+        private System.Windows.Forms.Label lblLastBookingTime;
+        private System.Windows.Forms.TextBox txtFareTotal;
+        private System.Windows.Forms.TextBox txtCommissionTotal;
+        private System.Windows.Forms.TextBox txtGBSTaxSeatCount;
+        private System.Windows.Forms.TextBox txtSubTotal;
+        private System.Windows.Forms.TextBox txtTotalSeats;
+        private System.Windows.Forms.ProgressBar progressBarChartLoad;
+        private System.Windows.Forms.Label lblLastBookingPNR;
         private System.Windows.Forms.Panel cecb11e16585d6f60f6b49d30766db4be;
-        private System.Windows.Forms.Label cf4478726c2849fd9abefd9dfb8f80454;
-        private System.Windows.Forms.Timer cf656e5255a80ab943eb5c7a8764e5acf;
-        private System.Windows.Forms.Panel cf7040c0dbdb1a0a666ec969e16680968;
-        private System.Windows.Forms.TextBox cfef012f58c54f91a95a530dc11b195c9;
+        private System.Windows.Forms.Label lblLastBookingRoute;
+        private System.Windows.Forms.Timer DispLblSlideLeft;
+        private System.Windows.Forms.Panel pnlCurrentSeatChart;
+        private System.Windows.Forms.TextBox txtCompanyCardCount;
         private System.Windows.Forms.CheckBox chkBoxAll;
         private System.Windows.Forms.CheckBox chkGST;
         private System.Windows.Forms.CheckBox chkNotAllowToPrint;
@@ -4739,9 +4739,9 @@ namespace GarlaNex
         private System.Windows.Forms.Label lblDisco;
         private System.Windows.Forms.Label lblfresh;
         private System.Windows.Forms.TextBox TextBox3;
-        private System.Windows.Forms.PictureBox c7f1a8a9b23cedfd4f8090f3cbad22573;
-        private System.Windows.Forms.PictureBox cd8f33c264f76e899f5b8a87f62d10354;
-        private System.Windows.Forms.LinkLabel c01429d778e3678a5ca06b4a7465ed18e;
+        private System.Windows.Forms.PictureBox picbAdd;
+        private System.Windows.Forms.PictureBox picbRemove;
+        private System.Windows.Forms.LinkLabel lnkCargoLogin;
         private System.Windows.Forms.PictureBox linkPayment;
         private System.Windows.Forms.LinkLabel linkSales;
         private System.Windows.Forms.Label LblDateTime;
@@ -4749,8 +4749,8 @@ namespace GarlaNex
         private System.Windows.Forms.ComboBox cmb_from;
         private System.Windows.Forms.PictureBox AccountStatement;
         private System.Windows.Forms.PictureBox AccountHandling;
-        private System.Windows.Forms.ProgressBar c43183b9361404f6cb5d6ab936d40d65e;
-        private System.Windows.Forms.Label c83e1b95c7631294558d4410c50567252;
+        private System.Windows.Forms.ProgressBar progressBarCache;
+        private System.Windows.Forms.Label lblCacheFile;
         private System.Windows.Forms.TextBox txtCity;
         private System.Windows.Forms.TextBox txtPhone;
         private System.Windows.Forms.TextBox txtNotes;

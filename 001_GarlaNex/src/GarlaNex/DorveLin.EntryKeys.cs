@@ -50,7 +50,7 @@ namespace GarlaNex
                 this.routeTimeId = AppShared.ConvertToInt32(this.cmb_RouteTimeCount.SelectedValue);
                 // Filters a copy, so the shared route-times table keeps its own default view and
                 // filter untouched.
-                DataTable table1 = this.ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+                DataTable table1 = this.dtRouteTimes.Copy();
                 if (table1.Rows.Count > IntConstants.Get(31300))
                     table1.DefaultView.RowFilter = StringConstants.Get(48099) + this.routeTimeId;
                 // ToTable materialises only the rows that pass the filter; when no row matches,
@@ -87,8 +87,8 @@ namespace GarlaNex
                     this.formModified = IntConstants.Get(31340) != 0;
                     // The seat layout is built before the booked seats load and before colours are
                     // applied, because both of those work on the seats this call creates.
-                    this.BusArrangement(this.c81c4ed73547a08f9719833ebc84d5f47, this.ccb637d27e3704a558a6a01442afab287, this.curRouteVars.MainArragementID, IntConstants.Get(31344) != 0);
-                    this.LoadBookingTypeColors((int)this.ce31da12173444a5cf6c9ed3c75b4de0f);
+                    this.BusArrangement(this.pnlSeatChart1, this.pnlSeatChart2, this.curRouteVars.MainArragementID, IntConstants.Get(31344) != 0);
+                    this.LoadBookingTypeColors((int)this.currentTransactionType);
                     this.progressBar.PerformStep();
                     this.progressBar.Update();
                     Application.DoEvents();
@@ -109,7 +109,7 @@ namespace GarlaNex
                     // In this booking mode, a route that belongs to another company is reported
                     // and focus goes back to the route combo; the route data loaded above stays in
                     // place.
-                    if ((int)this.ce31da12173444a5cf6c9ed3c75b4de0f == IntConstants.Get(31356))
+                    if ((int)this.currentTransactionType == IntConstants.Get(31356))
                     {
                         if (this.companyId != AppShared.Company_Id)
                         {
@@ -131,11 +131,11 @@ namespace GarlaNex
                 this.cmbJourneyDate.Focus();
                 // Focus has already moved to the journey date; the booking is reset only when
                 // bookingMode is zero, and every other mode keeps its entered data.
-                if ((int)this.ce31da12173444a5cf6c9ed3c75b4de0f != 0)
+                if ((int)this.currentTransactionType != 0)
                     return;
                 // After the reset, seat count, fare, discount and net amount go back to their
                 // start values together with their labels, so the display matches the fields.
-                this.c9dc6c39f24fd1aa9030a4d4f002846e3();
+                this.ClearPreviousBooking();
                 this.keyNavigation = IntConstants.Get(31384) != 0;
                 this.seatEntryLocked = IntConstants.Get(31388) != 0;
                 this.lblSelectedSeats.Text = StringConstants.Get(42557);
@@ -410,8 +410,8 @@ namespace GarlaNex
         /// </summary>
         private void LoadCompanySettings(int p_CompanyID)
         {
-            this.c15802a782a8374846b6abddc2834cf94.CM_CompanyID = p_CompanyID;
-            this.c15802a782a8374846b6abddc2834cf94.CurrentAgentRIGHTS = this.agentRights;
+            this.selectedRouteVars.CM_CompanyID = p_CompanyID;
+            this.selectedRouteVars.CurrentAgentRIGHTS = this.agentRights;
             this.EnableDisableFareDetails(this.agentRights.AllowFareChange);
         }
 

@@ -35,29 +35,29 @@ namespace GarlaNex
 				{
 					if (dt.Columns.Contains("RI_ItemID"))
 					{
-						this.c8cbc8401c7822f4e767d0ebc1d1ef51a = dt.Rows[0]["RI_ItemID"].ToString();
+						this.fareItemID = dt.Rows[0]["RI_ItemID"].ToString();
 					}
 				}
 				if (dt == null)
 				{
-					this.c886f00ed8bd72b0044fad0ba8cef849b.Text = "0.00";
-					this.c97305c24bc034428b12ec2e3ec055fe9.Text = "0.00";
-					this.c684c50b5796039b57cda93f9c2dbad77.Text = "0.00";
-					this.cfd37a142f914ce5e13e843f9293e6275.Text = "0.00";
-					this.c633dc173cfe8716ef6406bb2fb7ed290.Text = "0.00";
-					this.ce87f1e114c80737769d9dc3fd3d219e0.Text = "0.00";
+					this.txtSTax.Text = "0.00";
+					this.txtGBSTax.Text = "0.00";
+					this.txtTempleTax.Text = "0.00";
+					this.txtFareAmount.Text = "0.00";
+					this.txtTCAmount.Text = "0.00";
+					this.txtServiceCharges.Text = "0.00";
 				}
 				if (dt.Rows.Count > 0)
 				{
 					// Each amount is read from the first row only. An empty value, such as a DB
 					// null turned into a string, is shown as "0.00".
-					this.c886f00ed8bd72b0044fad0ba8cef849b.Text = dt.Rows[0]["SRTM_STax"].ToString() == "" ? "0.00" : dt.Rows[0]["SRTM_STax"].ToString();
-					this.c97305c24bc034428b12ec2e3ec055fe9.Text = dt.Rows[0]["SRTM_GBSTax"].ToString() == "" ? "0.00" : dt.Rows[0]["SRTM_GBSTax"].ToString();
-					this.c684c50b5796039b57cda93f9c2dbad77.Text = dt.Rows[0]["SRTM_TempleTax"].ToString() == "" ? "0.00" : dt.Rows[0]["SRTM_TempleTax"].ToString();
-					this.cfd37a142f914ce5e13e843f9293e6275.Text = dt.Rows[0]["SRTM_Amount"].ToString() == "" ? "0.00" : dt.Rows[0]["SRTM_Amount"].ToString();
-					this.c633dc173cfe8716ef6406bb2fb7ed290.Text = dt.Rows[0]["TC_AMOUNT"].ToString() == "" ? "0.00" : dt.Rows[0]["TC_AMOUNT"].ToString();
-					this.ce87f1e114c80737769d9dc3fd3d219e0.Text = dt.Rows[0]["SRTM_ServiceCharges"].ToString() == "" ? "0.00" : dt.Rows[0]["SRTM_ServiceCharges"].ToString();
-					PictureBox pictureBox = this.cf107639a8926b1eb9466dd0bf46824f5;
+					this.txtSTax.Text = dt.Rows[0]["SRTM_STax"].ToString() == "" ? "0.00" : dt.Rows[0]["SRTM_STax"].ToString();
+					this.txtGBSTax.Text = dt.Rows[0]["SRTM_GBSTax"].ToString() == "" ? "0.00" : dt.Rows[0]["SRTM_GBSTax"].ToString();
+					this.txtTempleTax.Text = dt.Rows[0]["SRTM_TempleTax"].ToString() == "" ? "0.00" : dt.Rows[0]["SRTM_TempleTax"].ToString();
+					this.txtFareAmount.Text = dt.Rows[0]["SRTM_Amount"].ToString() == "" ? "0.00" : dt.Rows[0]["SRTM_Amount"].ToString();
+					this.txtTCAmount.Text = dt.Rows[0]["TC_AMOUNT"].ToString() == "" ? "0.00" : dt.Rows[0]["TC_AMOUNT"].ToString();
+					this.txtServiceCharges.Text = dt.Rows[0]["SRTM_ServiceCharges"].ToString() == "" ? "0.00" : dt.Rows[0]["SRTM_ServiceCharges"].ToString();
+					PictureBox pictureBox = this.picAgentCommission;
 					int visible;
 					// The commission picture is shown only when crediting to the agent is allowed,
 					// agent commission is allowed, and the commission is above zero. Its Tag
@@ -71,16 +71,16 @@ namespace GarlaNex
 						visible = -1;
 					}
 					pictureBox.Visible = visible != 0;
-					this.cf107639a8926b1eb9466dd0bf46824f5.Tag = AppShared.ConvertToDouble(dt.Rows[0]["SRTM_AgentComm"]).ToString();
+					this.picAgentCommission.Tag = AppShared.ConvertToDouble(dt.Rows[0]["SRTM_AgentComm"]).ToString();
 				}
 				else
 				{
-					this.c886f00ed8bd72b0044fad0ba8cef849b.Text = "0.00";
-					this.c97305c24bc034428b12ec2e3ec055fe9.Text = "0.00";
-					this.c684c50b5796039b57cda93f9c2dbad77.Text = "0.00";
-					this.cfd37a142f914ce5e13e843f9293e6275.Text = "0.00";
-					this.c633dc173cfe8716ef6406bb2fb7ed290.Text = "0.00";
-					this.ce87f1e114c80737769d9dc3fd3d219e0.Text = "0.00";
+					this.txtSTax.Text = "0.00";
+					this.txtGBSTax.Text = "0.00";
+					this.txtTempleTax.Text = "0.00";
+					this.txtFareAmount.Text = "0.00";
+					this.txtTCAmount.Text = "0.00";
+					this.txtServiceCharges.Text = "0.00";
 				}
 				var currentAgentRIGHTS = curBookingVars.CurrentAgentRIGHTS;
 				if (currentAgentRIGHTS != null)
@@ -94,7 +94,7 @@ namespace GarlaNex
 				}
 				if (currentAgentRIGHTS != null && currentAgentRIGHTS.OS_ShowRateOnSeat)
 				{
-					IEnumerator enumerator = this.cf7040c0dbdb1a0a666ec969e16680968.Controls.GetEnumerator();
+					IEnumerator enumerator = this.pnlCurrentSeatChart.Controls.GetEnumerator();
 					try
 					{
 						while (enumerator.MoveNext())
@@ -196,7 +196,7 @@ namespace GarlaNex
 				Panel panel;
 				// The second panel is used when the check box is ticked or all-passenger fetching
 				// is allowed.
-				if (!this.c262b6b2258fca277b2bb60a3b0797ae5.Checked && !this.cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail)
+				if (!this.chkFetchAllPaxDetail.Checked && !this.SelectedCompanyRights.OS_AllowToFetchAllPaxDetail)
 				{
 					panel = this.pnl_currentBookingSeats;
 				}
@@ -245,14 +245,14 @@ namespace GarlaNex
 			bool flag = false;
 			if (source == "A")
 			{
-				if (this.c6e1ba3ce430220fa2964e8d50e421e4b != null)
+				if (this.seatSlotNos != null)
 				{
 					// The array is read as flat records of 26 fields, with the seat number in
 					// field 17. For example, indexes 17, 43 and 69 are checked. A null array means
 					// not occupied.
-					for (int i = 17; i < this.c6e1ba3ce430220fa2964e8d50e421e4b.Length; i += 26)
+					for (int i = 17; i < this.seatSlotNos.Length; i += 26)
 					{
-						if (AppShared.SafeString(this.c6e1ba3ce430220fa2964e8d50e421e4b[i]) == seatNo.ToString())
+						if (AppShared.SafeString(this.seatSlotNos[i]) == seatNo.ToString())
 						{
 							flag = true;
 							break;
@@ -262,7 +262,7 @@ namespace GarlaNex
 			}
 			else
 			{
-				foreach (Control control in this.cf7040c0dbdb1a0a666ec969e16680968.Controls)
+				foreach (Control control in this.pnlCurrentSeatChart.Controls)
 				{
 					if (control is Button)
 					{
@@ -313,7 +313,7 @@ namespace GarlaNex
 					bool occupied = this.IsSeatOccupied(num.ToString(), "A");
 					if (!occupied)
 					{
-						foreach (Control control in this.cf7040c0dbdb1a0a666ec969e16680968.Controls)
+						foreach (Control control in this.pnlCurrentSeatChart.Controls)
 						{
 							if (control is Button)
 							{
@@ -333,7 +333,7 @@ namespace GarlaNex
 						}
 						if (!found)
 						{
-							if (direction == "UP" && !this.c34f7c48cab8fa1514107de1cd5145622)
+							if (direction == "UP" && !this.searchSeatBackward)
 							{
 								// Going up past CSS_LastSeatPos turns the search downward. For
 								// example, with a last position of 40, 39 becomes 41 and then 38.
@@ -342,7 +342,7 @@ namespace GarlaNex
 								num += 2;
 								if (num > this.CSS_LastSeatPos)
 								{
-									this.c34f7c48cab8fa1514107de1cd5145622 = true;
+									this.searchSeatBackward = true;
 									num -= 3;
 									if (num <= 0)
 									{
@@ -352,7 +352,7 @@ namespace GarlaNex
 							}
 							else
 							{
-								this.c34f7c48cab8fa1514107de1cd5145622 = true;
+								this.searchSeatBackward = true;
 								num -= 2;
 								if (num <= 0)
 								{
@@ -379,7 +379,7 @@ namespace GarlaNex
 							}
 							else
 							{
-								this.c34f7c48cab8fa1514107de1cd5145622 = true;
+								this.searchSeatBackward = true;
 								num -= 2;
 								if (num <= 0)
 								{
@@ -388,7 +388,7 @@ namespace GarlaNex
 							}
 						}
 					}
-					else if (direction == "UP" && !this.c34f7c48cab8fa1514107de1cd5145622)
+					else if (direction == "UP" && !this.searchSeatBackward)
 					{
 						num += 2;
 						if (num > this.CSS_LastSeatPos)
@@ -398,7 +398,7 @@ namespace GarlaNex
 					}
 					else
 					{
-						this.c34f7c48cab8fa1514107de1cd5145622 = true;
+						this.searchSeatBackward = true;
 						num -= 2;
 						if (num <= 0)
 						{
@@ -419,12 +419,12 @@ namespace GarlaNex
 		/// </summary>
 		private void EnableDisableFareDetails(bool allowFareChange)
 		{
-			this.c886f00ed8bd72b0044fad0ba8cef849b.ReadOnly = !allowFareChange;
-			this.c97305c24bc034428b12ec2e3ec055fe9.ReadOnly = !allowFareChange;
-			this.c684c50b5796039b57cda93f9c2dbad77.ReadOnly = !allowFareChange;
-			this.cfd37a142f914ce5e13e843f9293e6275.ReadOnly = !allowFareChange;
-			this.c633dc173cfe8716ef6406bb2fb7ed290.ReadOnly = !allowFareChange;
-			this.ce87f1e114c80737769d9dc3fd3d219e0.ReadOnly = !allowFareChange;
+			this.txtSTax.ReadOnly = !allowFareChange;
+			this.txtGBSTax.ReadOnly = !allowFareChange;
+			this.txtTempleTax.ReadOnly = !allowFareChange;
+			this.txtFareAmount.ReadOnly = !allowFareChange;
+			this.txtTCAmount.ReadOnly = !allowFareChange;
+			this.txtServiceCharges.ReadOnly = !allowFareChange;
 		}
 
 		/// <summary>
@@ -433,7 +433,7 @@ namespace GarlaNex
 		/// </summary>
 		private string PendingAmountGbsTax(Button seat)
 		{
-			double fare = AppShared.ConvertToDouble(this.cfd37a142f914ce5e13e843f9293e6275.Text);
+			double fare = AppShared.ConvertToDouble(this.txtFareAmount.Text);
 			DataTable seatFare = ITSCache.dtSeatWiseFare.Copy();
 			if (seatFare.Rows.Count > 0)
 			{
@@ -444,7 +444,7 @@ namespace GarlaNex
 					fare = AppShared.ConvertToDouble(seatFare.Rows[0]["CE_TotalTariff"]);
 				}
 			}
-			double gbsTax = AppShared.ConvertToDouble(this.c97305c24bc034428b12ec2e3ec055fe9.Text);
+			double gbsTax = AppShared.ConvertToDouble(this.txtGBSTax.Text);
 			return fare.ToString("0.00") + "/" + gbsTax.ToString("0.00") + "/" + (fare + gbsTax).ToString("0.00");
 		}
 		#endregion Fare Helpers

@@ -12,7 +12,7 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        DataTable cca8b25d4ae12ad3b7b4b391d8c45ad39 = new DataTable();
+        DataTable dtBookType = new DataTable();
         #endregion
 
         /// <summary>
@@ -31,207 +31,207 @@ namespace GarlaNex
             // button. It takes the first nonzero value, starting with that field and falling back
             // through the others in a fixed order. The blocks are not exclusive. If several Tags
             // match, the last matching block decides the fare.
-            if (AppShared.SafeString(c886f00ed8bd72b0044fad0ba8cef849b.Tag) == btnname)
+            if (AppShared.SafeString(txtSTax.Tag) == btnname)
             {
-                if (AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text) != AppShared.ConvertToDouble("0"))
+                if (AppShared.ConvertToDouble(txtSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    Double d1 = AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text);
+                    Double d1 = AppShared.ConvertToDouble(txtSTax.Text);
                     fare = d1.ToString();
                 }
-                else if (AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtFareAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double d2 = AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text);
+                    double d2 = AppShared.ConvertToDouble(txtFareAmount.Text);
                     fare = d2.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtTempleTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double d3 = AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text);
+                    double d3 = AppShared.ConvertToDouble(txtTempleTax.Text);
                     fare = d3.ToString();
                 }
-                else if (AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtServiceCharges.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double d4 = AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text);
+                    double d4 = AppShared.ConvertToDouble(txtServiceCharges.Text);
                     fare = d4.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtGBSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double d5 = AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text);
+                    double d5 = AppShared.ConvertToDouble(txtGBSTax.Text);
                     fare = d5.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtTCAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double d6 = AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text);
+                    double d6 = AppShared.ConvertToDouble(txtTCAmount.Text);
                     fare = d6.ToString();
                 }
             }
             // Same first-nonzero rule, with this field tried first and a different fallback order
             // from the block above.
-            if (AppShared.SafeString(c97305c24bc034428b12ec2e3ec055fe9.Tag) == btnname)
+            if (AppShared.SafeString(txtGBSTax.Tag) == btnname)
             {
-                if (AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text) != AppShared.ConvertToDouble("0"))
+                if (AppShared.ConvertToDouble(txtGBSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    Double d7 = AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text);
+                    Double d7 = AppShared.ConvertToDouble(txtGBSTax.Text);
                     fare = d7.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtTCAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double d8 = AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text);
+                    double d8 = AppShared.ConvertToDouble(txtTCAmount.Text);
                     fare = d8.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtTempleTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double d9 = AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text);
+                    double d9 = AppShared.ConvertToDouble(txtTempleTax.Text);
                     fare = d9.ToString();
                 }
-                else if (AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtServiceCharges.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double da = AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text);
+                    double da = AppShared.ConvertToDouble(txtServiceCharges.Text);
                     fare = da.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double db = AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text);
+                    double db = AppShared.ConvertToDouble(txtSTax.Text);
                     fare = db.ToString();
                 }
-                else if (AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtFareAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dc = AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text);
+                    double dc = AppShared.ConvertToDouble(txtFareAmount.Text);
                     fare = dc.ToString();
                 }
             }
             // Same first-nonzero rule, with this field tried first.
-            if (AppShared.SafeString(c684c50b5796039b57cda93f9c2dbad77.Tag) == btnname)
+            if (AppShared.SafeString(txtTempleTax.Tag) == btnname)
             {
-                if (AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text) != AppShared.ConvertToDouble("0"))
+                if (AppShared.ConvertToDouble(txtTempleTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dd = AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text);
+                    double dd = AppShared.ConvertToDouble(txtTempleTax.Text);
                     fare = dd.ToString();
                 }
-                else if (AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtServiceCharges.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double de = AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text);
+                    double de = AppShared.ConvertToDouble(txtServiceCharges.Text);
                     fare = de.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtGBSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double df = AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text);
+                    double df = AppShared.ConvertToDouble(txtGBSTax.Text);
                     fare = df.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtTCAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dg = AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text);
+                    double dg = AppShared.ConvertToDouble(txtTCAmount.Text);
                     fare = dg.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dh = AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text);
+                    double dh = AppShared.ConvertToDouble(txtSTax.Text);
                     fare = dh.ToString();
                 }
-                else if (AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtFareAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double di = AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text);
+                    double di = AppShared.ConvertToDouble(txtFareAmount.Text);
                     fare = di.ToString();
                 }
             }
             // Same first-nonzero rule, with this field tried first.
-            if (AppShared.SafeString(cfd37a142f914ce5e13e843f9293e6275.Tag) == btnname)
+            if (AppShared.SafeString(txtFareAmount.Tag) == btnname)
             {
-                if (AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text) != AppShared.ConvertToDouble("0"))
+                if (AppShared.ConvertToDouble(txtFareAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dj = AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text);
+                    double dj = AppShared.ConvertToDouble(txtFareAmount.Text);
                     fare = dj.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dk = AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text);
+                    double dk = AppShared.ConvertToDouble(txtSTax.Text);
                     fare = dk.ToString();
                 }
-                else if (AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtServiceCharges.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dl = AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text);
+                    double dl = AppShared.ConvertToDouble(txtServiceCharges.Text);
                     fare = dl.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtTempleTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dm = AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text);
+                    double dm = AppShared.ConvertToDouble(txtTempleTax.Text);
                     fare = dm.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtTCAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dn = AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text);
+                    double dn = AppShared.ConvertToDouble(txtTCAmount.Text);
                     fare = dn.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtGBSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dp = AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text);
+                    double dp = AppShared.ConvertToDouble(txtGBSTax.Text);
                     fare = dp.ToString();
                 }
             }
             // Same first-nonzero rule, with this field tried first.
-            if (AppShared.SafeString(c633dc173cfe8716ef6406bb2fb7ed290.Tag) == btnname)
+            if (AppShared.SafeString(txtTCAmount.Tag) == btnname)
             {
-                if (AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text) != AppShared.ConvertToDouble("0"))
+                if (AppShared.ConvertToDouble(txtTCAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dq = AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text);
+                    double dq = AppShared.ConvertToDouble(txtTCAmount.Text);
                     fare = dq.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtGBSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dr = AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text);
+                    double dr = AppShared.ConvertToDouble(txtGBSTax.Text);
                     fare = dr.ToString();
                 }
-                else if (AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtServiceCharges.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double ds = AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text);
+                    double ds = AppShared.ConvertToDouble(txtServiceCharges.Text);
                     fare = ds.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtTempleTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dt = AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text);
+                    double dt = AppShared.ConvertToDouble(txtTempleTax.Text);
                     fare = dt.ToString();
                 }
-                else if (AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtFareAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double du = AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text);
+                    double du = AppShared.ConvertToDouble(txtFareAmount.Text);
                     fare = du.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dv = AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text);
+                    double dv = AppShared.ConvertToDouble(txtSTax.Text);
                     fare = dv.ToString();
                 }
             }
             // Same first-nonzero rule, with this field tried first.
-            if (AppShared.SafeString(ce87f1e114c80737769d9dc3fd3d219e0.Tag) == btnname)
+            if (AppShared.SafeString(txtServiceCharges.Tag) == btnname)
             {
-                if (AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text) != AppShared.ConvertToDouble("0"))
+                if (AppShared.ConvertToDouble(txtServiceCharges.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dw = AppShared.ConvertToDouble(ce87f1e114c80737769d9dc3fd3d219e0.Text);
+                    double dw = AppShared.ConvertToDouble(txtServiceCharges.Text);
                     fare = dw.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtTempleTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dx = AppShared.ConvertToDouble(c684c50b5796039b57cda93f9c2dbad77.Text);
+                    double dx = AppShared.ConvertToDouble(txtTempleTax.Text);
                     fare = dx.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtTCAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dy = AppShared.ConvertToDouble(c633dc173cfe8716ef6406bb2fb7ed290.Text);
+                    double dy = AppShared.ConvertToDouble(txtTCAmount.Text);
                     fare = dy.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtGBSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double dz = AppShared.ConvertToDouble(c97305c24bc034428b12ec2e3ec055fe9.Text);
+                    double dz = AppShared.ConvertToDouble(txtGBSTax.Text);
                     fare = dz.ToString();
                 }
-                else if (AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtFareAmount.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double ea = AppShared.ConvertToDouble(cfd37a142f914ce5e13e843f9293e6275.Text);
+                    double ea = AppShared.ConvertToDouble(txtFareAmount.Text);
                     fare = ea.ToString();
                 }
-                else if (AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text) != AppShared.ConvertToDouble("0"))
+                else if (AppShared.ConvertToDouble(txtSTax.Text) != AppShared.ConvertToDouble("0"))
                 {
-                    double eb = AppShared.ConvertToDouble(c886f00ed8bd72b0044fad0ba8cef849b.Text);
+                    double eb = AppShared.ConvertToDouble(txtSTax.Text);
                     fare = eb.ToString();
                 }
             }
@@ -368,22 +368,22 @@ namespace GarlaNex
         /// </summary>
         private void BuildbookingtypeDS()
         {
-            cca8b25d4ae12ad3b7b4b391d8c45ad39 = new DataTable();
-            DataColumn dc = cca8b25d4ae12ad3b7b4b391d8c45ad39.Columns.Add("BookType", typeof(string));
-            cca8b25d4ae12ad3b7b4b391d8c45ad39.Columns.Add("ID", typeof(Int32));
-            DataRow dr = cca8b25d4ae12ad3b7b4b391d8c45ad39.NewRow();
+            dtBookType = new DataTable();
+            DataColumn dc = dtBookType.Columns.Add("BookType", typeof(string));
+            dtBookType.Columns.Add("ID", typeof(Int32));
+            DataRow dr = dtBookType.NewRow();
             dr["BookType"] = "TIN";
             dr["ID"] = 1;
-            cca8b25d4ae12ad3b7b4b391d8c45ad39.Rows.Add(dr);
-            dr = cca8b25d4ae12ad3b7b4b391d8c45ad39.NewRow();
+            dtBookType.Rows.Add(dr);
+            dr = dtBookType.NewRow();
             dr["BookType"] = "Counter";
             dr["ID"] = 2;
-            cca8b25d4ae12ad3b7b4b391d8c45ad39.Rows.Add(dr);
+            dtBookType.Rows.Add(dr);
             // DataSource is assigned before ValueMember and DisplayMember. The member names must
             // match the column names added above exactly.
-            c31865be07ae9f07de8af5c7a035c07a8.DataSource = cca8b25d4ae12ad3b7b4b391d8c45ad39;
-            c31865be07ae9f07de8af5c7a035c07a8.ValueMember = "ID";
-            c31865be07ae9f07de8af5c7a035c07a8.DisplayMember = "BookType";
+            cmbBookType.DataSource = dtBookType;
+            cmbBookType.ValueMember = "ID";
+            cmbBookType.DisplayMember = "BookType";
         }
     }
 }

@@ -29,10 +29,10 @@ namespace GarlaNex
             // Replace removes every " Sales" occurrence, not only the trailing one. For example,
             // "Kent Sales" becomes "Kent".
             string AgentName = AppShared.Agent_Name.EndsWith(" Sales") ? AppShared.Agent_Name.Replace(" Sales", "") : AppShared.Agent_Name;
-            ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = AgentName + " Collection Contact Name";
+            sharedToolTip.ToolTipTitle = AgentName + " Collection Contact Name";
             // The "Coll Name: " label prefix is stripped so that only the identifier follows "SAP
             // ID: ".
-            ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(linkCollection, "SAP ID: " + this.linkCollection.Text.Replace("Coll Name: ", ""));
+            sharedToolTip.SetToolTip(linkCollection, "SAP ID: " + this.linkCollection.Text.Replace("Coll Name: ", ""));
         }
 
         private void linkCollection_MouseLeave(object sender, EventArgs e)
@@ -40,7 +40,7 @@ namespace GarlaNex
             this.Cursor = Cursors.Default;
             // One tooltip component is shared by all controls. Its title is set here so the next
             // popup reads "Collection/Sales Zone" instead of the collection title set on enter.
-            ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = "Collection/Sales Zone";
+            sharedToolTip.ToolTipTitle = "Collection/Sales Zone";
             string ZoneName = cc8323e3807397e82a864ff83da945dc5.Text;
             try
             {
@@ -77,13 +77,13 @@ namespace GarlaNex
                 AppShared.ErrorLog("Get A6_Contact error: " + ex.ToString());
             }
 
-            ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(this.cc8323e3807397e82a864ff83da945dc5, ZoneName);
+            sharedToolTip.SetToolTip(this.cc8323e3807397e82a864ff83da945dc5, ZoneName);
         }
 
         private void linkSales_MouseLeave(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Default;
-            ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = "Collection/Sales Zone";
+            sharedToolTip.ToolTipTitle = "Collection/Sales Zone";
             string ZoneName = cd4668989b35360c5f461236dbe0842ed.Text;
             try
             {
@@ -113,7 +113,7 @@ namespace GarlaNex
                 AppShared.ErrorLog("Get A6_Contact error: " + ex.ToString());
             }
 
-            ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(this.cd4668989b35360c5f461236dbe0842ed, ZoneName);
+            sharedToolTip.SetToolTip(this.cd4668989b35360c5f461236dbe0842ed, ZoneName);
         }
 
 
@@ -121,7 +121,7 @@ namespace GarlaNex
         private void picbAdd_MouseEnter(object sender, EventArgs e)
         {
             // This frame is removed again by the MouseLeave handler that takes MouseEventArgs.
-            c7f1a8a9b23cedfd4f8090f3cbad22573.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            picbAdd.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
 
         private void picbAdd_MouseLeave(object sender, EventArgs e)
@@ -135,32 +135,32 @@ namespace GarlaNex
             // The hand cursor set on hover is put back to the default by the matching MouseLeave
             // handler.
             this.Cursor = Cursors.Hand;
-            ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = "Add to Bookings!";
-            ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(c7f1a8a9b23cedfd4f8090f3cbad22573, "Click here to Add another Place to Book for your Organised Tour!");
+            sharedToolTip.ToolTipTitle = "Add to Bookings!";
+            sharedToolTip.SetToolTip(picbAdd, "Click here to Add another Place to Book for your Organised Tour!");
         }
 
         private void picbAdd_MouseLeave(object sender, MouseEventArgs e)
         {
-            c7f1a8a9b23cedfd4f8090f3cbad22573.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            picbAdd.BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
         
 
         private void picbRemove_MouseEnter(object sender, EventArgs e)
         {
-            cd8f33c264f76e899f5b8a87f62d10354.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            picbRemove.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
 
         private void picbRemove_MouseLeave(object sender, MouseEventArgs e)
         {
-            cd8f33c264f76e899f5b8a87f62d10354.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            picbRemove.BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
         private void picbRemove_MouseHover(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Hand;
-            ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = "Remove from Bookings!";
-            ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(cd8f33c264f76e899f5b8a87f62d10354, "Click here to Remove the last Place to Book for your Organised Tour!");
+            sharedToolTip.ToolTipTitle = "Remove from Bookings!";
+            sharedToolTip.SetToolTip(picbRemove, "Click here to Remove the last Place to Book for your Organised Tour!");
         }
 
         private void picbRemove_MouseLeave(object sender, EventArgs e)
@@ -173,10 +173,10 @@ namespace GarlaNex
         private void txtFromPlace_MouseHover(object sender, EventArgs e)
         {
             // The departure place hint is shown only for transaction type R.
-            if (ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.R)
+            if (currentTransactionType == AppShared.TransactionType.R)
             {
-                ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = "From Place";
-                ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(c6b483dbccd419e754c175ebe8deb00ac, "From place");
+                sharedToolTip.ToolTipTitle = "From Place";
+                sharedToolTip.SetToolTip(c6b483dbccd419e754c175ebe8deb00ac, "From place");
             }
         }
 

@@ -19,184 +19,184 @@ namespace GarlaNex
                 // The current texts are captured before anything is cleared, because both null
                 // branches below restore from these copies. Moving the clearing above these reads
                 // would make the restore put back empty strings.
-                string oldRouteText = cf4478726c2849fd9abefd9dfb8f80454.Text;
-                string oldDateText = c5f38abe3c16c96aa5fef6fe4a4159d15.Text;
-                string oldTimeText = cd17a6c6123354efba23b203c4abd4fd4.Text;
-                string oldStatusText = c3a3f9fcb9e214362a610ecc2036f3091.Text;
-                string oldTypeText = c19c2f22dd841c9b855c80df5260d1a8a.Text;
-                string oldAmountText = cb2b146499a3afe01da49d8ceea040f49.Text;
-                cf4478726c2849fd9abefd9dfb8f80454.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(24992);
-                c5f38abe3c16c96aa5fef6fe4a4159d15.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(24996);
-                cd17a6c6123354efba23b203c4abd4fd4.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25000);
-                c19c2f22dd841c9b855c80df5260d1a8a.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25004);
-                c3a3f9fcb9e214362a610ecc2036f3091.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25008);
-                cb2b146499a3afe01da49d8ceea040f49.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25012);
+                string oldRouteText = lblLastBookingRoute.Text;
+                string oldDateText = lblLastBookingDate.Text;
+                string oldTimeText = lblLastBookingTime.Text;
+                string oldStatusText = lblLastBookingStatus.Text;
+                string oldTypeText = lblLastBookingType.Text;
+                string oldAmountText = lblLastBookingAmount.Text;
+                lblLastBookingRoute.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(24992);
+                lblLastBookingDate.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(24996);
+                lblLastBookingTime.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25000);
+                lblLastBookingType.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25004);
+                lblLastBookingStatus.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25008);
+                lblLastBookingAmount.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25012);
                 c03b1993c07967b56416add1ed3446b12.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25016);
-                ceb2379e58b46a9480d1404771c26377f.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25020);
+                lblLastBookingPNR.BorderStyle = (BorderStyle)ObfuscatedNumbers.Get(25020);
                 // The route label gets a fixed placeholder text while the others are emptied. The
                 // null branch checks for this same placeholder to tell whether the panel was still
                 // in its placeholder state.
-                cf4478726c2849fd9abefd9dfb8f80454.Text = ObfuscatedStrings.Get(39626);
-                c5f38abe3c16c96aa5fef6fe4a4159d15.Text = "";
-                cd17a6c6123354efba23b203c4abd4fd4.Text = "";
-                c19c2f22dd841c9b855c80df5260d1a8a.Text = "";
-                c3a3f9fcb9e214362a610ecc2036f3091.Text = "";
-                cb2b146499a3afe01da49d8ceea040f49.Text = "";
+                lblLastBookingRoute.Text = ObfuscatedStrings.Get(39626);
+                lblLastBookingDate.Text = "";
+                lblLastBookingTime.Text = "";
+                lblLastBookingType.Text = "";
+                lblLastBookingStatus.Text = "";
+                lblLastBookingAmount.Text = "";
                 // Every assignment below is inside one try with an empty catch, so an exception
                 // partway through leaves some labels updated and others still holding the
                 // placeholder or empty text.
                 if (lastBooking != null)
                 {
-                    c9f81660395acbc1c3981e51c488eb502.Text = ObfuscatedStrings.Get(45749);
+                    lblLastBookingHeader.Text = ObfuscatedStrings.Get(45749);
                     // The header gets a general text first and is replaced only when a main route
                     // name is present, so a missing name still leaves a header.
                     if (AppShared.SafeString(lastBooking.MainRouteName) != "")
                     {
-                        c9f81660395acbc1c3981e51c488eb502.Text = ObfuscatedStrings.Get(45798) + AppShared.SafeString(lastBooking.MainRouteName);
+                        lblLastBookingHeader.Text = ObfuscatedStrings.Get(45798) + AppShared.SafeString(lastBooking.MainRouteName);
                     }
-                    cf4478726c2849fd9abefd9dfb8f80454.Text = ObfuscatedStrings.Get(45873) + AppShared.SafeString(lastBooking.SubRouteName);
+                    lblLastBookingRoute.Text = ObfuscatedStrings.Get(45873) + AppShared.SafeString(lastBooking.SubRouteName);
                     // The route label is extended in place, so the seat names are appended after
                     // the sub-route text set on the line above. Reordering these two lines would
                     // lose the route part.
-                    Label routeLabel = cf4478726c2849fd9abefd9dfb8f80454;
+                    Label routeLabel = lblLastBookingRoute;
                     routeLabel.Text = routeLabel.Text + ObfuscatedStrings.Get(45896) + AppShared.SafeString(lastBooking.SeatNames);
-                    ceb2379e58b46a9480d1404771c26377f.Text = ObfuscatedStrings.Get(45923) + AppShared.SafeString(lastBooking.PNRNo);
-                    c5f38abe3c16c96aa5fef6fe4a4159d15.Text = ObfuscatedStrings.Get(45942) + AppShared.SafeString(lastBooking.JDate);
-                    cd17a6c6123354efba23b203c4abd4fd4.Text = ObfuscatedStrings.Get(45971) + AppShared.SafeString(lastBooking.JTime);
-                    c3a3f9fcb9e214362a610ecc2036f3091.Text = ObfuscatedStrings.Get(46000) + AppShared.SafeString(lastBooking.TranStatus);
+                    lblLastBookingPNR.Text = ObfuscatedStrings.Get(45923) + AppShared.SafeString(lastBooking.PNRNo);
+                    lblLastBookingDate.Text = ObfuscatedStrings.Get(45942) + AppShared.SafeString(lastBooking.JDate);
+                    lblLastBookingTime.Text = ObfuscatedStrings.Get(45971) + AppShared.SafeString(lastBooking.JTime);
+                    lblLastBookingStatus.Text = ObfuscatedStrings.Get(46000) + AppShared.SafeString(lastBooking.TranStatus);
                     // These checks are independent ifs, not else-ifs, so when several constants
                     // match, the last matching one decides the type text. When none matches, the
                     // type label keeps the empty text set above.
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25024))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46041);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46041);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25028))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46084);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46084);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25032))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46123);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46123);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25036))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46162);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46162);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25040))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46203);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46203);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25044))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46242);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46242);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25048))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46289);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46289);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25052))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46342);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46342);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25056))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46385);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46385);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25060))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46436);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46436);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25064))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46473);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46473);
                     }
                     if (lastBooking.BTypeID == ObfuscatedNumbers.Get(25068))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.Text = ObfuscatedStrings.Get(46524);
+                        lblLastBookingType.Text = ObfuscatedStrings.Get(46524);
                     }
-                    cb2b146499a3afe01da49d8ceea040f49.Text = ObfuscatedStrings.Get(46575) + AppShared.SafeString(lastBooking.PNRAmount);
+                    lblLastBookingAmount.Text = ObfuscatedStrings.Get(46575) + AppShared.SafeString(lastBooking.PNRAmount);
                     // The background is reset to the header's colour before the type-specific
                     // branches. Types that set only ForeColor therefore never keep a background
                     // left from an earlier booking.
-                    c19c2f22dd841c9b855c80df5260d1a8a.TextAlign = (ContentAlignment)ObfuscatedNumbers.Get(25072);
+                    lblLastBookingType.TextAlign = (ContentAlignment)ObfuscatedNumbers.Get(25072);
                     // The ID is read once, and only the first matching branch in this chain
                     // applies. A type that matches none keeps the reset background and whatever
                     // ForeColor the label already had.
                     int bookingTypeId = lastBooking.BTypeID;
-                    c19c2f22dd841c9b855c80df5260d1a8a.BackColor = c9f81660395acbc1c3981e51c488eb502.BackColor;
+                    lblLastBookingType.BackColor = lblLastBookingHeader.BackColor;
                     if (bookingTypeId == ObfuscatedNumbers.Get(25076))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = AppShared.ConfirmColor;
+                        lblLastBookingType.ForeColor = AppShared.ConfirmColor;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25080))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = c1b0e209f0eb61c83c798f5181bf7dc9f;
+                        lblLastBookingType.ForeColor = c1b0e209f0eb61c83c798f5181bf7dc9f;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25084))
                     {
                         // These types set both colours from the shared values that
                         // LoadBookingTypeColors may have replaced, so what they show depends on
                         // whether that method ran first.
-                        c19c2f22dd841c9b855c80df5260d1a8a.BackColor = AppShared.AgentConfirmColor;
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = AppShared.AgentConfirmForeColor;
+                        lblLastBookingType.BackColor = AppShared.AgentConfirmColor;
+                        lblLastBookingType.ForeColor = AppShared.AgentConfirmForeColor;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25088))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = cf59daa1faa29932a0c720eb910496943;
+                        lblLastBookingType.ForeColor = cf59daa1faa29932a0c720eb910496943;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25092))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = c7cd27edb90e1c9f574d5adb0ba4d4c80;
+                        lblLastBookingType.ForeColor = c7cd27edb90e1c9f574d5adb0ba4d4c80;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25096))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = cfbba064b0d81611908f3992523c9e672;
+                        lblLastBookingType.ForeColor = cfbba064b0d81611908f3992523c9e672;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25100))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = ce1bcb6764909b58709ddf245e50a2c84;
+                        lblLastBookingType.ForeColor = ce1bcb6764909b58709ddf245e50a2c84;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25104))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = cda3309576f09e3a9b3325e9324790546;
+                        lblLastBookingType.ForeColor = cda3309576f09e3a9b3325e9324790546;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25108))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = cfe06a2589a7d21fc80f771860b19c372;
+                        lblLastBookingType.ForeColor = cfe06a2589a7d21fc80f771860b19c372;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25112))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = c075f987766981876f93dc7f75747c8ce;
+                        lblLastBookingType.ForeColor = c075f987766981876f93dc7f75747c8ce;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25116))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = AppShared.AgentPhoneForeColor;
-                        c19c2f22dd841c9b855c80df5260d1a8a.BackColor = AppShared.AgentPhoneColor;
+                        lblLastBookingType.ForeColor = AppShared.AgentPhoneForeColor;
+                        lblLastBookingType.BackColor = AppShared.AgentPhoneColor;
                     }
                     else if (bookingTypeId == ObfuscatedNumbers.Get(25120))
                     {
-                        c19c2f22dd841c9b855c80df5260d1a8a.ForeColor = AppShared.AgentCompanyCardForeColor;
-                        c19c2f22dd841c9b855c80df5260d1a8a.BackColor = AppShared.AgentCompanyCardBackColor;
+                        lblLastBookingType.ForeColor = AppShared.AgentCompanyCardForeColor;
+                        lblLastBookingType.BackColor = AppShared.AgentCompanyCardBackColor;
                     }
                 }
                 else if (oldRouteText == ObfuscatedStrings.Get(39626))
                 {
-                    cf4478726c2849fd9abefd9dfb8f80454.Text = "";
-                    c5f38abe3c16c96aa5fef6fe4a4159d15.Text = oldDateText;
-                    cd17a6c6123354efba23b203c4abd4fd4.Text = oldTimeText;
-                    c19c2f22dd841c9b855c80df5260d1a8a.Text = oldTypeText;
-                    c3a3f9fcb9e214362a610ecc2036f3091.Text = oldStatusText;
-                    cb2b146499a3afe01da49d8ceea040f49.Text = oldAmountText;
+                    lblLastBookingRoute.Text = "";
+                    lblLastBookingDate.Text = oldDateText;
+                    lblLastBookingTime.Text = oldTimeText;
+                    lblLastBookingType.Text = oldTypeText;
+                    lblLastBookingStatus.Text = oldStatusText;
+                    lblLastBookingAmount.Text = oldAmountText;
                 }
                 else
                 {
-                    cf4478726c2849fd9abefd9dfb8f80454.Text = oldRouteText;
-                    c5f38abe3c16c96aa5fef6fe4a4159d15.Text = oldDateText;
-                    cd17a6c6123354efba23b203c4abd4fd4.Text = oldTimeText;
-                    c19c2f22dd841c9b855c80df5260d1a8a.Text = oldTypeText;
-                    c3a3f9fcb9e214362a610ecc2036f3091.Text = oldStatusText;
-                    cb2b146499a3afe01da49d8ceea040f49.Text = oldAmountText;
+                    lblLastBookingRoute.Text = oldRouteText;
+                    lblLastBookingDate.Text = oldDateText;
+                    lblLastBookingTime.Text = oldTimeText;
+                    lblLastBookingType.Text = oldTypeText;
+                    lblLastBookingStatus.Text = oldStatusText;
+                    lblLastBookingAmount.Text = oldAmountText;
                 }
             }
             catch
@@ -252,11 +252,11 @@ namespace GarlaNex
                                 var colorConverter = new ColorConverter();
                                 var color = (Color)colorConverter.ConvertFromString(
                                     ObfuscatedStrings.Get(5495) + value);
-                                c9d06d63bb4ecaa175d216d00f7435c5d.BackColor = color;
+                                txtConfirmCount.BackColor = color;
                                 // The shared field is set as well as the control, so the summary
                                 // colouring in ShowLastBooking follows the company setting.
                                 AppShared.ConfirmColor = color;
-                                c9d06d63bb4ecaa175d216d00f7435c5d.ForeColor =
+                                txtConfirmCount.ForeColor =
                                     AppShared.ConfirmForeColor;
                                 // Each matched row moves on to the next row, so a row updates at
                                 // most one colour. If a company has several rows of one type, the
@@ -273,9 +273,9 @@ namespace GarlaNex
                                 var colorConverter2 = new ColorConverter();
                                 var color2 = (Color)colorConverter2.ConvertFromString(
                                     ObfuscatedStrings.Get(5495) + value);
-                                ca920e637569a486ba474bb0dd3a60c29.BackColor = color2;
+                                txtAgentConfirmCount.BackColor = color2;
                                 AppShared.AgentConfirmColor = color2;
-                                ca920e637569a486ba474bb0dd3a60c29.ForeColor =
+                                txtAgentConfirmCount.ForeColor =
                                     AppShared.AgentConfirmForeColor;
                                 continue;
                             }
@@ -289,9 +289,9 @@ namespace GarlaNex
                                 var colorConverter3 = new ColorConverter();
                                 var color3 = (Color)colorConverter3.ConvertFromString(
                                     ObfuscatedStrings.Get(5495) + value);
-                                c4ba9a39fba6ccc7df1554eccb79d0583.BackColor = color3;
+                                txtAgentPhoneCount.BackColor = color3;
                                 AppShared.AgentPhoneColor = color3;
-                                c4ba9a39fba6ccc7df1554eccb79d0583.ForeColor =
+                                txtAgentPhoneCount.ForeColor =
                                     AppShared.AgentPhoneForeColor;
                                 continue;
                             }
@@ -305,9 +305,9 @@ namespace GarlaNex
                                 var colorConverter4 = new ColorConverter();
                                 var color4 = (Color)colorConverter4.ConvertFromString(
                                     ObfuscatedStrings.Get(5495) + value);
-                                cfef012f58c54f91a95a530dc11b195c9.BackColor = color4;
+                                txtCompanyCardCount.BackColor = color4;
                                 AppShared.AgentCompanyCardBackColor = color4;
-                                cfef012f58c54f91a95a530dc11b195c9.ForeColor =
+                                txtCompanyCardCount.ForeColor =
                                     AppShared.AgentCompanyCardForeColor;
                             }
                         }

@@ -30,7 +30,7 @@ namespace GarlaNex
             // These two flags are cleared after the load so later validation and menu logic start
             // from a clean state.
             c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
-            c9d9d24613b1efb5e187dd041ba00e8ca = false;
+            isChartLoadPending = false;
 
             cmb_tocity.Focus();
         }
@@ -39,11 +39,11 @@ namespace GarlaNex
         {
             // These four controls are enabled here for the restricted actions.
             c556e09a96607549be3b75c3d0fb6b39f.Enabled = true;
-            c81c4ed73547a08f9719833ebc84d5f47.Enabled = true;
-            ccb637d27e3704a558a6a01442afab287.Enabled = true;
+            pnlSeatChart1.Enabled = true;
+            pnlSeatChart2.Enabled = true;
             c801eafa3c61961d37d2baa199745ff51.Enabled = true;
 
-            c9d9d24613b1efb5e187dd041ba00e8ca = false;
+            isChartLoadPending = false;
             c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
 
             cmb_tocity.Focus();
@@ -69,7 +69,7 @@ namespace GarlaNex
             else
             {
                 ITSMessageBox.Show(Language.getMessage(29048), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
-                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                isChartLoadPending = false;
                 c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                 bool bool1;
                 bool1 = cmb_tocity.Focus();
@@ -84,7 +84,7 @@ namespace GarlaNex
         {
             // Hiding this control before the search result is shown keeps the two views from
             // overlapping.
-            cb40f624059c2694ec2a90e195a8ad047.Visible = (0 != 0);
+            grpTicketDetails.Visible = (0 != 0);
             PerformShowSearchingResultOnly();
             Application.DoEvents();
             bool bool1;
@@ -95,9 +95,9 @@ namespace GarlaNex
         {
 
             PerformShowSearchingResultOnly();
-            cb40f624059c2694ec2a90e195a8ad047.Visible = (1 != 0);
+            grpTicketDetails.Visible = (1 != 0);
             // Clearing the data source drops the old result rows once the results are hidden.
-            cba82b0b89c5dee4f331ee3684b8598a4.DataSource = null;
+            RowDataCur.DataSource = null;
         }
 
         private void linkToChangeCompany_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -110,13 +110,13 @@ namespace GarlaNex
                 AppShared.CM_CompanyIDCSV = "";
                 // The link shows a progress text while the chart reloads and is set back
                 // afterwards; DoEvents paints the progress text before the blocking reload.
-                cd8bc326d8a0ad6a579dbc6d89a7fad33.Text = Language.getMessage(19342);
+                lnkCompanyFilter.Text = Language.getMessage(19342);
                 Application.DoEvents();
                 // The chart is refilled for the selected from and to cities with the company
                 // filter now empty.
                 SeatFillup_For_DateChange(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
-                cd8bc326d8a0ad6a579dbc6d89a7fad33.Text = Language.getMessage(19340);
-                cd8bc326d8a0ad6a579dbc6d89a7fad33.LinkColor = Color.LightYellow;
+                lnkCompanyFilter.Text = Language.getMessage(19340);
+                lnkCompanyFilter.LinkColor = Color.LightYellow;
                 PerformChangeColor();
             }
             bool bool1;
@@ -129,13 +129,13 @@ namespace GarlaNex
             // The default text is written back only when the field is empty or holds the
             // placeholder and the route text lacks the marker; a field tagged with the given value
             // is left unchanged.
-            if (ced0e3fea6ace2167feca21729f26436e.Text.Trim() == Language.getMessage(3261) || ced0e3fea6ace2167feca21729f26436e.Text.Trim() == "")
+            if (t_NoOfSeats.Text.Trim() == Language.getMessage(3261) || t_NoOfSeats.Text.Trim() == "")
             {
                 if (!cmb_RouteTimeCount.Text.ToString().Contains(Language.getMessage(48483)))
                 {
-                    if (AppShared.SafeString(ced0e3fea6ace2167feca21729f26436e.Tag) == Language.getMessage(28739))
+                    if (AppShared.SafeString(t_NoOfSeats.Tag) == Language.getMessage(28739))
                         return;
-                    ced0e3fea6ace2167feca21729f26436e.Text = Language.getMessage(3247);
+                    t_NoOfSeats.Text = Language.getMessage(3247);
                 }
             }
         }
@@ -145,7 +145,7 @@ namespace GarlaNex
 
             // While this flag is set, date changes are ignored, so the date picker can be set from
             // code without resetting the booking state.
-            if (cb2da8946bbabe70c74799c61f5f75d0f)
+            if (suppressSelectionEvents)
             {
                 return;
             }
@@ -161,22 +161,22 @@ namespace GarlaNex
 
             // A new date clears the chosen arrangement and the selection flags, so no seat picked
             // for the old date carries over.
-            c15802a782a8374846b6abddc2834cf94.MainArragementID = 0;
+            selectedRouteVars.MainArragementID = 0;
 
             // The date is rebuilt from day, month and year alone, which drops the picker's time of
             // day before it is shown.
             horaActual = new DateTime(Year, Month, Day);
-            cb89404c5896e78971c3cb107af706516.Text = string.Format(Language.getMessage(45410), horaActual);
+            lblSelectedDate.Text = string.Format(Language.getMessage(45410), horaActual);
 
-            c14361132982cbc6b5f537c9cba545934 = false;
-            c67b9370d2549261566cebc0c2c786bb2 = 0;
-            c9d9d24613b1efb5e187dd041ba00e8ca = false;
-            cd7f56d90bd37eef116b332d5f50fd317 = false;
+            hasStopBookings = false;
+            stopCityID = 0;
+            isChartLoadPending = false;
+            isOrderLoaded = false;
             c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
 
             ToogleControlsHabilty(true);
 
-            ce95b18c2c7434a84bf70bc89dc720df5 = false;
+            routeTimeSyncPending = false;
         }
 
         private void panel8_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -218,7 +218,7 @@ namespace GarlaNex
                 btnPassedControl = sender as Button;
                 // In view mode the agent must confirm leaving the search result before picking a
                 // seat; answering No returns focus and stops here.
-                if ((ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.VIEW))
+                if ((currentTransactionType == AppShared.TransactionType.VIEW))
                 {
                     ITSMessageBox.DialogResult a = ITSMessageBox.Show(Language.getMessage(29343), AppShared.MessageTitle, (ITSMessageBox.MessageButtons)(ITSMessageBox.MessageButtons.YesNo), (ITSMessageBox.MessageDefaultButton)(ITSMessageBox.MessageDefaultButton.defaultButton1), (ITSMessageBox.MessageIcon)(ITSMessageBox.MessageIcon.Warning));
 
@@ -229,7 +229,7 @@ namespace GarlaNex
                     else
                     {
                         bool bool1;
-                        bool1 = cfed84366beb5bff1199fd6a6011298b6.Focus();
+                        bool1 = t_PhoneNumber.Focus();
                         return;
                     }
                 }
@@ -238,7 +238,7 @@ namespace GarlaNex
 
                 // A seat still showing the chart's default back colour, or the colour held in this
                 // field, is rejected before the status check runs.
-                if ((btnPassedControl.BackColor == AppShared.ChartSeatBackColor) || (btnPassedControl.BackColor == ce9cce097917ad3ddd47a4f865ebe2437))
+                if ((btnPassedControl.BackColor == AppShared.ChartSeatBackColor) || (btnPassedControl.BackColor == lockedSeatColor))
                 {
                     ITSMessageBox.Show(Language.getMessage(29344) + btnPassedControl.Text.Trim() + Language.getMessage(26996), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
                     setAllMenu((0 == 1), (0 == 1));
@@ -256,22 +256,22 @@ namespace GarlaNex
                         ITSMessageBox.Show(Language.getMessage(43807), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
                         bool bool1;
                         bool1 = cmb_tocity.Focus();
-                        c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                        isChartLoadPending = false;
                         c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                         setAllMenu((0 == 1), (0 == 1));
                     }
                     else
                     {
 
-                        c97cf7ab9db465d8e855ec391ef90457f = btnPassedControl.Text;
-                        c97cf7ab9db465d8e855ec391ef90457f = c97cf7ab9db465d8e855ec391ef90457f.Replace(Language.getMessage(5495), "");
-                        c97cf7ab9db465d8e855ec391ef90457f = c97cf7ab9db465d8e855ec391ef90457f.Replace(Language.getMessage(43149), "");
-                        c97cf7ab9db465d8e855ec391ef90457f = c97cf7ab9db465d8e855ec391ef90457f.Replace(Language.getMessage(24132), "");
-                        c443ea17daf0c4c1da9100a49a8c88e61 = AppShared.SafeString(btnPassedControl.Tag);
-                        c443ea17daf0c4c1da9100a49a8c88e61 = c443ea17daf0c4c1da9100a49a8c88e61.Replace(Language.getMessage(43187), "");
+                        dragStartSeatText = btnPassedControl.Text;
+                        dragStartSeatText = dragStartSeatText.Replace(Language.getMessage(5495), "");
+                        dragStartSeatText = dragStartSeatText.Replace(Language.getMessage(43149), "");
+                        dragStartSeatText = dragStartSeatText.Replace(Language.getMessage(24132), "");
+                        pnrSearchText = AppShared.SafeString(btnPassedControl.Tag);
+                        pnrSearchText = pnrSearchText.Replace(Language.getMessage(43187), "");
                         // The tag must still parse as a number once the marker text is removed;
                         // otherwise the seat is refused and the menus are reset.
-                        if (!SafeDouble(c443ea17daf0c4c1da9100a49a8c88e61))
+                        if (!SafeDouble(pnrSearchText))
                         {
                             ITSMessageBox.Show(Language.getMessage(29345), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
                             setAllMenu((0 == 1), (0 == 1));
@@ -280,28 +280,28 @@ namespace GarlaNex
                         {
                             
                             int n;
-                            bool isNumeric = int.TryParse(c443ea17daf0c4c1da9100a49a8c88e61, out n);
+                            bool isNumeric = int.TryParse(pnrSearchText, out n);
                             int s;
                             if (isNumeric)
                             {
-                                s = AppShared.ConvertToInt32(c443ea17daf0c4c1da9100a49a8c88e61);
+                                s = AppShared.ConvertToInt32(pnrSearchText);
                             }
 
                             // The seat number comes from the button name with its first three
                             // characters dropped, so every seat button name needs a
                             // three-character prefix followed by a number.
-                            ca4077132e0e32b8eb0755a10061474b0 = ConvertToDouble(btnPassedControl.Name.Substring(3, (btnPassedControl.Name.Length - 3)));
-                            c65536811fd73af592bc0216f5c1114c7.FlatStyle = btnPassedControl.FlatStyle;
-                            c65536811fd73af592bc0216f5c1114c7.Text = btnPassedControl.Text;
-                            c65536811fd73af592bc0216f5c1114c7.Location = btnPassedControl.Location;
-                            c65536811fd73af592bc0216f5c1114c7.Size = btnPassedControl.Size;
-                            c65536811fd73af592bc0216f5c1114c7.BackColor = btnPassedControl.BackColor;
-                            c65536811fd73af592bc0216f5c1114c7.ForeColor = btnPassedControl.ForeColor;
-                            c65536811fd73af592bc0216f5c1114c7.Visible = true;
-                            c65536811fd73af592bc0216f5c1114c7.BringToFront();
+                            dragStartSeatNo = ConvertToDouble(btnPassedControl.Name.Substring(3, (btnPassedControl.Name.Length - 3)));
+                            btnDragSeat.FlatStyle = btnPassedControl.FlatStyle;
+                            btnDragSeat.Text = btnPassedControl.Text;
+                            btnDragSeat.Location = btnPassedControl.Location;
+                            btnDragSeat.Size = btnPassedControl.Size;
+                            btnDragSeat.BackColor = btnPassedControl.BackColor;
+                            btnDragSeat.ForeColor = btnPassedControl.ForeColor;
+                            btnDragSeat.Visible = true;
+                            btnDragSeat.BringToFront();
                             // This flag lets the matching MouseUp handler run; it is set only
                             // after every check above has passed.
-                            c6b76ec5030eb3ade97172d3e6a94dd55 = true;
+                            seatDragStarted = true;
                         }
 
                     }
@@ -315,40 +315,40 @@ namespace GarlaNex
         {
             // MouseUp does nothing unless MouseDown set the flag, so a press that failed
             // validation leaves the overlay untouched.
-            if (c6b76ec5030eb3ade97172d3e6a94dd55)
+            if (seatDragStarted)
             {
                 Button btnPassedControl;
                 btnPassedControl = sender as Button;
-                caa1e7cf65987c41477683e1453353b2e = btnPassedControl.Text;
-                c44fe168f1c7578c547c6c630e8df38ce = false;
+                dragEndSeatText = btnPassedControl.Text;
+                dragEndSeatTaken = false;
                 // Any seat whose colour differs from the chart's default back colour sets this
                 // flag.
                 if ((btnPassedControl.BackColor != AppShared.ChartSeatBackColor))
                 {
-                    c44fe168f1c7578c547c6c630e8df38ce = true;
+                    dragEndSeatTaken = true;
                 }
 
                 // The same three-character prefix rule as in MouseDown applies to the released
                 // button's name.
-                c5d1b63b2dac57f7bc932698d983a6542 = ConvertToDouble(btnPassedControl.Name.Substring(3, (btnPassedControl.Name.Length - 3)));
+                dragEndSeatNo = ConvertToDouble(btnPassedControl.Name.Substring(3, (btnPassedControl.Name.Length - 3)));
 
-                c65536811fd73af592bc0216f5c1114c7.Font = new System.Drawing.Font(Language.getMessage(24219), (float)(12), (System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular), (System.Drawing.GraphicsUnit)(System.Drawing.GraphicsUnit.Point), ((byte)(178)));
-                c65536811fd73af592bc0216f5c1114c7.ForeColor = System.Drawing.Color.AntiqueWhite;
-                c65536811fd73af592bc0216f5c1114c7.Text = caa1e7cf65987c41477683e1453353b2e;
+                btnDragSeat.Font = new System.Drawing.Font(Language.getMessage(24219), (float)(12), (System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular), (System.Drawing.GraphicsUnit)(System.Drawing.GraphicsUnit.Point), ((byte)(178)));
+                btnDragSeat.ForeColor = System.Drawing.Color.AntiqueWhite;
+                btnDragSeat.Text = dragEndSeatText;
                 // The overlay sits 40 pixels below the seat when this flag is set and 3 pixels
                 // below otherwise, with a 1 pixel right shift either way; for a seat at (100, 200)
                 // that gives (101, 240) or (101, 203).
                 if ((c338108008e3e3bcf6bd9a623f735ffb0 == true))
                 {
-                    c65536811fd73af592bc0216f5c1114c7.Location = new System.Drawing.Point((btnPassedControl.Location.X + 1), (btnPassedControl.Location.Y + 40));
+                    btnDragSeat.Location = new System.Drawing.Point((btnPassedControl.Location.X + 1), (btnPassedControl.Location.Y + 40));
                 }
                 else
                 {
-                    c65536811fd73af592bc0216f5c1114c7.Location = new System.Drawing.Point((btnPassedControl.Location.X + 1), (btnPassedControl.Location.Y + 3));
+                    btnDragSeat.Location = new System.Drawing.Point((btnPassedControl.Location.X + 1), (btnPassedControl.Location.Y + 3));
                 }
 
-                c65536811fd73af592bc0216f5c1114c7.Size = btnPassedControl.Size;
-                c65536811fd73af592bc0216f5c1114c7.BackColor = btnPassedControl.BackColor;
+                btnDragSeat.Size = btnPassedControl.Size;
+                btnDragSeat.BackColor = btnPassedControl.BackColor;
             }
 
         }
@@ -358,9 +358,9 @@ namespace GarlaNex
         /// </summary>
         private void PerformShowSearchingResultOnly()
         {
-            cba82b0b89c5dee4f331ee3684b8598a4.DataSource = null;
-            cb40f624059c2694ec2a90e195a8ad047.Visible = false;
-            ce31da12173444a5cf6c9ed3c75b4de0f = AppShared.TransactionType.Insert;
+            RowDataCur.DataSource = null;
+            grpTicketDetails.Visible = false;
+            currentTransactionType = AppShared.TransactionType.Insert;
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace GarlaNex
         private void SeatFillup_For_DateChange(int p_FromCityID, int p_ToCityID)
         {
             GenerateDataFromXML();
-            c499365736b31dd3ec1227867790ecd27(p_FromCityID, p_ToCityID);
+            LoadServicesBetweenCities(p_FromCityID, p_ToCityID);
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace GarlaNex
         /// </summary>
         private void PerformChangeColor()
         {
-            cd8bc326d8a0ad6a579dbc6d89a7fad33.LinkColor = AppShared.CM_CompanyIDCSV != "" ? Color.Red : Color.LightYellow;
+            lnkCompanyFilter.LinkColor = AppShared.CM_CompanyIDCSV != "" ? Color.Red : Color.LightYellow;
         }
 
         /// <summary>
@@ -389,7 +389,7 @@ namespace GarlaNex
             cmb_tocity.Enabled = p_Enable;
             cmbJourneyDate.Enabled = p_Enable;
             cmb_RouteTimeCount.Enabled = p_Enable;
-            ced0e3fea6ace2167feca21729f26436e.Enabled = p_Enable;
+            t_NoOfSeats.Enabled = p_Enable;
         }
 
         /// <summary>
@@ -397,9 +397,9 @@ namespace GarlaNex
         /// </summary>
         private void setAllMenu(bool p_EnableMenu, bool p_ShowDragSeat)
         {
-            c81c4ed73547a08f9719833ebc84d5f47.Enabled = p_EnableMenu;
-            ccb637d27e3704a558a6a01442afab287.Enabled = p_EnableMenu;
-            c65536811fd73af592bc0216f5c1114c7.Visible = p_ShowDragSeat;
+            pnlSeatChart1.Enabled = p_EnableMenu;
+            pnlSeatChart2.Enabled = p_EnableMenu;
+            btnDragSeat.Visible = p_ShowDragSeat;
         }
 
         /// <summary>

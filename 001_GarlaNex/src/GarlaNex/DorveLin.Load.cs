@@ -30,7 +30,7 @@ namespace GarlaNex
             DataTable lc_dt;
             // The filter is applied to a copy, so the shared table's DefaultView is never changed
             // by this lookup.
-            lc_dt = ce283ebcb5ff4869d9b8d1b5218d37b83.Copy();
+            lc_dt = dtReports.Copy();
             lc_dt.DefaultView.RowFilter = EncodedStrings.Get(41211) + p_Value;
             // ToTable turns only the rows that pass the filter into a new table. With no match,
             // Rows.Count is zero and the default stays.

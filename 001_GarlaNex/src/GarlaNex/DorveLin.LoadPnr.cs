@@ -126,7 +126,7 @@ namespace GarlaNex
 
                     txt_ptnr.Text = BookingRequest.JM_PNRNO.ToString();
                     SetJourneyDate(BookingRequest.JM_JourneyStartDate);
-                    FillCity(c3849d5aa1cc71a80cc53a3ea2a38acd1);
+                    FillCity(dsRoutePickupDrop);
                     // The flag is raised around the programmatic selection so that handlers
                     // checking it can tell this apart from a user's choice.
                     loadinginprocess = true;
@@ -134,9 +134,9 @@ namespace GarlaNex
                     loadinginprocess = false;
                     // The shared view is filtered and copied into dtToCity, then the filter is
                     // cleared so other readers of ds.Tables[1] see every row again.
-                    c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "FromCity_ID=" + BookingRequest.RTM_FromCityID;
-                    dtToCity = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.ToTable();
-                    c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].DefaultView.RowFilter = "";
+                    dsRoutePickupDrop.Tables[1].DefaultView.RowFilter = "FromCity_ID=" + BookingRequest.RTM_FromCityID;
+                    dtToCity = dsRoutePickupDrop.Tables[1].DefaultView.ToTable();
+                    dsRoutePickupDrop.Tables[1].DefaultView.RowFilter = "";
                     FillTocity(dtToCity);
                     loadinginprocess = true;
                     cmb_tocity.SelectedValue = BookingRequest.RTM_ToCityID;
@@ -264,7 +264,7 @@ namespace GarlaNex
                     }
 
                     //Load data of MainArragementID in dropdown
-                    c15802a782a8374846b6abddc2834cf94.MainArragementID = BookingRequest.MainArragementID;
+                    selectedRouteVars.MainArragementID = BookingRequest.MainArragementID;
                     //Load data of PickupID in dropdown
                     cmb_pickuppoint.SelectedValue = BookingRequest.PM_PickupID;
                     //Load data of DropID in dropdown
@@ -473,7 +473,7 @@ namespace GarlaNex
         /// </summary>
         private void FillBookingRouteTime(int p_FromCityID, int p_ToCityID)
         {
-            dtBookingRouteTime = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            dtBookingRouteTime = dtRouteTimes.Copy();
             dtBookingRouteTime.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
             dtBookingRouteTime = dtBookingRouteTime.DefaultView.ToTable();
             loadinginprocess = true;
@@ -511,8 +511,8 @@ namespace GarlaNex
         private void FillArrangmantByBookingDate(DataRow p_Row)
         {
             int arrangementID = BookingRequest.MainArragementID;
-            c15802a782a8374846b6abddc2834cf94.MainArragementID = arrangementID;
-            BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, arrangementID, true);
+            selectedRouteVars.MainArragementID = arrangementID;
+            BusArrangement(pnlSeatChart1, pnlSeatChart2, arrangementID, true);
             ApplyColorCode();
         }
 

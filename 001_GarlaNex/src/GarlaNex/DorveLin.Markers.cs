@@ -19,13 +19,13 @@ namespace GarlaNex
 		private void SetReturnInMarkers(int MasterTourCode, DataTable dtbl_MasterTour)
 		{
 			c801eafa3c61961d37d2baa199745ff51.Visible = AppShared.ConvertToInt32(false) != 0;
-			c9d06d63bb4ecaa175d216d00f7435c5d.Text = Translation.translate(66);
-			ca920e637569a486ba474bb0dd3a60c29.Text = Translation.translate(66);
-			c4ba9a39fba6ccc7df1554eccb79d0583.Text = Translation.translate(85);
-			cfef012f58c54f91a95a530dc11b195c9.Text = Translation.translate(104);
-			c889435c2010ec9c8a2444065677a5ed6.ForeColor = Color.Turquoise;
-			c29d02828babfbec7844281aacf30550e.ForeColor = Color.Turquoise;
-			ce206eca5df11b8e6359c87059e74e37d.ForeColor = Color.Turquoise;
+			txtConfirmCount.Text = Translation.translate(66);
+			txtAgentConfirmCount.Text = Translation.translate(66);
+			txtAgentPhoneCount.Text = Translation.translate(85);
+			txtCompanyCardCount.Text = Translation.translate(104);
+			txtAvailableSeats.ForeColor = Color.Turquoise;
+			txtBookedSeats.ForeColor = Color.Turquoise;
+			txtTotalSeats.ForeColor = Color.Turquoise;
 			int Num = 1;
 			int Num1 = 1;
 			int Num2 = 1;
@@ -50,7 +50,7 @@ namespace GarlaNex
 				{
 					dataTable = ITSCache.ds_BookingType.Tables[3].Copy();
 				}
-				c4ba9a39fba6ccc7df1554eccb79d0583.Visible = AppShared.ConvertToInt32(4) != 0;
+				txtAgentPhoneCount.Visible = AppShared.ConvertToInt32(4) != 0;
 				if (dataTable.Rows.Count > AppShared.ConvertToInt32(5))
 				{
 					DataView defaultView = dataTable.DefaultView;
@@ -65,43 +65,43 @@ namespace GarlaNex
 					{
 						// These two flags decide which optional markers appear; the branches below
 						// then lay out the buttons for each of the four combinations.
-						c4ba9a39fba6ccc7df1554eccb79d0583.Visible = AppShared.ConvertToBoolean(dataTable.Rows[AppShared.ConvertToInt32(7)][Translation.translate(102)]);
-						cfef012f58c54f91a95a530dc11b195c9.Visible = AppShared.ConvertToBoolean(dataTable.Rows[AppShared.ConvertToInt32(8)][Translation.translate(115)]);
-						if (c4ba9a39fba6ccc7df1554eccb79d0583.Visible && cfef012f58c54f91a95a530dc11b195c9.Visible)
+						txtAgentPhoneCount.Visible = AppShared.ConvertToBoolean(dataTable.Rows[AppShared.ConvertToInt32(7)][Translation.translate(102)]);
+						txtCompanyCardCount.Visible = AppShared.ConvertToBoolean(dataTable.Rows[AppShared.ConvertToInt32(8)][Translation.translate(115)]);
+						if (txtAgentPhoneCount.Visible && txtCompanyCardCount.Visible)
 						{
-							c9d06d63bb4ecaa175d216d00f7435c5d.Location = new Point(AppShared.ConvertToInt32(9), AppShared.ConvertToInt32(10));
-							ca920e637569a486ba474bb0dd3a60c29.Location = new Point(AppShared.ConvertToInt32(11), AppShared.ConvertToInt32(12));
-							c4ba9a39fba6ccc7df1554eccb79d0583.Location = new Point(AppShared.ConvertToInt32(13), AppShared.ConvertToInt32(14));
-							cfef012f58c54f91a95a530dc11b195c9.Location = new Point(AppShared.ConvertToInt32(15), AppShared.ConvertToInt32(16));
+							txtConfirmCount.Location = new Point(AppShared.ConvertToInt32(9), AppShared.ConvertToInt32(10));
+							txtAgentConfirmCount.Location = new Point(AppShared.ConvertToInt32(11), AppShared.ConvertToInt32(12));
+							txtAgentPhoneCount.Location = new Point(AppShared.ConvertToInt32(13), AppShared.ConvertToInt32(14));
+							txtCompanyCardCount.Location = new Point(AppShared.ConvertToInt32(15), AppShared.ConvertToInt32(16));
 						}
 						else
 						{
-							if (cfef012f58c54f91a95a530dc11b195c9.Visible)
+							if (txtCompanyCardCount.Visible)
 							{
-								c9d06d63bb4ecaa175d216d00f7435c5d.Location = new Point(AppShared.ConvertToInt32(17), AppShared.ConvertToInt32(18));
-								ca920e637569a486ba474bb0dd3a60c29.Location = new Point(AppShared.ConvertToInt32(19), AppShared.ConvertToInt32(20));
-								cfef012f58c54f91a95a530dc11b195c9.Location = new Point(AppShared.ConvertToInt32(21), AppShared.ConvertToInt32(22));
+								txtConfirmCount.Location = new Point(AppShared.ConvertToInt32(17), AppShared.ConvertToInt32(18));
+								txtAgentConfirmCount.Location = new Point(AppShared.ConvertToInt32(19), AppShared.ConvertToInt32(20));
+								txtCompanyCardCount.Location = new Point(AppShared.ConvertToInt32(21), AppShared.ConvertToInt32(22));
 							}
 							else
 							{
-								if (c4ba9a39fba6ccc7df1554eccb79d0583.Visible)
+								if (txtAgentPhoneCount.Visible)
 								{
-									c9d06d63bb4ecaa175d216d00f7435c5d.Location = new Point(AppShared.ConvertToInt32(23), AppShared.ConvertToInt32(24));
-									ca920e637569a486ba474bb0dd3a60c29.Location = new Point(AppShared.ConvertToInt32(25), AppShared.ConvertToInt32(26));
-									c4ba9a39fba6ccc7df1554eccb79d0583.Location = new Point(AppShared.ConvertToInt32(27), AppShared.ConvertToInt32(28));
+									txtConfirmCount.Location = new Point(AppShared.ConvertToInt32(23), AppShared.ConvertToInt32(24));
+									txtAgentConfirmCount.Location = new Point(AppShared.ConvertToInt32(25), AppShared.ConvertToInt32(26));
+									txtAgentPhoneCount.Location = new Point(AppShared.ConvertToInt32(27), AppShared.ConvertToInt32(28));
 								}
 								else
 								{
-									c9d06d63bb4ecaa175d216d00f7435c5d.Location = new Point(AppShared.ConvertToInt32(29), AppShared.ConvertToInt32(30));
-									ca920e637569a486ba474bb0dd3a60c29.Location = new Point(AppShared.ConvertToInt32(31), AppShared.ConvertToInt32(32));
+									txtConfirmCount.Location = new Point(AppShared.ConvertToInt32(29), AppShared.ConvertToInt32(30));
+									txtAgentConfirmCount.Location = new Point(AppShared.ConvertToInt32(31), AppShared.ConvertToInt32(32));
 								}
 							}
 						}
 					}
 					else
 					{
-						c9d06d63bb4ecaa175d216d00f7435c5d.Location = new Point(AppShared.ConvertToInt32(33), AppShared.ConvertToInt32(34));
-						ca920e637569a486ba474bb0dd3a60c29.Location = new Point(AppShared.ConvertToInt32(35), AppShared.ConvertToInt32(36));
+						txtConfirmCount.Location = new Point(AppShared.ConvertToInt32(33), AppShared.ConvertToInt32(34));
+						txtAgentConfirmCount.Location = new Point(AppShared.ConvertToInt32(35), AppShared.ConvertToInt32(36));
 					}
 				}
 				// The counts and marker colours are set only when the tour has seats; otherwise a
@@ -120,7 +120,7 @@ namespace GarlaNex
 						}
 						else
 						{
-							if (AppShared.SafeString(ca920e637569a486ba474bb0dd3a60c29.Tag) == str)
+							if (AppShared.SafeString(txtAgentConfirmCount.Tag) == str)
 							{
 								// A seat of a marker's kind counts toward that marker only when it
 								// was booked by the signed-in agent; within the first kind the
@@ -143,7 +143,7 @@ namespace GarlaNex
 							}
 							else
 							{
-								if (AppShared.SafeString(c4ba9a39fba6ccc7df1554eccb79d0583.Tag) == str)
+								if (AppShared.SafeString(txtAgentPhoneCount.Tag) == str)
 								{
 									if (AppShared.Agent_ID == AppShared.ConvertToInt32(dtbl_MasterTour.Rows[i]["C_Agent_ID"]))
 									{
@@ -158,7 +158,7 @@ namespace GarlaNex
 								{
 									// Flags that match no marker tag and are not in the list above
 									// fall through without being counted.
-									if (AppShared.SafeString(cfef012f58c54f91a95a530dc11b195c9.Tag) == str)
+									if (AppShared.SafeString(txtCompanyCardCount.Tag) == str)
 									{
 										if (AppShared.Agent_ID == AppShared.ConvertToInt32(dtbl_MasterTour.Rows[i]["C_Agent_ID"]))
 										{
@@ -173,18 +173,18 @@ namespace GarlaNex
 							}
 						}
 					}
-					c9d06d63bb4ecaa175d216d00f7435c5d.Text = string.Concat("[", Num, "]");
-					ca920e637569a486ba474bb0dd3a60c29.Text = string.Concat("[", Num1, "]");
-					c4ba9a39fba6ccc7df1554eccb79d0583.Text = string.Concat("[", Num2, "]");
-					cfef012f58c54f91a95a530dc11b195c9.Text = string.Concat("[", Num3, "]");
-					c9d06d63bb4ecaa175d216d00f7435c5d.ForeColor = AppShared.ConfirmForeColor;
-					ca920e637569a486ba474bb0dd3a60c29.ForeColor = AppShared.AgentConfirmForeColor;
-					c4ba9a39fba6ccc7df1554eccb79d0583.ForeColor = AppShared.AgentPhoneForeColor;
-					cfef012f58c54f91a95a530dc11b195c9.ForeColor = AppShared.AgentCompanyCardForeColor;
+					txtConfirmCount.Text = string.Concat("[", Num, "]");
+					txtAgentConfirmCount.Text = string.Concat("[", Num1, "]");
+					txtAgentPhoneCount.Text = string.Concat("[", Num2, "]");
+					txtCompanyCardCount.Text = string.Concat("[", Num3, "]");
+					txtConfirmCount.ForeColor = AppShared.ConfirmForeColor;
+					txtAgentConfirmCount.ForeColor = AppShared.AgentConfirmForeColor;
+					txtAgentPhoneCount.ForeColor = AppShared.AgentPhoneForeColor;
+					txtCompanyCardCount.ForeColor = AppShared.AgentCompanyCardForeColor;
 				}
 				else
 				{
-					c29d02828babfbec7844281aacf30550e.Text = Translation.translate(117);
+					txtBookedSeats.Text = Translation.translate(117);
 				}
 			}
 			catch (Exception exception)
@@ -259,7 +259,7 @@ namespace GarlaNex
 							{
 								y -= AppShared.ConvertToInt32(48);
 							}
-							c3b3520a42047a08888e5c49bc878ff19.Location = new Point(BtnA.Location.X - AppShared.ConvertToInt32(49), y);
+							pnlMarker.Location = new Point(BtnA.Location.X - AppShared.ConvertToInt32(49), y);
 						}
 						else
 						{
@@ -268,19 +268,19 @@ namespace GarlaNex
 							{
 								y -= AppShared.ConvertToInt32(53);
 							}
-							c3b3520a42047a08888e5c49bc878ff19.Location = new Point(BtnA.Location.X + AppShared.ConvertToInt32(54), y);
+							pnlMarker.Location = new Point(BtnA.Location.X + AppShared.ConvertToInt32(54), y);
 						}
 						// BringToFront keeps the panel above the seat buttons it overlaps.
-						c3b3520a42047a08888e5c49bc878ff19.BringToFront();
+						pnlMarker.BringToFront();
 					}
 				}
 				else
 				{
 					ITSMessageBox.Show(Translation.translate(122), AppShared.MessageTitle, ITSMessageBox.MessageIcon.fmtCustomerIcon);
-					c3b3520a42047a08888e5c49bc878ff19.Visible = AppShared.ConvertToInt32(false) != 0;
-					c6b90cb8a673995b237930beb98f5f6c2.Visible = AppShared.ConvertToInt32(false) != 0;
+					pnlMarker.Visible = AppShared.ConvertToInt32(false) != 0;
+					pnlBusNoSuggestions.Visible = AppShared.ConvertToInt32(false) != 0;
 					cmb_tocity.Focus();
-					c9d9d24613b1efb5e187dd041ba00e8ca = AppShared.ConvertToInt32(false) != 0;
+					isChartLoadPending = AppShared.ConvertToInt32(false) != 0;
 					c4fb1901ab4e3ba6ed6e65842a3a5087c = AppShared.ConvertToInt32(false) != 0;
 					MarkerPanel_State = AppShared.ConvertToInt32(false) != 0;
 				}
@@ -297,10 +297,10 @@ namespace GarlaNex
 		/// </summary>
 		private bool expandRightUpMarkerPanel(int bookingType)
 		{
-			c6b90cb8a673995b237930beb98f5f6c2.Visible = false;
-			c3b3520a42047a08888e5c49bc878ff19.Tag = bookingType;
-			c3b3520a42047a08888e5c49bc878ff19.Visible = true;
-			return c3b3520a42047a08888e5c49bc878ff19.Visible;
+			pnlBusNoSuggestions.Visible = false;
+			pnlMarker.Tag = bookingType;
+			pnlMarker.Visible = true;
+			return pnlMarker.Visible;
 		}
 	}
 }

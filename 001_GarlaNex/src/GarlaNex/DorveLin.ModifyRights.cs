@@ -96,7 +96,7 @@ namespace GarlaNex
                                 return false;
                             }
                         }
-                        if (c048866b9fcb3b987d77092b571a558e2.RTM_FromCityID != tabSaveTicket.RTM_FromCityID || c048866b9fcb3b987d77092b571a558e2.RTM_ToCityID != tabSaveTicket.RTM_ToCityID)
+                        if (EditedBooking.RTM_FromCityID != tabSaveTicket.RTM_FromCityID || EditedBooking.RTM_ToCityID != tabSaveTicket.RTM_ToCityID)
                         {
                             if (tabSaveTicket.BTM_BookingTypeID == AppShared.BookingType.PhoneBooking || (tabSaveTicket.BTM_BookingTypeID == AppShared.BookingType.CardBooking && onResale == true))
                             {
@@ -112,7 +112,7 @@ namespace GarlaNex
                                 return false;
                             }
                         }
-                        if (this.c262b6b2258fca277b2bb60a3b0797ae5.Checked || this.c567a9aad4bfe4e6372726f4d96b38fa0.Checked)
+                        if (this.chkFetchAllPaxDetail.Checked || this.c567a9aad4bfe4e6372726f4d96b38fa0.Checked)
                         {
                                 ITSMessageBox.Show("Booking is blocked, not allow to modify.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Info);
                                 return false;

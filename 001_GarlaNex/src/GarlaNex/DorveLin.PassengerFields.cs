@@ -8,7 +8,7 @@ namespace GarlaNex
     public partial class DorveLin : System.Windows.Forms.Form
     {
         #region Fields
-        DataTable c57d8750df2a726c5bd7d3e1e1d0aeb4c = new DataTable();
+        DataTable dtPassengerName = new DataTable();
         bool c8988b8de3493397b76de72f79761a8f8;
         #endregion
 
@@ -136,61 +136,61 @@ namespace GarlaNex
             // Each KeyUp handler below shows the current text length in its label. The controls
             // are looked up by name inside the panel, so renaming a control breaks the cast with a
             // null reference.
-            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)c19b85662a1667095370d2b5ab9b1a19a.Controls["lblage"];
-            System.Windows.Forms.TextBox txt_age = (System.Windows.Forms.TextBox)c19b85662a1667095370d2b5ab9b1a19a.Controls["t_Age"];
+            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)pnlPaxEntry.Controls["lblage"];
+            System.Windows.Forms.TextBox txt_age = (System.Windows.Forms.TextBox)pnlPaxEntry.Controls["t_Age"];
             l_rem_char.Text = txt_age.Text.Length.ToString();
         }
         private void t_Name_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)c19b85662a1667095370d2b5ab9b1a19a.Controls["lblName"];
-            System.Windows.Forms.TextBox txt_Name = (System.Windows.Forms.TextBox)c19b85662a1667095370d2b5ab9b1a19a.Controls["t_Name"];
+            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)pnlPaxEntry.Controls["lblName"];
+            System.Windows.Forms.TextBox txt_Name = (System.Windows.Forms.TextBox)pnlPaxEntry.Controls["t_Name"];
             l_rem_char.Text = txt_Name.Text.Length.ToString();
         }
         private void cb_city_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)c19b85662a1667095370d2b5ab9b1a19a.Controls["lblCity"];
-            System.Windows.Forms.TextBox txt_city = (System.Windows.Forms.TextBox)c19b85662a1667095370d2b5ab9b1a19a.Controls["cb_city"];
+            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)pnlPaxEntry.Controls["lblCity"];
+            System.Windows.Forms.TextBox txt_city = (System.Windows.Forms.TextBox)pnlPaxEntry.Controls["cb_city"];
             l_rem_char.Text = txt_city.Text.Length.ToString();
         }
 
 
         private void cb_icard_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)c19b85662a1667095370d2b5ab9b1a19a.Controls["lblIDetails"];
-            System.Windows.Forms.TextBox txt_icard = (System.Windows.Forms.TextBox)c19b85662a1667095370d2b5ab9b1a19a.Controls["cb_icard"];
+            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)pnlPaxEntry.Controls["lblIDetails"];
+            System.Windows.Forms.TextBox txt_icard = (System.Windows.Forms.TextBox)pnlPaxEntry.Controls["cb_icard"];
             l_rem_char.Text = txt_icard.Text.Length.ToString();
         }
         private void txtIDNumber_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)c19b85662a1667095370d2b5ab9b1a19a.Controls["lblIDNumber"];
-            System.Windows.Forms.TextBox txt_IDNumber = (System.Windows.Forms.TextBox)c19b85662a1667095370d2b5ab9b1a19a.Controls["txtIDNumber"];
+            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)pnlPaxEntry.Controls["lblIDNumber"];
+            System.Windows.Forms.TextBox txt_IDNumber = (System.Windows.Forms.TextBox)pnlPaxEntry.Controls["txtIDNumber"];
             l_rem_char.Text = txt_IDNumber.Text.Length.ToString();
         }
         private void txtRemarks_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)c19b85662a1667095370d2b5ab9b1a19a.Controls["lblRemarks"];
-            System.Windows.Forms.TextBox txt_remarks = (System.Windows.Forms.TextBox)c19b85662a1667095370d2b5ab9b1a19a.Controls["txtRemarks"];
+            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)pnlPaxEntry.Controls["lblRemarks"];
+            System.Windows.Forms.TextBox txt_remarks = (System.Windows.Forms.TextBox)pnlPaxEntry.Controls["txtRemarks"];
             l_rem_char.Text = txt_remarks.Text.Length.ToString();
         }
         private void cb_discount_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)c19b85662a1667095370d2b5ab9b1a19a.Controls["lblDisco"];
-            System.Windows.Forms.TextBox txt_dis = (System.Windows.Forms.TextBox)c19b85662a1667095370d2b5ab9b1a19a.Controls["cb_discount"];
+            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)pnlPaxEntry.Controls["lblDisco"];
+            System.Windows.Forms.TextBox txt_dis = (System.Windows.Forms.TextBox)pnlPaxEntry.Controls["cb_discount"];
             l_rem_char.Text = txt_dis.Text.Length.ToString();
         }
         private void cb_freshh_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)c19b85662a1667095370d2b5ab9b1a19a.Controls["lblfresh"];
-            System.Windows.Forms.TextBox txt_fresh = (System.Windows.Forms.TextBox)c19b85662a1667095370d2b5ab9b1a19a.Controls["cb_freshh"];
+            System.Windows.Forms.Label l_rem_char = (System.Windows.Forms.Label)pnlPaxEntry.Controls["lblfresh"];
+            System.Windows.Forms.TextBox txt_fresh = (System.Windows.Forms.TextBox)pnlPaxEntry.Controls["cb_freshh"];
             l_rem_char.Text = txt_fresh.Text.Length.ToString();
         }
         private void t_PhoneNumber_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            c98c03dd7931a7cc2b9e88124d7d24a5c.Text = cfed84366beb5bff1199fd6a6011298b6.Text.Length.ToString();
+            txtPhoneNumberLength.Text = t_PhoneNumber.Text.Length.ToString();
         }
         private void t_Text_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            c7e9075574068dadea0aa59985d8c5027.Text = c382f9d593752c62714a2bdc6cf653470.Text.Length.ToString();
+            txtTextLength.Text = t_Text.Text.Length.ToString();
         }
         private void t_Age_KeyPress(Object sender, KeyPressEventArgs e)
         {
@@ -201,7 +201,7 @@ namespace GarlaNex
             {
                 // When this checkbox is ticked, Backspace is blocked so the field cannot be
                 // cleared.
-                if (kk == 8 && c262b6b2258fca277b2bb60a3b0797ae5.Checked)
+                if (kk == 8 && chkFetchAllPaxDetail.Checked)
                 {
                     ITSMessageBox.Show("Age null not allowed ", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                     e.Handled = true;
@@ -218,36 +218,36 @@ namespace GarlaNex
         {
             // This tag value suppresses the whole leave handling, and it is cleared at the end of
             // a normal pass.
-            if (AppShared.SafeString(ced0e3fea6ace2167feca21729f26436e.Tag) == Messages.Msg_Tag_NoChange)
+            if (AppShared.SafeString(t_NoOfSeats.Tag) == Messages.Msg_Tag_NoChange)
                 return;
             System.Windows.Forms.Application.DoEvents();
             // For a new booking, leaving while the flag is set shows the missing-price message and
             // keeps focus here. If the flag is not set and the other flag is, the method exits
             // with no further checks.
-            if ((!c14361132982cbc6b5f537c9cba545934) && (ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.NewBooking))
+            if ((!hasStopBookings) && (currentTransactionType == AppShared.TransactionType.NewBooking))
             {
                 if (c8988b8de3493397b76de72f79761a8f8)
                 {
                     return;
                 }
             }
-            else if ((c14361132982cbc6b5f537c9cba545934) && (ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.NewBooking))
+            else if ((hasStopBookings) && (currentTransactionType == AppShared.TransactionType.NewBooking))
             {
-                ITSMessageBox.Show("Trip Price Is Not Found For Seat No." + c990a901e7dbf0b7e3334f30f45f8ea5b.Text, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                ced0e3fea6ace2167feca21729f26436e.Focus();
+                ITSMessageBox.Show("Trip Price Is Not Found For Seat No." + lblServiceDetails.Text, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
+                t_NoOfSeats.Focus();
                 return;
             }
 
             System.Windows.Forms.Application.DoEvents();
             // A count of "0" clears the passenger panel, then resets every enabled, visible seat
             // button that has the selection color back to the chart color.
-            if (ced0e3fea6ace2167feca21729f26436e.Text == "0")
+            if (t_NoOfSeats.Text == "0")
             {
-                ced0e3fea6ace2167feca21729f26436e.Text = "0";
+                t_NoOfSeats.Text = "0";
 
                 // This chooses the same panel the passenger fields are built in, so the right
                 // panel is cleared.
-                System.Windows.Forms.Panel p = (c262b6b2258fca277b2bb60a3b0797ae5.Checked || this.cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ?
+                System.Windows.Forms.Panel p = (chkFetchAllPaxDetail.Checked || this.SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ?
                                                         pnl_multiSeat : pnl_currentBookingSeats;
                 p.Controls.Clear();
                 if (SeatPanel != null)
@@ -255,7 +255,7 @@ namespace GarlaNex
                     System.Windows.Forms.Control.ControlCollection con = SeatPanel.Controls;
                     foreach (System.Windows.Forms.Control c_loc in con)
                     {
-                        if (c_loc is System.Windows.Forms.Button && ((c_loc as System.Windows.Forms.Button).BackColor == ce9cce097917ad3ddd47a4f865ebe2437))
+                        if (c_loc is System.Windows.Forms.Button && ((c_loc as System.Windows.Forms.Button).BackColor == lockedSeatColor))
                         {
                             if ((c_loc as System.Windows.Forms.Button).Enabled)
                                 if ((c_loc as System.Windows.Forms.Button).Visible)
@@ -274,48 +274,48 @@ namespace GarlaNex
             }
             // More than 4 is allowed only when the checkbox is ticked or the company allows
             // fetching all passenger detail. Otherwise the count is reset to MinSeatPassengers.
-            if (AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text) > 4)
+            if (AppShared.ConvertToInt32(t_NoOfSeats.Text) > 4)
             {
-                if (!c262b6b2258fca277b2bb60a3b0797ae5.Checked)
+                if (!chkFetchAllPaxDetail.Checked)
                 {
-                    if (!(this.cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail))
+                    if (!(this.SelectedCompanyRights.OS_AllowToFetchAllPaxDetail))
                     {
                         ITSMessageBox.Show(Messages.Msg_InvalidPassengerData, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                        ced0e3fea6ace2167feca21729f26436e.Text = AppShared.MinSeatPassengers;
-                        Boolean status = ced0e3fea6ace2167feca21729f26436e.Focus();
+                        t_NoOfSeats.Text = AppShared.MinSeatPassengers;
+                        Boolean status = t_NoOfSeats.Focus();
                         return;
                     }
                 }
             }
             // The per-passenger arrays are resized to the count and the panel is rebuilt only when
             // the tag is empty. Resizing them drops any values already entered.
-            if (AppShared.SafeString(ced0e3fea6ace2167feca21729f26436e.Tag) == "")
+            if (AppShared.SafeString(t_NoOfSeats.Tag) == "")
             {
-                c6e1ba3ce430220fa2964e8d50e421e4b = new String[AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text)];
-                c59ad65836ce2d1b17e13140303d9ca0e = new String[AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text)];
-                c375282adec48c7ac4c5482c0a9d0227c = new String[AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text)];
-                c6074fa915c626e80cfcc52bfe80996f3 = new String[AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text)];
+                seatSlotNos = new String[AppShared.ConvertToInt32(t_NoOfSeats.Text)];
+                seatSlotOptions = new String[AppShared.ConvertToInt32(t_NoOfSeats.Text)];
+                seatSlotFares = new String[AppShared.ConvertToInt32(t_NoOfSeats.Text)];
+                seatSlotCategories = new String[AppShared.ConvertToInt32(t_NoOfSeats.Text)];
                 Fill_PassengerPanel("");
             }
 
             // With the checkbox ticked, a count under 4 is rejected. Exactly 4 passes both checks.
-            if (AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text) < 4)
+            if (AppShared.ConvertToInt32(t_NoOfSeats.Text) < 4)
             {
-                if (c262b6b2258fca277b2bb60a3b0797ae5.Checked)
+                if (chkFetchAllPaxDetail.Checked)
                 {
                     ITSMessageBox.Show(Messages.Msg_InvalidPassengerData, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                    ced0e3fea6ace2167feca21729f26436e.Focus();
+                    t_NoOfSeats.Focus();
                     return;
                 }
             }
 
             // Clearing the tag marks that this pass finished, so the next leave rebuilds the
             // arrays.
-            ced0e3fea6ace2167feca21729f26436e.Tag = "";
+            t_NoOfSeats.Tag = "";
         }
         private void chkIsNotPaxTracing_CheckedChanged(object sender, EventArgs e)
         {
-            c262b6b2258fca277b2bb60a3b0797ae5.FlatStyle = FlatStyle.Flat;
+            chkFetchAllPaxDetail.FlatStyle = FlatStyle.Flat;
         }
         private void t_IDNumber_Leave(object sender, EventArgs e)
         {
@@ -324,19 +324,19 @@ namespace GarlaNex
                 if (c4fb1901ab4e3ba6ed6e65842a3a5087c == false)
                 {
                     PROP_CurBookingVars _clsPropBookingVars = this.GetSelectedRouteDetails();
-                    if (cfed84366beb5bff1199fd6a6011298b6.Text.Trim() != "")
+                    if (t_PhoneNumber.Text.Trim() != "")
                     {
                         String PassName = "";
-                        String Backup_PassName = c7662f4fa7a762ca83547d8be0f289ac3.Text;
-                        if (AppShared.ValidatePhoneNo(cfed84366beb5bff1199fd6a6011298b6.Text.Trim(), out PassName))
+                        String Backup_PassName = t_PassengerName.Text;
+                        if (AppShared.ValidatePhoneNo(t_PhoneNumber.Text.Trim(), out PassName))
                         {
-                            c57d8750df2a726c5bd7d3e1e1d0aeb4c = ITSBGW.FetchPassengerName(PassName, _clsPropBookingVars.CM_CompanyID);
-                            if (c57d8750df2a726c5bd7d3e1e1d0aeb4c.Rows.Count > 0)
+                            dtPassengerName = ITSBGW.FetchPassengerName(PassName, _clsPropBookingVars.CM_CompanyID);
+                            if (dtPassengerName.Rows.Count > 0)
                             {
-                                string fetched_name = c57d8750df2a726c5bd7d3e1e1d0aeb4c.Rows[0]["JD_PassengerName"].ToString().Trim();
+                                string fetched_name = dtPassengerName.Rows[0]["JD_PassengerName"].ToString().Trim();
                                 // An empty fetched name keeps the name that was already typed
                                 // rather than blanking it.
-                                c7662f4fa7a762ca83547d8be0f289ac3.Text = ((fetched_name == "") ? Backup_PassName : fetched_name);
+                                t_PassengerName.Text = ((fetched_name == "") ? Backup_PassName : fetched_name);
 
                             }
                         }
@@ -349,8 +349,8 @@ namespace GarlaNex
         /// </summary>
         private void Fill_PassengerPanel(string seatNos)
         {
-            BindPassengerRows((c262b6b2258fca277b2bb60a3b0797ae5.Checked || this.cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_multiSeat : pnl_currentBookingSeats,
-                AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text), seatNos);
+            BindPassengerRows((chkFetchAllPaxDetail.Checked || this.SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? pnl_multiSeat : pnl_currentBookingSeats,
+                AppShared.ConvertToInt32(t_NoOfSeats.Text), seatNos);
         }
     }
 }

@@ -16,17 +16,17 @@ namespace GarlaNex
         {
             Frm_Load(ctrl, AppShared.Messages.GetMessageByCulture(46726));
 
-            Panel pnlPaxDetail = (c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_multiSeat : pnl_currentBookingSeats;
+            Panel pnlPaxDetail = (chkFetchAllPaxDetail.Checked || SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? pnl_multiSeat : pnl_currentBookingSeats;
             Control.ControlCollection crtlControlsInPanel = pnlPaxDetail.Controls;
             int totalCnt = crtlControlsInPanel.Count;
             int index = pnlPaxDetail.Controls.IndexOf(ctrl as Control);
-            int numSeatsToBook = AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text);
+            int numSeatsToBook = AppShared.ConvertToInt32(t_NoOfSeats.Text);
 
             if (((Control)ctrl).Name.ToString().Substring(0, 12) == AppShared.Messages.GetMessageByCulture(46758))
             {
-                if (cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail)
+                if (SelectedCompanyRights.OS_AllowToFetchAllPaxDetail)
                 {
-                    Panel pnlPaxDetail1 = (c262b6b2258fca277b2bb60a3b0797ae5.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_multiSeat : pnl_currentBookingSeats;
+                    Panel pnlPaxDetail1 = (chkFetchAllPaxDetail.Checked || SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? pnl_multiSeat : pnl_currentBookingSeats;
 
                     Control[] fName = pnlPaxDetail1.Controls.Find(AppShared.Messages.GetMessageByCulture(46773) + AppShared.ConvertToInt32(((Control)ctrl).Name.Remove(0, 12)), true);
                     Control[] fRange = pnlPaxDetail1.Controls.Find(AppShared.Messages.GetMessageByCulture(46773) + (AppShared.ConvertToInt32(((Control)ctrl).Name.Remove(0, 12)) - 1), true);
@@ -73,7 +73,7 @@ namespace GarlaNex
 
             foreach (Control c in panelToValidatePax.Controls)
             {
-                if (!c262b6b2258fca277b2bb60a3b0797ae5.Checked && (!cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail))
+                if (!chkFetchAllPaxDetail.Checked && (!SelectedCompanyRights.OS_AllowToFetchAllPaxDetail))
                 {
                     if (c is TextBox)
                     {

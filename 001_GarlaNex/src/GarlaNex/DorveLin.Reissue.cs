@@ -462,7 +462,7 @@ namespace GarlaNex
                                     ITSMessageBox.Show("Arrangemnet for this service is changed,  Please select seats again!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                                     boolFlag = true;
                                     ResetValues(true, true);
-                                    c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                                    isChartLoadPending = true;
                                     LoadArrangement();
                                 }
 
@@ -470,7 +470,7 @@ namespace GarlaNex
                                 {
                                     ITSMessageBox.Show("Departure time for this service is changed,  Please select seats again!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                                     boolFlag = true;
-                                    c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                                    isChartLoadPending = true;
                                     LoadArrangement();
                                 }
 

@@ -28,7 +28,7 @@ namespace GarlaNex
         {
             if(e.KeyCode==Keys.Tab)
             {
-                bool b = ced0e3fea6ace2167feca21729f26436e.Focus();
+                bool b = t_NoOfSeats.Focus();
             }
         }
 
@@ -51,7 +51,7 @@ namespace GarlaNex
                     // Both flags are set before focus moves on, so the focus handlers can tell the
                     // move came from pressing Enter.
                     c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
-                    c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                    isChartLoadPending = true;
 
                     bool b = cmb_tocity.Focus();
 
@@ -67,7 +67,7 @@ namespace GarlaNex
         {
             cf91f37fae7d4a05cf0e488099a06b965 = false;
             c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
-            c262b6b2258fca277b2bb60a3b0797ae5.FlatStyle = FlatStyle.System;
+            chkFetchAllPaxDetail.FlatStyle = FlatStyle.System;
             Bind_RouteDetails();
             this.Cursor = Cursors.Default;
         }
@@ -81,7 +81,7 @@ namespace GarlaNex
                 SendKeys.Send(AppShared.messageTab);
             }
             cf91f37fae7d4a05cf0e488099a06b965 = false;
-            c9d9d24613b1efb5e187dd041ba00e8ca = false;
+            isChartLoadPending = false;
             this.Cursor = Cursors.Default;
             Bind_RouteDetails();
         }
@@ -90,18 +90,18 @@ namespace GarlaNex
         {
             // Resetting the panels and reloading the routes happens only for Normal transactions.
             // For any other type the checkbox change has no effect.
-            if (ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.Normal)
+            if (currentTransactionType == AppShared.TransactionType.Normal)
             {
-                c81c4ed73547a08f9719833ebc84d5f47.Visible = false;
-                this.c81c4ed73547a08f9719833ebc84d5f47.Controls.Clear();
-                ccb637d27e3704a558a6a01442afab287.Visible = false;
-                ccb637d27e3704a558a6a01442afab287.Controls.Clear();
+                pnlSeatChart1.Visible = false;
+                this.pnlSeatChart1.Controls.Clear();
+                pnlSeatChart2.Visible = false;
+                pnlSeatChart2.Controls.Clear();
                 c801eafa3c61961d37d2baa199745ff51.Visible = false;
-                cd51ba1b33d3b0885f4cbc37b6a92e173 = false;
-                c9d9d24613b1efb5e187dd041ba00e8ca = false;
+                useSeatChart2 = false;
+                isChartLoadPending = false;
                 c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
-                c14361132982cbc6b5f537c9cba545934 = false;
-                c13ef6ab7d11926f7adcdcda30d428536.Text = AppShared.MessageNA;
+                hasStopBookings = false;
+                BusScheduleLink.Text = AppShared.MessageNA;
                 this.Cursor = Cursors.Default;
                 Bind_RouteDetails();
             }
@@ -116,9 +116,9 @@ namespace GarlaNex
                 return;
             }
             cf91f37fae7d4a05cf0e488099a06b965 = false;
-            c29813e6aa6dd9505522500c606cb3336.Text = "";
-            c9d9d24613b1efb5e187dd041ba00e8ca = false;
-            ce95b18c2c7434a84bf70bc89dc720df5 = false ;
+            lblJourneyDateText.Text = "";
+            isChartLoadPending = false;
+            routeTimeSyncPending = false ;
             cmb_RouteTimeCount.Tag = "";
             this.Cursor = Cursors.Default;
             Bind_RouteDetails();
@@ -155,10 +155,10 @@ namespace GarlaNex
             c6b483dbccd419e754c175ebe8deb00ac.SelectionLength = c6b483dbccd419e754c175ebe8deb00ac.Text.Length;
             // The tooltip is cleared only for Normal transactions. Otherwise any earlier hint
             // stays on the field.
-            if (ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.Normal)
+            if (currentTransactionType == AppShared.TransactionType.Normal)
             {
-                ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = "";
-                ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(c6b483dbccd419e754c175ebe8deb00ac, "");
+                sharedToolTip.ToolTipTitle = "";
+                sharedToolTip.SetToolTip(c6b483dbccd419e754c175ebe8deb00ac, "");
             }
         }
 
@@ -168,9 +168,9 @@ namespace GarlaNex
             (sender as System.Windows.Forms.TextBox).SelectionLength = (sender as System.Windows.Forms.TextBox).Text.Length;
             // A zero, negative or unparsable count is cleared to blank before the seat count is
             // recalculated.
-            if (AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text.ToString()) <= 0)
+            if (AppShared.ConvertToInt32(t_NoOfSeats.Text.ToString()) <= 0)
             {
-                ced0e3fea6ace2167feca21729f26436e.Text = "";
+                t_NoOfSeats.Text = "";
             }
             UpdateSeatCount("");
         }
@@ -289,38 +289,38 @@ namespace GarlaNex
                 {
                     // A copy is taken so later changes to the working set do not alter the shared
                     // cache.
-                    c3849d5aa1cc71a80cc53a3ea2a38acd1 = ITSCache.ds_RTPickUpDrop.Copy();
+                    dsRoutePickupDrop = ITSCache.ds_RTPickUpDrop.Copy();
                 }
                 else
                 {
-                    c3849d5aa1cc71a80cc53a3ea2a38acd1 = AppShared.Decrypt_ReadXml("RoutePickupDrop.xml");
+                    dsRoutePickupDrop = AppShared.Decrypt_ReadXml("RoutePickupDrop.xml");
                 }
                 // The working tables have to be built from the freshly loaded set before default
                 // values are bound into them.
                 InitializeDataTable();
-                cb2da8946bbabe70c74799c61f5f75d0f = false;
-                BindDefaultValuesToRoutes(c3849d5aa1cc71a80cc53a3ea2a38acd1);
+                suppressSelectionEvents = false;
+                BindDefaultValuesToRoutes(dsRoutePickupDrop);
                 // A zero value falls back to the agent's own city.
-                if (c452391b8fc1044a0839b01b9a76a3be4 == 0)
+                if (savedFromCityID == 0)
                 {
-                    c452391b8fc1044a0839b01b9a76a3be4 = AppShared.Agent_CityID;
+                    savedFromCityID = AppShared.Agent_CityID;
                 }
 
-                DataTable dt_tmp = c2de2d759cf71cf299894f7cfa88eef36.Copy();
+                DataTable dt_tmp = dtFromCities.Copy();
                 // The city value is joined straight into the filter expression. This works because
                 // it is numeric.
-                dt_tmp.DefaultView.RowFilter = "SourceFromAvlRouteID = " + c452391b8fc1044a0839b01b9a76a3be4;
+                dt_tmp.DefaultView.RowFilter = "SourceFromAvlRouteID = " + savedFromCityID;
                 dt_tmp = dt_tmp.DefaultView.ToTable();
                 // SelectedValue is set only when the city exists in the loaded table, so an
                 // unknown city leaves the current selection alone.
                 if (dt_tmp.Rows.Count > 0)
                 {
-                    cmb_fcity.SelectedValue = c452391b8fc1044a0839b01b9a76a3be4;
+                    cmb_fcity.SelectedValue = savedFromCityID;
                 }
 
                 // This flag is cleared again just before the handler is called directly, because
                 // binding the defaults may have set it.
-                cb2da8946bbabe70c74799c61f5f75d0f = false;
+                suppressSelectionEvents = false;
                 // The selection handler is called by hand because setting SelectedValue is skipped
                 // when the city is not found.
                 cmb_fcity_SelectedIndexChanged(cmb_fcity, new EventArgs());
@@ -336,38 +336,38 @@ namespace GarlaNex
         {
             // With an empty data set the existing working tables are kept. Anything fewer than
             // five tables would make the later index lookups throw.
-            if (c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables.Count == 0)
+            if (dsRoutePickupDrop.Tables.Count == 0)
             {
                 return;
             }
 
-            c2de2d759cf71cf299894f7cfa88eef36 = new DataTable();
+            dtFromCities = new DataTable();
             // Clone copies only the schema, not the rows, so each working table starts empty and
             // is filled elsewhere.
-            c2de2d759cf71cf299894f7cfa88eef36 = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[0].Clone();
-            cc16eef0db4cc57526c106e703b77976b = new DataTable();
-            cc16eef0db4cc57526c106e703b77976b = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[1].Clone();
-            ceca1e8c285e48bf72d0f925ded3d9cc0 = new DataTable();
-            ceca1e8c285e48bf72d0f925ded3d9cc0 = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[2].Clone();
+            dtFromCities = dsRoutePickupDrop.Tables[0].Clone();
+            dtToCities = new DataTable();
+            dtToCities = dsRoutePickupDrop.Tables[1].Clone();
+            dtRouteTimes = new DataTable();
+            dtRouteTimes = dsRoutePickupDrop.Tables[2].Clone();
             // These flag columns are not part of the XML schema. Anything reading them from table
             // 2 depends on this method having run first.
-            ceca1e8c285e48bf72d0f925ded3d9cc0.Columns.Add("is_return", System.Type.GetType("System.String"));
-            ceca1e8c285e48bf72d0f925ded3d9cc0.Columns.Add("is_transit", System.Type.GetType("System.String"));
-            ceca1e8c285e48bf72d0f925ded3d9cc0.Columns.Add("is_multistage", System.Type.GetType("System.String"));
-            ceca1e8c285e48bf72d0f925ded3d9cc0.Columns.Add("is_multiaxle", System.Type.GetType("System.String"));
-            ceca1e8c285e48bf72d0f925ded3d9cc0.Columns.Add("is_ac", System.Type.GetType("System.Boolean"));
-            ceca1e8c285e48bf72d0f925ded3d9cc0.Columns.Add("is_walkin", System.Type.GetType("System.Boolean"));
-            ceca1e8c285e48bf72d0f925ded3d9cc0.Columns.Add("is_b2b", System.Type.GetType("System.String"));
-            ceca1e8c285e48bf72d0f925ded3d9cc0.Columns.Add("is_telebooking", System.Type.GetType("System.Boolean"));
+            dtRouteTimes.Columns.Add("is_return", System.Type.GetType("System.String"));
+            dtRouteTimes.Columns.Add("is_transit", System.Type.GetType("System.String"));
+            dtRouteTimes.Columns.Add("is_multistage", System.Type.GetType("System.String"));
+            dtRouteTimes.Columns.Add("is_multiaxle", System.Type.GetType("System.String"));
+            dtRouteTimes.Columns.Add("is_ac", System.Type.GetType("System.Boolean"));
+            dtRouteTimes.Columns.Add("is_walkin", System.Type.GetType("System.Boolean"));
+            dtRouteTimes.Columns.Add("is_b2b", System.Type.GetType("System.String"));
+            dtRouteTimes.Columns.Add("is_telebooking", System.Type.GetType("System.Boolean"));
             ccd15cb533960dc0a3195d880dcad1458 = new DataTable();
-            ccd15cb533960dc0a3195d880dcad1458 = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[3].Clone();
+            ccd15cb533960dc0a3195d880dcad1458 = dsRoutePickupDrop.Tables[3].Clone();
             ccd15cb533960dc0a3195d880dcad1458.Columns.Add("is_busmitra", System.Type.GetType("System.String"));
             ccd15cb533960dc0a3195d880dcad1458.Columns.Add("is_return", System.Type.GetType("System.String"));
             ccd15cb533960dc0a3195d880dcad1458.Columns.Add("is_walkin", System.Type.GetType("System.Boolean"));
             ccd15cb533960dc0a3195d880dcad1458.Columns.Add("is_multistage", System.Type.GetType("System.String"));
             ccd15cb533960dc0a3195d880dcad1458.Columns.Add("is_multiaxle", System.Type.GetType("System.String"));
             c3f79ed632a93167a54d3a29c6eadc1fd = new DataTable();
-            c3f79ed632a93167a54d3a29c6eadc1fd = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[4].Clone();
+            c3f79ed632a93167a54d3a29c6eadc1fd = dsRoutePickupDrop.Tables[4].Clone();
         }
 
         /// <summary>
@@ -388,14 +388,14 @@ namespace GarlaNex
             {
                 return;
             }
-            c2de2d759cf71cf299894f7cfa88eef36 = p_ds.Tables[0].DefaultView.ToTable(true, "SourceFromAvlRouteID", "FromCityName");
-            ceca1e8c285e48bf72d0f925ded3d9cc0.Merge(p_ds.Tables[2], false, MissingSchemaAction.Ignore);
+            dtFromCities = p_ds.Tables[0].DefaultView.ToTable(true, "SourceFromAvlRouteID", "FromCityName");
+            dtRouteTimes.Merge(p_ds.Tables[2], false, MissingSchemaAction.Ignore);
             ccd15cb533960dc0a3195d880dcad1458.Merge(p_ds.Tables[3], false, MissingSchemaAction.Ignore);
-            cb2da8946bbabe70c74799c61f5f75d0f = true;
-            cmb_fcity.DataSource = c2de2d759cf71cf299894f7cfa88eef36;
+            suppressSelectionEvents = true;
+            cmb_fcity.DataSource = dtFromCities;
             cmb_fcity.DisplayMember = "FromCityName";
             cmb_fcity.ValueMember = "SourceFromAvlRouteID";
-            cb2da8946bbabe70c74799c61f5f75d0f = false;
+            suppressSelectionEvents = false;
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace GarlaNex
         /// </summary>
         private void Bind_Routes()
         {
-            c499365736b31dd3ec1227867790ecd27(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
+            LoadServicesBetweenCities(AppShared.ConvertToInt32(cmb_fcity.SelectedValue), AppShared.ConvertToInt32(cmb_tocity.SelectedValue));
         }
 
         /// <summary>
@@ -412,7 +412,7 @@ namespace GarlaNex
         /// </summary>
         private void Bind_RouteDetails()
         {
-            DataTable dt = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            DataTable dt = dtRouteTimes.Copy();
             string filter = "";
             if (chkReturn.Checked) filter += (filter == "" ? "" : " AND ") + "is_return='1'";
             if (chkTransit.Checked) filter += (filter == "" ? "" : " AND ") + "is_transit='1'";
@@ -430,12 +430,12 @@ namespace GarlaNex
         /// </summary>
         private void BindRouteTimeCount(DataTable dt)
         {
-            cb2da8946bbabe70c74799c61f5f75d0f = true;
+            suppressSelectionEvents = true;
             cmb_RouteTimeCount.DataSource = dt;
             cmb_RouteTimeCount.DisplayMember = "Stype";
             cmb_RouteTimeCount.ValueMember = "RT_RouteTimeID";
             routeData = dt;
-            cb2da8946bbabe70c74799c61f5f75d0f = false;
+            suppressSelectionEvents = false;
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace GarlaNex
         /// </summary>
         private void UpdateSeatCount(string p_SeatNames)
         {
-            int seats = AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text);
+            int seats = AppShared.ConvertToInt32(t_NoOfSeats.Text);
             lbl_SeatCount_Total.Text = seats.ToString() + (p_SeatNames != "" ? " : " + p_SeatNames : "");
         }
     }

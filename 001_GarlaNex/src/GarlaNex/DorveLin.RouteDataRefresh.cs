@@ -14,7 +14,7 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        System.Diagnostics.Stopwatch cf0b407bf0aaa4e388a2dfe03ade7edff = new System.Diagnostics.Stopwatch();
+        System.Diagnostics.Stopwatch refreshRouteDataWatch = new System.Diagnostics.Stopwatch();
         #endregion
 
         private void RefreshRouteData_DoWork(object sender, DoWorkEventArgs e)
@@ -155,7 +155,7 @@ namespace GarlaNex
                     ITSCache.ds_RTPickUpDrop = new DataSet();
                     table2.TableName = "RTPickUpDrop";
                     ITSCache.ds_RTPickUpDrop.Tables.Add(table2);
-                    c3849d5aa1cc71a80cc53a3ea2a38acd1 = ITSCache.ds_RTPickUpDrop.Copy();
+                    dsRoutePickupDrop = ITSCache.ds_RTPickUpDrop.Copy();
                 }
                 // The extra-route merge reuses table and table2. From here on they hold the
                 // extra-route log and a copy of the cached ExtraRoutes table.
@@ -262,12 +262,12 @@ namespace GarlaNex
             {
                 // When a pass is still running, this only requests cancellation and returns. No
                 // new pass starts until a later call finds the worker idle.
-                if (c85d8ed62b48943b53b4c5e14b5a1a460.IsBusy)
+                if (bgwRefreshRouteData.IsBusy)
                 {
-                    c85d8ed62b48943b53b4c5e14b5a1a460.CancelAsync();
+                    bgwRefreshRouteData.CancelAsync();
                     return;
                 }
-                c85d8ed62b48943b53b4c5e14b5a1a460.RunWorkerAsync();
+                bgwRefreshRouteData.RunWorkerAsync();
             }
             catch
             {
@@ -277,12 +277,12 @@ namespace GarlaNex
         {
             // The timer is reset and stopped first, so a disabled refresh or a zero or negative
             // interval leaves it stopped at zero.
-            cf0b407bf0aaa4e388a2dfe03ade7edff.Reset();
-            cf0b407bf0aaa4e388a2dfe03ade7edff.Stop();
+            refreshRouteDataWatch.Reset();
+            refreshRouteDataWatch.Stop();
             // Restarting requires both the refresh flag and a positive minute count.
             if (AppShared.IsRefreshDataActive && AppShared.RefreshDataMins > 0)
             {
-                cf0b407bf0aaa4e388a2dfe03ade7edff.Start();
+                refreshRouteDataWatch.Start();
             }
         }
     }

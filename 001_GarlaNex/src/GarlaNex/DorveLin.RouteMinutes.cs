@@ -22,61 +22,61 @@ namespace GarlaNex
             // wins.
             try
             {
-                if (Minutes == AppShared.SafeString(this.c886f00ed8bd72b0044fad0ba8cef849b.Tag))
+                if (Minutes == AppShared.SafeString(this.txtSTax.Tag))
                 {
-                    value = AppShared.ConvertToDouble(this.c886f00ed8bd72b0044fad0ba8cef849b.Text.Trim());
+                    value = AppShared.ConvertToDouble(this.txtSTax.Text.Trim());
 
                     // An empty or unreadable box gives 90000 here, so the paired box is read
                     // instead. The pairs mirror each other further down, so either box of a pair
                     // can stand in for the other.
                     if (value == 90000)
                     {
-                        value = AppShared.ConvertToDouble(this.cfd37a142f914ce5e13e843f9293e6275.Text.Trim());
+                        value = AppShared.ConvertToDouble(this.txtFareAmount.Text.Trim());
                     }
                 }
-                if (Minutes == AppShared.SafeString(this.c97305c24bc034428b12ec2e3ec055fe9.Tag))
+                if (Minutes == AppShared.SafeString(this.txtGBSTax.Tag))
                 {
-                    value = AppShared.ConvertToDouble(this.c97305c24bc034428b12ec2e3ec055fe9.Text.Trim());
+                    value = AppShared.ConvertToDouble(this.txtGBSTax.Text.Trim());
 
                     if (value == 90000)
                     {
-                        value = AppShared.ConvertToDouble(this.c633dc173cfe8716ef6406bb2fb7ed290.Text.Trim());
+                        value = AppShared.ConvertToDouble(this.txtTCAmount.Text.Trim());
                     }
                 }
-                if (Minutes == AppShared.SafeString(this.c684c50b5796039b57cda93f9c2dbad77.Tag))
+                if (Minutes == AppShared.SafeString(this.txtTempleTax.Tag))
                 {
-                    value = AppShared.ConvertToDouble(this.c684c50b5796039b57cda93f9c2dbad77.Text.Trim());
+                    value = AppShared.ConvertToDouble(this.txtTempleTax.Text.Trim());
 
                     if (value == 90000)
                     {
-                        value = AppShared.ConvertToDouble(this.ce87f1e114c80737769d9dc3fd3d219e0.Text.Trim());
+                        value = AppShared.ConvertToDouble(this.txtServiceCharges.Text.Trim());
                     }
                 }
-                if (Minutes == AppShared.SafeString(this.cfd37a142f914ce5e13e843f9293e6275.Tag))
+                if (Minutes == AppShared.SafeString(this.txtFareAmount.Tag))
                 {
-                    value = AppShared.ConvertToDouble(this.cfd37a142f914ce5e13e843f9293e6275.Text.Trim());
+                    value = AppShared.ConvertToDouble(this.txtFareAmount.Text.Trim());
 
                     if (value == 90000)
                     {
-                        value = AppShared.ConvertToDouble(this.c886f00ed8bd72b0044fad0ba8cef849b.Text.Trim());
+                        value = AppShared.ConvertToDouble(this.txtSTax.Text.Trim());
                     }
                 }
-                if (Minutes == AppShared.SafeString(this.c633dc173cfe8716ef6406bb2fb7ed290.Tag))
+                if (Minutes == AppShared.SafeString(this.txtTCAmount.Tag))
                 {
-                    value = AppShared.ConvertToDouble(this.c633dc173cfe8716ef6406bb2fb7ed290.Text.Trim());
+                    value = AppShared.ConvertToDouble(this.txtTCAmount.Text.Trim());
 
                     if (value == 90000)
                     {
-                        value = AppShared.ConvertToDouble(this.c97305c24bc034428b12ec2e3ec055fe9.Text.Trim());
+                        value = AppShared.ConvertToDouble(this.txtGBSTax.Text.Trim());
                     }
                 }
-                if (Minutes == AppShared.SafeString(this.ce87f1e114c80737769d9dc3fd3d219e0.Tag))
+                if (Minutes == AppShared.SafeString(this.txtServiceCharges.Tag))
                 {
-                    value = AppShared.ConvertToDouble(this.ce87f1e114c80737769d9dc3fd3d219e0.Text.Trim());
+                    value = AppShared.ConvertToDouble(this.txtServiceCharges.Text.Trim());
 
                     if (value == 90000)
                     {
-                        value = AppShared.ConvertToDouble(this.c684c50b5796039b57cda93f9c2dbad77.Text.Trim());
+                        value = AppShared.ConvertToDouble(this.txtTempleTax.Text.Trim());
                     }
                 }
             }

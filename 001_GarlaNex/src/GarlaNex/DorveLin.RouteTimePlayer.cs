@@ -139,7 +139,7 @@ namespace GarlaNex
 				if (dataTable.Rows.Count > 0)
 				{
 					Select_from_Route(dataTable.Rows[0]);
-					cdbbe34d7e05d91cca8c43f33f0843407(dataTable.Rows[0]);
+					SelectRouteTimeRow(dataTable.Rows[0]);
 				}
 				currentRouting = num;
 				Application.DoEvents();
@@ -149,7 +149,7 @@ namespace GarlaNex
 				RouteLickkedOrNot = false;
 				// This runs after the route selection above, so the seat layout is built for the
 				// newly chosen time.
-				BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, curRouteVars.MainArragementID, (1 != 0) ? true : false);
+				BusArrangement(pnlSeatChart1, pnlSeatChart2, curRouteVars.MainArragementID, (1 != 0) ? true : false);
 				progressBar1.PerformStep();
 				progressBar1.Update();
 				Application.DoEvents();

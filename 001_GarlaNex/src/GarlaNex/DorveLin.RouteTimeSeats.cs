@@ -518,7 +518,7 @@ namespace GarlaNex
         /// </summary>
         private void fn_GetTimes(DateTime p_JourneyDate)
         {
-            c0263ff7a57aa07685a1a4a16a94b0efd(p_JourneyDate);
+            SetScreenJourneyDate(p_JourneyDate);
             Bind_Routes();
         }
 
@@ -538,8 +538,8 @@ namespace GarlaNex
         /// </summary>
         private void VehicleWiseSeatAndTime(DataRow drVehicleType)
         {
-            c15802a782a8374846b6abddc2834cf94.MainArragementID = AppShared.ConvertToInt32(drVehicleType["vehicletypeid"]);
-            BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, c15802a782a8374846b6abddc2834cf94.MainArragementID, true);
+            selectedRouteVars.MainArragementID = AppShared.ConvertToInt32(drVehicleType["vehicletypeid"]);
+            BusArrangement(pnlSeatChart1, pnlSeatChart2, selectedRouteVars.MainArragementID, true);
             ApplyColorCode();
         }
         #endregion Trip Times And Vehicle Types

@@ -20,7 +20,7 @@ namespace GarlaNex
     public partial class DorveLin : Form 
     {
         #region Fields
-        int c6ae1eea596d58743783f715d276e09da;
+        int reselectRouteTimeID;
         #endregion
 
         /// <summary>
@@ -33,9 +33,9 @@ namespace GarlaNex
         {
             try
             {
-                c0e3d09e48f962e2028541381e260f8a6
-                    (c15802a782a8374846b6abddc2834cf94.RTM_FromCityID,
-                    c15802a782a8374846b6abddc2834cf94.RTM_ToCityID);
+                FillRouteTimeTable
+                    (selectedRouteVars.RTM_FromCityID,
+                    selectedRouteVars.RTM_ToCityID);
             }
             catch (Exception exc)
             {
@@ -58,37 +58,37 @@ namespace GarlaNex
             {
                 // The same flag is cleared again after binding, since assigning DataSource can
                 // raise selection events while the list fills.
-                cb2da8946bbabe70c74799c61f5f75d0f =
+                suppressSelectionEvents =
                     false;
                 string a = "";
                 // Clearing the row filter first makes ToTable below copy every row, not whatever
                 // subset an earlier filter left visible.
-                ceca1e8c285e48bf72d0f925ded3d9cc0.DefaultView.RowFilter =
+                dtRouteTimes.DefaultView.RowFilter =
                     a;
                 // ToTable materialises the filtered view into a new table, so the field now refers
                 // to a fresh copy rather than the table the worker filled.
-                ceca1e8c285e48bf72d0f925ded3d9cc0 =
-                    ceca1e8c285e48bf72d0f925ded3d9cc0.DefaultView.ToTable();
+                dtRouteTimes =
+                    dtRouteTimes.DefaultView.ToTable();
                 // When no departure times came back, a single "Select" row is added so the
                 // drop-down always has one item and the "Select" checks below take the focus
                 // branch.
-                if (ceca1e8c285e48bf72d0f925ded3d9cc0.Rows.Count == 0)
+                if (dtRouteTimes.Rows.Count == 0)
                 {
-                    DataRow dataRow = ceca1e8c285e48bf72d0f925ded3d9cc0.NewRow();
+                    DataRow dataRow = dtRouteTimes.NewRow();
                     dataRow["Stype"] =
                         "Select";
                     dataRow["RT_RouteTimeID"] =
                         3;
-                    ceca1e8c285e48bf72d0f925ded3d9cc0.Rows.Add(dataRow);
+                    dtRouteTimes.Rows.Add(dataRow);
                 }
 
                 cmb_RouteTimeCount.DataSource =
-                    ceca1e8c285e48bf72d0f925ded3d9cc0;
+                    dtRouteTimes;
                 cmb_RouteTimeCount.DisplayMember =
                     "Stype";
                 cmb_RouteTimeCount.ValueMember =
                     "RT_RouteTimeID";
-                cb2da8946bbabe70c74799c61f5f75d0f =
+                suppressSelectionEvents =
                     false;
                 // The Contains check also matches any real time whose display text happens to
                 // include "Select".
@@ -100,7 +100,7 @@ namespace GarlaNex
                 else
                 {
                     DataTable dataTable2 =
-                        ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+                        dtRouteTimes.Copy();
                     // With more than ten times, the copy drops the row whose id equals the field
                     // used as the current selection; shorter lists are used unfiltered.
                     if (dataTable2.Rows.Count >
@@ -108,7 +108,7 @@ namespace GarlaNex
                     {
                         dataTable2.DefaultView.RowFilter =
                             "RT_RouteTimeID <> " +
-                            this.c6ae1eea596d58743783f715d276e09da;
+                            this.reselectRouteTimeID;
                         dataTable2 =
                             dataTable2.DefaultView.ToTable();
                     }
@@ -119,39 +119,39 @@ namespace GarlaNex
                     if (dataTable2.Rows.Count > 0)
                     {
                         cmb_RouteTimeCount.SelectedValue =
-                            this.c6ae1eea596d58743783f715d276e09da;
-                        cdbbe34d7e05d91cca8c43f33f0843407
+                            this.reselectRouteTimeID;
+                        SelectRouteTimeRow
                             (dataTable2.Rows[0]);
                     }
 
                     cmb_RouteTimeCount.DroppedDown =
                         false;
-                    c9d9d24613b1efb5e187dd041ba00e8ca =
+                    isChartLoadPending =
                         false;
                     // The entry field is only restyled when a transaction type is set; with None
                     // its colours and text are left as they were.
-                    if (ce31da12173444a5cf6c9ed3c75b4de0f !=
+                    if (currentTransactionType !=
                         AppShared.TransactionType.None)
                     {
                         // This tests the first row of the full list, not the combo's selected
                         // text, so a "Select" placeholder in row 0 marks the field "N/A" in red.
                         if (!AppShared.SafeString
-                            (ceca1e8c285e48bf72d0f925ded3d9cc0.Rows[0]["Stype"])
+                            (dtRouteTimes.Rows[0]["Stype"])
                             .Contains("Select"))
                         {
-                            ced0e3fea6ace2167feca21729f26436e.ReadOnly =
+                            t_NoOfSeats.ReadOnly =
                                 false;
-                            ced0e3fea6ace2167feca21729f26436e.BackColor =
+                            t_NoOfSeats.BackColor =
                                 Color.White;
-                            ced0e3fea6ace2167feca21729f26436e.ForeColor =
+                            t_NoOfSeats.ForeColor =
                                 Color.Black;
-                            ced0e3fea6ace2167feca21729f26436e.ForeColor =
+                            t_NoOfSeats.ForeColor =
                                 Color.Black;
                             // Themes 0, 2, 7 and 9 get a pale cream background and themes 1, 6 and
                             // 15 get WhiteSmoke; any other theme keeps the white set just above.
                             if (AppShared.Theme_Id == 2)
                             {
-                                ced0e3fea6ace2167feca21729f26436e.BackColor =
+                                t_NoOfSeats.BackColor =
                                     Color.FromArgb(255,
                                     255,
                                     236);
@@ -160,14 +160,14 @@ namespace GarlaNex
                             {
                                 if (AppShared.Theme_Id == 1)
                                 {
-                                    ced0e3fea6ace2167feca21729f26436e.BackColor =
+                                    t_NoOfSeats.BackColor =
                                         Color.WhiteSmoke;
                                 }
                                 else
                                 {
                                     if (AppShared.Theme_Id == 0)
                                     {
-                                        ced0e3fea6ace2167feca21729f26436e.BackColor =
+                                        t_NoOfSeats.BackColor =
                                             Color.FromArgb(255,
                                             255,
                                             236);
@@ -176,14 +176,14 @@ namespace GarlaNex
                                     {
                                         if (AppShared.Theme_Id == 6)
                                         {
-                                            ced0e3fea6ace2167feca21729f26436e.BackColor =
+                                            t_NoOfSeats.BackColor =
                                                 Color.WhiteSmoke;
                                         }
                                         else
                                         {
                                             if (AppShared.Theme_Id == 7)
                                             {
-                                                ced0e3fea6ace2167feca21729f26436e
+                                                t_NoOfSeats
                                                     .BackColor =
                                                     Color.FromArgb(255,
                                                     255,
@@ -194,7 +194,7 @@ namespace GarlaNex
                                                 if (AppShared.Theme_Id ==
                                                     9)
                                                 {
-                                                    ced0e3fea6ace2167feca21729f26436e
+                                                    t_NoOfSeats
                                                         .BackColor =
                                                         Color.FromArgb(255,
                                                         255,
@@ -205,7 +205,7 @@ namespace GarlaNex
                                                     if (AppShared.Theme_Id ==
                                                         15)
                                                     {
-                                                        ced0e3fea6ace2167feca21729f26436e
+                                                        t_NoOfSeats
                                                             .BackColor =
                                                             Color.WhiteSmoke;
                                                     }
@@ -220,20 +220,20 @@ namespace GarlaNex
                         {
                             // Both branches set ReadOnly to false, so the red "N/A" text stays
                             // editable.
-                            ced0e3fea6ace2167feca21729f26436e.Text =
+                            t_NoOfSeats.Text =
                                 "N/A";
-                            ced0e3fea6ace2167feca21729f26436e.ReadOnly =
+                            t_NoOfSeats.ReadOnly =
                                 false;
-                            ced0e3fea6ace2167feca21729f26436e.ForeColor =
+                            t_NoOfSeats.ForeColor =
                                 Color.White;
-                            ced0e3fea6ace2167feca21729f26436e.BackColor =
+                            t_NoOfSeats.BackColor =
                                 Color.Red;
                         }
                     }
 
-                    c29813e6aa6dd9505522500c606cb3336.Text =
+                    lblJourneyDateText.Text =
                         "";
-                    ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip
+                    sharedToolTip.SetToolTip
                         (cmb_RouteTimeCount,
                         "");
                 }
@@ -259,13 +259,13 @@ namespace GarlaNex
                 {
                     // Copy gives this form its own data set, so changes here do not alter the
                     // shared cache.
-                    c3849d5aa1cc71a80cc53a3ea2a38acd1 =
+                    dsRoutePickupDrop =
                         ITSCache.ds_RTPickUpDrop.
                         Copy();
                 }
                 else
                 {
-                    c3849d5aa1cc71a80cc53a3ea2a38acd1 =
+                    dsRoutePickupDrop =
                         AppShared.Decrypt_ReadXml
                             ("data\\ds_RTPickUpDrop.its");
                 }
@@ -286,17 +286,17 @@ namespace GarlaNex
         /// route data (table 2) and keeps the current service's time as the one to reselect. Runs
         /// on the LoadRouteTimes worker, so it touches no control.
         /// </summary>
-        private void c0e3d09e48f962e2028541381e260f8a6(int p_FromCityID, int p_ToCityID)
+        private void FillRouteTimeTable(int p_FromCityID, int p_ToCityID)
         {
-            c6ae1eea596d58743783f715d276e09da = c15802a782a8374846b6abddc2834cf94.RT_RouteTimeID;
-            DataTable dt = ceca1e8c285e48bf72d0f925ded3d9cc0.Clone();
-            if (c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables.Count > 2)
+            reselectRouteTimeID = selectedRouteVars.RT_RouteTimeID;
+            DataTable dt = dtRouteTimes.Clone();
+            if (dsRoutePickupDrop.Tables.Count > 2)
             {
-                DataTable routeTimes = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[2].Copy();
+                DataTable routeTimes = dsRoutePickupDrop.Tables[2].Copy();
                 routeTimes.DefaultView.RowFilter = "RTM_FromCityID=" + p_FromCityID + " AND RTM_ToCityID=" + p_ToCityID;
                 dt.Merge(routeTimes.DefaultView.ToTable(), false, MissingSchemaAction.Ignore);
             }
-            ceca1e8c285e48bf72d0f925ded3d9cc0 = dt;
+            dtRouteTimes = dt;
         }
     }
 }

@@ -30,7 +30,7 @@ namespace GarlaNex
         // Rights of the selected service's company.
         AppShared.AgentRights currentbook
         {
-            get { return cea57c95a1c5fbce8f0fcdf5dabcff346; }
+            get { return SelectedCompanyRights; }
         }
         DataTable dt_Cards = new DataTable();
         DataTable dt_GST = new DataTable();
@@ -1405,7 +1405,7 @@ namespace GarlaNex
                 // agent can retry.
                 enablePaxPanel(false, false);
                 isSearch(false);
-                EnableDisableFareDetails(c15802a782a8374846b6abddc2834cf94.CurrentAgentRIGHTS.AllowFareChange);
+                EnableDisableFareDetails(selectedRouteVars.CurrentAgentRIGHTS.AllowFareChange);
                 ApplyColorCode();
             }
         }
@@ -1555,7 +1555,7 @@ namespace GarlaNex
         private bool fct_fetchMailCities(PROP_SaveTicket oSave, out string strMailMsg)
         {
             strMailMsg = "";
-            DataTable dtStage = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            DataTable dtStage = dtRouteTimes.Copy();
             dtStage.DefaultView.RowFilter = "CM_CompanyID = " + oSave.CM_CompanyID + " And RT_RouteTimeID = " + oSave.RT_RouteTimeID
                 + " And RTM_FromCityID = " + oSave.RTM_FromCityID + " And RTM_ToCityID = " + oSave.RTM_ToCityID;
             if (dtStage.DefaultView.Count == 0)

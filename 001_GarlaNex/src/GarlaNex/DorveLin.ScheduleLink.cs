@@ -18,9 +18,9 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        StringBuilder c1fc6c089f3f473e695e9855363f9f97f = new StringBuilder();
-        string c4b9538677ab68a6f9ef459ac84f0c1ec;
-        DataTable cbbd0dfea8083bbf8241a81061da4a3cc = new DataTable();
+        StringBuilder cashDetailBuilder = new StringBuilder();
+        string linkColorCode;
+        DataTable dtScheduleLinkColor = new DataTable();
         #endregion
 
         #region "Control Event"
@@ -64,8 +64,8 @@ namespace GarlaNex
 
             // The tooltip title and text are set on every mouse enter, so a change to
             // CargoLabelText shows up on the next hover.
-            ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(79052);
-            ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(c01429d778e3678a5ca06b4a7465ed18e, AppShared.CargoLabelText);
+            sharedToolTip.ToolTipTitle = A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(79052);
+            sharedToolTip.SetToolTip(lnkCargoLogin, AppShared.CargoLabelText);
         }
 
         private void CargoLogin_MouseLeave(object sender, EventArgs e)
@@ -135,22 +135,22 @@ namespace GarlaNex
                     {
                         if (DT_LinkColor.Columns.Contains(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(79185)) == true)
                         {
-                            c4b9538677ab68a6f9ef459ac84f0c1ec = DT_LinkColor.Rows[A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47752)][A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(79185)].ToString();
+                            linkColorCode = DT_LinkColor.Rows[A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47752)][A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(79185)].ToString();
                         }
                         else
                         {
-                            c4b9538677ab68a6f9ef459ac84f0c1ec = "";
+                            linkColorCode = "";
                         }
                     }
                     else
                     {
-                        c4b9538677ab68a6f9ef459ac84f0c1ec = "";
+                        linkColorCode = "";
                     }
-                    if (c4b9538677ab68a6f9ef459ac84f0c1ec != "")
+                    if (linkColorCode != "")
                     {
                         // The stored value has a prefix character added before it is turned into a
                         // colour; the link colour is left unchanged when the value is empty.
-                        c13ef6ab7d11926f7adcdcda30d428536.LinkColor = AppShared.Hexa_ColorCode(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(5495) + c4b9538677ab68a6f9ef459ac84f0c1ec);
+                        BusScheduleLink.LinkColor = AppShared.Hexa_ColorCode(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(5495) + linkColorCode);
                     }
                 }
             }
@@ -168,7 +168,7 @@ namespace GarlaNex
             try
             {
                 DataTable dtBusScheduleSpan =new DataTable();
-                PROP_CurBookingVars CurBookingVars = cbd4fbc3c0f1d67baf51cc8fc7349e5dc();
+                PROP_CurBookingVars CurBookingVars = GetCurrentRouteDetails();
 
                 int CmpID = CurBookingVars.CM_CompanyID; int RouteID = CurBookingVars.RM_RouteID;
                 int RouteTimeID = CurBookingVars.RT_RouteTimeID; int CityID = CurBookingVars.RTM_FromCityID;
@@ -184,43 +184,43 @@ namespace GarlaNex
                 // The returned table is kept in a field because the block below reads its first
                 // row to build the link's Tag; GetLinkColor also sets the link colour as a side
                 // effect.
-                cbbd0dfea8083bbf8241a81061da4a3cc = GetLinkColor(CurBookingVars.BusMapUrl, CurBookingVars.CM_CompanyID, CurBookingVars.JM_JourneyStartDate.ToString(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(5362)));
+                dtScheduleLinkColor = GetLinkColor(CurBookingVars.BusMapUrl, CurBookingVars.CM_CompanyID, CurBookingVars.JM_JourneyStartDate.ToString(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(5362)));
 
                 // The start time is taken from the link's current Text before that Text is
                 // rewritten further down, so this read must stay ahead of the reassignment.
-                string BusStartTime = AppShared.SafeString(c13ef6ab7d11926f7adcdcda30d428536.Text.Split((char)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47768))[A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47772)]);
+                string BusStartTime = AppShared.SafeString(BusScheduleLink.Text.Split((char)A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47768))[A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47772)]);
                 // Tag is cleared first so that, when no colour row comes back, the encrypted Url
                 // below is built from an empty Tag rather than from the previous click's values.
-                c13ef6ab7d11926f7adcdcda30d428536.Tag = "";
+                BusScheduleLink.Tag = "";
 
-                if (cbbd0dfea8083bbf8241a81061da4a3cc.Rows.Count > A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47776))
+                if (dtScheduleLinkColor.Rows.Count > A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47776))
                 {
-                    DataRow dr = cbbd0dfea8083bbf8241a81061da4a3cc.Rows[A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47780)];
+                    DataRow dr = dtScheduleLinkColor.Rows[A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47780)];
 
                     // Tag is assembled as one delimited string, each field followed by the same
                     // separator; the order of fields is the order the receiving page reads them
                     // in, so fields must not be reordered or dropped.
-                    c13ef6ab7d11926f7adcdcda30d428536.Tag = AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52132)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898)
+                    BusScheduleLink.Tag = AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52132)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898)
                    + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52145)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898)
                    + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52164)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898);
 
-                    c13ef6ab7d11926f7adcdcda30d428536.Tag = c13ef6ab7d11926f7adcdcda30d428536.Tag
+                    BusScheduleLink.Tag = BusScheduleLink.Tag
                    + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52187)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898)
                    + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52212)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898)
                    + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52221)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898);
 
-                    c13ef6ab7d11926f7adcdcda30d428536.Tag = c13ef6ab7d11926f7adcdcda30d428536.Tag
+                    BusScheduleLink.Tag = BusScheduleLink.Tag
                    + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52238)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898)
                    + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52257)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898)
                    + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52268)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898);
 
-                    c13ef6ab7d11926f7adcdcda30d428536.Tag = c13ef6ab7d11926f7adcdcda30d428536.Tag
+                    BusScheduleLink.Tag = BusScheduleLink.Tag
                    + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52285)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898)
                    + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52117)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898);
 
                     // The last group adds a value from the schedule row and the current company,
                     // branch and branch user ids; the final field has no trailing separator.
-                    c13ef6ab7d11926f7adcdcda30d428536.Tag = c13ef6ab7d11926f7adcdcda30d428536.Tag
+                    BusScheduleLink.Tag = BusScheduleLink.Tag
                    + AppShared.SafeString(dtBusScheduleSpan.Rows[A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47912)][A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(79302)]) + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898)
                    + AppShared.Company_Id + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898)
                    + AppShared.Branch_Id + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898) + AppShared.Branch_User_Id;
@@ -228,7 +228,7 @@ namespace GarlaNex
                     // Text is rebuilt from the start time read above plus one field from the
                     // colour row, and the tooltip on mouse enter shows whatever Text holds at that
                     // time.
-                    c13ef6ab7d11926f7adcdcda30d428536.Text = BusStartTime + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52321) + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52117)]);
+                    BusScheduleLink.Text = BusStartTime + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52321) + AppShared.SafeString(dr[A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(52117)]);
 
                 }
                 
@@ -239,7 +239,7 @@ namespace GarlaNex
                 // The whole Tag is encrypted with the SMS key and then passed through the same
                 // character replacements used in GetLinkColor, so the cipher text can travel
                 // inside a URL path or query.
-                string Url = AppShared.EncryptString(AppShared.SafeString(c13ef6ab7d11926f7adcdcda30d428536.Tag), AppShared.SMS_Key);
+                string Url = AppShared.EncryptString(AppShared.SafeString(BusScheduleLink.Tag), AppShared.SMS_Key);
 
                 Url = Url.Replace(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(5468), A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(5471));
                 Url = Url.Replace(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(5452), A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(5478));
@@ -271,10 +271,10 @@ namespace GarlaNex
         {
             this.Cursor = System.Windows.Forms.Cursors.Hand;
 
-            ccc6262f1d987cc0630e9ce0d25c20180.ToolTipTitle = A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(79372);
+            sharedToolTip.ToolTipTitle = A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(79372);
             // The tooltip shows the link's current Text, which the click handler rewrites to
             // include the start time and one more field.
-            ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(c13ef6ab7d11926f7adcdcda30d428536, c13ef6ab7d11926f7adcdcda30d428536.Text);
+            sharedToolTip.SetToolTip(BusScheduleLink, BusScheduleLink.Text);
         }
 
         private void BusScheduleLink_MouseLeave(object sender, EventArgs e)
@@ -282,7 +282,7 @@ namespace GarlaNex
             this.Cursor = System.Windows.Forms.Cursors.Default;
             // Clearing the tooltip text on leave removes the tip until the next mouse enter sets
             // it again.
-            ccc6262f1d987cc0630e9ce0d25c20180.SetToolTip(c13ef6ab7d11926f7adcdcda30d428536, "");
+            sharedToolTip.SetToolTip(BusScheduleLink, "");
         }
         
         #endregion "Local Function"
@@ -297,7 +297,7 @@ namespace GarlaNex
         private void BusScheduleLink_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Shows the colour legend panel; nothing in this handler hides it again.
-            c14929dda5f6555e7ab948d5caabd3318.Visible = A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47944) != 0;
+            pnlColorLegend.Visible = A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47944) != 0;
         }
 
         /// <summary>
@@ -309,14 +309,14 @@ namespace GarlaNex
         {
             try
             {
-                if (c1fc6c089f3f473e695e9855363f9f97f.Length > A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47948)) 
+                if (cashDetailBuilder.Length > A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47948)) 
                 {
-                    c1fc6c089f3f473e695e9855363f9f97f.Append(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898));
+                    cashDetailBuilder.Append(A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(24898));
                 }
 
                 StringBuilder sbCashDetails;
 
-                sbCashDetails = c1fc6c089f3f473e695e9855363f9f97f.Append(strHeading + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(3578) + strValue);
+                sbCashDetails = cashDetailBuilder.Append(strHeading + A.c6e6a5cdd1d5ade6d899854c48e6b0d6b.c7047b0bb41c4073519622d543cb0cb23(3578) + strValue);
             }
             catch (Exception ex)
             {

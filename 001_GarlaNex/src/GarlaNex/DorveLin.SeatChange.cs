@@ -561,7 +561,7 @@ namespace GarlaNex
         /// </summary>
         private void AssignArrangementFromLayout(bool p_ShowDragSeat, bool p_ApplyColors = false)
         {
-            BusArrangement(c81c4ed73547a08f9719833ebc84d5f47, ccb637d27e3704a558a6a01442afab287, c15802a782a8374846b6abddc2834cf94.MainArragementID, true);
+            BusArrangement(pnlSeatChart1, pnlSeatChart2, selectedRouteVars.MainArragementID, true);
             setAllMenu(true, p_ShowDragSeat);
             if (p_ApplyColors)
             {

@@ -9,11 +9,11 @@ namespace GarlaNex
     public partial class DorveLin:Form
     {
         #region Fields
-        int c5da971e98ba0066f98903b1ad3f73c81;
-        string c7aadcef43633e9be933c6205d65aaecc;
-        int c92a4b3e21a6f881135336ba7e14ef633;
-        string[] cdc3919e5eed8790c43ba321654d9b4c7;
-        bool cfac1803de94c7355b2bb223b8ff265a5;
+        int blankSeatCount;
+        string availableSeatCount;
+        int bookedSeatCount;
+        string[] chartForeColors;
+        bool isFiftySeatsBlank;
         #endregion
 
         #region Show Panel
@@ -47,7 +47,7 @@ namespace GarlaNex
                     {
                         // Leaves only the seat-type rows of the current main arrangement, so the
                         // seat_no filters below look up seats of this bus layout only.
-                        ardtAvailColors.DefaultView.RowFilter = "Main_Chart_ID = " + c15802a782a8374846b6abddc2834cf94.MainArragementID + "";
+                        ardtAvailColors.DefaultView.RowFilter = "Main_Chart_ID = " + selectedRouteVars.MainArragementID + "";
                         ardtAvailColors = ardtAvailColors.DefaultView.ToTable();
                     }
                 }
@@ -59,12 +59,12 @@ namespace GarlaNex
                 Show_Busy_Symbol(AppShared.BlankSeatColor);
 
                 #region Get Resets
-                Control.ControlCollection cntrls = this.cf7040c0dbdb1a0a666ec969e16680968.Controls;
+                Control.ControlCollection cntrls = this.pnlCurrentSeatChart.Controls;
                 #region ApplyColorCode                
                 _ClearAllStuff(paraDtAppplyColor);
                 // Cleared before rebuilding, so an empty booking table leaves this list null and
                 // not holding the previous trip's colours.
-                cdc3919e5eed8790c43ba321654d9b4c7 = null;
+                chartForeColors = null;
 
                 #region Get Arraigned Color List
                 try
@@ -84,7 +84,7 @@ namespace GarlaNex
 
                         if (arDt.Rows.Count > 0)
                         {
-                            cdc3919e5eed8790c43ba321654d9b4c7 = new string[arDt.Rows.Count];
+                            chartForeColors = new string[arDt.Rows.Count];
                         }
                         for (int l = 0; l < arDt.Rows.Count; l++)
                         {
@@ -95,7 +95,7 @@ namespace GarlaNex
                             colorNeed +=(AppShared.SafeString(arDt.Rows[l]["CM_IsBold"]));
                             // Compares only the fore colour; the combined back, fore and bold
                             // string built above takes no part in the check.
-                            foreach (string myItemColor in cdc3919e5eed8790c43ba321654d9b4c7)
+                            foreach (string myItemColor in chartForeColors)
                             {
                                 if (AppShared.SafeString(arDt.Rows[l]["CM_ForeColor"]) == myItemColor)
                                 {
@@ -105,7 +105,7 @@ namespace GarlaNex
                             }
                             if (flg == true)
                             {
-                                cdc3919e5eed8790c43ba321654d9b4c7[l] = AppShared.SafeString(arDt.Rows[l]["CM_ForeColor"]);                                    
+                                chartForeColors[l] = AppShared.SafeString(arDt.Rows[l]["CM_ForeColor"]);                                    
                             }
                         }
                     }
@@ -121,7 +121,7 @@ namespace GarlaNex
                 paraDtAppplyColor.DefaultView.RowFilter = "";
                 paraDtAppplyColor = paraDtAppplyColor.DefaultView.ToTable();
                 // Booked count restarts at zero here and is set to the row count further down.
-                c92a4b3e21a6f881135336ba7e14ef633 = 0;
+                bookedSeatCount = 0;
                 string dispStr = "";
                
 
@@ -327,7 +327,7 @@ namespace GarlaNex
                 #region Cleaning the Seat Color Which are not used
                 // Booked count is the number of booking rows, so a seat with two rows counts
                 // twice.
-                c92a4b3e21a6f881135336ba7e14ef633 = paraDtAppplyColor.Rows.Count;
+                bookedSeatCount = paraDtAppplyColor.Rows.Count;
                 DataTable arAllSeat = new DataTable();
                 arAllSeat = ardtAvailColors.Copy();
                 // With no bookings the paint pass did nothing, so BCM cells are hidden here by
@@ -336,7 +336,7 @@ namespace GarlaNex
                 {
                     for (int l = 0; l < arAllSeat.Rows.Count; l++)
                     {
-                        foreach (Control all in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+                        foreach (Control all in pnlCurrentSeatChart.Controls)
                         {
                             if (all is Button)
                             {
@@ -359,38 +359,38 @@ namespace GarlaNex
 
                 // Counts visible buttons still in the blank chart colour; White is set only later,
                 // so the count runs before that.
-                c5da971e98ba0066f98903b1ad3f73c81 = 0;
-                foreach (Control all in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+                blankSeatCount = 0;
+                foreach (Control all in pnlCurrentSeatChart.Controls)
                 {
                     if (all is Button)
                     {
                         if (((all as Button).BackColor == AppShared.ChartSeatBackColor) && (all as Button).Visible==true)
                         {
-                            c5da971e98ba0066f98903b1ad3f73c81++;
+                            blankSeatCount++;
                         }
                     }
                 }
                 // Set true only when exactly 50 blank seats remain.
-                cfac1803de94c7355b2bb223b8ff265a5 = ((c5da971e98ba0066f98903b1ad3f73c81) == 50);
+                isFiftySeatsBlank = ((blankSeatCount) == 50);
                 #endregion ApplyColorCode
-                c889435c2010ec9c8a2444065677a5ed6.Text = "Available: " + c7aadcef43633e9be933c6205d65aaecc;
-                c29d02828babfbec7844281aacf30550e.Text = "Booked: " + c92a4b3e21a6f881135336ba7e14ef633;
+                txtAvailableSeats.Text = "Available: " + availableSeatCount;
+                txtBookedSeats.Text = "Booked: " + bookedSeatCount;
                 // Shows 50 as the total when no blank seats were counted.
-                ce206eca5df11b8e6359c87059e74e37d.Text = "Total: " + (c5da971e98ba0066f98903b1ad3f73c81 <= 0 ? 50 : c5da971e98ba0066f98903b1ad3f73c81);
-                SetReturnInMarkers(c15802a782a8374846b6abddc2834cf94.CM_CompanyID, paraDtAppplyColor);
+                txtTotalSeats.Text = "Total: " + (blankSeatCount <= 0 ? 50 : blankSeatCount);
+                SetReturnInMarkers(selectedRouteVars.CM_CompanyID, paraDtAppplyColor);
 
                 // Lets the new colours and labels draw before the panel is raised and enabled.
                 Application.DoEvents();
 
-                cf7040c0dbdb1a0a666ec969e16680968.BringToFront();
+                pnlCurrentSeatChart.BringToFront();
                 // On the main arrangement every button is enabled and visible blank seats turn
                 // white; on any other plan every button is disabled and white seats go back to the
                 // blank colour.
                 if(CheckIsMainArrangement_Plan())
                 {
-                    c81c4ed73547a08f9719833ebc84d5f47.Enabled = true;
-                    ccb637d27e3704a558a6a01442afab287.Enabled = true;
-                    foreach (Control all in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+                    pnlSeatChart1.Enabled = true;
+                    pnlSeatChart2.Enabled = true;
+                    foreach (Control all in pnlCurrentSeatChart.Controls)
                     {
                         if (all is Button)
                         {
@@ -407,9 +407,9 @@ namespace GarlaNex
                 }
                 else
                 {
-                    c81c4ed73547a08f9719833ebc84d5f47.Enabled = false;
-                    ccb637d27e3704a558a6a01442afab287.Enabled = false;
-                    foreach (Control all in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+                    pnlSeatChart1.Enabled = false;
+                    pnlSeatChart2.Enabled = false;
+                    foreach (Control all in pnlCurrentSeatChart.Controls)
                     {
                         if (all is Button)
                         {
@@ -440,14 +440,14 @@ namespace GarlaNex
         /// </summary>
         private void Show_Busy_Symbol(Color busyColor)
         {
-            foreach (Control all in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+            foreach (Control all in pnlCurrentSeatChart.Controls)
             {
                 if (all is Button)
                 {
                     all.BackColor = busyColor;
                 }
             }
-            cf7040c0dbdb1a0a666ec969e16680968.Refresh();
+            pnlCurrentSeatChart.Refresh();
         }
 
         /// <summary>
@@ -456,14 +456,14 @@ namespace GarlaNex
         /// </summary>
         private void _ClearAllStuff(DataTable paraDtBooked)
         {
-            foreach (Control all in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+            foreach (Control all in pnlCurrentSeatChart.Controls)
             {
                 if (all is Label && all.Name.StartsWith("lblCLUB"))
                 {
                     all.Visible = false;
                 }
             }
-            c7aadcef43633e9be933c6205d65aaecc = (SeatCount - paraDtBooked.Rows.Count).ToString();
+            availableSeatCount = (SeatCount - paraDtBooked.Rows.Count).ToString();
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace GarlaNex
         /// </summary>
         private bool CheckIsMainArrangement_Plan()
         {
-            return seats.Rows.Count > 0 && AppShared.ConvertToInt32(seats.Rows[0]["BAM_ArrangementID"]) == c15802a782a8374846b6abddc2834cf94.MainArragementID;
+            return seats.Rows.Count > 0 && AppShared.ConvertToInt32(seats.Rows[0]["BAM_ArrangementID"]) == selectedRouteVars.MainArragementID;
         }
         #endregion Seat Panel Helpers
     }

@@ -8,10 +8,10 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        string[] c59ad65836ce2d1b17e13140303d9ca0e;
-        string[] c6074fa915c626e80cfcc52bfe80996f3;
-        string[] c6e1ba3ce430220fa2964e8d50e421e4b;
-        string[] c89fd228cb672d6a2219c069b47e12a7f;
+        string[] seatSlotOptions;
+        string[] seatSlotCategories;
+        string[] seatSlotNos;
+        string[] lockedSeats;
         #endregion
 
         private int FillTextBox(string sourceCtrl, string buttonString, int lastTextboxIndex)
@@ -20,65 +20,65 @@ namespace GarlaNex
             {
                 // Slots are spaced 8 apart and slot 0 is never used, so this only checks that one
                 // more slot fits at the current index.
-                if (lastTextboxIndex <= c6e1ba3ce430220fa2964e8d50e421e4b.Length - 8)
+                if (lastTextboxIndex <= seatSlotNos.Length - 8)
                 {
                     buttonString = buttonString.Trim();
                     // Each of the six category controls is tested on its own. If several share the
                     // same Tag, the seat is written once per match and the index moves by 8 each
                     // time.
-                    if (AppShared.SafeString(c886f00ed8bd72b0044fad0ba8cef849b.Tag) == sourceCtrl)
+                    if (AppShared.SafeString(txtSTax.Tag) == sourceCtrl)
                     {
-                        c6e1ba3ce430220fa2964e8d50e421e4b[lastTextboxIndex] = buttonString;
+                        seatSlotNos[lastTextboxIndex] = buttonString;
                         // The label is the category's own text. When that text is "ADULT" or
                         // blank, the label comes from the paired control's trimmed text instead.
-                        c375282adec48c7ac4c5482c0a9d0227c[lastTextboxIndex] = (c886f00ed8bd72b0044fad0ba8cef849b.Text != "ADULT" && c886f00ed8bd72b0044fad0ba8cef849b.Text.Trim() != "") ? c886f00ed8bd72b0044fad0ba8cef849b.Text : cfd37a142f914ce5e13e843f9293e6275.Text.Trim();
-                        c6074fa915c626e80cfcc52bfe80996f3[lastTextboxIndex] = sourceCtrl;
+                        seatSlotFares[lastTextboxIndex] = (txtSTax.Text != "ADULT" && txtSTax.Text.Trim() != "") ? txtSTax.Text : txtFareAmount.Text.Trim();
+                        seatSlotCategories[lastTextboxIndex] = sourceCtrl;
                         lastTextboxIndex += 8;
                     }
-                    if (AppShared.SafeString(c97305c24bc034428b12ec2e3ec055fe9.Tag) == sourceCtrl)
+                    if (AppShared.SafeString(txtGBSTax.Tag) == sourceCtrl)
                     {
-                        c6e1ba3ce430220fa2964e8d50e421e4b[lastTextboxIndex] = buttonString;
-                        c375282adec48c7ac4c5482c0a9d0227c[lastTextboxIndex] = (c97305c24bc034428b12ec2e3ec055fe9.Text != "ADULT" && c97305c24bc034428b12ec2e3ec055fe9.Text.Trim() != "") ? c97305c24bc034428b12ec2e3ec055fe9.Text : c633dc173cfe8716ef6406bb2fb7ed290.Text.Trim();
-                        c6074fa915c626e80cfcc52bfe80996f3[lastTextboxIndex] = sourceCtrl;
+                        seatSlotNos[lastTextboxIndex] = buttonString;
+                        seatSlotFares[lastTextboxIndex] = (txtGBSTax.Text != "ADULT" && txtGBSTax.Text.Trim() != "") ? txtGBSTax.Text : txtTCAmount.Text.Trim();
+                        seatSlotCategories[lastTextboxIndex] = sourceCtrl;
                         lastTextboxIndex += 8;
                     }
-                    if (AppShared.SafeString(c684c50b5796039b57cda93f9c2dbad77.Tag) == sourceCtrl)
+                    if (AppShared.SafeString(txtTempleTax.Tag) == sourceCtrl)
                     {
-                        c6e1ba3ce430220fa2964e8d50e421e4b[lastTextboxIndex] = buttonString;
-                        c375282adec48c7ac4c5482c0a9d0227c[lastTextboxIndex] = (c684c50b5796039b57cda93f9c2dbad77.Text != "ADULT" && c684c50b5796039b57cda93f9c2dbad77.Text.Trim() != "") ? c684c50b5796039b57cda93f9c2dbad77.Text : ce87f1e114c80737769d9dc3fd3d219e0.Text.Trim();
-                        c6074fa915c626e80cfcc52bfe80996f3[lastTextboxIndex] = sourceCtrl;
+                        seatSlotNos[lastTextboxIndex] = buttonString;
+                        seatSlotFares[lastTextboxIndex] = (txtTempleTax.Text != "ADULT" && txtTempleTax.Text.Trim() != "") ? txtTempleTax.Text : txtServiceCharges.Text.Trim();
+                        seatSlotCategories[lastTextboxIndex] = sourceCtrl;
                         lastTextboxIndex += 8;
                     }
-                    if (AppShared.SafeString(cfd37a142f914ce5e13e843f9293e6275.Tag) == sourceCtrl)
+                    if (AppShared.SafeString(txtFareAmount.Tag) == sourceCtrl)
                     {
-                        c6e1ba3ce430220fa2964e8d50e421e4b[lastTextboxIndex] = buttonString;
-                        c375282adec48c7ac4c5482c0a9d0227c[lastTextboxIndex] = (cfd37a142f914ce5e13e843f9293e6275.Text != "ADULT" && cfd37a142f914ce5e13e843f9293e6275.Text.Trim() != "") ? cfd37a142f914ce5e13e843f9293e6275.Text : c886f00ed8bd72b0044fad0ba8cef849b.Text.Trim();
-                        c6074fa915c626e80cfcc52bfe80996f3[lastTextboxIndex] = sourceCtrl;
+                        seatSlotNos[lastTextboxIndex] = buttonString;
+                        seatSlotFares[lastTextboxIndex] = (txtFareAmount.Text != "ADULT" && txtFareAmount.Text.Trim() != "") ? txtFareAmount.Text : txtSTax.Text.Trim();
+                        seatSlotCategories[lastTextboxIndex] = sourceCtrl;
                         lastTextboxIndex += 8;
                     }
-                    if (AppShared.SafeString(c633dc173cfe8716ef6406bb2fb7ed290.Tag) == sourceCtrl)
+                    if (AppShared.SafeString(txtTCAmount.Tag) == sourceCtrl)
                     {
-                        c6e1ba3ce430220fa2964e8d50e421e4b[lastTextboxIndex] = buttonString;
+                        seatSlotNos[lastTextboxIndex] = buttonString;
                         // This is the same rule as the other branches written the other way round:
                         // "ADULT" or blank falls back to the paired control.
-                        c375282adec48c7ac4c5482c0a9d0227c[lastTextboxIndex] = (c633dc173cfe8716ef6406bb2fb7ed290.Text == "ADULT" || c633dc173cfe8716ef6406bb2fb7ed290.Text.Trim() == "") ? c97305c24bc034428b12ec2e3ec055fe9.Text.Trim() : c633dc173cfe8716ef6406bb2fb7ed290.Text;
-                        c6074fa915c626e80cfcc52bfe80996f3[lastTextboxIndex] = sourceCtrl;
+                        seatSlotFares[lastTextboxIndex] = (txtTCAmount.Text == "ADULT" || txtTCAmount.Text.Trim() == "") ? txtGBSTax.Text.Trim() : txtTCAmount.Text;
+                        seatSlotCategories[lastTextboxIndex] = sourceCtrl;
                         lastTextboxIndex += 8;
                     }
-                    if (AppShared.SafeString(ce87f1e114c80737769d9dc3fd3d219e0.Tag) == sourceCtrl)
+                    if (AppShared.SafeString(txtServiceCharges.Tag) == sourceCtrl)
                     {
-                        c6e1ba3ce430220fa2964e8d50e421e4b[lastTextboxIndex] = buttonString;
-                        c375282adec48c7ac4c5482c0a9d0227c[lastTextboxIndex] = (ce87f1e114c80737769d9dc3fd3d219e0.Text != "ADULT" && ce87f1e114c80737769d9dc3fd3d219e0.Text.Trim() != "") ? ce87f1e114c80737769d9dc3fd3d219e0.Text : c684c50b5796039b57cda93f9c2dbad77.Text.Trim();
-                        c6074fa915c626e80cfcc52bfe80996f3[lastTextboxIndex] = sourceCtrl;
+                        seatSlotNos[lastTextboxIndex] = buttonString;
+                        seatSlotFares[lastTextboxIndex] = (txtServiceCharges.Text != "ADULT" && txtServiceCharges.Text.Trim() != "") ? txtServiceCharges.Text : txtTempleTax.Text.Trim();
+                        seatSlotCategories[lastTextboxIndex] = sourceCtrl;
                         lastTextboxIndex += 8;
                     }
                     // A fresh array the same size as the seat array is built, so option values
                     // from an earlier call are dropped each time.
-                    c59ad65836ce2d1b17e13140303d9ca0e = new string[c6e1ba3ce430220fa2964e8d50e421e4b.Length];
+                    seatSlotOptions = new string[seatSlotNos.Length];
                     // The first panel is used only when the checkbox is unchecked and the setting
                     // does not allow fetching all passenger details. Every other combination uses
                     // the second panel.
-                    Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
+                    Panel panel = ((!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
                     // The option pass keeps its own index from slot 8, so the returned index is
                     // the next seat slot.
                     int optionIndex = 8;
@@ -95,7 +95,7 @@ namespace GarlaNex
                         {
                             // SelectedItem is read without a null check. A combo with nothing
                             // selected throws here, and the exception is caught and logged below.
-                            c59ad65836ce2d1b17e13140303d9ca0e[optionIndex] = ((array[0] as ComboBox).SelectedItem.ToString());
+                            seatSlotOptions[optionIndex] = ((array[0] as ComboBox).SelectedItem.ToString());
                             optionIndex += 8;
                         }
                     }
@@ -114,11 +114,11 @@ namespace GarlaNex
         {
             try
             {
-                Control.ControlCollection controls = cf7040c0dbdb1a0a666ec969e16680968.Controls;
+                Control.ControlCollection controls = pnlCurrentSeatChart.Controls;
                 // Earlier highlights are cleared before the counts are rebuilt.
                 ClearUnlockedSeat();
                 // This starts at 8 with a stride of 8, matching the slots written by FillTextBox.
-                for (int j = 8; j < c6e1ba3ce430220fa2964e8d50e421e4b.Length; j += 8)
+                for (int j = 8; j < seatSlotNos.Length; j += 8)
                 {
                     foreach (Control item in controls)
                     {
@@ -135,51 +135,51 @@ namespace GarlaNex
                         text = text.ToString().Replace("F\r\n", "");
                         // The null test runs after the equality test. A null slot cannot match a
                         // button's text anyway.
-                        if (text == c6e1ba3ce430220fa2964e8d50e421e4b[j] && c6e1ba3ce430220fa2964e8d50e421e4b[j] != null)
+                        if (text == seatSlotNos[j] && seatSlotNos[j] != null)
                         {
                             // Characters 3–4 of the button name are taken as the category code
                             // that is compared with each category's Tag. This throws if a button
                             // name is shorter than 5 characters.
                             string text2 = (item as Button).Name.Substring(3, 2);
-                            if (text2 == AppShared.SafeString(c886f00ed8bd72b0044fad0ba8cef849b.Tag))
+                            if (text2 == AppShared.SafeString(txtSTax.Tag))
                             {
                                 // The counter label's text is parsed, incremented and written
                                 // back, so the counts add up across calls unless they are reset
                                 // elsewhere.
-                                int num = AppShared.ConvertToInt32(cb13abf58215fa60393cd4c297ca23aa3.Text.ToString()) + 1;
-                                cb13abf58215fa60393cd4c297ca23aa3.Text = num.ToString();
+                                int num = AppShared.ConvertToInt32(chkSTaxSeatCount.Text.ToString()) + 1;
+                                chkSTaxSeatCount.Text = num.ToString();
                                 // The break leaves the button loop after the first matching
                                 // category, so each stored seat is counted at most once.
                                 break;
                             }
-                            if (text2 == AppShared.SafeString(c97305c24bc034428b12ec2e3ec055fe9.Tag))
+                            if (text2 == AppShared.SafeString(txtGBSTax.Tag))
                             {
-                                int num = AppShared.ConvertToInt32(cdc9bf561b2ea3a761554e54961c0b85a.Text.ToString()) + 1;
-                                cdc9bf561b2ea3a761554e54961c0b85a.Text = num.ToString();
+                                int num = AppShared.ConvertToInt32(txtGBSTaxSeatCount.Text.ToString()) + 1;
+                                txtGBSTaxSeatCount.Text = num.ToString();
                                 break;
                             }
-                            if (text2 == AppShared.SafeString(c684c50b5796039b57cda93f9c2dbad77.Tag))
+                            if (text2 == AppShared.SafeString(txtTempleTax.Tag))
                             {
-                                int num = AppShared.ConvertToInt32(c8f1699a5377fcf86e9637998101ef4df.Text.ToString()) + 1;
-                                c8f1699a5377fcf86e9637998101ef4df.Text = num.ToString();
+                                int num = AppShared.ConvertToInt32(txtTempleTaxSeatCount.Text.ToString()) + 1;
+                                txtTempleTaxSeatCount.Text = num.ToString();
                                 break;
                             }
-                            if (text2 == AppShared.SafeString(cfd37a142f914ce5e13e843f9293e6275.Tag))
+                            if (text2 == AppShared.SafeString(txtFareAmount.Tag))
                             {
-                                int num = AppShared.ConvertToInt32(c6f162b6ae20c7e289f3cecb9f6617c74.Text.ToString()) + 1;
-                                c6f162b6ae20c7e289f3cecb9f6617c74.Text = num.ToString();
+                                int num = AppShared.ConvertToInt32(txtFareSeatCount.Text.ToString()) + 1;
+                                txtFareSeatCount.Text = num.ToString();
                                 break;
                             }
-                            if (text2 == AppShared.SafeString(c633dc173cfe8716ef6406bb2fb7ed290.Tag))
+                            if (text2 == AppShared.SafeString(txtTCAmount.Tag))
                             {
-                                int num = AppShared.ConvertToInt32(c41811119dae772e166ead3cd7a09fc97.Text.ToString()) + 1;
-                                c41811119dae772e166ead3cd7a09fc97.Text = num.ToString();
+                                int num = AppShared.ConvertToInt32(txtTCAmountSeatCount.Text.ToString()) + 1;
+                                txtTCAmountSeatCount.Text = num.ToString();
                                 break;
                             }
-                            if (text2 == AppShared.SafeString(ce87f1e114c80737769d9dc3fd3d219e0.Tag))
+                            if (text2 == AppShared.SafeString(txtServiceCharges.Tag))
                             {
-                                int num = AppShared.ConvertToInt32(c6e123613b55e20f13b2baf92ae66cce7.Text.ToString()) + 1;
-                                c6e123613b55e20f13b2baf92ae66cce7.Text = num.ToString();
+                                int num = AppShared.ConvertToInt32(txtServiceChargesSeatCount.Text.ToString()) + 1;
+                                txtServiceChargesSeatCount.Text = num.ToString();
                                 break;
                             }
                         }
@@ -200,7 +200,7 @@ namespace GarlaNex
         {
             try
             {
-                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
+                Panel panel = ((!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
                 foreach (Control control in panel.Controls)
                 {
                     if (control is TextBox)
@@ -224,10 +224,10 @@ namespace GarlaNex
             {
                 // The number of seats is read from the seat-count field. Non-numeric text gives
                 // whatever ConvertToInt32 returns for it.
-                int seatCapacity = AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text.ToString());
-                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
-                c89fd228cb672d6a2219c069b47e12a7f = LoadLockedSeat(seatCapacity, panel, "");
-                Control.ControlCollection controls = cf7040c0dbdb1a0a666ec969e16680968.Controls;
+                int seatCapacity = AppShared.ConvertToInt32(t_NoOfSeats.Text.ToString());
+                Panel panel = ((!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
+                lockedSeats = LoadLockedSeat(seatCapacity, panel, "");
+                Control.ControlCollection controls = pnlCurrentSeatChart.Controls;
                 Control.ControlCollection controls2 = panel.Controls;
                 foreach (Control item in controls)
                 {
@@ -237,7 +237,7 @@ namespace GarlaNex
                     }
                     // Buttons that still show the locked colour are reset to the chart colours
                     // first, so seats that are no longer locked lose their highlight.
-                    if ((item as Button).BackColor == ce9cce097917ad3ddd47a4f865ebe2437)
+                    if ((item as Button).BackColor == lockedSeatColor)
                     {
                         (item as Button).BackColor = AppShared.ChartSeatBackColor;
                         (item as Button).ForeColor = Color.Black;
@@ -248,7 +248,7 @@ namespace GarlaNex
                 {
                     // One locked-seat entry is consumed per passenger TextBox. Once the array is
                     // used up, the remaining textboxes are skipped.
-                    if (!(item2 is TextBox) || num >= c89fd228cb672d6a2219c069b47e12a7f.Length)
+                    if (!(item2 is TextBox) || num >= lockedSeats.Length)
                     {
                         continue;
                     }
@@ -260,27 +260,27 @@ namespace GarlaNex
                         }
                         // For an empty entry, no button is coloured. The else branch still moves
                         // the index on so the next passenger reads the next slot.
-                        if (c89fd228cb672d6a2219c069b47e12a7f[num] != "")
+                        if (lockedSeats[num] != "")
                         {
                             string text = ((item3 as Button).Text.ToString());
                             text = text.ToString().Replace("O\r\n", "");
                             text = text.ToString().Replace("S\r\n", "");
                             text = text.ToString().Replace("F\r\n", "");
-                            if (text == c89fd228cb672d6a2219c069b47e12a7f[num])
+                            if (text == lockedSeats[num])
                             {
-                                (item3 as Button).BackColor = ce9cce097917ad3ddd47a4f865ebe2437;
+                                (item3 as Button).BackColor = lockedSeatColor;
                                 (item3 as Button).ForeColor = Color.White;
                                 // When the first panel is in use the index moves by 8, otherwise
                                 // by 1. It moves only when a matching button was found. If no
                                 // button matches, the same entry is tried again for the next
                                 // TextBox.
-                                num = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? (num + 8) : (num + 1));
+                                num = ((!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? (num + 8) : (num + 1));
                                 break;
                             }
                         }
                         else
                         {
-                            num = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? (num + 8) : (num + 1));
+                            num = ((!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? (num + 8) : (num + 1));
                             break;
                         }
                     }
@@ -296,17 +296,17 @@ namespace GarlaNex
         {
             try
             {
-                int seat = AppShared.ConvertToInt32(ced0e3fea6ace2167feca21729f26436e.Text.ToString());
+                int seat = AppShared.ConvertToInt32(t_NoOfSeats.Text.ToString());
                 // This is the number of controls that make up one passenger row in the selected
                 // panel: 8 for the first panel, 1 for the second.
-                int num = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? 8 : 1);
-                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
+                int num = ((!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? 8 : 1);
+                Panel panel = ((!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
                 Control.ControlCollection controls = panel.Controls;
                 int controlIndex = panel.Controls.IndexOf(cnt);
                 int num2 = controlIndex;
                 // This is the last control index in bold range. For example, 3 seats with a stride
                 // of 8 gives 3*8-1 = 23.
-                int num3 = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? (seat * 8) : (seat * 1)) - 1;
+                int num3 = ((!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? (seat * 8) : (seat * 1)) - 1;
                 foreach (Control item in controls)
                 {
                     int num4 = panel.Controls.IndexOf(item);
@@ -341,7 +341,7 @@ namespace GarlaNex
         {
             try
             {
-                Panel panel = ((!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
+                Panel panel = ((!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? pnl_currentBookingSeats : pnl_multiSeat);
                 // Focus moves backwards: first 5 controls before ctrIndex, then in steps of 9.
                 // Only visible TextBox or ComboBox controls are accepted.
                 ctrIndex -= 5;
@@ -365,13 +365,13 @@ namespace GarlaNex
                 }
                 // If no control qualifies, focus falls back to the seat-count field when the first
                 // panel is in use, and otherwise to another form field.
-                if (!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail)
+                if (!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail)
                 {
-                    ced0e3fea6ace2167feca21729f26436e.Focus();
+                    t_NoOfSeats.Focus();
                 }
                 else
                 {
-                    c7662f4fa7a762ca83547d8be0f289ac3.Focus();
+                    t_PassengerName.Focus();
                 }
             }
             catch (Exception ex)
@@ -385,14 +385,14 @@ namespace GarlaNex
         /// </summary>
         private void ClearUnlockedSeat()
         {
-            foreach (Control item in cf7040c0dbdb1a0a666ec969e16680968.Controls)
+            foreach (Control item in pnlCurrentSeatChart.Controls)
             {
-                if (!(item is Button) || item.BackColor != ce9cce097917ad3ddd47a4f865ebe2437)
+                if (!(item is Button) || item.BackColor != lockedSeatColor)
                 {
                     continue;
                 }
                 string text = item.Text.Replace("O\r\n", "").Replace("S\r\n", "").Replace("F\r\n", "");
-                if (Array.IndexOf(c6e1ba3ce430220fa2964e8d50e421e4b, text) < 0)
+                if (Array.IndexOf(seatSlotNos, text) < 0)
                 {
                     item.BackColor = AppShared.ChartSeatBackColor;
                     item.ForeColor = Color.Black;
@@ -406,7 +406,7 @@ namespace GarlaNex
         /// </summary>
         private string[] LoadLockedSeat(int seatCapacity, Panel panel, string releasedSeat)
         {
-            int stride = (!c262b6b2258fca277b2bb60a3b0797ae5.Checked && !cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? 8 : 1;
+            int stride = (!chkFetchAllPaxDetail.Checked && !SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? 8 : 1;
             string[] blocks = Enumerable.Repeat("", seatCapacity * stride).ToArray();
             int slot = 0;
             foreach (Control control in panel.Controls)

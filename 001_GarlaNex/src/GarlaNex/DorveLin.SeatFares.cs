@@ -622,7 +622,7 @@ namespace GarlaNex
 
             // Group bookings, or settings that fetch details for every passenger, keep their
             // passenger fields in the group panel. Every other booking uses the individual panel.
-            var g = (chkbx_ticketallown.Checked || cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail) ? pnl_BookingForGroup : pnl_BookingForIndividual;
+            var g = (chkbx_ticketallown.Checked || SelectedCompanyRights.OS_AllowToFetchAllPaxDetail) ? pnl_BookingForGroup : pnl_BookingForIndividual;
             foreach (Control ctrl in g.Controls)
             {
                 if (ctrl is TextBox)

@@ -34,13 +34,13 @@ namespace GarlaNex
         }
         /// <summary>
         /// Builds the booking variables for the timing chosen in cmb_RouteTimeCount and also stores
-        /// them in c15802a782a8374846b6abddc2834cf94. If no row matches, only JM_JourneyStartDate
+        /// them in selectedRouteVars. If no row matches, only JM_JourneyStartDate
         /// is set on the new object, and that object still replaces the stored one.
         /// </summary>
         PROP_CurBookingVars GetSelectedRouteDetails()
         {
             PROP_CurBookingVars tvars = new PROP_CurBookingVars();
-            DataTable SelectedRouteTime = ceca1e8c285e48bf72d0f925ded3d9cc0.Copy();
+            DataTable SelectedRouteTime = dtRouteTimes.Copy();
             SelectedRouteTime.DefaultView.RowFilter = "RT_RouteTimeID = " + AppShared.ConvertToInt32(cmb_RouteTimeCount.SelectedValue);
             SelectedRouteTime = SelectedRouteTime.DefaultView.ToTable();
             tvars.JM_JourneyStartDate = dtp_date.Value;
@@ -64,13 +64,13 @@ namespace GarlaNex
                 tvars.RT_IsServiceTax = AppShared.ConvertToBoolean(SelectedRouteTime.Rows[0]["RT_IsServiceTax"]);
                 // Reads MainArragementID from the previous stored value before line 62 overwrites
                 // that value.
-                tvars.MainArragementID = c15802a782a8374846b6abddc2834cf94.MainArragementID;
+                tvars.MainArragementID = selectedRouteVars.MainArragementID;
                 tvars.CurrentAgentRIGHTS = AppShared.SetUserRights(tvars.CM_CompanyID);
                 tvars.RT_RouteType = AppShared.ConvertToInt32(SelectedRouteTime.Rows[0]["RT_RouteType"]);
                 tvars.JM_BookedBy_CM_CompanyID = AppShared.ConvertToInt32(SelectedRouteTime.Rows[0]["JM_BookedBy_CM_CompanyID"]);
                 tvars.FromCityStateID = AppShared.ConvertToInt32(SelectedRouteTime.Rows[0]["FromCityStateID"]);
             }
-            c15802a782a8374846b6abddc2834cf94 = tvars;
+            selectedRouteVars = tvars;
             return tvars;
         }
         /// <summary>

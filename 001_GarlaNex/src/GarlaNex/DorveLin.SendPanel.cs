@@ -42,7 +42,7 @@ namespace GarlaNex
             {
                 strBookingMsgText = "";
                 strBookingMailText = "";
-                curBookingVar = c15802a782a8374846b6abddc2834cf94;
+                curBookingVar = selectedRouteVars;
                 if (intPNRNO > 0)
                 {
                     System.Data.DataTable dtblBooking = ITSBGW.FetchAllBookingDataByPNRNO(intPNRNO, AppShared.Agent_ID);

@@ -17,7 +17,7 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         #region Fields
-        bool ca13e04b10a6cc8daa7d199433322f06d;
+        bool inTicketAvailabilityCheck;
         #endregion
 
         /// <summary>
@@ -84,18 +84,18 @@ namespace GarlaNex
             {
                 // The flag is read by CopyFrom_dtToDt2 while it is set; it is cleared only on a
                 // successful run, so after an exception it stays true.
-                ca13e04b10a6cc8daa7d199433322f06d = true;
+                inTicketAvailabilityCheck = true;
                 dt1 = new DataTable();
                 DataColumn c1 = dt1.Columns.Add(CommonString.g_columnNameServiceId, typeof(System.Int32));
 
-                if (c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables.Count == 0)
+                if (dsRoutePickupDrop.Tables.Count == 0)
                 {
                     return 0;
                 }
                 dt2 = new DataTable();
                 // Clone copies the schema only, so dt2 starts empty with the same columns that
                 // CopyFrom_dtToDt2 writes into.
-                dt2 = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[0].Clone();
+                dt2 = dsRoutePickupDrop.Tables[0].Clone();
 
                 // A row matches when its ToID is the destination or its SMS_SC equals SMS_city;
                 // single quotes are doubled so the value stays a string literal in the filter, and
@@ -104,8 +104,8 @@ namespace GarlaNex
 
                 // Setting RowFilter on the shared table's DefaultView leaves that filter in place
                 // for other users of the view.
-                c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[0].DefaultView.RowFilter = (SC);
-                dttemp = c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[0].DefaultView.ToTable();
+                dsRoutePickupDrop.Tables[0].DefaultView.RowFilter = (SC);
+                dttemp = dsRoutePickupDrop.Tables[0].DefaultView.ToTable();
 
                 for (int i = 0; i < dttemp.Rows.Count; i++)
                 {
@@ -139,11 +139,11 @@ namespace GarlaNex
                     iret = AppShared.ConvertToInt32(dt2.Rows[0][CommonString.g_columnNameServiceId]);
                 }
 
-                ca13e04b10a6cc8daa7d199433322f06d = false;
+                inTicketAvailabilityCheck = false;
             }
             catch (Exception exp)
             {
-                AppShared.ErrorLog("Error g_GetTicketAvailability = " + c3849d5aa1cc71a80cc53a3ea2a38acd1.Tables[0].Rows.Count.ToString() + ", " + origin_id + ", " + destination_id + ", " + g_stoptype + ", " + SMS_city + ", " + exp.ToString());
+                AppShared.ErrorLog("Error g_GetTicketAvailability = " + dsRoutePickupDrop.Tables[0].Rows.Count.ToString() + ", " + origin_id + ", " + destination_id + ", " + g_stoptype + ", " + SMS_city + ", " + exp.ToString());
             }
 
             return iret;
@@ -197,7 +197,7 @@ namespace GarlaNex
                 {
                     // The bus-name fields are only filled while the search flag is set; a failure
                     // here is ignored so the rest of the row is still added.
-                    if (ca13e04b10a6cc8daa7d199433322f06d)
+                    if (inTicketAvailabilityCheck)
                     {
                         // The bus name is upper-cased before the check, so the match ignores case
                         // only if g_const_busssearch is itself upper case.

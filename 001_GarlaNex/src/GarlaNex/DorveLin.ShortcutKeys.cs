@@ -18,7 +18,7 @@ namespace GarlaNex
     {
         #region Fields
         // The screen's current booking variables, kept by GetSelectedRouteDetails.
-        PROP_CurBookingVars CurrentTicket { get { return c15802a782a8374846b6abddc2834cf94; } set { c15802a782a8374846b6abddc2834cf94 = value; } }
+        PROP_CurBookingVars CurrentTicket { get { return selectedRouteVars; } set { selectedRouteVars = value; } }
         bool ISCOUNTCHART;
         bool IsTopupRelated;
         bool ISFARECHART;
@@ -100,7 +100,7 @@ namespace GarlaNex
             {
                 if (e.KeyCode == Keys.N)
                 {
-                    c9dc6c39f24fd1aa9030a4d4f002846e3();
+                    ClearPreviousBooking();
                 }
             }
 
@@ -600,9 +600,9 @@ namespace GarlaNex
         private bool PrintNonIntegrated(int p_ReportID, out int p_Index)
         {
             p_Index = -1;
-            for (int i = 0; i < ce283ebcb5ff4869d9b8d1b5218d37b83.Rows.Count; i++)
+            for (int i = 0; i < dtReports.Rows.Count; i++)
             {
-                if (AppShared.ConvertToInt32(ce283ebcb5ff4869d9b8d1b5218d37b83.Rows[i]["ReportID"]) == p_ReportID)
+                if (AppShared.ConvertToInt32(dtReports.Rows[i]["ReportID"]) == p_ReportID)
                 {
                     p_Index = i;
                     return true;

@@ -20,9 +20,9 @@ namespace GarlaNex
         /// </summary>
         private void SendPendingSms(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (pendingSmsBatches.Count > 0 && !c03539bf1f6eb2f3790adf364f830298f.IsBusy)
+            if (pendingSmsBatches.Count > 0 && !bgwSendSms.IsBusy)
             {
-                c03539bf1f6eb2f3790adf364f830298f.RunWorkerAsync(pendingSmsBatches.Dequeue());
+                bgwSendSms.RunWorkerAsync(pendingSmsBatches.Dequeue());
             }
         }
 
@@ -33,14 +33,14 @@ namespace GarlaNex
         void SetEnabling(bool Enabling)
         {
             // Only a new booking changes the pickers; editing leaves them as they are.
-            if (ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.AddNew)
+            if (currentTransactionType == AppShared.TransactionType.AddNew)
             {
-                if (c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID == 2 || c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID == 3)
+                if (EditedBooking.BTM_BookingTypeID == 2 || EditedBooking.BTM_BookingTypeID == 3)
                 {
                     cmb_fcity.Enabled = Enabling;
                     cmb_tocity.Enabled = Enabling;
                 }
-                else if (c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID == 4)
+                else if (EditedBooking.BTM_BookingTypeID == 4)
                 {
                     // Type 4 always fixes the origin and opens only the destination, whatever
                     // Enabling is.
@@ -69,7 +69,7 @@ namespace GarlaNex
                         int PNRNo = AppShared.ConvertToInt32(opropSaveTicket.PNRNoAry[i]);
                         string MobileNo = opropSaveTicket.PassengerPhoneAry[i];
                         AppShared.AgentRights _RetAryRights = new AppShared.AgentRights();
-                        opropSms.RIGHTS = c15802a782a8374846b6abddc2834cf94.CurrentAgentRIGHTS;
+                        opropSms.RIGHTS = selectedRouteVars.CurrentAgentRIGHTS;
                         opropSms.PNRNO = PNRNo;
                         opropSms.MobileNo = MobileNo;
                         opropSms.CM_CompanyID = opropSaveTicket.CM_CompanyID;
@@ -84,8 +84,8 @@ namespace GarlaNex
                             // On Modify, the form's current booking still holds the values from
                             // before the edit, so they are kept as the previous booking type and
                             // pickup.
-                            opropSms.BookingTypeID_Prev = c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID;
-                            opropSms.PickUpID_Prev = c048866b9fcb3b987d77092b571a558e2.PM_PickupID;
+                            opropSms.BookingTypeID_Prev = EditedBooking.BTM_BookingTypeID;
+                            opropSms.PickUpID_Prev = EditedBooking.PM_PickupID;
                         }
 
                         lstPropSms.Add(opropSms);
@@ -93,9 +93,9 @@ namespace GarlaNex
                 }
                 // If the worker is still busy, this batch is queued and sent once the worker
                 // completes.
-                if (!c03539bf1f6eb2f3790adf364f830298f.IsBusy)
+                if (!bgwSendSms.IsBusy)
                 {
-                    c03539bf1f6eb2f3790adf364f830298f.RunWorkerAsync(lstPropSms);
+                    bgwSendSms.RunWorkerAsync(lstPropSms);
                 }
                 else
                 {

@@ -21,23 +21,23 @@ namespace GarlaNex
         /// is reset to 0 first, so it holds 0 whenever fewer than two stop rows come back or the
         /// fetch throws.
         /// </summary>
-        bool _UOW { get { bool _bStatus = false; try { c67b9370d2549261566cebc0c2c786bb2 = 0; DataTable dt_StopData; PROP_CurBookingVars cv = GetSelectedRouteDetails(); int _CompID = cv.CM_CompanyID; 
+        bool _UOW { get { bool _bStatus = false; try { stopCityID = 0; DataTable dt_StopData; PROP_CurBookingVars cv = GetSelectedRouteDetails(); int _CompID = cv.CM_CompanyID; 
                 // The journey date is passed as a "dd/MM/yyyy" string. A single row only makes the
                 // result true; the message, the flag and the city ID need at least two rows, and
                 // the name shown is taken from Rows[1] while the city ID is taken from Rows[0].
                 int _RouteID = cv.RM_RouteID; int _RT_RouteTimeID = cv.RT_RouteTimeID; dt_StopData = ITSBGW.FetchStopBookingData(_CompID, _RouteID, _RT_RouteTimeID, cv.JM_JourneyStartDate.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), 
                 cv.RTM_FromCityID, cv.RTM_ToCityID, cv.RTM_ISSameDay); _bStatus = (dt_StopData.Rows.Count > 0); if (dt_StopData.Rows.Count > 1) { string _stopname = AppShared
-                .SafeString(dt_StopData.Rows[1]["STM_StopName"].ToString()); ITSMessageBox.Show("Your Selected Route " + c990a901e7dbf0b7e3334f30f45f8ea5b.Text + 
+                .SafeString(dt_StopData.Rows[1]["STM_StopName"].ToString()); ITSMessageBox.Show("Your Selected Route " + lblServiceDetails.Text + 
                 " for SUMI time Frame.for the Selection of Your Route will be under "  
                 + (_stopname != "" ? "Under Stop   " + _stopname : ""), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                    c4fb1901ab4e3ba6ed6e65842a3a5087c = true; c67b9370d2549261566cebc0c2c786bb2 = AppShared.ConvertToInt32(dt_StopData.Rows[0]["STM_CityID"]); }
+                    c4fb1901ab4e3ba6ed6e65842a3a5087c = true; stopCityID = AppShared.ConvertToInt32(dt_StopData.Rows[0]["STM_CityID"]); }
                 // Runs only when no exception is thrown, so on failure the cursor, the cached
                 // status and the panel visibility all keep their previous values.
-                this.Cursor = Cursors.Default;c14361132982cbc6b5f537c9cba545934 = _bStatus; ccb66519cb631b1bf8ba5f0a42d085a92.Visible = c14361132982cbc6b5f537c9cba545934; } catch (Exception ex) { AppShared
+                this.Cursor = Cursors.Default;hasStopBookings = _bStatus; pnlStopBooking.Visible = hasStopBookings; } catch (Exception ex) { AppShared
                 .ErrorLog("Method _UOW" + ex.ToString()); } return _bStatus; }  }
 
         private void _ClearBookingPreference() { GenerateBookingType(); resetControls(); c4fb1901ab4e3ba6ed6e65842a3a5087c = false; 
-        c9d9d24613b1efb5e187dd041ba00e8ca = false; cmb_tocity.Focus(); }
+        isChartLoadPending = false; cmb_tocity.Focus(); }
 
         /// <summary>
         /// Only online bookings are checked against the cached agent user rights. Any other booking
@@ -58,9 +58,9 @@ namespace GarlaNex
         /// amount exactly as a double.
         /// </summary>
         private bool _ValidatePPAmount(PROP_SaveTicket _SaveTkt, PROP_ModifyData td) { 
-            bool _Status = false; try { if (ce31da12173444a5cf6c9ed3c75b4de0f == TransactionType.AGENTBLOCKSEATTICKET) { _ValidateTicketingLogic(td); if (td.BTM_BookingTypeID == 
-                CONS_SBTRANSTYPE_BOOKING.BOOKTIKCET || td.BTM_BookingTypeID == CONS_SBTRANSTYPE_BOOKING.BOOKTIKCETPPSLIP) { if (c048866b9fcb3b987d77092b571a558e2.JM_PayableAmount != AppShared
-                .ConvertToDouble(cc1e51f4ac20f7f74179fb56dcc65d323.Text)) { ITSMessageBox.Show(GlobalMessages.MSG_PPAMOUNTVALIDATE + c048866b9fcb3b987d77092b571a558e2.JM_PayableAmount.ToString("#0.00"), 
+            bool _Status = false; try { if (currentTransactionType == TransactionType.AGENTBLOCKSEATTICKET) { _ValidateTicketingLogic(td); if (td.BTM_BookingTypeID == 
+                CONS_SBTRANSTYPE_BOOKING.BOOKTIKCET || td.BTM_BookingTypeID == CONS_SBTRANSTYPE_BOOKING.BOOKTIKCETPPSLIP) { if (EditedBooking.JM_PayableAmount != AppShared
+                .ConvertToDouble(txtGrandTotal.Text)) { ITSMessageBox.Show(GlobalMessages.MSG_PPAMOUNTVALIDATE + EditedBooking.JM_PayableAmount.ToString("#0.00"), 
                 AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information); _Status = false; } } } } catch (Exception ex) { AppShared.ErrorLog(GlobalMessages.MSG_METHODERRORLOG + ex.ToString()); } return _Status; }
 
         /// <summary>
@@ -69,10 +69,10 @@ namespace GarlaNex
         /// repaint before the blocking cache reload.
         /// </summary>
         private void _ValidateAgentTicketAvailability(bool _bSliderHide)
-        {   try { c9d9d24613b1efb5e187dd041ba00e8ca = false; c4fb1901ab4e3ba6ed6e65842a3a5087c = false; if (cbf7ae05646f751cf150054c5624a0ebe) { return; } cbf7ae05646f751cf150054c5624a0ebe = false; ServerDateTime = AppShared.GetServerDateTime;
-            DateByCompanyHour = ITSBGW.FetchDateByCompanyDayHour(AppShared.Company_Id); c9d9d24613b1efb5e187dd041ba00e8ca = false; ManageVisibility(false, false); c3b3520a42047a08888e5c49bc878ff19.Enabled = false; c6b90cb8a673995b237930beb98f5f6c2.Enabled = 
-            false; c3d1f89a34529bb2d084819668e3c8fcf.Visible = false; c3d1f89a34529bb2d084819668e3c8fcf.BringToFront(); Application.DoEvents(); this.Cursor = Cursors.WaitCursor; ITSCache.CacheAllXMLData
-            (false, c43183b9361404f6cb5d6ab936d40d65e, c83e1b95c7631294558d4410c50567252); GenerateDataFromXML(); Application.DoEvents(); _CommonRecallFunctionality(_bSliderHide); } catch (Exception ex)
+        {   try { isChartLoadPending = false; c4fb1901ab4e3ba6ed6e65842a3a5087c = false; if (cbf7ae05646f751cf150054c5624a0ebe) { return; } cbf7ae05646f751cf150054c5624a0ebe = false; ServerDateTime = AppShared.GetServerDateTime;
+            DateByCompanyHour = ITSBGW.FetchDateByCompanyDayHour(AppShared.Company_Id); isChartLoadPending = false; ManageVisibility(false, false); pnlMarker.Enabled = false; pnlBusNoSuggestions.Enabled = 
+            false; pnlSlider.Visible = false; pnlSlider.BringToFront(); Application.DoEvents(); this.Cursor = Cursors.WaitCursor; ITSCache.CacheAllXMLData
+            (false, progressBarCache, lblCacheFile); GenerateDataFromXML(); Application.DoEvents(); _CommonRecallFunctionality(_bSliderHide); } catch (Exception ex)
             { AppShared.ErrorLog(GlobalMessages.MSG_METHODERRORLOG + ex.ToString()); } }
 
         /// <summary>
@@ -81,13 +81,13 @@ namespace GarlaNex
         /// shows without scrolling.
         /// </summary>
         private void _PopulateSummaryReport()
-        {   ce283ebcb5ff4869d9b8d1b5218d37b83 = new DataTable(); ce283ebcb5ff4869d9b8d1b5218d37b83.Columns.Add("ReportName", typeof(string)); 
-            ce283ebcb5ff4869d9b8d1b5218d37b83.Columns.Add("ReportID", typeof(int)); ce283ebcb5ff4869d9b8d1b5218d37b83.Columns.Add("SortOrder", typeof(int));
+        {   dtReports = new DataTable(); dtReports.Columns.Add("ReportName", typeof(string)); 
+            dtReports.Columns.Add("ReportID", typeof(int)); dtReports.Columns.Add("SortOrder", typeof(int));
             string[] _ReportNames = { "Report 1", "Report 2", "Report 3", "Report 4", "Report 5 (" + AppShared.Agent_Name + ")", "Report 6", "Report 7" };
-            int _SortOrder = 1; for (int _Index = 0; _Index < _ReportNames.Length; _Index++) { DataRow dr = ce283ebcb5ff4869d9b8d1b5218d37b83.NewRow(); 
-                dr["ReportName"] = _ReportNames[_Index]; dr["ReportID"] = _Index + 1; dr["SortOrder"] = _SortOrder; _SortOrder += 1; ce283ebcb5ff4869d9b8d1b5218d37b83.Rows.Add(dr); }
-            cmb_Reports.Enabled = true; ce283ebcb5ff4869d9b8d1b5218d37b83.AcceptChanges(); cmb_Reports.DataSource = ce283ebcb5ff4869d9b8d1b5218d37b83; 
-            cmb_Reports.DisplayMember = "ReportName"; cmb_Reports.ValueMember = "ReportID"; cmb_Reports.MaxDropDownItems = ce283ebcb5ff4869d9b8d1b5218d37b83.Rows.Count; }
+            int _SortOrder = 1; for (int _Index = 0; _Index < _ReportNames.Length; _Index++) { DataRow dr = dtReports.NewRow(); 
+                dr["ReportName"] = _ReportNames[_Index]; dr["ReportID"] = _Index + 1; dr["SortOrder"] = _SortOrder; _SortOrder += 1; dtReports.Rows.Add(dr); }
+            cmb_Reports.Enabled = true; dtReports.AcceptChanges(); cmb_Reports.DataSource = dtReports; 
+            cmb_Reports.DisplayMember = "ReportName"; cmb_Reports.ValueMember = "ReportID"; cmb_Reports.MaxDropDownItems = dtReports.Rows.Count; }
 
         /// <summary>
         /// True when the transfer lookup returns one or more rows for the selected trip; the date
@@ -106,9 +106,9 @@ namespace GarlaNex
         private void _CommonRecallFunctionality(bool _bSliderHide)
         {
             ManageVisibility(true, true);
-            c3b3520a42047a08888e5c49bc878ff19.Enabled = true;
-            c6b90cb8a673995b237930beb98f5f6c2.Enabled = true;
-            c3d1f89a34529bb2d084819668e3c8fcf.Visible = !_bSliderHide;
+            pnlMarker.Enabled = true;
+            pnlBusNoSuggestions.Enabled = true;
+            pnlSlider.Visible = !_bSliderHide;
             this.Cursor = Cursors.Default;
         }
     }

@@ -14,20 +14,20 @@ namespace GarlaNex
         /// <summary>
         /// The booking being changed (the save's BookingHistory_edit).
         /// </summary>
-        TelsaRio.Class.PROP.PROP_ModifyData c048866b9fcb3b987d77092b571a558e2
+        TelsaRio.Class.PROP.PROP_ModifyData EditedBooking
         {
             get { return BookingHistory_edit; }
         }
-        string[] c375282adec48c7ac4c5482c0a9d0227c;
-        bool c675b141f5d6c493f1146f0f2bb88c685;
-        string c8cbc8401c7822f4e767d0ebc1d1ef51a;
+        string[] seatSlotFares;
+        bool addAgentCommission;
+        string fareItemID;
         string[] cd84d14a8895a95925df8a64faf66d950;
         /// <summary>
         /// Rights of the company of the selected service (set by GetSelectedRouteDetails).
         /// </summary>
-        AppShared.AgentRights cea57c95a1c5fbce8f0fcdf5dabcff346
+        AppShared.AgentRights SelectedCompanyRights
         {
-            get { return c15802a782a8374846b6abddc2834cf94.CurrentAgentRIGHTS ?? new AppShared.AgentRights(); }
+            get { return selectedRouteVars.CurrentAgentRIGHTS ?? new AppShared.AgentRights(); }
         }
         #endregion
 
@@ -43,7 +43,7 @@ namespace GarlaNex
         /// </summary>
         private bool IsValidData()
         {
-            c1fc6c089f3f473e695e9855363f9f97f.Length = 0;
+            cashDetailBuilder.Length = 0;
             bool bolResult = true;
             try
             {
@@ -52,7 +52,7 @@ namespace GarlaNex
                 // fetching all passenger details. Otherwise the first panel is used. The same
                 // panel is scanned both for sizing and for matching, so the array sizes always
                 // match the entries read.
-                if ((c262b6b2258fca277b2bb60a3b0797ae5.Checked == false) && (!cea57c95a1c5fbce8f0fcdf5dabcff346.OS_AllowToFetchAllPaxDetail))
+                if ((chkFetchAllPaxDetail.Checked == false) && (!SelectedCompanyRights.OS_AllowToFetchAllPaxDetail))
                 {
                     _panelUIControls = pnl_currentBookingSeats;
                 }
@@ -83,13 +83,13 @@ namespace GarlaNex
                 // All five arrays are created afresh on every call with the same length, so values
                 // from an earlier check are dropped. The same index always addresses the same
                 // passenger slot in each array.
-                c6e1ba3ce430220fa2964e8d50e421e4b = new string[intArrLength];
-                c59ad65836ce2d1b17e13140303d9ca0e = new string[intArrLength];
-                c375282adec48c7ac4c5482c0a9d0227c = new string[intArrLength];
-                c6074fa915c626e80cfcc52bfe80996f3 = new string[intArrLength];
+                seatSlotNos = new string[intArrLength];
+                seatSlotOptions = new string[intArrLength];
+                seatSlotFares = new string[intArrLength];
+                seatSlotCategories = new string[intArrLength];
                 cd84d14a8895a95925df8a64faf66d950 = new string[intArrLength];
 
-                Control.ControlCollection _ButtonCollection = cf7040c0dbdb1a0a666ec969e16680968.Controls;
+                Control.ControlCollection _ButtonCollection = pnlCurrentSeatChart.Controls;
                 int intIndex = ClassConstants.CONST_JOURNEY_TYPE_INDEX_CALCULATION_INITIALIZE;
                 bool isLt90Shown = true;
                 string strFocusControl = "";
@@ -132,7 +132,7 @@ namespace GarlaNex
                                         string strMessage = "";
                                         isLt90Shown = true;
                                         strFocusControl = "";
-                                        CheckRightsReleventBusType(strTextBoxText, c8cbc8401c7822f4e767d0ebc1d1ef51a);
+                                        CheckRightsReleventBusType(strTextBoxText, fareItemID);
                                         // intIndex is passed in and returned so that each
                                         // assignment writes to the next free slot after the
                                         // previous one.
@@ -178,39 +178,39 @@ namespace GarlaNex
                 {
                     if (strFocusControl == ClassConstants.CONST_KEY_NUMBER_OPEN_FOR_TEXTBOX)
                     {
-                        cfd37a142f914ce5e13e843f9293e6275.SelectionStart = 0;
-                        cfd37a142f914ce5e13e843f9293e6275.SelectionLength = cfd37a142f914ce5e13e843f9293e6275.Text.Length;
-                        cfd37a142f914ce5e13e843f9293e6275.Focus();
+                        txtFareAmount.SelectionStart = 0;
+                        txtFareAmount.SelectionLength = txtFareAmount.Text.Length;
+                        txtFareAmount.Focus();
                     }
                     else if (strFocusControl == ClassConstants.CONST_KEY_NAME_OPEN_FOR_TEXTBOX)
                     {
-                        ce87f1e114c80737769d9dc3fd3d219e0.SelectionStart = 0;
-                        ce87f1e114c80737769d9dc3fd3d219e0.SelectionLength = ce87f1e114c80737769d9dc3fd3d219e0.Text.Length;
-                        ce87f1e114c80737769d9dc3fd3d219e0.Focus();
+                        txtServiceCharges.SelectionStart = 0;
+                        txtServiceCharges.SelectionLength = txtServiceCharges.Text.Length;
+                        txtServiceCharges.Focus();
                     }
                     else if (strFocusControl == ClassConstants.CONST_KEY_MOBILE_OPEN_FOR_TEXTBOX)
                     {
-                        c633dc173cfe8716ef6406bb2fb7ed290.SelectionStart = 0;
-                        c633dc173cfe8716ef6406bb2fb7ed290.SelectionLength = c633dc173cfe8716ef6406bb2fb7ed290.Text.Length;
-                        c633dc173cfe8716ef6406bb2fb7ed290.Focus();
+                        txtTCAmount.SelectionStart = 0;
+                        txtTCAmount.SelectionLength = txtTCAmount.Text.Length;
+                        txtTCAmount.Focus();
                     }
                     else if (strFocusControl == ClassConstants.CONST_KEY_AGENT_TICKET_NO_OPEN_FOR_TEXTBOX)
                     {
-                        c886f00ed8bd72b0044fad0ba8cef849b.SelectionStart = 0;
-                        c886f00ed8bd72b0044fad0ba8cef849b.SelectionLength = c886f00ed8bd72b0044fad0ba8cef849b.Text.Length;
-                        c886f00ed8bd72b0044fad0ba8cef849b.Focus();
+                        txtSTax.SelectionStart = 0;
+                        txtSTax.SelectionLength = txtSTax.Text.Length;
+                        txtSTax.Focus();
                     }
                     else if (strFocusControl == ClassConstants.CONST_KEY_FORM_NO_OPEN_FOR_TEXTBOX)
                     {
-                        c684c50b5796039b57cda93f9c2dbad77.SelectionStart = 0;
-                        c684c50b5796039b57cda93f9c2dbad77.SelectionLength = c684c50b5796039b57cda93f9c2dbad77.Text.Length;
-                        c684c50b5796039b57cda93f9c2dbad77.Focus();
+                        txtTempleTax.SelectionStart = 0;
+                        txtTempleTax.SelectionLength = txtTempleTax.Text.Length;
+                        txtTempleTax.Focus();
                     }
                     else if (strFocusControl == ClassConstants.CONST_KEY_FORM_EMAILID_NO_OPEN_FOR_TEXTBOX)
                     {
-                        c97305c24bc034428b12ec2e3ec055fe9.SelectionStart = 0;
-                        c97305c24bc034428b12ec2e3ec055fe9.SelectionLength = c97305c24bc034428b12ec2e3ec055fe9.Text.Length;
-                        c97305c24bc034428b12ec2e3ec055fe9.Focus();
+                        txtGBSTax.SelectionStart = 0;
+                        txtGBSTax.SelectionLength = txtGBSTax.Text.Length;
+                        txtGBSTax.Focus();
                     }
                 }
 
@@ -219,35 +219,35 @@ namespace GarlaNex
                 double dblTotalAmount = ClassConstants.CONST_DOUBLE_VALUE_ZERO;
                 // The per-seat amount is read from the Tag only when the flag is set. Otherwise it
                 // is zero and the fares are left unchanged.
-                dblPerSeat = c675b141f5d6c493f1146f0f2bb88c685 == true
-                                 ? AppShared.ConvertToDouble(cf107639a8926b1eb9466dd0bf46824f5.Tag.ToString())
+                dblPerSeat = addAgentCommission == true
+                                 ? AppShared.ConvertToDouble(picAgentCommission.Tag.ToString())
                                  : ClassConstants.
                                        CONST_DOUBLE_VALUE_ZERO;
-                if (c375282adec48c7ac4c5482c0a9d0227c != null)
+                if (seatSlotFares != null)
                 {
                     // Steps through the fare array by the journey-type stride, reading one fare
                     // slot per passenger block.
                     for (int intCounter = ClassConstants.CONST_JOURNEY_TYPE_INDEX_CALCULATION_INITIALIZE;
-                         intCounter < c375282adec48c7ac4c5482c0a9d0227c.Length;
+                         intCounter < seatSlotFares.Length;
                          intCounter = intCounter +
                                       ClassConstants.
                                           CONST_JOURNEY_TYPE_INDEX_CALCULATION_INCREMENT_AFTER_EVERY_ITERATION)
                     {
-                        if (c375282adec48c7ac4c5482c0a9d0227c[intCounter] != null &&
-                            c375282adec48c7ac4c5482c0a9d0227c[intCounter] != "" &&
-                            c6074fa915c626e80cfcc52bfe80996f3 != null)
+                        if (seatSlotFares[intCounter] != null &&
+                            seatSlotFares[intCounter] != "" &&
+                            seatSlotCategories != null)
                         {
                             // The fare slot is overwritten in place with the fare plus the
                             // per-seat amount. The service-tax loop below reads these updated
                             // values, so this step must come first.
-                            c375282adec48c7ac4c5482c0a9d0227c[intCounter] = AppShared.SafeString(
-                                AppShared.ConvertToDouble(c375282adec48c7ac4c5482c0a9d0227c[intCounter]) + dblPerSeat);
+                            seatSlotFares[intCounter] = AppShared.SafeString(
+                                AppShared.ConvertToDouble(seatSlotFares[intCounter]) + dblPerSeat);
 
                             // An empty slot counts as zero toward the total.
-                            dblTotalAmount += AppShared.ConvertToDouble(string.IsNullOrEmpty(c375282adec48c7ac4c5482c0a9d0227c[intCounter])
+                            dblTotalAmount += AppShared.ConvertToDouble(string.IsNullOrEmpty(seatSlotFares[intCounter])
                                                                  ? ClassConstants.
                                                                        CONST_NUMBER_PASSENGERS_IN_JOURNEYTYPE_ZERO
-                                                                 : c375282adec48c7ac4c5482c0a9d0227c[
+                                                                 : seatSlotFares[
                                                                      intCounter]);
                         }
                     }
@@ -256,13 +256,13 @@ namespace GarlaNex
                 // For an open ticket with a value entered in the field, the cancellation lookup
                 // runs on the trimmed text.
                 if ((AppShared.ConvertToInt32(cmb_btype.SelectedValue) ==
-                     ClassConstants.CONST_BOOKING_CANCELED_VALUE_INT_OPEN_TICKET) && (c00b569f17576cbf782676e007fadf065.Text.Trim() != ""))
+                     ClassConstants.CONST_BOOKING_CANCELED_VALUE_INT_OPEN_TICKET) && (txtOpenTicketPnr.Text.Trim() != ""))
                 {
-                    LT90UserCancelledForSameBookingAndSameBusAndSameDate(c00b569f17576cbf782676e007fadf065.Text.Trim());
+                    LT90UserCancelledForSameBookingAndSameBusAndSameDate(txtOpenTicketPnr.Text.Trim());
                 }
                 // This label shows the total before any other-state tax is removed for a duplicate
                 // ticket.
-                cd53d68029470ddf443767a6e8a09fc25.Text = dblTotalAmount.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
+                txtFareTotal.Text = dblTotalAmount.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
 
                 if (AppShared.ConvertToInt32(cmb_btype.SelectedValue) ==
                     ClassConstants.CONST_BOOKING_CANCELED_VALUE_INT_DUPLICATE_TICKET)
@@ -270,11 +270,11 @@ namespace GarlaNex
                     // For a duplicate ticket, the other-state tax on the total is removed from it.
                     // For example, a total of 1000 with a tax of 50 becomes 950.
                     dblTotalAmount = AppShared.ConvertToDouble(dblTotalAmount - OtherStateTaxPer(dblTotalAmount));
-                    c3d010095c7369c24dfbb0c1d19fdd0ee.Text = dblTotalAmount.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
+                    txtTotalAmount.Text = dblTotalAmount.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
                 }
                 // The label always ends up holding the final total. It is read back as a number at
                 // 379 and 386, so it must be set before those lines run.
-                c3d010095c7369c24dfbb0c1d19fdd0ee.Text = dblTotalAmount.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
+                txtTotalAmount.Text = dblTotalAmount.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
 
                 double dblACServiceTaxPer = ClassConstants.CONST_DOUBLE_VALUE_ZERO;
                 double dblNonACServiceTaxPer = ClassConstants.CONST_DOUBLE_VALUE_ZERO;
@@ -381,13 +381,13 @@ namespace GarlaNex
                 // Per-seat tax is worked out only when there is no transaction type, or when
                 // adding with the given booking type. Other modes use the stored journey amounts
                 // instead.
-                if ((ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.NA) ||
-                    ((ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.AddUI) &&
-                     (c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID ==
+                if ((currentTransactionType == AppShared.TransactionType.NA) ||
+                    ((currentTransactionType == AppShared.TransactionType.AddUI) &&
+                     (EditedBooking.BTM_BookingTypeID ==
                       ClassConstants.CONST_AUTO_SPELLCHECK_NONE_I_BOOKING_TYPE_ID)))
                 {
                     for (int intCounter = ClassConstants.CONST_JOURNEY_TYPE_INDEX_CALCULATION_INITIALIZE;
-                         intCounter < c6074fa915c626e80cfcc52bfe80996f3.Length;
+                         intCounter < seatSlotCategories.Length;
                          intCounter = intCounter +
                                       ClassConstants.
                                           CONST_JOURNEY_TYPE_INDEX_CALCULATION_INCREMENT_AFTER_EVERY_ITERATION)
@@ -403,7 +403,7 @@ namespace GarlaNex
                         }
                         else
                         {
-                            dblOriginalValue = AppShared.ConvertToDouble(c375282adec48c7ac4c5482c0a9d0227c[intCounter]);
+                            dblOriginalValue = AppShared.ConvertToDouble(seatSlotFares[intCounter]);
                         }
                         double dblCalculatedServiceTax = ClassConstants.CONST_DOUBLE_VALUE_ZERO;
                         double dblCalculatedSubTotal = ClassConstants.CONST_DOUBLE_VALUE_ZERO;
@@ -466,29 +466,29 @@ namespace GarlaNex
                     // In deactivation mode with tax not included, the stored service tax is added
                     // on top of the shown total. In add mode with tax included, the shown total is
                     // used as it is.
-                    if ((ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.ActionTypeSelectDeactivationUI) &&
-                        (c048866b9fcb3b987d77092b571a558e2.JM_IsTaxInclude != true))
+                    if ((currentTransactionType == AppShared.TransactionType.ActionTypeSelectDeactivationUI) &&
+                        (EditedBooking.JM_IsTaxInclude != true))
                     {
-                        dblSubTotal += c048866b9fcb3b987d77092b571a558e2.JM_ServiceTax;
-                        dblGrandTotal += (AppShared.ConvertToDouble(c3d010095c7369c24dfbb0c1d19fdd0ee.Text.ToString()) + c048866b9fcb3b987d77092b571a558e2.JM_ServiceTax);
-                        dblSTaxTotal += c048866b9fcb3b987d77092b571a558e2.JM_RoundUp;
+                        dblSubTotal += EditedBooking.JM_ServiceTax;
+                        dblGrandTotal += (AppShared.ConvertToDouble(txtTotalAmount.Text.ToString()) + EditedBooking.JM_ServiceTax);
+                        dblSTaxTotal += EditedBooking.JM_RoundUp;
                     }
-                    else if ((ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.AddUI) &&
-                             (c048866b9fcb3b987d77092b571a558e2.JM_IsTaxInclude == true))
+                    else if ((currentTransactionType == AppShared.TransactionType.AddUI) &&
+                             (EditedBooking.JM_IsTaxInclude == true))
                     {
-                        dblSubTotal += c048866b9fcb3b987d77092b571a558e2.JM_ServiceTax;
-                        dblGrandTotal += (AppShared.ConvertToDouble(c3d010095c7369c24dfbb0c1d19fdd0ee.Text.ToString()));
-                        dblSTaxTotal += c048866b9fcb3b987d77092b571a558e2.JM_RoundUp;
+                        dblSubTotal += EditedBooking.JM_ServiceTax;
+                        dblGrandTotal += (AppShared.ConvertToDouble(txtTotalAmount.Text.ToString()));
+                        dblSTaxTotal += EditedBooking.JM_RoundUp;
                     }
                 }
 
-                cdee9b3119c925b10f21f51e68dc65718.Text = dblSubTotal.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
-                cc1e51f4ac20f7f74179fb56dcc65d323.Text = dblGrandTotal.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
+                txtSubTotal.Text = dblSubTotal.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
+                txtGrandTotal.Text = dblGrandTotal.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
                 // The sub total label's Tag carries the total service tax, not the sub total.
-                cdee9b3119c925b10f21f51e68dc65718.Tag = dblSTaxTotal.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
+                txtSubTotal.Tag = dblSTaxTotal.ToString(ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2);
                 // The save pays the grand total and sends the tax (its round-up included).
-                txt_payNow.Text = txtPNRAmount.Text = txt_originalTotal.Text = cc1e51f4ac20f7f74179fb56dcc65d323.Text;
-                lblRoundUp.Text = AppShared.SafeString(cdee9b3119c925b10f21f51e68dc65718.Tag);
+                txt_payNow.Text = txtPNRAmount.Text = txt_originalTotal.Text = txtGrandTotal.Text;
+                lblRoundUp.Text = AppShared.SafeString(txtSubTotal.Tag);
                 //Service tax calculation(End)
             }
             catch (Exception _ex)
@@ -504,23 +504,23 @@ namespace GarlaNex
         /// </summary>
         private void ResetValue()
         {
-            cb13abf58215fa60393cd4c297ca23aa3.Text = "";
-            cdc9bf561b2ea3a761554e54961c0b85a.Text = "";
+            chkSTaxSeatCount.Text = "";
+            txtGBSTaxSeatCount.Text = "";
 
-            c8f1699a5377fcf86e9637998101ef4df.Text = "";
-            c6f162b6ae20c7e289f3cecb9f6617c74.Text = "";
+            txtTempleTaxSeatCount.Text = "";
+            txtFareSeatCount.Text = "";
 
-            c41811119dae772e166ead3cd7a09fc97.Text = "";
-            c6e123613b55e20f13b2baf92ae66cce7.Text = "";
+            txtTCAmountSeatCount.Text = "";
+            txtServiceChargesSeatCount.Text = "";
 
-            c3d010095c7369c24dfbb0c1d19fdd0ee.Text = ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2;
-            cc1e51f4ac20f7f74179fb56dcc65d323.Text = ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2;
-            if ((ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.NA) ||
-                ((ce31da12173444a5cf6c9ed3c75b4de0f == AppShared.TransactionType.AddUI) &&
-                 (c048866b9fcb3b987d77092b571a558e2.BTM_BookingTypeID == ClassConstants.CONST_AUTO_SPELLCHECK_NONE_I_BOOKING_TYPE_ID)))
+            txtTotalAmount.Text = ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2;
+            txtGrandTotal.Text = ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2;
+            if ((currentTransactionType == AppShared.TransactionType.NA) ||
+                ((currentTransactionType == AppShared.TransactionType.AddUI) &&
+                 (EditedBooking.BTM_BookingTypeID == ClassConstants.CONST_AUTO_SPELLCHECK_NONE_I_BOOKING_TYPE_ID)))
             {
-                cdee9b3119c925b10f21f51e68dc65718.Text = ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2;
-                cdee9b3119c925b10f21f51e68dc65718.Tag = ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2;
+                txtSubTotal.Text = ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2;
+                txtSubTotal.Tag = ClassConstants.CONST_NUMBER_FORMAT_DECIMAL_2;
             }
         }
         /// <summary>
@@ -529,7 +529,7 @@ namespace GarlaNex
         /// </summary>
         private void CheckRightsReleventBusType(string seatNo, string itemId)
         {
-            c675b141f5d6c493f1146f0f2bb88c685 = seatNo != "" && !string.IsNullOrEmpty(itemId) && cf107639a8926b1eb9466dd0bf46824f5.Visible;
+            addAgentCommission = seatNo != "" && !string.IsNullOrEmpty(itemId) && picAgentCommission.Visible;
         }
 
         /// <summary>
@@ -537,7 +537,7 @@ namespace GarlaNex
         /// </summary>
         private void BillingEntryPopup()
         {
-            c1fc6c089f3f473e695e9855363f9f97f.Length = 0;
+            cashDetailBuilder.Length = 0;
             for (int i = 0; strSeatType != null && i < strSeatType.Length; i++)
             {
                 if (!string.IsNullOrEmpty(strSeatType[i]))
@@ -560,7 +560,7 @@ namespace GarlaNex
                 && Convert.ToDateTime(dtPNR.Rows[0]["JM_JourneyStartDate"]).Date == curVars.JM_JourneyStartDate.Date)
             {
                 ITSMessageBox.Show("PNR " + pnrNo + " was cancelled for the same bus and date.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                c00b569f17576cbf782676e007fadf065.Text = "";
+                txtOpenTicketPnr.Text = "";
             }
         }
 

@@ -116,8 +116,8 @@ namespace GarlaNex
                     e.Cancel = true;
                 }
 
-                c82e5ecbadfcc3b7cb3896259300c7686 = ITSBGW.FetchAllToolTipData(c15802a782a8374846b6abddc2834cf94.RTM_FromCityID,
-                    c15802a782a8374846b6abddc2834cf94.RTM_ToCityID, c15802a782a8374846b6abddc2834cf94.JM_JourneyStartDate.ToString(AppComman.ApplicationClass.Application_Format.DATE_FormatMMDDYYYY), c15802a782a8374846b6abddc2834cf94.RT_RouteTimeID, c15802a782a8374846b6abddc2834cf94.JM_JourneyCityTime, c15802a782a8374846b6abddc2834cf94.RM_RouteID, c15802a782a8374846b6abddc2834cf94.CM_CompanyID, c15802a782a8374846b6abddc2834cf94.RTM_ISSameDay);
+                c82e5ecbadfcc3b7cb3896259300c7686 = ITSBGW.FetchAllToolTipData(selectedRouteVars.RTM_FromCityID,
+                    selectedRouteVars.RTM_ToCityID, selectedRouteVars.JM_JourneyStartDate.ToString(AppComman.ApplicationClass.Application_Format.DATE_FormatMMDDYYYY), selectedRouteVars.RT_RouteTimeID, selectedRouteVars.JM_JourneyCityTime, selectedRouteVars.RM_RouteID, selectedRouteVars.CM_CompanyID, selectedRouteVars.RTM_ISSameDay);
             }
             catch (Exception ex)
             {
@@ -140,8 +140,8 @@ namespace GarlaNex
                     e.Cancel = true;
                 }
 
-                c82e5ecbadfcc3b7cb3896259300c7686 = ITSBGW.FetchAllToolTipData(c15802a782a8374846b6abddc2834cf94.RTM_FromCityID,
-                    c15802a782a8374846b6abddc2834cf94.RTM_ToCityID, c15802a782a8374846b6abddc2834cf94.JM_JourneyStartDate.ToString(AppComman.ApplicationClass.Application_Format.DATE_FormatMMDDYYYY), c15802a782a8374846b6abddc2834cf94.RT_RouteTimeID, c15802a782a8374846b6abddc2834cf94.JM_JourneyCityTime, c15802a782a8374846b6abddc2834cf94.RM_RouteID, c15802a782a8374846b6abddc2834cf94.CM_CompanyID, c15802a782a8374846b6abddc2834cf94.RTM_ISSameDay);
+                c82e5ecbadfcc3b7cb3896259300c7686 = ITSBGW.FetchAllToolTipData(selectedRouteVars.RTM_FromCityID,
+                    selectedRouteVars.RTM_ToCityID, selectedRouteVars.JM_JourneyStartDate.ToString(AppComman.ApplicationClass.Application_Format.DATE_FormatMMDDYYYY), selectedRouteVars.RT_RouteTimeID, selectedRouteVars.JM_JourneyCityTime, selectedRouteVars.RM_RouteID, selectedRouteVars.CM_CompanyID, selectedRouteVars.RTM_ISSameDay);
             }
             catch (Exception)
             {
@@ -204,9 +204,9 @@ namespace GarlaNex
         {
             try
             {
-                if (c074932f32cfdcf470b6afc143dcc6f2c.Visible)
+                if (pnlGST.Visible)
                 {
-                    c074932f32cfdcf470b6afc143dcc6f2c.Visible = false;
+                    pnlGST.Visible = false;
                     // The tax controls are re-enabled only when the panel closes. They are
                     // disabled before the panel is shown and brought to the front.
                     setAccessToControlGST(true, false);
@@ -214,8 +214,8 @@ namespace GarlaNex
                 else
                 {
                     setAccessToControlGST(false, false);
-                    c074932f32cfdcf470b6afc143dcc6f2c.Visible = true;
-                    c074932f32cfdcf470b6afc143dcc6f2c.BringToFront();
+                    pnlGST.Visible = true;
+                    pnlGST.BringToFront();
                 }
 
                 // DoEvents lets the panel redraw at once. It can also let other queued UI events
@@ -233,26 +233,26 @@ namespace GarlaNex
             try
             {
                 int UserSelection = 0;
-                UserSelection = AppShared.ConvertToInt32(c31865be07ae9f07de8af5c7a035c07a8.SelectedValue);
+                UserSelection = AppShared.ConvertToInt32(cmbBookType.SelectedValue);
                 try
                 {
                     // Writing the value back re-selects the same item in the search-type list. A
                     // value outside 1 and 2 leaves the search mode as it was before this call.
-                    c31865be07ae9f07de8af5c7a035c07a8.SelectedValue = UserSelection;
+                    cmbBookType.SelectedValue = UserSelection;
                     if (UserSelection == 1)
                     {
-                        c1f9037d53f2ade0e0aff2a7d42e7f25b = AppShared.SearchBy.PNR;
+                        gstSearchBy = AppShared.SearchBy.PNR;
                     }
                     else if (UserSelection == 2)
                     {
-                        c1f9037d53f2ade0e0aff2a7d42e7f25b = AppShared.SearchBy.EPNR;
+                        gstSearchBy = AppShared.SearchBy.EPNR;
                     }
                 }
                 catch { }
 
                 // An empty search box is not an error. Focus moves to the city picker, and no
                 // lookup runs.
-                if (c115dff4f931fb73c53981378294baa89.Text.Trim() == "")
+                if (txtGSTSearchNo.Text.Trim() == "")
                 {
                     cmb_fcity.Focus();
                     return;
@@ -260,13 +260,13 @@ namespace GarlaNex
                 int UcSearchKey = 0;
                 // Ticket numbers must fit in an int. Text such as "12A", or digits beyond Int32
                 // range, fails TryParse and is refused here.
-                bool isNumeric = int.TryParse(c115dff4f931fb73c53981378294baa89.Text.Trim(), out UcSearchKey);
+                bool isNumeric = int.TryParse(txtGSTSearchNo.Text.Trim(), out UcSearchKey);
                 if (!isNumeric)
                 {
                     ITSMessageBox.Show("Only Integer number are accept !", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                    c115dff4f931fb73c53981378294baa89.SelectionStart = 0;
-                    c115dff4f931fb73c53981378294baa89.SelectionLength = c115dff4f931fb73c53981378294baa89.Text.Length;
-                    c115dff4f931fb73c53981378294baa89.Focus();
+                    txtGSTSearchNo.SelectionStart = 0;
+                    txtGSTSearchNo.SelectionLength = txtGSTSearchNo.Text.Length;
+                    txtGSTSearchNo.Focus();
                     return;
                 }
 
@@ -275,7 +275,7 @@ namespace GarlaNex
                 int AgentId;
 
                 #region PNR
-                if (c1f9037d53f2ade0e0aff2a7d42e7f25b == AppShared.SearchBy.PNR)
+                if (gstSearchBy == AppShared.SearchBy.PNR)
                 {
                     try
                     {
@@ -291,9 +291,9 @@ namespace GarlaNex
                         if ((dt.Rows.Count == 0) || (Convert.ToDateTime(dt.Rows[0]["JM_JourneyStartDate"]) < TripDate))
                         {
                             ITSMessageBox.Show("Booking detail not found or booking date is exceeds than back date day to show!" + Environment.NewLine + "Note: Only Allowed those booking which are done from this agent or from the child agents list.!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                            c115dff4f931fb73c53981378294baa89.SelectionStart = 0;
-                            c115dff4f931fb73c53981378294baa89.SelectionLength = c115dff4f931fb73c53981378294baa89.Text.Length;
-                            c115dff4f931fb73c53981378294baa89.Focus();
+                            txtGSTSearchNo.SelectionStart = 0;
+                            txtGSTSearchNo.SelectionLength = txtGSTSearchNo.Text.Length;
+                            txtGSTSearchNo.Focus();
                             return;
                         }
 
@@ -304,10 +304,10 @@ namespace GarlaNex
                         {
                             ResetGSTDetail();
                             ITSMessageBox.Show("Record is not of this agent..." + Environment.NewLine + "Invoice is not generated for thi record, So...user can not be modified....!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                            c115dff4f931fb73c53981378294baa89.SelectionStart = 0;
-                            c115dff4f931fb73c53981378294baa89.SelectionLength = c115dff4f931fb73c53981378294baa89.Text.Length;
-                            c115dff4f931fb73c53981378294baa89.Focus();
-                            c9d9d24613b1efb5e187dd041ba00e8ca = true;
+                            txtGSTSearchNo.SelectionStart = 0;
+                            txtGSTSearchNo.SelectionLength = txtGSTSearchNo.Text.Length;
+                            txtGSTSearchNo.Focus();
+                            isChartLoadPending = true;
                             return;
                         }
 
@@ -317,9 +317,9 @@ namespace GarlaNex
                         if (AppShared.ConvertToInt32(dt.Rows[0]["AM_AgentID"]) != AppShared.Agent_ID)
                         {
                             ITSMessageBox.Show("Record is not of this agent..." + Environment.NewLine + "Invoice is not generated for thi record, So...user can not be modified....!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                            c115dff4f931fb73c53981378294baa89.SelectionStart = 0;
-                            c115dff4f931fb73c53981378294baa89.SelectionLength = c115dff4f931fb73c53981378294baa89.Text.Length;
-                            c115dff4f931fb73c53981378294baa89.Focus();
+                            txtGSTSearchNo.SelectionStart = 0;
+                            txtGSTSearchNo.SelectionLength = txtGSTSearchNo.Text.Length;
+                            txtGSTSearchNo.Focus();
                             c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
                             return;
                         }
@@ -328,7 +328,7 @@ namespace GarlaNex
                         // booking is loaded, so the agent cannot edit the list while the details
                         // fill in.
                         setAccessToControlGST(false, false);
-                        c6ee4bb0eddd06365481a10043952bc27.Visible = false;
+                        pnlGSTList.Visible = false;
                         LoadDetailDetailByPnr(dt);
                         cmb_RouteTimeCount.Focus();
                     }
@@ -341,7 +341,7 @@ namespace GarlaNex
 
                 // In this mode the same ticket-number lookup is used, but no back-date limit or
                 // agent-ownership check is applied before the tax details are edited.
-                if (c1f9037d53f2ade0e0aff2a7d42e7f25b == AppShared.SearchBy.EPNR)
+                if (gstSearchBy == AppShared.SearchBy.EPNR)
                 {
                     DataTable dt_GST = new DataTable();
                     dt_GST = ITSBGW.FetchAllBookingDataByPNRNO(UcSearchKey, AppShared.Agent_ID);
@@ -350,10 +350,10 @@ namespace GarlaNex
                     if (dt_GST.Rows.Count == 0)
                     {
                         ITSMessageBox.Show("Booking detail not found or booking date is exceeds than back date day to show!" + Environment.NewLine + "Note: Only Allowed those booking which are done from this agent or from the child agents list.!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                        c115dff4f931fb73c53981378294baa89.Focus();
-                        c115dff4f931fb73c53981378294baa89.SelectionStart = 0;
-                        c115dff4f931fb73c53981378294baa89.SelectionLength = c115dff4f931fb73c53981378294baa89.Text.Length;
-                        c443ea17daf0c4c1da9100a49a8c88e61 = "";
+                        txtGSTSearchNo.Focus();
+                        txtGSTSearchNo.SelectionStart = 0;
+                        txtGSTSearchNo.SelectionLength = txtGSTSearchNo.Text.Length;
+                        pnrSearchText = "";
                         UcSearchKey = 0;
                         return;
                     }
@@ -366,10 +366,10 @@ namespace GarlaNex
                     {
                         cmb_btype.SelectedIndex = 0;
                         ITSMessageBox.Show("There is mismatch booking Type in the database...Please check in the booking table that configuration master table " + Environment.NewLine + " of booking type has IsMaster Field value '1' are of CanTicket field value '1' only.!", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
-                        c115dff4f931fb73c53981378294baa89.Focus();
-                        c115dff4f931fb73c53981378294baa89.SelectionStart = 0;
-                        c115dff4f931fb73c53981378294baa89.SelectionLength = c115dff4f931fb73c53981378294baa89.Text.Length;
-                        c443ea17daf0c4c1da9100a49a8c88e61 = "";
+                        txtGSTSearchNo.Focus();
+                        txtGSTSearchNo.SelectionStart = 0;
+                        txtGSTSearchNo.SelectionLength = txtGSTSearchNo.Text.Length;
+                        pnrSearchText = "";
                         UcSearchKey = 0;
                         return;
                     }
@@ -393,7 +393,7 @@ namespace GarlaNex
                     if (_objGST.GST_StateID != 0)
                     {
                         string _ErrorDesc = ITSBGW.UpdateGSTDetailByPNR(dt_GST, _objGST);
-                        c115dff4f931fb73c53981378294baa89.Text = "";
+                        txtGSTSearchNo.Text = "";
                         // An empty string from the update means success. Any other text is shown
                         // to the agent as is.
                         if (_ErrorDesc.ToString() != "")
@@ -412,7 +412,7 @@ namespace GarlaNex
 
         private void btnRefreshGSTList_Click(object sender, EventArgs e)
         {
-            c6ee4bb0eddd06365481a10043952bc27.Visible = false;
+            pnlGSTList.Visible = false;
             ResetGSTDetail();
         }
 
@@ -432,9 +432,9 @@ namespace GarlaNex
         /// </summary>
         private void setAccessToControlGST(bool p_Enable, bool p_ShowList)
         {
-            c115dff4f931fb73c53981378294baa89.Enabled = p_Enable;
-            c31865be07ae9f07de8af5c7a035c07a8.Enabled = p_Enable;
-            c6ee4bb0eddd06365481a10043952bc27.Visible = p_ShowList;
+            txtGSTSearchNo.Enabled = p_Enable;
+            cmbBookType.Enabled = p_Enable;
+            pnlGSTList.Visible = p_ShowList;
         }
 
         /// <summary>
@@ -442,9 +442,9 @@ namespace GarlaNex
         /// </summary>
         private void ResetGSTDetail()
         {
-            c115dff4f931fb73c53981378294baa89.Text = "";
-            c443ea17daf0c4c1da9100a49a8c88e61 = "";
-            c074932f32cfdcf470b6afc143dcc6f2c.Visible = false;
+            txtGSTSearchNo.Text = "";
+            pnrSearchText = "";
+            pnlGST.Visible = false;
             setAccessToControlGST(true, false);
         }
 
@@ -464,7 +464,7 @@ namespace GarlaNex
         {
             cmb_fcity.SelectedValue = AppShared.ConvertToInt32(dt.Rows[0]["JM_JourneyFrom"]);
             cmb_tocity.SelectedValue = AppShared.ConvertToInt32(dt.Rows[0]["JM_JourneyTo"]);
-            c0263ff7a57aa07685a1a4a16a94b0efd(Convert.ToDateTime(dt.Rows[0]["JM_JourneyStartDate"]));
+            SetScreenJourneyDate(Convert.ToDateTime(dt.Rows[0]["JM_JourneyStartDate"]));
             cmb_RouteTimeCount.SelectedValue = AppShared.ConvertToInt32(dt.Rows[0]["RT_RouteTimeID"]);
         }
     }

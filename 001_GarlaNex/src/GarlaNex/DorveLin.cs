@@ -251,7 +251,7 @@ namespace GarlaNex
         /// The agent's online settings (OS_AllowToFetchAllPaxDetail) under the two names the parts
         /// use; Session is the selected service's company rights, as the save reads them.
         /// </summary>
-        AgentRights Session { get { return cea57c95a1c5fbce8f0fcdf5dabcff346; } }
+        AgentRights Session { get { return SelectedCompanyRights; } }
         AgentRights agentSettings = new AgentRights();
         string[] oBorder, BGWriteLines;
         SearchBy srch;
@@ -264,26 +264,26 @@ namespace GarlaNex
         DataTable _dtBookingDTable = new DataTable();
         DataTable _dtCompanyWiseDataTable = new DataTable();
         DataTable c1392873774fab2ebeffad71812232a53 = new DataTable();
-        DataTable c2de2d759cf71cf299894f7cfa88eef36 = new DataTable();
-        DataTable cc16eef0db4cc57526c106e703b77976b = new DataTable();
-        DataTable cc45277572883c95b7f755aa18b19b4e0 = new DataTable();
-        DataTable ceca1e8c285e48bf72d0f925ded3d9cc0 = new DataTable();
+        DataTable dtFromCities = new DataTable();
+        DataTable dtToCities = new DataTable();
+        DataTable dtJourneyDateList = new DataTable();
+        DataTable dtRouteTimes = new DataTable();
         DataTable ccd15cb533960dc0a3195d880dcad1458 = new DataTable();
         DataTable c3f79ed632a93167a54d3a29c6eadc1fd = new DataTable();
         DataTable c82e5ecbadfcc3b7cb3896259300c7686 = new DataTable();
         DataTable c819b6d70f14a0e00c643e365363e63e9 = new DataTable();
-        DataTable ce283ebcb5ff4869d9b8d1b5218d37b83 = new DataTable();
-        DataSet c3849d5aa1cc71a80cc53a3ea2a38acd1 = new DataSet();
-        PROP_CurBookingVars c15802a782a8374846b6abddc2834cf94 = new PROP_CurBookingVars();
-        TransactionType ce31da12173444a5cf6c9ed3c75b4de0f;
-        SearchBy c1f9037d53f2ade0e0aff2a7d42e7f25b;
-        int c0affa9c953d3b0763485b7674ebbbbd1, c452391b8fc1044a0839b01b9a76a3be4, cbfe83f30d510acc140c9d53c371428cc, c67b9370d2549261566cebc0c2c786bb2, cf727e28edc02b7637edbc4f61b216aec;
-        double ca4077132e0e32b8eb0755a10061474b0, c5d1b63b2dac57f7bc932698d983a6542;
-        bool c14361132982cbc6b5f537c9cba545934, c1a68c36b8315e2d44438fb5b6dc3bcfb, c338108008e3e3bcf6bd9a623f735ffb0, c3f5e3b7d84e057b54297c660464f0738, c44fe168f1c7578c547c6c630e8df38ce;
-        bool c4fb1901ab4e3ba6ed6e65842a3a5087c, c6b76ec5030eb3ade97172d3e6a94dd55, c9d9d24613b1efb5e187dd041ba00e8ca, caea515a6c107918aae2ef5735cafa438, cb2da8946bbabe70c74799c61f5f75d0f;
-        bool cb362a66b87d8775dcdcec33b52b0c8f8, cbf7ae05646f751cf150054c5624a0ebe, cd51ba1b33d3b0885f4cbc37b6a92e173, cd7f56d90bd37eef116b332d5f50fd317, ce95b18c2c7434a84bf70bc89dc720df5, cf91f37fae7d4a05cf0e488099a06b965;
-        string c443ea17daf0c4c1da9100a49a8c88e61 = "", c97cf7ab9db465d8e855ec391ef90457f = "", ca37f59893ff32ee334b8dd18934c6116 = "", caa1e7cf65987c41477683e1453353b2e = "", cf666243839d256bb9012a49d76b041be = "";
-        Color ce9cce097917ad3ddd47a4f865ebe2437;
+        DataTable dtReports = new DataTable();
+        DataSet dsRoutePickupDrop = new DataSet();
+        PROP_CurBookingVars selectedRouteVars = new PROP_CurBookingVars();
+        TransactionType currentTransactionType;
+        SearchBy gstSearchBy;
+        int selectedRouteTimeID, savedFromCityID, savedToCityID, stopCityID, selectedRouteTimeIndex;
+        double dragStartSeatNo, dragEndSeatNo;
+        bool hasStopBookings, matchJourneyDateText, c338108008e3e3bcf6bd9a623f735ffb0, c3f5e3b7d84e057b54297c660464f0738, dragEndSeatTaken;
+        bool c4fb1901ab4e3ba6ed6e65842a3a5087c, seatDragStarted, isChartLoadPending, caea515a6c107918aae2ef5735cafa438, suppressSelectionEvents;
+        bool cb362a66b87d8775dcdcec33b52b0c8f8, cbf7ae05646f751cf150054c5624a0ebe, useSeatChart2, isOrderLoaded, routeTimeSyncPending, cf91f37fae7d4a05cf0e488099a06b965;
+        string pnrSearchText = "", dragStartSeatText = "", ca37f59893ff32ee334b8dd18934c6116 = "", dragEndSeatText = "", seatLinkMode = "";
+        Color lockedSeatColor;
         object cbfc7ab6cf835e35f3792e45c639c7399;
         #endregion
         #endregion

@@ -653,7 +653,7 @@ namespace GarlaNex
             {
                 return;
             }
-            c9d9d24613b1efb5e187dd041ba00e8ca = true;
+            isChartLoadPending = true;
             cmb_RouteTimeCount.SelectedIndex = index;
             LoadArrangement();
         }

@@ -17,9 +17,9 @@ namespace GarlaNex
     {
         // The "fetch all passenger details" check box under the names the seat selection, the save
         // and the passenger count use, so that all of them choose the same passenger panel.
-        CheckBox CB_MOB_ServerOnly { get { return c262b6b2258fca277b2bb60a3b0797ae5; } }
-        CheckBox pb_multbook { get { return c262b6b2258fca277b2bb60a3b0797ae5; } }
-        CheckBox chkFetchPaxDetail { get { return c262b6b2258fca277b2bb60a3b0797ae5; } }
+        CheckBox CB_MOB_ServerOnly { get { return chkFetchAllPaxDetail; } }
+        CheckBox pb_multbook { get { return chkFetchAllPaxDetail; } }
+        CheckBox chkFetchPaxDetail { get { return chkFetchAllPaxDetail; } }
 
         private void Seatfill_Click_New(Button seattext)
         {

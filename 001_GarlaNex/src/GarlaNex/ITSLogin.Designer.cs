@@ -64,30 +64,30 @@ namespace GarlaNex
             pnlTextPopUp = new Panel();
             TextPopUp1 = new DataGridView();
             pbImgUrl = new PictureBox();
-            c4bfe2004663073137579180146f789f2 = new Panel();
-            c83e1b95c7631294558d4410c50567252 = new Label();
-            c43183b9361404f6cb5d6ab936d40d65e = new ProgressBar();
+            pnlCaching = new Panel();
+            lblCacheFile = new Label();
+            progressBarCache = new ProgressBar();
             timerOpeningForm = new System.Windows.Forms.Timer(container1);
             ClosingTimer = new System.Windows.Forms.Timer(container1);
             tmrUpdate = new System.Windows.Forms.Timer(container1);
-            c5d2ed78755526578ebeff0a90022039e = new System.Windows.Forms.Timer(container1);
+            tmrCaching = new System.Windows.Forms.Timer(container1);
             // The code parts of this form reach some of these objects under other names.
-            c07526ae4f4ed817167a84f1216e2b29c = container1;
+            componentsContainer = container1;
             txtUserName = usertxt;
             txtPassword = passtxt;
             txtUserPassword = passtxt;
             cmbCompany = backcomp;
             cbCompanyCode = backcomp;
             cbCompanyName = cmbBranch;
-            c63ba885de53b4452ee1cae346ed0274f = cmbBranch;
-            c4b694e887e844a2fc7397a8c1206466d = lblCompanyAlis;
+            ComboBranch = cmbBranch;
+            lblBranchName = lblCompanyAlis;
             cbThemes = cbTheme;
             cbDateType = cmbIsSetCurrentDayAsLogInDate;
             cbPrintType = cmbPrintReportID;
             btnLogin = btnRefresh;
-            cac758a4e697789c3b9e97128465d4ae4 = btnRefresh;
-            c5845573865b7abb4dbae065403dcfda1 = cancelbtn;
-            cb5b3fa4fc56cb500ebf6f5ebb6894c2c = tmrUpdate;
+            btnContinue = btnRefresh;
+            btnCancel = cancelbtn;
+            timerGIF = tmrUpdate;
             ((System.ComponentModel.ISupportInitialize)pictureBox3).BeginInit();
             ((System.ComponentModel.ISupportInitialize)pictureBox2).BeginInit();
             panel2.SuspendLayout();
@@ -105,7 +105,7 @@ namespace GarlaNex
             pnlUpdate.SuspendLayout();
             pnlLoading.SuspendLayout();
             pnlTextPopUp.SuspendLayout();
-            c4bfe2004663073137579180146f789f2.SuspendLayout();
+            pnlCaching.SuspendLayout();
             SuspendLayout();
             // 
             // pictureBox3
@@ -690,42 +690,42 @@ namespace GarlaNex
             pbImgUrl.TabStop = false;
             pbImgUrl.Visible = false;
             // 
-            // c4bfe2004663073137579180146f789f2
+            // pnlCaching
             // 
-            c4bfe2004663073137579180146f789f2.BackColor = Color.White;
-            c4bfe2004663073137579180146f789f2.Controls.Add(c83e1b95c7631294558d4410c50567252);
-            c4bfe2004663073137579180146f789f2.Controls.Add(c43183b9361404f6cb5d6ab936d40d65e);
-            c4bfe2004663073137579180146f789f2.Location = new System.Drawing.Point(570, 6);
-            c4bfe2004663073137579180146f789f2.Name = "c4bfe2004663073137579180146f789f2";
-            c4bfe2004663073137579180146f789f2.Size = new Size(374, 76);
-            c4bfe2004663073137579180146f789f2.TabIndex = 43;
-            c4bfe2004663073137579180146f789f2.Visible = false;
+            pnlCaching.BackColor = Color.White;
+            pnlCaching.Controls.Add(lblCacheFile);
+            pnlCaching.Controls.Add(progressBarCache);
+            pnlCaching.Location = new System.Drawing.Point(570, 6);
+            pnlCaching.Name = "pnlCaching";
+            pnlCaching.Size = new Size(374, 76);
+            pnlCaching.TabIndex = 43;
+            pnlCaching.Visible = false;
             // 
-            // c83e1b95c7631294558d4410c50567252
+            // lblCacheFile
             // 
-            c83e1b95c7631294558d4410c50567252.Dock = DockStyle.Top;
-            c83e1b95c7631294558d4410c50567252.Font = new System.Drawing.Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            c83e1b95c7631294558d4410c50567252.ForeColor = Color.Black;
-            c83e1b95c7631294558d4410c50567252.Name = "c83e1b95c7631294558d4410c50567252";
-            c83e1b95c7631294558d4410c50567252.Size = new Size(374, 40);
-            c83e1b95c7631294558d4410c50567252.TabIndex = 0;
+            lblCacheFile.Dock = DockStyle.Top;
+            lblCacheFile.Font = new System.Drawing.Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            lblCacheFile.ForeColor = Color.Black;
+            lblCacheFile.Name = "lblCacheFile";
+            lblCacheFile.Size = new Size(374, 40);
+            lblCacheFile.TabIndex = 0;
             // 
-            // c43183b9361404f6cb5d6ab936d40d65e
+            // progressBarCache
             // 
-            c43183b9361404f6cb5d6ab936d40d65e.Dock = DockStyle.Bottom;
-            c43183b9361404f6cb5d6ab936d40d65e.Name = "c43183b9361404f6cb5d6ab936d40d65e";
-            c43183b9361404f6cb5d6ab936d40d65e.Size = new Size(374, 22);
-            c43183b9361404f6cb5d6ab936d40d65e.TabIndex = 1;
+            progressBarCache.Dock = DockStyle.Bottom;
+            progressBarCache.Name = "progressBarCache";
+            progressBarCache.Size = new Size(374, 22);
+            progressBarCache.TabIndex = 1;
             // 
             // tmrUpdate
             // 
             tmrUpdate.Interval = 100;
             tmrUpdate.Tick += new EventHandler(timerGIF_Tick);
             // 
-            // c5d2ed78755526578ebeff0a90022039e
+            // tmrCaching
             // 
-            c5d2ed78755526578ebeff0a90022039e.Interval = 100;
-            c5d2ed78755526578ebeff0a90022039e.Tick += new EventHandler(PerformCaching);
+            tmrCaching.Interval = 100;
+            tmrCaching.Tick += new EventHandler(PerformCaching);
             // 
             // ITSLogin
             // 
@@ -734,7 +734,7 @@ namespace GarlaNex
             BackColor = Color.White;
             BackgroundImageLayout = ImageLayout.Stretch;
             ClientSize = new Size(950, 498);
-            Controls.Add(c4bfe2004663073137579180146f789f2);
+            Controls.Add(pnlCaching);
             Controls.Add(pnlUpdate);
             Controls.Add(pictureBox7);
             Controls.Add(panel1);
@@ -773,30 +773,30 @@ namespace GarlaNex
             pnlUpdate.ResumeLayout(false);
             pnlLoading.ResumeLayout(false);
             pnlTextPopUp.ResumeLayout(false);
-            c4bfe2004663073137579180146f789f2.ResumeLayout(false);
+            pnlCaching.ResumeLayout(false);
             ResumeLayout(false);
             PerformLayout();
         }
 
         private System.ComponentModel.IContainer container1;
-        private System.ComponentModel.IContainer c07526ae4f4ed817167a84f1216e2b29c;
+        private System.ComponentModel.IContainer componentsContainer;
         private TextBox usertxt;
         private TextBox passtxt;
         private TextBox txtUserPassword;
         private ComboBox backcomp;
         private ComboBox cbCompanyCode;
         private ComboBox cbCompanyName;
-        private ComboBox c63ba885de53b4452ee1cae346ed0274f;
+        private ComboBox ComboBranch;
         private ComboBox cbThemes;
         private ComboBox cbDateType;
         private ComboBox cbPrintType;
         private Button btnRefresh;
         private Button cancelbtn;
         private Button btnLogin;
-        private Button cac758a4e697789c3b9e97128465d4ae4;
-        private Button c5845573865b7abb4dbae065403dcfda1;
+        private Button btnContinue;
+        private Button btnCancel;
         private Label lblCode;
-        private Label c4b694e887e844a2fc7397a8c1206466d;
+        private Label lblBranchName;
         private Panel pnlUpdate;
         private Panel pnlLoading;
         private PictureBox pbUpdate;
@@ -804,12 +804,12 @@ namespace GarlaNex
         private Panel pnlTextPopUp;
         private DataGridView TextPopUp1;
         private PictureBox pbImgUrl;
-        private Panel c4bfe2004663073137579180146f789f2;
-        private Label c83e1b95c7631294558d4410c50567252;
-        private ProgressBar c43183b9361404f6cb5d6ab936d40d65e;
+        private Panel pnlCaching;
+        private Label lblCacheFile;
+        private ProgressBar progressBarCache;
         private Timer tmrUpdate;
-        private Timer cb5b3fa4fc56cb500ebf6f5ebb6894c2c;
-        private Timer c5d2ed78755526578ebeff0a90022039e;
+        private Timer timerGIF;
+        private Timer tmrCaching;
         private Control c804581e8a2cbd0177d781c37e27f3088;
         private Control c5f7898b0eaea9adb778892f24ea6a2d7;
         private Control cb1b12a8d6e9af16c42f13a92cdf5275d;

@@ -46,7 +46,7 @@ namespace GarlaNex
         {
             if (e.KeyCode == Keys.Down)
             {
-                c63ba885de53b4452ee1cae346ed0274f.Focus();
+                ComboBranch.Focus();
             }
         }
 
@@ -68,22 +68,22 @@ namespace GarlaNex
         /// </summary>
         private void btnContinue_Enter(object sender, EventArgs e)
         {
-            cac758a4e697789c3b9e97128465d4ae4.Font = new Font("Arial", (float)10.75, FontStyle.Bold);
+            btnContinue.Font = new Font("Arial", (float)10.75, FontStyle.Bold);
         }
 
         private void btnCancel_Enter(object sender, EventArgs e)
         {
-            c5845573865b7abb4dbae065403dcfda1.Font = new Font("Arial", (float)10.75, FontStyle.Bold);
+            btnCancel.Font = new Font("Arial", (float)10.75, FontStyle.Bold);
         }
 
         private void btnContinue_Leave(object sender, EventArgs e)
         {
-            cac758a4e697789c3b9e97128465d4ae4.Font = new Font("Arial", (float)8.75, FontStyle.Regular);
+            btnContinue.Font = new Font("Arial", (float)8.75, FontStyle.Regular);
         }
 
         private void btnCancel_Leave(object sender, EventArgs e)
         {
-            c5845573865b7abb4dbae065403dcfda1.Font = new Font("Arial", (float)8.75, FontStyle.Regular);
+            btnCancel.Font = new Font("Arial", (float)8.75, FontStyle.Regular);
         }
 
         private void DeviceListCombo_LostFocushh2(object sender, KeyEventArgs e)
@@ -91,7 +91,7 @@ namespace GarlaNex
             if (e.KeyCode == Keys.Up)
             {
                 System.Windows.Forms.Application.DoEvents();
-                cac758a4e697789c3b9e97128465d4ae4.Focus();
+                btnContinue.Focus();
             }
             if (e.KeyCode == Keys.Down)
             {
@@ -109,8 +109,8 @@ namespace GarlaNex
             Hide();
             Close();
             System.GC.Collect();
-            c5d2ed78755526578ebeff0a90022039e.Stop();
-            cb5b3fa4fc56cb500ebf6f5ebb6894c2c.Stop();
+            tmrCaching.Stop();
+            timerGIF.Stop();
             System.Windows.Forms.Application.DoEvents();
 
             if (!AppShared.IsOnlyOfflineBooking)
@@ -149,11 +149,11 @@ namespace GarlaNex
             // Stops the timer first so this handler cannot run again while the caching call blocks
             // the UI thread. DoEvents then lets the progress control paint before that call
             // starts.
-            c5d2ed78755526578ebeff0a90022039e.Stop();
+            tmrCaching.Stop();
             System.Windows.Forms.Application.DoEvents();
 
-            c4bfe2004663073137579180146f789f2.Visible = true;
-            ITSCache.CacheAllXMLData(c8b9474518feb20906764c0278388d246, c43183b9361404f6cb5d6ab936d40d65e, c83e1b95c7631294558d4410c50567252);
+            pnlCaching.Visible = true;
+            ITSCache.CacheAllXMLData(generateAllCache, progressBarCache, lblCacheFile);
             Hide();
             Close();
             // Runs only after CacheAllXMLData returns, so the booking screen always opens with the
@@ -176,11 +176,11 @@ namespace GarlaNex
             else
             {
                 this.Height = 355;
-                cb5b3fa4fc56cb500ebf6f5ebb6894c2c.Enabled = true;
-                cb5b3fa4fc56cb500ebf6f5ebb6894c2c.Stop();
-                c5d2ed78755526578ebeff0a90022039e.Enabled = true;
-                c5d2ed78755526578ebeff0a90022039e.Start();
-                cb5b3fa4fc56cb500ebf6f5ebb6894c2c.Stop();
+                timerGIF.Enabled = true;
+                timerGIF.Stop();
+                tmrCaching.Enabled = true;
+                tmrCaching.Start();
+                timerGIF.Stop();
             }
         }
 
@@ -205,12 +205,12 @@ namespace GarlaNex
         {
             // The flag suppresses this handler, so setting the combo's items or selection from
             // code does not overwrite the branch name or AgentBranchID.
-            if (cb2da8946bbabe70c74799c61f5f75d0f) return;
+            if (suppressSelectionEvents) return;
 
-            c4b694e887e844a2fc7397a8c1206466d.Text = AppShared.SafeString(c63ba885de53b4452ee1cae346ed0274f.Text);
+            lblBranchName.Text = AppShared.SafeString(ComboBranch.Text);
             // The selected value is converted through ConvertToInt32, so the branch id is read
             // from SelectedValue rather than from the displayed text.
-            AppShared.AgentBranchID = AppShared.ConvertToInt32(c63ba885de53b4452ee1cae346ed0274f.SelectedValue);
+            AppShared.AgentBranchID = AppShared.ConvertToInt32(ComboBranch.SelectedValue);
         }
 
         private void txtBranchName_LostFocus(object sender, KeyEventArgs e)
@@ -237,7 +237,7 @@ namespace GarlaNex
         {
             if (e.KeyCode == Keys.Down)
             {
-                cac758a4e697789c3b9e97128465d4ae4.Focus();
+                btnContinue.Focus();
             }
         }
 
@@ -305,9 +305,9 @@ namespace GarlaNex
         {
             if (disposing)
             {
-                if (c07526ae4f4ed817167a84f1216e2b29c != null)
+                if (componentsContainer != null)
                 {
-                    c07526ae4f4ed817167a84f1216e2b29c.Dispose();
+                    componentsContainer.Dispose();
                 }
             }
             base.Dispose(disposing);

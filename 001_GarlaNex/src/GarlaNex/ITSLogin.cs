@@ -24,8 +24,8 @@ namespace GarlaNex
         DataTable dtBranchData;
         Boolean IsCompanyExists;
         Boolean IsitAutoUpdateEnable;
-        Boolean cb2da8946bbabe70c74799c61f5f75d0f;
-        Boolean c8b9474518feb20906764c0278388d246;
+        Boolean suppressSelectionEvents;
+        Boolean generateAllCache;
 
         private IContainer components;
         private PictureBox pictureBox1;
