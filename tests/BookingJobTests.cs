@@ -54,7 +54,7 @@ namespace Tests
         }
         #endregion
 
-        #region Search and seat chart (issue 8)
+        #region Search and seat chart
         [Fact]
         public void ServiceInfo_ShowsTheBookedSeatsOfEachServiceOnTheDate()
         {
@@ -80,7 +80,7 @@ namespace Tests
         }
         #endregion
 
-        #region Booking (issue 9)
+        #region Booking
         [Fact]
         public void Booking_KeepsGstAndIdProofsAndRefusesASeatAlreadyBooked()
         {
@@ -217,7 +217,7 @@ namespace Tests
         }
         #endregion
 
-        #region PNR jobs (issue 10)
+        #region PNR jobs
         [Fact]
         public void SeatChange_MovesTheBookingToTheNewSeats()
         {
@@ -331,7 +331,7 @@ namespace Tests
         }
         #endregion
 
-        #region SMS and contact (issue 11)
+        #region SMS and contact
         [Fact]
         public void ContactUpdate_IsReadBackByThePnrLookup()
         {

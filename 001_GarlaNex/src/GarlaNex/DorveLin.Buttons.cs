@@ -365,7 +365,7 @@ namespace GarlaNex
 
 
         #region Ticket list helpers
-        // The ticket grid and its group box are the first commit's bookingGrid and bookingGroupBox.
+        // The ticket grid and its group box are bookingGrid and bookingGroupBox.
         DataGridView RowDataCur { get { return bookingGrid; } }
         GroupBox grpTicketDetails { get { return bookingGroupBox; } }
 

@@ -16,7 +16,7 @@ namespace GarlaNex
         bool IsLTR { get { return this.RightToLeft != RightToLeft.Yes; } }
         // The channel the panel opens for is the one the save (DorveLin.SendPanelSave.cs) acts on.
         AppShared.EmailSms _ReservationChannel { get { return _EmailSms; } set { _EmailSms = value; } }
-        // The send box is the first commit's textBox1 (read by the save, DorveLin.SendPanelSave.cs).
+        // The send box is textBox1 (read by the save, DorveLin.SendPanelSave.cs).
         TextBox ctlSendTo { get { return textBox1; } }
         // The booking's mobile number and e-mail as read by Clean(); they prefill the send box.
         string MobileNum { get { return strBookingMsgText; } }
