@@ -188,7 +188,7 @@ namespace GarlaNex
                 {
                     // From-city entries only ever make the list wider, adding a 20-pixel margin
                     // beyond the measured text.
-                    newWidth = (int)g.MeasureString(((DataRowView)s)["FromCityName"].ToString(), font).Width + vertScrollBarWidth;
+                    newWidth = (int)g.MeasureString(s["FromCityName"].ToString(), font).Width + vertScrollBarWidth;
                     if (width < newWidth)
                         width = newWidth + 20;
                 }
@@ -200,7 +200,7 @@ namespace GarlaNex
                 width = 230;
                 foreach (DataRowView s in ((ComboBox)sender).Items)
                 {
-                    newWidth = (int)g.MeasureString(((DataRowView)s)["ToCityName"].ToString(), font).Width + vertScrollBarWidth;
+                    newWidth = (int)g.MeasureString(s["ToCityName"].ToString(), font).Width + vertScrollBarWidth;
                     if (width < newWidth)
                         width = newWidth;
                 }
@@ -234,7 +234,7 @@ namespace GarlaNex
 
                 foreach (DataRowView s in ((ComboBox)sender).Items)
                 {
-                    newWidth = (int)g.MeasureString(((DataRowView)s)["RouteTimeCount"].ToString(), font).Width + vertScrollBarWidth;
+                    newWidth = (int)g.MeasureString(s["RouteTimeCount"].ToString(), font).Width + vertScrollBarWidth;
                     if (width < newWidth)
                     {
                         width = newWidth + 5;

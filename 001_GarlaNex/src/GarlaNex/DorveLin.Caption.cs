@@ -62,7 +62,7 @@ namespace GarlaNex
                 }
 
                 myLabel.TextAlign = ContentAlignment.TopCenter;
-                myLabel.Font = new System.Drawing.Font(ResolveResource.defaultFontName, 16F, (System.Drawing.FontStyle)(FontStyle.Bold), ((System.Drawing.GraphicsUnit)(GraphicsUnit.Point)), ((byte)(0)));
+                myLabel.Font = new System.Drawing.Font(ResolveResource.defaultFontName, 16F, FontStyle.Bold, GraphicsUnit.Point, 0);
 
                 pnlAgentCaption.Controls.Add(myLabel);
 
@@ -114,7 +114,7 @@ namespace GarlaNex
                 }
 
                 myLabel.TextAlign = ContentAlignment.TopCenter;
-                myLabel.Font = new System.Drawing.Font(ResolveResource.defaultFontName, 13.8F, (System.Drawing.FontStyle)(FontStyle.Bold), ((System.Drawing.GraphicsUnit)(GraphicsUnit.Point)), ((byte)(0)));
+                myLabel.Font = new System.Drawing.Font(ResolveResource.defaultFontName, 13.8F, FontStyle.Bold, GraphicsUnit.Point, 0);
 
                 pnlCompanyCaption.Controls.Add(myLabel);
 

@@ -131,7 +131,7 @@ namespace GarlaNex
                 this.cmbJourneyDate.Focus();
                 // Focus has already moved to the journey date; the booking is reset only when
                 // bookingMode is zero, and every other mode keeps its entered data.
-                if ((int)this.currentTransactionType != 0)
+                if (this.currentTransactionType != 0)
                     return;
                 // After the reset, seat count, fare, discount and net amount go back to their
                 // start values together with their labels, so the display matches the fields.

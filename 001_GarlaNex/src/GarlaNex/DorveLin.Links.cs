@@ -68,7 +68,7 @@ namespace GarlaNex
             }
             else
             {
-                ITSMessageBox.Show(Language.getMessage(29048), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
+                ITSMessageBox.Show(Language.getMessage(29048), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                 isChartLoadPending = false;
                 c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                 bool bool1;
@@ -196,7 +196,7 @@ namespace GarlaNex
                 // is not cancelled, so focus is only pulled back.
                 if (txtPassedControl.Text.Trim() == "")
                 {
-                    ITSMessageBox.Show(Language.getMessage(29300) + ControlName + Language.getMessage(26996), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
+                    ITSMessageBox.Show(Language.getMessage(29300) + ControlName + Language.getMessage(26996), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                     txtPassedControl.SelectionStart = 0;
                     txtPassedControl.SelectionLength = txtPassedControl.Text.Length;
                     bool bool1;
@@ -220,7 +220,7 @@ namespace GarlaNex
                 // seat; answering No returns focus and stops here.
                 if ((currentTransactionType == AppShared.TransactionType.VIEW))
                 {
-                    ITSMessageBox.DialogResult a = ITSMessageBox.Show(Language.getMessage(29343), AppShared.MessageTitle, (ITSMessageBox.MessageButtons)(ITSMessageBox.MessageButtons.YesNo), (ITSMessageBox.MessageDefaultButton)(ITSMessageBox.MessageDefaultButton.defaultButton1), (ITSMessageBox.MessageIcon)(ITSMessageBox.MessageIcon.Warning));
+                    ITSMessageBox.DialogResult a = ITSMessageBox.Show(Language.getMessage(29343), AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.defaultButton1, ITSMessageBox.MessageIcon.Warning);
 
                     if (a == ITSMessageBox.DialogResult.Yes)
                     {
@@ -240,7 +240,7 @@ namespace GarlaNex
                 // field, is rejected before the status check runs.
                 if ((btnPassedControl.BackColor == AppShared.ChartSeatBackColor) || (btnPassedControl.BackColor == lockedSeatColor))
                 {
-                    ITSMessageBox.Show(Language.getMessage(29344) + btnPassedControl.Text.Trim() + Language.getMessage(26996), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
+                    ITSMessageBox.Show(Language.getMessage(29344) + btnPassedControl.Text.Trim() + Language.getMessage(26996), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                     setAllMenu((0 == 1), (0 == 1));
                 }
                 else
@@ -253,7 +253,7 @@ namespace GarlaNex
 
                     if (browniedCode != (int)seatColor.Green && browniedCode != (int)seatColor.NotAvailable && browniedCode != (int)seatColor.Reserved)
                     {
-                        ITSMessageBox.Show(Language.getMessage(43807), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
+                        ITSMessageBox.Show(Language.getMessage(43807), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                         bool bool1;
                         bool1 = cmb_tocity.Focus();
                         isChartLoadPending = false;
@@ -273,7 +273,7 @@ namespace GarlaNex
                         // otherwise the seat is refused and the menus are reset.
                         if (!SafeDouble(pnrSearchText))
                         {
-                            ITSMessageBox.Show(Language.getMessage(29345), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ITSMessageBox.MessageIcon.Error);
+                            ITSMessageBox.Show(Language.getMessage(29345), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                             setAllMenu((0 == 1), (0 == 1));
                         }
                         else
@@ -332,7 +332,7 @@ namespace GarlaNex
                 // button's name.
                 dragEndSeatNo = ConvertToDouble(btnPassedControl.Name.Substring(3, (btnPassedControl.Name.Length - 3)));
 
-                btnDragSeat.Font = new System.Drawing.Font(Language.getMessage(24219), (float)(12), (System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular), (System.Drawing.GraphicsUnit)(System.Drawing.GraphicsUnit.Point), ((byte)(178)));
+                btnDragSeat.Font = new System.Drawing.Font(Language.getMessage(24219), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 178);
                 btnDragSeat.ForeColor = System.Drawing.Color.AntiqueWhite;
                 btnDragSeat.Text = dragEndSeatText;
                 // The overlay sits 40 pixels below the seat when this flag is set and 3 pixels

@@ -121,7 +121,7 @@ namespace GarlaNex
 
             // An update must carry the PNR of the booking being edited. A save leaves JM_PNRNO
             // unset so that a new PNR is issued.
-            if ((int)o_ST.TranType == (int)AppShared.TransactionType.Update)
+            if (o_ST.TranType == AppShared.TransactionType.Update)
             {
                 o_ST.JM_PNRNO = BookingHistory_edit.JM_PNRNO;
             }
@@ -250,7 +250,7 @@ namespace GarlaNex
 
             // An update is refused when the existing PNR can no longer be modified, for example
             // once the server marks it locked.
-            if ((int)o_ST.TranType == (int)AppShared.TransactionType.Update)
+            if (o_ST.TranType == AppShared.TransactionType.Update)
             {
                 if (!isPNRModifiable(BookingHistory_edit.JM_PNRNO.ToString()))
                 {
@@ -271,7 +271,7 @@ namespace GarlaNex
             // Only new bookings check the booking-time right. allowedMinutes is returned by the
             // gateway: 0 means no booking right at all, and a positive value is the window allowed
             // after departure, shown formatted in the message.
-            if ((int)o_ST.TranType == (int)AppShared.TransactionType.Save)
+            if (o_ST.TranType == AppShared.TransactionType.Save)
             {
                 string rightMsg = "";
                 allowedMinutes = 0;
@@ -382,7 +382,7 @@ namespace GarlaNex
                     // Operator precedence: this reads as (Save AND type 3 or 4) OR (Update AND the
                     // original type was 1 AND the new type is not 1). Only these cases prompt for
                     // the collect amount stored in btn_collect.Tag.
-                    if (((int)o_ST.TranType == (int)AppShared.TransactionType.Save) && ((o_ST.BTM_BookingTypeID == 3) || (o_ST.BTM_BookingTypeID == 4)) || ((int)o_ST.TranType == (int)AppShared.TransactionType.Update) && (BookingHistory_edit.BTM_BookingTypeID == 1) && (o_ST.BTM_BookingTypeID != 1))
+                    if ((o_ST.TranType == AppShared.TransactionType.Save) && ((o_ST.BTM_BookingTypeID == 3) || (o_ST.BTM_BookingTypeID == 4)) || (o_ST.TranType == AppShared.TransactionType.Update) && (BookingHistory_edit.BTM_BookingTypeID == 1) && (o_ST.BTM_BookingTypeID != 1))
                     {
                         AMsg = "Actual Collected Amount will be " + AppShared.ConvertToDouble(btn_collect.Tag.ToString()) + "\r\nContinue ?";
                         if (ITSMessageBox.Show(AMsg, AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button1, ITSMessageBox.MessageIcon.Question) == ITSMessageBox.DialogResult.Yes)
@@ -408,7 +408,7 @@ namespace GarlaNex
                         propObj.GST_RegNo = dt_GST.Rows[0]["GST_RegNo"].ToString().Trim();
                         propObj.GST_StateID = AppShared.ConvertToInt32(dt_GST.Rows[0]["GST_StateID"].ToString().Trim());
                     }
-                    if ((int)o_ST.TranType == (int)AppShared.TransactionType.Update)
+                    if (o_ST.TranType == AppShared.TransactionType.Update)
                     {
                         propObj.GST_RegName = AppShared.SafeString(BookingHistory_edit.GST_RegName);
                         propObj.GST_RegNo = AppShared.SafeString(BookingHistory_edit.GST_RegNo);
@@ -600,7 +600,7 @@ namespace GarlaNex
             try
             {
                 // A new booking pays the pay-now amount, and an update pays the PNR amount.
-                if ((int)o_ST.TranType == (int)AppShared.TransactionType.Save)
+                if (o_ST.TranType == AppShared.TransactionType.Save)
                 {
                     o_ST.JM_PayableAmount = AppShared.ConvertToDouble(txt_payNow.Text);
                 }
@@ -612,7 +612,7 @@ namespace GarlaNex
                 // Updating a tax-inclusive booking of type 1 or 2 keeps its original service tax.
                 // Otherwise the tax is lblRoundUp.Text minus lblRoundUp.Tag. For example, 105.00 -
                 // 5.00 = 100.00 is sent as tax and 5.00 as round-up.
-                if ((int)o_ST.TranType == (int)AppShared.TransactionType.Update && (o_ST.BTM_BookingTypeID == 1 || o_ST.BTM_BookingTypeID == 2) && BookingHistory_edit.JM_IsTaxInclude)
+                if (o_ST.TranType == AppShared.TransactionType.Update && (o_ST.BTM_BookingTypeID == 1 || o_ST.BTM_BookingTypeID == 2) && BookingHistory_edit.JM_IsTaxInclude)
                 {
                     o_ST.JM_ServiceTax = BookingHistory_edit.JM_ServiceTax;
                 }
@@ -705,7 +705,7 @@ namespace GarlaNex
                 bool seatBooked = false;
                 // On update the same isSeatAlreadyBooked call repeats once per seat without using
                 // the index. Any true result aborts and reloads the layout.
-                if ((int)o_ST.TranType == (int)AppShared.TransactionType.Update)
+                if (o_ST.TranType == AppShared.TransactionType.Update)
                 {
                     if (pnl_currentBookingSeats != null)
                     {
@@ -735,7 +735,7 @@ namespace GarlaNex
                 }
                 else if (pnl_currentBookingSeats != null)
                 {
-                    if ((int)o_ST.TranType == (int)AppShared.TransactionType.Save)
+                    if (o_ST.TranType == AppShared.TransactionType.Save)
                     {
                         try
                         {
@@ -814,7 +814,7 @@ namespace GarlaNex
                 double ticketFare = AppShared.ConvertToDouble(txtPNRAmount.Text.ToString()) - AppShared.ConvertToDouble(lblRoundUp.Text.ToString());
 
                 string[] MSG = {"Allow Issue Ticket ",
-                        ((int)o_ST.TranType == (int)AppShared.TransactionType.Update) ? "Update" : "Book",
+                        (o_ST.TranType == AppShared.TransactionType.Update) ? "Update" : "Book",
                         " as Fare : ",
                         ticketFare.ToString("0.00"),
                         " (Roundup : ",
@@ -857,11 +857,11 @@ namespace GarlaNex
                 LB.JDate = o_ST.JM_JourneyStartDate.ToString("dd-MMM-yyyy");
                 LB.JTime = o_ST.JM_JourneyCityTime;
                 LB.SubRouteName = cmb_fcity.Text.ToUpper() + "-" + cmb_tocity.Text.ToUpper();
-                if ((int)o_ST.TranType == (int)AppShared.TransactionType.Save)
+                if (o_ST.TranType == AppShared.TransactionType.Save)
                 {
                     LB.TranStatus = "Booking Details";
                 }
-                else if ((int)o_ST.TranType == (int)AppShared.TransactionType.Update)
+                else if (o_ST.TranType == AppShared.TransactionType.Update)
                 {
                     LB.TranStatus = "Update Details";
                 }
@@ -1141,7 +1141,7 @@ namespace GarlaNex
                 }
 
                 prop_DIProof prop_IdProof = new prop_DIProof();
-                if (GotAssociateRight == 1 && (int)o_ST.TranType == (int)AppShared.TransactionType.Save)
+                if (GotAssociateRight == 1 && o_ST.TranType == AppShared.TransactionType.Save)
                 {
                     prop_IdProof.IDPRoofID = "";
                     prop_IdProof.SeatNo = "";
@@ -1160,7 +1160,7 @@ namespace GarlaNex
                 }
                 else if (GotAssociateRight == 1)
                 {
-                    if ((int)o_ST.TranType == (int)AppShared.TransactionType.Update)
+                    if (o_ST.TranType == AppShared.TransactionType.Update)
                     {
                         prop_IdProof.IDPRoofID = "";
                         prop_IdProof.SeatNo = "";
@@ -1199,13 +1199,13 @@ namespace GarlaNex
 
                 // Collection is recorded for every new booking. An update records it only when a
                 // type-2 booking remains type 2.
-                if ((int)TranType == (int)AppShared.TransactionType.Save)
+                if (TranType == AppShared.TransactionType.Save)
                 {
                     User_Collection();
                 }
                 else if (BookingHistory_edit.BTM_BookingTypeID == 2)
                 {
-                    if (cmb_btype.SelectedValue.ToString() == "2" && (int)TranType == (int)AppShared.TransactionType.Update)
+                    if (cmb_btype.SelectedValue.ToString() == "2" && TranType == AppShared.TransactionType.Update)
                     {
                         User_Collection();
                     }
@@ -1297,7 +1297,7 @@ namespace GarlaNex
             // or the booking is new, the booking type is 1 or 2, and the reply succeeded.
             if (!o_ST.SaveResp.RouteTimeStatus)
             {
-                if (o_ST.SaveResp.PrintStatus || (int)o_ST.TranType == (int)AppShared.TransactionType.Save)
+                if (o_ST.SaveResp.PrintStatus || o_ST.TranType == AppShared.TransactionType.Save)
                 {
                     if (o_ST.BTM_BookingTypeID == 1 || o_ST.BTM_BookingTypeID == 2)
                     {
@@ -1334,7 +1334,7 @@ namespace GarlaNex
                 }
             }
             // An update keeps the original PNR as the printed ticket number.
-            if ((int)o_ST.TranType == (int)AppShared.TransactionType.Update)
+            if (o_ST.TranType == AppShared.TransactionType.Update)
             {
                 LB.PNRNo = BookingHistory_edit.JM_PNRNO.ToString();
             }
@@ -1651,7 +1651,7 @@ namespace GarlaNex
         private DataRow GetSeatBooking(string strSeatNo, DataTable dtBookings)
         {
             strSeatNo = AppShared.SafeString(strSeatNo).Trim();
-            if ((int)TranType == (int)AppShared.TransactionType.Update && edit_journey_seats != null && Array.IndexOf(edit_journey_seats, strSeatNo) >= 0)
+            if (TranType == AppShared.TransactionType.Update && edit_journey_seats != null && Array.IndexOf(edit_journey_seats, strSeatNo) >= 0)
             {
                 return null;
             }

@@ -418,7 +418,7 @@ namespace GarlaNex
 
         private void txt_gstsearch_KeyDown(object sender, KeyEventArgs e)
         {
-            if ((Keys)e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter)
             {
 
                 // Pressing Enter runs the same search as a text change, with a different control

@@ -287,7 +287,7 @@ namespace GarlaNex
                     writer.WriteLine(AppShared.Theme_Id.ToString());
                     // The cast to object makes the bool go through ConvertToInt32, which stores it
                     // as a number instead of as "True" or "False".
-                    writer.WriteLine(AppShared.ConvertToInt32((object)AppShared.IsSetCurrentDate).ToString());
+                    writer.WriteLine(AppShared.ConvertToInt32(AppShared.IsSetCurrentDate).ToString());
                     writer.WriteLine(AppShared.PrintReportID);
                     writer.Close();
                 }

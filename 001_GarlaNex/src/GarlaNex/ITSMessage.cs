@@ -721,7 +721,7 @@ namespace GarlaNex
 
         private void btnYes_Leave(object sender, EventArgs e)
         {
-            btnYes.Font = new System.Drawing.Font("Cambria", (float)9, System.Drawing.FontStyle.Regular);
+            btnYes.Font = new System.Drawing.Font("Cambria", 9F, System.Drawing.FontStyle.Regular);
         }
 
         private void btnIgnore_Click(object sender, EventArgs e)
@@ -737,7 +737,7 @@ namespace GarlaNex
 
         private void btnIgnore_Leave(object sender, EventArgs e)
         {
-            btnIgnore.Font = new System.Drawing.Font("Cambria", (float)9, System.Drawing.FontStyle.Regular);
+            btnIgnore.Font = new System.Drawing.Font("Cambria", 9F, System.Drawing.FontStyle.Regular);
         }
 
         /// <summary>
@@ -809,7 +809,7 @@ namespace GarlaNex
 
         private void btnNo_Leave(object sender, EventArgs e)
         {
-            btnNo.Font = new System.Drawing.Font("Cambria", (float)9, System.Drawing.FontStyle.Regular);
+            btnNo.Font = new System.Drawing.Font("Cambria", 9F, System.Drawing.FontStyle.Regular);
         }
 
         /// <summary>
@@ -844,7 +844,7 @@ namespace GarlaNex
 
         private void btnRetry_Leave(object sender, EventArgs e)
         {
-            btnRetry.Font = new System.Drawing.Font("Cambria", (float)9, System.Drawing.FontStyle.Regular);
+            btnRetry.Font = new System.Drawing.Font("Cambria", 9F, System.Drawing.FontStyle.Regular);
         }
 
         private void btnRetry_KeyDown(object sender, KeyEventArgs e)
