@@ -307,7 +307,7 @@ namespace GarlaNex
             // carry over.
             txt_SearchInPanel.Text = "";
             selectSaveCityForRouteTimeCountDT(false, true);
-            bool istr = txt_SearchInPanel.Focus();
+            txt_SearchInPanel.Focus();
             Application.DoEvents();
             pnl_goToFindAvailablities.Visible = true;
             // The availability panel takes the slip panel's background colour and is brought in

@@ -194,7 +194,7 @@ namespace GarlaNex
             {
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
 
-                bool l_bRet = this.cmb_tocity.Focus();
+                this.cmb_tocity.Focus();
             }
             if (e.KeyCode == Keys.Space)
             {
@@ -215,7 +215,7 @@ namespace GarlaNex
             l_ofrm_CompanyInfo.Location = new System.Drawing.Point(300, 300);
             DialogResult result = l_ofrm_CompanyInfo.ShowDialog();
 
-            bool l_bRet = this.cmb_tocity.Focus();
+            this.cmb_tocity.Focus();
             this.isChartLoadPending = false;
             this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
         }
@@ -269,7 +269,7 @@ namespace GarlaNex
             {
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                 this.isChartLoadPending = false;
-                bool l_bRet = this.cmb_tocity.Focus();
+                this.cmb_tocity.Focus();
                 return;
             }
 
@@ -286,7 +286,7 @@ namespace GarlaNex
             // Red "Clear Filter" text shows that a route filter is now applied.
             this.lnkCompanyFilter.Text = "Clear Filter";
             this.lnkCompanyFilter.LinkColor = System.Drawing.Color.Red;
-            bool l_bFocus = this.cmb_RouteTimeCount.Focus();
+            this.cmb_RouteTimeCount.Focus();
         }
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace GarlaNex
             ITSAgentBALInfo l_ofrm = new ITSAgentBALInfo(l_dsCollAndBalance);
             Application.DoEvents();
             DialogResult result = l_ofrm.ShowDialog();
-            bool l_bRet = this.t_NoOfSeats.Focus();
+            this.t_NoOfSeats.Focus();
             Application.DoEvents();
         }
 

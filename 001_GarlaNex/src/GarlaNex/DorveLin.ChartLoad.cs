@@ -181,7 +181,7 @@ namespace GarlaNex
                 this.cbf7ae05646f751cf150054c5624a0ebe = false;
                 if (this.chartLoadSource == AppShared.LoadChart.LoadSingle)
                 {
-                    bool flag = this.t_NoOfSeats.Focus();
+                    this.t_NoOfSeats.Focus();
                 }
             }
         }
@@ -313,14 +313,14 @@ namespace GarlaNex
                     this.suppressSelectionEvents = false;
                     Application.DoEvents();
                     Cursor.Position = new Point(0, 0);
-                    bool notUsed = this.cmb_RouteTimeCount.Focus();
+                    this.cmb_RouteTimeCount.Focus();
                 }
             }
             if (e.KeyCode == Keys.F3)
             {
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                 this.isChartLoadPending = false;
-                bool flag2 = this.cmb_tocity.Focus();
+                this.cmb_tocity.Focus();
             }
         }
 
@@ -336,12 +336,12 @@ namespace GarlaNex
                 // to-city.
                 this.savedFromCityID = AppShared.ConvertToInt32(this.cmb_fcity.SelectedValue);
                 this.cmb_fcity_SelectedIndexChanged(this.cmb_fcity, new EventArgs());
-                bool focused = this.cmb_tocity.Focus();
+                this.cmb_tocity.Focus();
             }
             // F5 focuses the control, clears its text and drops any pending load.
             if (e.KeyCode == Keys.F5)
             {
-                bool menuFocused = this.c6b483dbccd419e754c175ebe8deb00ac.Focus();
+                this.c6b483dbccd419e754c175ebe8deb00ac.Focus();
                 this.c6b483dbccd419e754c175ebe8deb00ac.Text = "";
                 this.isChartLoadPending = false;
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
@@ -366,14 +366,14 @@ namespace GarlaNex
                 this.lblJourneyDateText.Text = "";
                 // Clearing the tag makes the route-time list start without a carried-over marker.
                 this.cmb_RouteTimeCount.Tag = "";
-                bool focused = this.cmbJourneyDate.Focus();
+                this.cmbJourneyDate.Focus();
             }
             if (e.KeyCode == Keys.Escape)
             {
                 this.c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                 this.isChartLoadPending = false;
                 this.lblJourneyDateText.Text = "";
-                bool fromFocused = this.cmb_fcity.Focus();
+                this.cmb_fcity.Focus();
             }
         }
 

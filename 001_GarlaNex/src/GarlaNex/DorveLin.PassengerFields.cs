@@ -266,7 +266,7 @@ namespace GarlaNex
                         }
                     }
                 }
-                Boolean status = cecb11e16585d6f60f6b49d30766db4be.Focus();
+                cecb11e16585d6f60f6b49d30766db4be.Focus();
             }
             else
             {
@@ -282,7 +282,7 @@ namespace GarlaNex
                     {
                         ITSMessageBox.Show(Messages.Msg_InvalidPassengerData, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information);
                         t_NoOfSeats.Text = AppShared.MinSeatPassengers;
-                        Boolean status = t_NoOfSeats.Focus();
+                        t_NoOfSeats.Focus();
                         return;
                     }
                 }

@@ -182,7 +182,7 @@ namespace GarlaNex
                     {
                         blockbuses();
                         ITSMessageBox.Show(StringDecryptor.Decrypt(43807), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
-                        bool IsSuccess = cmb_tocity.Focus();
+                        cmb_tocity.Focus();
                         isDashBoard = false;
                         txbox_EnterCodeKeyDown = false;
                         return;
@@ -193,7 +193,7 @@ namespace GarlaNex
                         ITSMessageBox.Show(StringDecryptor.Decrypt(43807), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                         isDashBoard = false;
                         txbox_EnterCodeKeyDown = false;
-                        bool IsSuccess = cmb_tocity.Focus();
+                        cmb_tocity.Focus();
                         return;
                     }
                 }
@@ -224,7 +224,7 @@ namespace GarlaNex
             // This reset runs after success, after a declined prompt and after an error, but not
             // after the early returns above.
             txbox_EnterCodeKeyDown = false;
-            bool isSuccess = cmb_tocity.Focus();
+            cmb_tocity.Focus();
             blockbuses(false);
         }
 

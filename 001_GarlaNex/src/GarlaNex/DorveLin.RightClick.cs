@@ -35,7 +35,7 @@ namespace GarlaNex
                     isChartLoadPending = true;
                     c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
                     SetMenuAndDragSeat(true, false);
-                    bool focused = cmb_tocity.Focus();
+                    cmb_tocity.Focus();
                     return;
                 }
                 if (dragEndSeatTaken)
@@ -48,7 +48,7 @@ namespace GarlaNex
                         isChartLoadPending = true;
                         c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
                         SetMenuAndDragSeat(true, false);
-                        bool focused = cmb_tocity.Focus();
+                        cmb_tocity.Focus();
                         return;
                     }
                 }
@@ -64,7 +64,7 @@ namespace GarlaNex
                     isChartLoadPending = true;
                     c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
                     SetMenuAndDragSeat(true, false);
-                    bool focused = cmb_tocity.Focus();
+                    cmb_tocity.Focus();
                     return;
                 }
                 // The count falls back to 1 when the stripped text is empty or not a whole number.
@@ -105,25 +105,25 @@ namespace GarlaNex
             }
             if (e.KeyCode == Keys.Down)
             {
-                bool focused = t_NoOfSeats.Focus();
+                t_NoOfSeats.Focus();
             }
         }
         private void PassengerBox2_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up)
             {
-                bool focusedUp = txtGBSTax.Focus();
+                txtGBSTax.Focus();
             }
             if (e.KeyCode == Keys.Down)
             {
-                bool focusedDown = txtSTax.Focus();
+                txtSTax.Focus();
             }
         }
         private void PassengerBox3_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up)
             {
-                bool focused = txtFareAmount.Focus();
+                txtFareAmount.Focus();
             }
             if (e.KeyCode == Keys.Down)
             {
@@ -138,29 +138,29 @@ namespace GarlaNex
             }
             if (e.KeyCode == Keys.Down)
             {
-                bool focused = txtGBSTax.Focus();
+                txtGBSTax.Focus();
             }
         }
         private void PassengerBox5_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up)
             {
-                bool focusedUp = txtTCAmount.Focus();
+                txtTCAmount.Focus();
             }
             if (e.KeyCode == Keys.Down)
             {
-                bool focusedDown = txtFareAmount.Focus();
+                txtFareAmount.Focus();
             }
         }
         private void PassengerBox6_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up)
             {
-                bool focusedUp = t_PhoneNumber.Focus();
+                t_PhoneNumber.Focus();
             }
             if (e.KeyCode == Keys.Down)
             {
-                bool focusedDown = txtServiceCharges.Focus();
+                txtServiceCharges.Focus();
             }
         }
         private void GenerateReport()
@@ -175,7 +175,7 @@ namespace GarlaNex
                 {
                     string varMsg = "Single Transaction Only";
                     ITSMessageBox.Show(varMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
-                    bool focused = cmbJourneyDate.Focus();
+                    cmbJourneyDate.Focus();
                     isChartLoadPending = true;
                     return;
                 }

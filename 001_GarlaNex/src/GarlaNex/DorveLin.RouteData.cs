@@ -19,7 +19,7 @@ namespace GarlaNex
 
             if(e.KeyCode==Keys.Tab)
             {
-                bool b = cd4668989b35360c5f461236dbe0842ed.Focus();
+                cd4668989b35360c5f461236dbe0842ed.Focus();
 
             }
         }
@@ -28,7 +28,7 @@ namespace GarlaNex
         {
             if(e.KeyCode==Keys.Tab)
             {
-                bool b = t_NoOfSeats.Focus();
+                t_NoOfSeats.Focus();
             }
         }
 
@@ -36,7 +36,7 @@ namespace GarlaNex
         {
             if(e.KeyCode==Keys.Tab)
             {
-                bool b = cmb_tocity.Focus();
+                cmb_tocity.Focus();
             }
         }
 
@@ -53,7 +53,7 @@ namespace GarlaNex
                     c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
                     isChartLoadPending = true;
 
-                    bool b = cmb_tocity.Focus();
+                    cmb_tocity.Focus();
 
                 }
             }

@@ -121,7 +121,7 @@ namespace GarlaNex
                     // appending to it.
                     ctlSendTo.SelectionStart = 0;
                     ctlSendTo.SelectionLength = ctlSendTo.Text.Length;
-                    bool isFocused = ctlSendTo.Focus();
+                    ctlSendTo.Focus();
                 }
                 catch (Exception EX)
                 {
@@ -166,7 +166,7 @@ namespace GarlaNex
                 ctlSendTo.Text = EmailAddress;
                 ctlSendTo.SelectionStart = 0;
                 ctlSendTo.SelectionLength = ctlSendTo.Text.Length;
-                bool isFocused = ctlSendTo.Focus();
+                ctlSendTo.Focus();
             }
             catch (Exception EX)
             {

@@ -80,7 +80,7 @@ namespace GarlaNex
                 btnSearch.Enabled = cnsCommon.TrueFalse.TRUE;
                 dtpFromDate.Enabled = cnsCommon.TrueFalse.TRUE;
                 dtpToDate.Enabled = cnsCommon.TrueFalse.TRUE;
-                bool isFocused = dtpFromDate.Focus();
+                dtpFromDate.Focus();
                 boolIsDateComboNextControl = cnsCommon.TrueFalse.FALSE;
             }
         }
@@ -282,7 +282,7 @@ namespace GarlaNex
 
             // Puts focus back on Search after every run, including early returns, so Enter repeats
             // the search.
-            bool isFocused = btnSearch.Focus();
+            btnSearch.Focus();
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace GarlaNex
         {
             if (e.KeyCode == Keys.Enter)
             {
-                bool isFocused = dtpToDate.Focus();
+                dtpToDate.Focus();
             }
             if (e.KeyCode == Keys.Escape)
             {
@@ -464,7 +464,7 @@ namespace GarlaNex
             }
             if (e.KeyCode == Keys.Escape)
             {
-                bool isFocused = dtpFromDate.Focus();
+                dtpFromDate.Focus();
             }
         }
 

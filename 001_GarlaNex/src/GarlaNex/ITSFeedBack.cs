@@ -135,7 +135,7 @@ namespace GarlaNex
         {
             if ((int)e.KeyCode == ResourceValues.GetInt(8032))
             {
-                bool RV = txtFeedBack.Focus();
+                txtFeedBack.Focus();
             }
         }
 
@@ -151,12 +151,12 @@ namespace GarlaNex
             }
             else if ((int)e.KeyCode == ResourceValues.GetInt(8040))
             {
-                bool RV = btnSave.Focus();
+                btnSave.Focus();
             }
 
             if ((int)e.KeyCode == ResourceValues.GetInt(8044))
             {
-                bool RV = txtUserName.Focus();
+                txtUserName.Focus();
             }
         }
 

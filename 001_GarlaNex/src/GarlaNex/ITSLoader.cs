@@ -489,7 +489,7 @@ namespace GarlaNex
 
             lbl_AgentMessage.Text = "Press Enter or click Continue.";
             IsClicked = false;
-            bool bfocus = btn_Continue.Focus();
+            btn_Continue.Focus();
             if ((AppShared.IsRegistered == true && AppShared.IsActive == false) || AppShared.HasDBParameter == false)
             {
                 btn_Continue.Enabled = false;

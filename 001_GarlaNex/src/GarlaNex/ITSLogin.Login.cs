@@ -124,7 +124,7 @@ namespace GarlaNex
                     ITSMessageBox.Show(CompErrorMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                     txtUserPassword.Text = "";
 
-                    Boolean TF = txtUserName.Focus();
+                    txtUserName.Focus();
                     return;
                 }
             }
@@ -135,7 +135,7 @@ namespace GarlaNex
                 ubicodeErrorMsg = "Please Enter User Name to Login";
                 ITSMessageBox.Show(ubicodeErrorMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
 
-                Boolean TF = txtUserName.Focus();
+                txtUserName.Focus();
                 return;
             }
 
@@ -145,7 +145,7 @@ namespace GarlaNex
                 emtyMsg = "Please Enter User Password to Login";
                 ITSMessageBox.Show(emtyMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
 
-                Boolean TF = txtUserPassword.Focus();
+                txtUserPassword.Focus();
                 return;
             }
 
@@ -200,7 +200,7 @@ namespace GarlaNex
                     ITSMessageBox.Show(CompMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                     txtUserPassword.Text = "";
 
-                    Boolean TF = txtUserName.Focus();
+                    txtUserName.Focus();
                     return;
                 }
 
@@ -208,7 +208,7 @@ namespace GarlaNex
                 ITSMessageBox.Show(passMsg, AppShared.MessageTitle, ITSMessageBox.MessageIcon.Exclamation);
                 txtUserPassword.Text = "";
 
-                Boolean TF1 = txtUserName.Focus();
+                txtUserName.Focus();
                 return;
             }
 
@@ -388,12 +388,12 @@ namespace GarlaNex
         {
             if (e.KeyCode == Keys.Enter)
             {
-                bool TF = txtUserPassword.Focus();
+                txtUserPassword.Focus();
             }
 
             if (e.KeyCode == Keys.Tab)
             {
-                bool TF1 = cbCompanyCode.Focus();
+                cbCompanyCode.Focus();
             }
             Application.DoEvents();
         }

@@ -697,7 +697,7 @@ namespace GarlaNex
         /// </summary>
         private void textBox1_Leave(object sender, EventArgs e)
         {
-            bool bFocus = textBox1.Focus();
+            textBox1.Focus();
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace GarlaNex
 
             if (e.KeyCode == Keys.Left)
             {
-                bool bFocus = btnIgnore.Focus();
+                btnIgnore.Focus();
             }
         }
 
@@ -764,11 +764,11 @@ namespace GarlaNex
         {
             if (e.KeyCode == Keys.Right)
             {
-                bool bFocus = btnIgnore.Focus();
+                btnIgnore.Focus();
             }
             if (e.KeyCode == Keys.Left)
             {
-                bool bFocus = btnCancel.Focus();
+                btnCancel.Focus();
             }
         }
 
@@ -780,7 +780,7 @@ namespace GarlaNex
             }
             if (e.KeyCode == Keys.Left)
             {
-                bool bFocus = btnCancel.Focus();
+                btnCancel.Focus();
             }
         }
 
@@ -799,11 +799,11 @@ namespace GarlaNex
         {
             if (e.KeyCode == Keys.Right)
             {
-                bool bFocus = btnYes.Focus();
+                btnYes.Focus();
             }
             if (e.KeyCode == Keys.Left)
             {
-                bool bFocus = btnCancel.Focus();
+                btnCancel.Focus();
             }
         }
 
@@ -820,11 +820,11 @@ namespace GarlaNex
         {
             if (e.KeyChar == (char)Keys.Right)
             {
-                bool bFocus = btnYes.Focus();
+                btnYes.Focus();
             }
             if (e.KeyChar == (char)Keys.Left)
             {
-                bool bFocus = btnCancel.Focus();
+                btnCancel.Focus();
             }
         }
 
@@ -856,7 +856,7 @@ namespace GarlaNex
 
             if (e.KeyCode == Keys.Left)
             {
-                bool bFocus = btnYes.Focus();
+                btnYes.Focus();
             }
         }
         #endregion        
