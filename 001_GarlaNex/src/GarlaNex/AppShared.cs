@@ -507,7 +507,7 @@ namespace GarlaNex
             ShowError = false;
             if (OnDatabase == ConnectionType.Local)
             {
-                DialogResult Dr = MessageBox.Show(full_error, StringTable.Get(3346));
+                MessageBox.Show(full_error, StringTable.Get(3346));
             }
         }
         #endregion

@@ -213,7 +213,7 @@ namespace GarlaNex
             ITSCompanyInformation l_ofrm_CompanyInfo = new ITSCompanyInformation();
             l_ofrm_CompanyInfo.StartPosition = FormStartPosition.CenterParent;
             l_ofrm_CompanyInfo.Location = new System.Drawing.Point(300, 300);
-            DialogResult result = l_ofrm_CompanyInfo.ShowDialog();
+            l_ofrm_CompanyInfo.ShowDialog();
 
             this.cmb_tocity.Focus();
             this.isChartLoadPending = false;
@@ -329,7 +329,7 @@ namespace GarlaNex
 
             ITSAgentBALInfo l_ofrm = new ITSAgentBALInfo(l_dsCollAndBalance);
             Application.DoEvents();
-            DialogResult result = l_ofrm.ShowDialog();
+            l_ofrm.ShowDialog();
             this.t_NoOfSeats.Focus();
             Application.DoEvents();
         }

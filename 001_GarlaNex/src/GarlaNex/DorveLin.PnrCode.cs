@@ -210,7 +210,7 @@ namespace GarlaNex
                     if (dtCancelledSeat.Rows[0][StringDecryptor.Decrypt(9067)].ToString() != StringDecryptor.Decrypt(55990))
                     {
                         ITSMarkUp MarkUpInfo = new ITSMarkUp();
-                        DialogResult result1 = MarkUpInfo.ShowDialog();
+                        MarkUpInfo.ShowDialog();
                     }
                     System.Windows.Forms.Application.DoEvents();
                     xbtn_Cancel_Click(TicketNumber, false);

@@ -403,7 +403,7 @@ namespace GarlaNex
                                             frm.SeatNo = dtPNRSeats.Rows.Count.ToString();
                                             frm.CardNumber = dtPNRSeats.Rows.Count.ToString();
                                             frmFetchIdProof show_frm = new frmFetchIdProof(ref frm);
-                                            DialogResult dr = show_frm.ShowDialog();
+                                            show_frm.ShowDialog();
                                         }
                                     }
 
@@ -422,7 +422,7 @@ namespace GarlaNex
                                                 frm.SeatNo = dtPNRSeats.Rows.Count.ToString();
                                                 frm.CardNumber = dtPNRSeats.Rows.Count.ToString();
                                                 frmFetchIdProof show_frm = new frmFetchIdProof(ref frm);
-                                                DialogResult dr = show_frm.ShowDialog();
+                                                show_frm.ShowDialog();
                                             }
                                         }
                                     }

@@ -415,7 +415,7 @@ namespace GarlaNex
                         propObj.GST_StateID = AppShared.ConvertToInt32(BookingHistory_edit.GST_StateID);
                     }
                     frmFetchGSTDetail objfrm = new frmFetchGSTDetail(ref propObj);
-                    DialogResult dlg = objfrm.ShowDialog();
+                    objfrm.ShowDialog();
                 }
                 o_ST.GST_RegName = propObj.GST_RegName;
                 o_ST.GST_RegNo = propObj.GST_RegNo;
@@ -1155,7 +1155,7 @@ namespace GarlaNex
                         prop_IdProof.CardNumber = BookingHistory_edit.JM_TotalPassengers.ToString();
 
                         frmFetchIdProof frmPNRForm = new frmFetchIdProof(ref prop_IdProof);
-                        DialogResult dlg = frmPNRForm.ShowDialog();
+                        frmPNRForm.ShowDialog();
                     }
                 }
                 else if (GotAssociateRight == 1)
@@ -1172,7 +1172,7 @@ namespace GarlaNex
                             prop_IdProof.CardNumber = BookingHistory_edit.JM_TotalPassengers.ToString();
 
                             frmFetchIdProof frmPNRForm = new frmFetchIdProof(ref prop_IdProof);
-                            DialogResult dlg = frmPNRForm.ShowDialog();
+                            frmPNRForm.ShowDialog();
                         }
                     }
                 }
@@ -1181,7 +1181,7 @@ namespace GarlaNex
             catch (Exception ex)
             {
                 // An ID-proof failure only shows the message, and the booking is still submitted.
-                DialogResult dlg = System.Windows.Forms.MessageBox.Show(ex.Message);
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
             try

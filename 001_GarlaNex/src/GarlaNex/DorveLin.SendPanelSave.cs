@@ -211,7 +211,7 @@ namespace GarlaNex
             try
             {
                 ITSFeedBack frmProp = new ITSFeedBack();
-                System.Windows.Forms.DialogResult dr = frmProp.ShowDialog();
+                frmProp.ShowDialog();
                 // Focus goes to the feedback box once the dialog closes, whatever result it
                 // returned.
                 this.txt_FeedBack.Focus();

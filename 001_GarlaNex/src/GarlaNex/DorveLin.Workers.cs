@@ -387,7 +387,7 @@ namespace GarlaNex
                     // The tax object is passed by ref so the dialog can write the edited name,
                     // number and state back into it.
                     frmFetchGSTDetail ofrm = new frmFetchGSTDetail(ref _objGST);
-                    DialogResult result = ofrm.ShowDialog();
+                    ofrm.ShowDialog();
                     // The update only runs when a state is set. A state ID of 0 means no update,
                     // whatever the dialog returned.
                     if (_objGST.GST_StateID != 0)

@@ -316,7 +316,7 @@ namespace GarlaNex
         {
 
             ITSMessage alert = new ITSMessage(DisplayMessage, MessageTitle, messageIcon);
-            System.Windows.Forms.DialogResult result = alert.ShowDialog();
+            alert.ShowDialog();
             alert.Dispose();
             GC.Collect();
             System.Windows.Forms.Application.DoEvents();
@@ -329,7 +329,7 @@ namespace GarlaNex
         {
 
             ITSMessage alert = new ITSMessage(DisplayMessage, MessageTitle, messageIcon, paraFont, paraColor);
-            System.Windows.Forms.DialogResult result = alert.ShowDialog();
+            alert.ShowDialog();
             System.Windows.Forms.Application.DoEvents();
             alert.Dispose();
             GC.Collect();

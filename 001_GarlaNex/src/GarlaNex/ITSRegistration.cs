@@ -51,7 +51,7 @@ namespace GarlaNex
         private void ITSRegistration_Load(object sender, EventArgs e)
         {
             ITSLoader itsLoader = new ITSLoader();
-            DialogResult dResult = itsLoader.ShowDialog();
+            itsLoader.ShowDialog();
             // The update check runs before any registration check, so a workstation with a pending
             // new version never reaches login or registration on this start.
             if (AppShared.NewVersionFound == true)
@@ -238,7 +238,7 @@ namespace GarlaNex
                 //Hiding the Registration Windows Form
                 this.Hide();
                 ITSRegRequest registrationRequestForm = new ITSRegRequest(registrationID);
-                DialogResult dr = registrationRequestForm.ShowDialog();
+                registrationRequestForm.ShowDialog();
                 registrationRequestForm.Dispose();
                 GC.Collect();
 

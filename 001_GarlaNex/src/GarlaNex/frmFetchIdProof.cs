@@ -161,7 +161,7 @@ namespace GarlaNex
             }
             catch (Exception ex)
             {
-                DialogResult result1 = MessageBox.Show("CatchBlock:" + ex.ToString());
+                MessageBox.Show("CatchBlock:" + ex.ToString());
             }
         }
         private void frmFetchIdProof_Load(object sender, EventArgs e)
@@ -265,7 +265,7 @@ namespace GarlaNex
             }
             catch (Exception ex)
             {
-                DialogResult result1 = MessageBox.Show("Catch Block:" + ex.ToString());
+                MessageBox.Show("Catch Block:" + ex.ToString());
             }
         }
 
@@ -473,7 +473,7 @@ namespace GarlaNex
             }
             catch (Exception ex)
             {
-                DialogResult result1 = MessageBox.Show("Catch Block:" + ex.ToString());
+                MessageBox.Show("Catch Block:" + ex.ToString());
             }
         }
     }

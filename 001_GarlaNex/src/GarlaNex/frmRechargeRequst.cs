@@ -105,7 +105,7 @@ namespace GarlaNex
                 }
                 else
                 {
-                    var thbResult = MessageBox.Show("You have recharge request pending.\nPlease contact to IT administrator. ");
+                    MessageBox.Show("You have recharge request pending.\nPlease contact to IT administrator. ");
                 }
             }
             else
