@@ -117,7 +117,7 @@ namespace GalveVex
                     cmd.CommandType = CommandType.StoredProcedure;
                     // A timeout of 0 makes the command wait with no time limit.
                     cmd.CommandTimeout = 0;
-                    int intAffectedRecord = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     // True means the procedure ran without an exception. False covers both a
                     // failed connection and a failed procedure, because errors are logged and not
                     // rethrown.
@@ -144,7 +144,7 @@ namespace GalveVex
                 // open, and it is left open.
                 paraCmd.CommandType = CommandType.StoredProcedure;
                 paraCmd.CommandTimeout = 0;
-                int intAffectedRecord = paraCmd.ExecuteNonQuery();
+                paraCmd.ExecuteNonQuery();
                 flag = true;
             }
             catch (Exception ex)
@@ -169,7 +169,7 @@ namespace GalveVex
                     cmd.CommandTimeout = 0;
                     using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))
                     {
-                        int intAffectedRecord = adapter.Fill(dt);
+                        adapter.Fill(dt);
                     }
                 }
             }
@@ -197,7 +197,7 @@ namespace GalveVex
                 // already open connection open.
                 using (SqlDataAdapter adapter = new SqlDataAdapter(paraCmd))
                 {
-                    int intAffectedRecord = adapter.Fill(dt);
+                    adapter.Fill(dt);
                 }
             }
             catch (Exception ex)
@@ -217,7 +217,7 @@ namespace GalveVex
                 paraCmd.CommandTimeout = 0;
                 using (SqlDataAdapter adapter = new SqlDataAdapter(paraCmd))
                 {
-                    int intAffectedRecord = adapter.Fill(dt);
+                    adapter.Fill(dt);
                 }
             }
             catch (Exception ex)
@@ -260,7 +260,7 @@ namespace GalveVex
             {
                 paraCmd.CommandType = CommandType.StoredProcedure;
                 paraCmd.CommandTimeout = SP_TIMEOUT;
-                int intAffectedRecord = paraCmd.ExecuteNonQuery();
+                paraCmd.ExecuteNonQuery();
                 flag = true;
             }
             catch (SqlException sex)
@@ -290,7 +290,7 @@ namespace GalveVex
                 paraCmd.CommandTimeout = 0;
                 using (SqlDataAdapter adapter = new SqlDataAdapter(paraCmd))
                 {
-                    int intAffectedRecord = adapter.Fill(dt);
+                    adapter.Fill(dt);
                 }
             }
             catch (SqlException sex)
@@ -327,7 +327,7 @@ namespace GalveVex
                             adapter.TableMappings.Add(i == 0 ? "Table" : "Table" + i, names[i]);
                         }
                     }
-                    int intAffectedRecord = adapter.Fill(ds);
+                    adapter.Fill(ds);
                 }
             }
             catch (SqlException sex)

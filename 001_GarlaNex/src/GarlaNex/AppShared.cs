@@ -133,7 +133,7 @@ namespace GarlaNex
 
             byte[] bytearrayinput = new byte[fsInput.Length];
             int numBytesToRead = (int)fsInput.Length;
-            int numBytesRead = fsInput.Read(bytearrayinput, 0, numBytesToRead);
+            fsInput.Read(bytearrayinput, 0, numBytesToRead);
             cryptostreamEncr.Write(bytearrayinput, 0, bytearrayinput.Length);
             cryptostreamEncr.Close();
             fsInput.Close();
@@ -227,7 +227,7 @@ namespace GarlaNex
                 {
                     if (!Directory.Exists(ITSXmlFilePath))
                     {
-                        var a = Directory.CreateDirectory(ITSXmlFilePath);
+                        Directory.CreateDirectory(ITSXmlFilePath);
                     }
                 }
                 catch { }
@@ -323,7 +323,7 @@ namespace GarlaNex
             }
 
             int NewValue = 0;
-            bool IsSuccess = Int32.TryParse(paraIntValue.ToString(), out NewValue);
+            Int32.TryParse(paraIntValue.ToString(), out NewValue);
 
             return NewValue;
         }
@@ -727,7 +727,7 @@ namespace GarlaNex
                     {
                         if ((!(System.IO.Directory.Exists(TempDirectoryPath))))
                         {
-                            var dinfo = Directory.CreateDirectory(TempDirectoryPath);
+                            Directory.CreateDirectory(TempDirectoryPath);
                         }
 
                         FileStream fs = null;
@@ -801,7 +801,7 @@ namespace GarlaNex
                 {
                     if (!File.Exists(System.AppDomain.CurrentDomain.BaseDirectory + DownloadableFile))
                     {
-                        var a = DownloadFile(DomainName + StringTable.Get(3775) + DownloadableFile, System.AppDomain.CurrentDomain.BaseDirectory + DownloadableFile);
+                        DownloadFile(DomainName + StringTable.Get(3775) + DownloadableFile, System.AppDomain.CurrentDomain.BaseDirectory + DownloadableFile);
                     }
                 }
 
@@ -814,7 +814,7 @@ namespace GarlaNex
                 if (OnDatabase == ConnectionType.Production)
                 {
                     application.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + DownloadableFile;
-                    var a = application.Start();
+                    application.Start();
                 }
 
                 Application.Exit();
@@ -1560,7 +1560,7 @@ namespace GarlaNex
                         }
 
                         string ValidMobileNo = "";
-                        bool IsValid = ValidatePhoneNo(tmpMobileNo.ToString(), out ValidMobileNo);
+                        ValidatePhoneNo(tmpMobileNo.ToString(), out ValidMobileNo);
                         if (ValidMobileNo != "")
                         {
                             if (ValidMobileNo.StartsWith(StringTable.Get(3261)))
@@ -1643,7 +1643,7 @@ namespace GarlaNex
                         }
 
                         string ValidMobileNo = "";
-                        bool IsValid = ValidatePhoneNo(tmpMobileNo.ToString(), out ValidMobileNo);
+                        ValidatePhoneNo(tmpMobileNo.ToString(), out ValidMobileNo);
                         if (ValidMobileNo != "")
                         {
                             if (ValidMobileNo.StartsWith(StringTable.Get(3261)))

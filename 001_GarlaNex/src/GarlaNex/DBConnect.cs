@@ -121,7 +121,7 @@ namespace GarlaNex
             catch (Exception ex)
             {
                 //Insert Connection Err Log
-                bool result = ITSBGW.InsertDBConnectErrLog(AppShared.RegistrationID, "[DB_Connect_ERR]" + ex.ToString(), Environment.MachineName);
+                ITSBGW.InsertDBConnectErrLog(AppShared.RegistrationID, "[DB_Connect_ERR]" + ex.ToString(), Environment.MachineName);
             }
             return MyConnection != null && MyConnection.State == ConnectionState.Open;
         }

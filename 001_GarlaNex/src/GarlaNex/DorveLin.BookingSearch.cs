@@ -178,7 +178,7 @@ namespace GarlaNex
                             // The markup dialog is modal, so printing waits until it closes.
                             objMarkups.ShowDialog();
                             Application.DoEvents();
-                            bool blnPrint = PrintTickets(nPNRNO);
+                            PrintTickets(nPNRNO);
                         }
                     }
                     if (seatLinkMode == "LowestFare")
@@ -368,7 +368,7 @@ namespace GarlaNex
                     nOrderByBooking = 1;
                 }
 
-                bool blnRes = ProcessSearchText(false, nOrderByBooking);
+                ProcessSearchText(false, nOrderByBooking);
             }
             catch (System.Exception ex)
             {

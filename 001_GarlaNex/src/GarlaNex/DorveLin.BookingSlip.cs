@@ -294,7 +294,7 @@ namespace GarlaNex
                     ITSMarkUp DTC = new ITSMarkUp();
                     DTC.ShowDialog();
                     System.Windows.Forms.Application.DoEvents();
-                    bool isdelted = DeleteBookingFunc(PNRNo);
+                    DeleteBookingFunc(PNRNo);
                     return;
                 }
                 // The slip view is reset only when the confirmation does not take the delete path.

@@ -200,7 +200,7 @@ namespace GarlaNex
                 }
                 // The gateway result is not checked; focus moves and the tag is set whether the
                 // release worked or not.
-                bool result = ITSBGW.ReleaseTempHold(bvar.CM_CompanyID, BranchId, UserId, bvar.RTM_FromCityID, bvar.RTM_ToCityID, bvar.JM_JourneyStartDate.ToString(AppShared.gSystemDateFormat), bvar.JM_JourneyStartTime, bvar.JM_JourneyCityTime, bvar.RM_RouteID, bvar.RT_RouteTimeID, strContraticketNo);
+                ITSBGW.ReleaseTempHold(bvar.CM_CompanyID, BranchId, UserId, bvar.RTM_FromCityID, bvar.RTM_ToCityID, bvar.JM_JourneyStartDate.ToString(AppShared.gSystemDateFormat), bvar.JM_JourneyStartTime, bvar.JM_JourneyCityTime, bvar.RM_RouteID, bvar.RT_RouteTimeID, strContraticketNo);
                 t_NoOfSeats.Focus();
                 // The "Secondary" tag is set after Focus, so any Enter handler that reads the tag
                 // sees the value it had before this call.

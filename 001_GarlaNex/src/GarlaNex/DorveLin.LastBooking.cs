@@ -329,8 +329,8 @@ namespace GarlaNex
         private DataTable GetDistinctRows(DataTable source)
         {
             var dataTable2 = new DataTable(ObfuscatedStrings.Get(46623));
-            var dataColumn = dataTable2.Columns.Add(ObfuscatedStrings.Get(46632), typeof(int));
-            var dataColumn2 = dataTable2.Columns.Add(ObfuscatedStrings.Get(46651), typeof(string));
+            dataTable2.Columns.Add(ObfuscatedStrings.Get(46632), typeof(int));
+            dataTable2.Columns.Add(ObfuscatedStrings.Get(46651), typeof(string));
             try
             {
                 if (source.Rows.Count > ObfuscatedNumbers.Get(25160))

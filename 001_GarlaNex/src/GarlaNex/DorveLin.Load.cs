@@ -81,7 +81,7 @@ namespace GarlaNex
                     // not used.
                     if (p_SMS.PrintStatus == true)
                     {
-                        bool p_Result = CancelPNR(p_SMS.PNRNO);
+                        CancelPNR(p_SMS.PNRNO);
                     }
                     if (p_SMS.TranType == EnumMessageType.TICKET_BOOKED)
                     {

@@ -247,7 +247,7 @@ namespace GarlaNex
                 // Any exception stops the rest of the pass. If it happens after the pickup/drop
                 // cache has been swapped, that swap stays in place while the extra-route cache
                 // keeps its old contents. The result of the log call is not used.
-                bool flag3 = ITSBGW.SetErrorLog(ex.Message, DateTime.Now, AppShared.Agent_ID, AppShared.Branch_Id, AppShared.Branch_User_Id, "Station_Subroutes_Thread");
+                ITSBGW.SetErrorLog(ex.Message, DateTime.Now, AppShared.Agent_ID, AppShared.Branch_Id, AppShared.Branch_User_Id, "Station_Subroutes_Thread");
             }
         }
         private void RefreshRouteData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

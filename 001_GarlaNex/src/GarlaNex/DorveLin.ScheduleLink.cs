@@ -256,7 +256,7 @@ namespace GarlaNex
                 // UseShellExecute is set from a numeric lookup compared with zero; with shell
                 // execute on, a URL as FileName opens in the default browser.
                 Process Cargo_URL = new Process { StartInfo = { UseShellExecute = A.c4c472a5c518edaee2572c5a977de17ac.c25e96d6b1a2eea348b396ebed9c5bb15(47940) != 0, FileName = Url } };
-                bool IsStarted = Cargo_URL.Start();
+                Cargo_URL.Start();
 
             }
             catch (Exception ex)

@@ -95,7 +95,7 @@ namespace GarlaNex
                         System.Diagnostics.Process proc = new System.Diagnostics.Process();
                         proc.StartInfo.UseShellExecute = true;
                         proc.StartInfo.FileName = AppShared.ADLABSURL + t;
-                        bool started = proc.Start();
+                        proc.Start();
                     }
                     else
                     {

@@ -207,7 +207,7 @@ namespace GarlaNex
 
 
                     // Only sResult decides whether to stop. The returned bool is not checked.
-                    bool bCan_AddMore = CanAddMore(seattext.Text, out sResult);
+                    CanAddMore(seattext.Text, out sResult);
 
                     if (sResult != "")
                     {

@@ -144,7 +144,7 @@ namespace GarlaNex
                         // Lets the "downloading" message paint before DownloadFile blocks the UI
                         // thread.
                         Application.DoEvents();
-                        bool isDownloaded = AppShared.DownloadFile(AppShared.DomainName + cnsCRReportFiles.ReportFolder_OnlineWeb + aReportFile, AppShared.ReportFilePath + aReportFile);
+                        AppShared.DownloadFile(AppShared.DomainName + cnsCRReportFiles.ReportFolder_OnlineWeb + aReportFile, AppShared.ReportFilePath + aReportFile);
                     }
                     pbAgentLogo.Visible = cnsCommon.TrueFalse.FALSE;
                     lblMessage.Visible = cnsCommon.TrueFalse.FALSE;
@@ -313,7 +313,7 @@ namespace GarlaNex
                         pbAgentLogo.Visible = cnsCommon.TrueFalse.FALSE;
                         lblMessage.Visible = cnsCommon.TrueFalse.TRUE;
                         Application.DoEvents();
-                        bool isDownloaded = AppShared.DownloadFile(AppShared.DomainName + cnsCRReportFiles.ReportFolder_OnlineWeb + aReportFile, AppShared.ReportFilePath + aReportFile);
+                        AppShared.DownloadFile(AppShared.DomainName + cnsCRReportFiles.ReportFolder_OnlineWeb + aReportFile, AppShared.ReportFilePath + aReportFile);
                     }
                     pbAgentLogo.Visible = cnsCommon.TrueFalse.FALSE;
                     lblMessage.Visible = cnsCommon.TrueFalse.FALSE;
@@ -405,7 +405,7 @@ namespace GarlaNex
                         pbAgentLogo.Visible = cnsCommon.TrueFalse.FALSE;
                         lblMessage.Visible = cnsCommon.TrueFalse.TRUE;
                         Application.DoEvents();
-                        bool isDownloaded = AppShared.DownloadFile(AppShared.DomainName + cnsCRReportFiles.ReportFolder_OnlineWeb + strReportFile, AppShared.ReportFilePath + strReportFile);
+                        AppShared.DownloadFile(AppShared.DomainName + cnsCRReportFiles.ReportFolder_OnlineWeb + strReportFile, AppShared.ReportFilePath + strReportFile);
                     }
                     pbAgentLogo.Visible = cnsCommon.TrueFalse.FALSE;
                     lblMessage.Visible = cnsCommon.TrueFalse.FALSE;

@@ -95,7 +95,7 @@ namespace GarlaNex
                 // Only the company e-mail and the encoded name and feedback text go into the address;
                 // tempEmailID stays empty, so the Replace call has no effect, and nothing read
                 // back is checked before the success message.
-                string tostring = webclient.UploadString(AppShared.DomainName + ResourceText.GetString(26114) + tempEmailID.Replace(ResourceText.GetString(5452), ResourceText.GetString(26157)) + ResourceText.GetString(26164) + Uri.EscapeDataString(txtUserName.Text.ToString()) + ResourceText.GetString(26183) + Uri.EscapeDataString(txtFeedBack.Text.ToString()) + ResourceText.GetString(26192) + companyEmail, ResourceText.GetString(5125), "");
+                webclient.UploadString(AppShared.DomainName + ResourceText.GetString(26114) + tempEmailID.Replace(ResourceText.GetString(5452), ResourceText.GetString(26157)) + ResourceText.GetString(26164) + Uri.EscapeDataString(txtUserName.Text.ToString()) + ResourceText.GetString(26183) + Uri.EscapeDataString(txtFeedBack.Text.ToString()) + ResourceText.GetString(26192) + companyEmail, ResourceText.GetString(5125), "");
                 // The form closes once the notice is dismissed, so a second save cannot reuse the
                 // same input.
                 ITSMessageBox.Show(ResourceText.GetString(26231), AppShared.MessageTitle, (ITSMessageBox.MessageIcon)ResourceValues.GetInt(8024)); sms2_btn_close_Click(btnClose, new System.EventArgs());

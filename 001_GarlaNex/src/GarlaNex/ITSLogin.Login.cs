@@ -233,7 +233,7 @@ namespace GarlaNex
             if (AppShared.VersionOK == false)
             {
                 ITSMessageBox.Show("New Version is Available, You need to Update with New Version", "Update Available", ITSMessageBox.MessageIcon.Information);
-                bool bRet = AppShared.RunDownloadApplication();
+                AppShared.RunDownloadApplication();
             }
 
             string UserName = "";
@@ -272,13 +272,13 @@ namespace GarlaNex
             Application.DoEvents();
 
             string PessageRef = AppShared.GetNewGuid_SysName();
-            bool BRet = ITSBGW.UpdateComputerLogin_Version(AppShared.SafeString(AppShared.ITSVersion), AppShared.RegistrationID);
+            ITSBGW.UpdateComputerLogin_Version(AppShared.SafeString(AppShared.ITSVersion), AppShared.RegistrationID);
 
             string MachineName = Environment.MachineName;
             string MachineDomain = Environment.UserDomainName;
             // The call is built as a SQL string, so each text value goes through SqlText to double
             // its single quotes. RegistrationID is an int and is added without quotes.
-            bool BCallPro = ITSBGW.ExecuteStoreProcedure("P_InsertUsageData '" + SqlText(MachineName) + "','" + SqlText(MachineDomain) + "','" + SqlText(AppShared.CurrentGalveVexAssembly) + "'," + AppShared.RegistrationID);
+            ITSBGW.ExecuteStoreProcedure("P_InsertUsageData '" + SqlText(MachineName) + "','" + SqlText(MachineDomain) + "','" + SqlText(AppShared.CurrentGalveVexAssembly) + "'," + AppShared.RegistrationID);
 
             // Applies the fetched credentials again after the version and usage calls, only when
             // both values are non-empty.

@@ -119,7 +119,7 @@ namespace GarlaNex
             // than failing; the stream returned by File.Create is not closed here.
             if (!File.Exists(Filename))
             {
-                var myFile = File.Create(Filename);
+                File.Create(Filename);
             }
 
             StreamReader sr = null;

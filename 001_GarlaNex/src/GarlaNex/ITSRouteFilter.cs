@@ -131,7 +131,7 @@ namespace GarlaNex
             CM_ID.HeaderText = "ID";
             CM_ID.Name = "CM_ID";
             CM_ID.Visible = false;
-            int i2 = DGrid_Company.Columns.Add(CM_ID);
+            DGrid_Company.Columns.Add(CM_ID);
             //---------------------
             DGrid_Company.Columns[1].Width = dt_Company.Rows.Count < 5 ? 342 : 325;
             DGrid_Company.Columns[2].Visible = false;

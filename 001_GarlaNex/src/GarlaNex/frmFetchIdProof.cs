@@ -319,7 +319,7 @@ namespace GarlaNex
         {
             if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
             {
-                bool retVal1 = this.SelectNextControl((Control)sender, true, true, true, true);
+                this.SelectNextControl((Control)sender, true, true, true, true);
             }
 
             if (e.KeyCode.Equals(Keys.Enter))

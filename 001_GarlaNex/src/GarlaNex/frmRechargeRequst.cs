@@ -94,7 +94,7 @@ namespace GarlaNex
                             // The upload result is discarded, and any failure is swallowed by the
                             // empty catch, so the success message below is shown whether or not
                             // the notification reached the URL.
-                            var response = client.UploadString(sUrl, "");
+                            client.UploadString(sUrl, "");
                         }
                     }
                     catch { }
@@ -186,7 +186,7 @@ namespace GarlaNex
                 p1.StartInfo.UseShellExecute = true;
                 p1.StartInfo.FileName = UPair2;
 
-                bool pp = p1.Start();
+                p1.Start();
                 
                 this.Dispose();
                 
