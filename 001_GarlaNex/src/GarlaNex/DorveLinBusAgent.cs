@@ -335,11 +335,11 @@ namespace GarlaNex
                 }
                 // cmb_fcity is the source for the input colours below. Themes not listed here
                 // leave it at its current colour, and every copied field follows it.
-                if (AppShared.Theme_Id == 22)
+                if (AppShared.Theme_Id == AppShared.THEME_DEFAULT)
                 {
                     this.cmb_fcity.BackColor = Color.FromArgb(192, 192, 255);
                 }
-                else if (AppShared.Theme_Id == 23 || AppShared.Theme_Id == 24 || AppShared.Theme_Id == 25)
+                else if (AppShared.Theme_Id == AppShared.THEME_akashWhite || AppShared.Theme_Id == AppShared.THEME_AshanBlack || AppShared.Theme_Id == AppShared.THEME_LaWhite)
                 {
                     this.cmb_fcity.BackColor = Color.WhiteSmoke;
                 }
@@ -347,11 +347,11 @@ namespace GarlaNex
                 {
                     this.cmb_fcity.BackColor = Color.FromArgb(192, 192, 255);
                 }
-                else if (AppShared.Theme_Id == 26)
+                else if (AppShared.Theme_Id == AppShared.THEME_AshanWhite)
                 {
                     this.cmb_fcity.BackColor = Color.FromArgb(192, 192, 255);
                 }
-                else if (AppShared.Theme_Id == 27)
+                else if (AppShared.Theme_Id == AppShared.THEME_LaBlack)
                 {
                     this.cmb_fcity.BackColor = Color.FromArgb(192, 192, 255);
                 }
