@@ -246,7 +246,7 @@ namespace GarlaNex
                 {
                     // Taking distinct rows over the listed columns means the same company repeated
                     // across rows still counts as one.
-                    dtCompany = ds.Tables[4].DefaultView.ToTable(true, new string[] { "", "" });
+                    dtCompany = ds.Tables[Constants.ds_CompanyTable].DefaultView.ToTable(true, new string[] { "", "" });
                 }
 
                 // More than one distinct row is needed. A single company, or none at all, disables
@@ -367,7 +367,7 @@ namespace GarlaNex
             ccd15cb533960dc0a3195d880dcad1458.Columns.Add("is_multistage", System.Type.GetType("System.String"));
             ccd15cb533960dc0a3195d880dcad1458.Columns.Add("is_multiaxle", System.Type.GetType("System.String"));
             c3f79ed632a93167a54d3a29c6eadc1fd = new DataTable();
-            c3f79ed632a93167a54d3a29c6eadc1fd = dsRoutePickupDrop.Tables[4].Clone();
+            c3f79ed632a93167a54d3a29c6eadc1fd = dsRoutePickupDrop.Tables[Constants.ds_CompanyTable].Clone();
         }
 
         /// <summary>
