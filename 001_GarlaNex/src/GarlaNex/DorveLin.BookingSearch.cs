@@ -142,7 +142,7 @@ namespace GarlaNex
                             // 1.
                             if (canShowTicket != 1)
                             {
-                                CloseThisForm();
+                                HideBusNoSuggestions();
                                 ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                                 cmb_tocity.Focus();
                                 isChartLoadPending = false;
@@ -255,7 +255,7 @@ namespace GarlaNex
             var x = AppShared.ConvertToInt32(dtAllData.Rows[0]["PNRNO"]);
             if (x != 1)
             {
-                CloseThisForm();
+                HideBusNoSuggestions();
                 ITSMessageBox.Show("You are not Authorized to Print this Ticket.", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                 cmb_tocity.Focus();
                 isChartLoadPending = false;
@@ -377,7 +377,7 @@ namespace GarlaNex
             }
             // The form closes after the search even if it failed, but not when suggestions were
             // shown.
-            CloseThisForm();
+            HideBusNoSuggestions();
         }
 
 
@@ -385,7 +385,7 @@ namespace GarlaNex
         /// <summary>
         /// Hides the bus-number suggestion strip and removes its links.
         /// </summary>
-        private void CloseThisForm()
+        private void HideBusNoSuggestions()
         {
             pnlBusNoSuggestions.Controls.Clear();
             pnlBusNoSuggestions.Visible = false;
@@ -397,7 +397,7 @@ namespace GarlaNex
         /// </summary>
         private void ResetPessangerSearch(bool p_ClearText)
         {
-            CloseThisForm();
+            HideBusNoSuggestions();
             if (p_ClearText)
             {
                 pnrSearchText = "";
