@@ -115,7 +115,7 @@ namespace GarlaNex
                 // The "New" link restarts the search instead of treating its text as a number.
                 if (AppShared.SafeString(oLink.Tag) == "New")
                 {
-                    ResetPessangerSearch(true);
+                    ResetPnrSearch(true);
                     c4fb1901ab4e3ba6ed6e65842a3a5087c = true;
                     isChartLoadPending = true;
                     cmb_tocity.Focus();
@@ -184,7 +184,7 @@ namespace GarlaNex
                     if (seatLinkMode == "LowestFare")
                     {
                         DataTable dtTicketSource = ITSBGW.FetchAllBookingDataByPNRNO(nPNRNO, AppShared.Agent_ID);
-                        ResetPessangerSearch(false);
+                        ResetPnrSearch(false);
                         // This flag chooses the GDS path, which returns straight away. The non-GDS
                         // path falls through to the remaining mode checks.
                         if (seatDragStarted == true)
@@ -248,7 +248,7 @@ namespace GarlaNex
 
         private void SearchByBookingLowestFare(int nPNRNo)
         {
-            ResetPessangerSearch(true);
+            ResetPnrSearch(true);
 
             // Rows[0] is read without a count check, so an empty result throws here.
             DataTable dtAllData = ITSBGW.FetchAllBookingDataByPNRNO(nPNRNo, AppShared.Agent_ID);
@@ -276,12 +276,12 @@ namespace GarlaNex
             var rstCancel = ITSMessageBox.Show("This Booking will be Cancelled and Show Bus list. ARE YOU SURE TO CANCEL THIS BOOKING ?", AppShared.MessageTitle, ITSMessageBox.MessageButtons.YesNo, ITSMessageBox.MessageDefaultButton.Button2, ITSMessageBox.MessageIcon.Question);
             if (rstCancel == ITSMessageBox.DialogResult.No)
             {
-                ResetPessangerSearch(true);
+                ResetPnrSearch(true);
                 c4fb1901ab4e3ba6ed6e65842a3a5087c = false;
                 cmb_tocity.Focus();
                 return;
             }
-            ResetPessangerSearch(true);
+            ResetPnrSearch(true);
             // Picks which of the two values becomes the active one before binding.
             if (useSeatChart2)
             {
@@ -297,7 +297,7 @@ namespace GarlaNex
 
             BindData(dtAllData);
 
-            ResetPessangerSearch(true);
+            ResetPnrSearch(true);
 
             t_NoOfSeats.Focus();
         }
@@ -395,7 +395,7 @@ namespace GarlaNex
         /// Closes the suggestion strip; with p_ClearText the stored search text and the number box
         /// are emptied too.
         /// </summary>
-        private void ResetPessangerSearch(bool p_ClearText)
+        private void ResetPnrSearch(bool p_ClearText)
         {
             HideBusNoSuggestions();
             if (p_ClearText)
