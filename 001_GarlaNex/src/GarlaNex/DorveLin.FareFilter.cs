@@ -20,7 +20,7 @@ namespace GarlaNex
         /// 450, a base of 400 and a charge of 50 it yields "CE_SeatNo = '12' AND CE_TotalTariff =
         /// 450 AND BaseTariff = 400 and scharge = 50".
         /// </summary>
-        private string CalculateFare(Button btnblock)
+        private string GetSeatFareFilter(Button btnblock)
         {
             // If no Tag matches and no seat-wise row is found, the fare stays empty. That empty
             // text is what gets parsed and written into the filter.
