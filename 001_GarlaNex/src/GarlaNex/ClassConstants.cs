@@ -16,7 +16,7 @@ namespace GarlaNex
         public const string CONST_EXCEPTION_MESSAGE_ISVALIDDATA = "Error IsValidData of DorveLin : ";
 
         // Seat boxes of the passenger rows: their Tag (the save's "Seat No"), the slots of the
-        // passenger arrays (8-slot rows, row 0 unused, as FillTextBox, ReviewAvailability and
+        // passenger arrays (8-slot rows, row 0 unused, as FillSeatSlots, ReviewAvailability and
         // ResetControl step them) and how the fare loop steps through those slots.
         public const string CONST_TAG_GENERATE_PASSENGER_TEXTBOX = "Seat No";
         public const int CONST_JOURNEY_TYPE_ARR_LENGTH = 8;

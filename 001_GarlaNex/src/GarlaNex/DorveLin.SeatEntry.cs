@@ -14,7 +14,7 @@ namespace GarlaNex
         string[] lockedSeats;
         #endregion
 
-        private int FillTextBox(string sourceCtrl, string buttonString, int lastTextboxIndex)
+        private int FillSeatSlots(string sourceCtrl, string buttonString, int lastTextboxIndex)
         {
             try
             {
@@ -117,7 +117,7 @@ namespace GarlaNex
                 Control.ControlCollection controls = pnlCurrentSeatChart.Controls;
                 // Earlier highlights are cleared before the counts are rebuilt.
                 ClearUnlockedSeat();
-                // This starts at 8 with a stride of 8, matching the slots written by FillTextBox.
+                // This starts at 8 with a stride of 8, matching the slots written by FillSeatSlots.
                 for (int j = 8; j < seatSlotNos.Length; j += 8)
                 {
                     foreach (Control item in controls)

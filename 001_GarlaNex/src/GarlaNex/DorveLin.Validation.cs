@@ -136,7 +136,7 @@ namespace GarlaNex
                                         // intIndex is passed in and returned so that each
                                         // assignment writes to the next free slot after the
                                         // previous one.
-                                        intIndex = FillTextBox(strOpenName, strTextBoxText,
+                                        intIndex = FillSeatSlots(strOpenName, strTextBoxText,
                                                                          intIndex
                                                                          );
                                         // A non-empty message stops the scan. It records which
