@@ -305,7 +305,7 @@ namespace GarlaNex
         /// the field separator before every entry except the first, so the builder never starts
         /// with a separator.
         /// </summary>
-        private void BusScheduleSubItemLINK(string strHeading, string strValue)
+        private void AppendCashDetail(string strHeading, string strValue)
         {
             try
             {

@@ -542,7 +542,7 @@ namespace GarlaNex
             {
                 if (!string.IsNullOrEmpty(strSeatType[i]))
                 {
-                    BusScheduleSubItemLINK(strSeatType[i], AppShared.SafeString(strSeatRate[i]));
+                    AppendCashDetail(strSeatType[i], AppShared.SafeString(strSeatRate[i]));
                 }
             }
         }
