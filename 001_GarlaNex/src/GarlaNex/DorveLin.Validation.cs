@@ -132,7 +132,7 @@ namespace GarlaNex
                                         string strMessage = "";
                                         isLt90Shown = true;
                                         strFocusControl = "";
-                                        CheckRightsReleventBusType(strTextBoxText, fareItemID);
+                                        SetAgentCommissionFlag(strTextBoxText, fareItemID);
                                         // intIndex is passed in and returned so that each
                                         // assignment writes to the next free slot after the
                                         // previous one.
@@ -527,7 +527,7 @@ namespace GarlaNex
         /// The per-seat agent commission (Tag of the commission picture) is added only when the
         /// service carries a fare item and the commission picture is shown for it.
         /// </summary>
-        private void CheckRightsReleventBusType(string seatNo, string itemId)
+        private void SetAgentCommissionFlag(string seatNo, string itemId)
         {
             addAgentCommission = seatNo != "" && !string.IsNullOrEmpty(itemId) && picAgentCommission.Visible;
         }
