@@ -249,9 +249,9 @@ namespace GarlaNex
                     // The seat colour is mapped back to a status code; only Green, NotAvailable
                     // and Reserved seats can be picked, and any other status is refused with a
                     // message.
-                    int browniedCode = GetBrownieCode(btnPassedControl.BackColor);
+                    int seatStatusCode = GetSeatStatusCode(btnPassedControl.BackColor);
 
-                    if (browniedCode != (int)seatColor.Green && browniedCode != (int)seatColor.NotAvailable && browniedCode != (int)seatColor.Reserved)
+                    if (seatStatusCode != (int)seatColor.Green && seatStatusCode != (int)seatColor.NotAvailable && seatStatusCode != (int)seatColor.Reserved)
                     {
                         ITSMessageBox.Show(Language.getMessage(43807), AppShared.MessageTitle, ITSMessageBox.MessageIcon.Error);
                         bool bool1;
@@ -405,7 +405,7 @@ namespace GarlaNex
         /// <summary>
         /// Seat status code of a seat colour.
         /// </summary>
-        private int GetBrownieCode(Color p_SeatColor)
+        private int GetSeatStatusCode(Color p_SeatColor)
         {
             if (p_SeatColor == AppShared.ChartSeatBackColor) return (int)seatColor.Green;
             if (p_SeatColor == LockedSeatColor || p_SeatColor == CompanyLockSeatColor || p_SeatColor == ITSLockSeatColor) return (int)seatColor.Reserved;

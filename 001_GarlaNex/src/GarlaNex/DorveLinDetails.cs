@@ -630,7 +630,7 @@ namespace GarlaNex
         private void lObj_MouseDown(object sender, MouseEventArgs e)
         {
             SeatButton_MouseRightClick(sender, e);
-            int code = GetBrownieCode((sender as Button).BackColor);
+            int code = GetSeatStatusCode((sender as Button).BackColor);
             if (code == (int)seatColor.Reserved || code == (int)seatColor.NotAvailable)
             {
                 seatName_MouseDown(sender, e);
