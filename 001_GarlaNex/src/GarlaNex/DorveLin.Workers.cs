@@ -329,7 +329,7 @@ namespace GarlaNex
                         // fill in.
                         setAccessToControlGST(false, false);
                         pnlGSTList.Visible = false;
-                        LoadDetailDetailByPnr(dt);
+                        LoadDetailByPnr(dt);
                         cmb_RouteTimeCount.Focus();
                     }
                     catch
@@ -460,7 +460,7 @@ namespace GarlaNex
         /// <summary>
         /// Selects the booking's cities, date and service from the booking row.
         /// </summary>
-        private void LoadDetailDetailByPnr(DataTable dt)
+        private void LoadDetailByPnr(DataTable dt)
         {
             cmb_fcity.SelectedValue = AppShared.ConvertToInt32(dt.Rows[0]["JM_JourneyFrom"]);
             cmb_tocity.SelectedValue = AppShared.ConvertToInt32(dt.Rows[0]["JM_JourneyTo"]);
