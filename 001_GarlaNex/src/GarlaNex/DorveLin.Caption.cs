@@ -279,12 +279,12 @@ namespace GarlaNex
 
         /// <summary>
         /// Stop data of the given route-time row: the stop-level bookings of the selected service
-        /// are checked (_UOW sets the stop flags and panel) and, when it has stops, the route's
+        /// are checked (HasStopBookingData sets the stop flags and panel) and, when it has stops, the route's
         /// condition is shown as the service tooltip.
         /// </summary>
         private void SetStopRoute(DataRow drRouteTime)
         {
-            bool blnHasStops = _UOW;
+            bool blnHasStops = HasStopBookingData;
             sharedToolTip.SetToolTip(cmb_RouteTimeCount, blnHasStops ? AppShared.SafeString(drRouteTime["Condition"]) : "");
         }
 

@@ -21,7 +21,7 @@ namespace GarlaNex
         /// is reset to 0 first, so it holds 0 whenever fewer than two stop rows come back or the
         /// fetch throws.
         /// </summary>
-        bool _UOW { get { bool _bStatus = false; try { stopCityID = 0; DataTable dt_StopData; PROP_CurBookingVars cv = GetSelectedRouteDetails(); int _CompID = cv.CM_CompanyID; 
+        bool HasStopBookingData { get { bool _bStatus = false; try { stopCityID = 0; DataTable dt_StopData; PROP_CurBookingVars cv = GetSelectedRouteDetails(); int _CompID = cv.CM_CompanyID; 
                 // The journey date is passed as a "dd/MM/yyyy" string. A single row only makes the
                 // result true; the message, the flag and the city ID need at least two rows, and
                 // the name shown is taken from Rows[1] while the city ID is taken from Rows[0].
