@@ -3921,9 +3921,9 @@ namespace GarlaNex
             this.t_Age.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.t_Age_KeyPress);
             this.t_PhoneNumber.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_PhoneNumber_KeyUp);
             this.t_Text.KeyUp += new System.Windows.Forms.KeyEventHandler(this.t_Text_KeyUp);
-            this.t_NoOfSeats.Leave += new System.EventHandler(this.t_Age_Leave);
-            this.t_PhoneNumber.Leave += new System.EventHandler(this.t_IDNumber_Leave);
-            this.chkFetchAllPaxDetail.CheckedChanged += new System.EventHandler(this.chkIsNotPaxTracing_CheckedChanged);
+            this.t_NoOfSeats.Leave += new System.EventHandler(this.t_NoOfSeats_Leave);
+            this.t_PhoneNumber.Leave += new System.EventHandler(this.t_PhoneNumber_Leave);
+            this.chkFetchAllPaxDetail.CheckedChanged += new System.EventHandler(this.chkFetchAllPaxDetail_CheckedChanged);
             this.TextBox3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox3_KeyPress);
             // 
             // picbAdd
@@ -4227,8 +4227,8 @@ namespace GarlaNex
             this.backgroundWorker2.WorkerSupportsCancellation = true;
             this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_GetAllToolTip_DoWork);
             this.backgroundWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_GetAllToolTip_DoWork);
-            this.sharedToolTip.Draw += new System.Windows.Forms.DrawToolTipEventHandler(this.cbx_SearchByType_DrawItem);
-            this.sharedToolTip.Popup += new System.Windows.Forms.PopupEventHandler(this.cbx_SearchByType_Popup);
+            this.sharedToolTip.Draw += new System.Windows.Forms.DrawToolTipEventHandler(this.sharedToolTip_Draw);
+            this.sharedToolTip.Popup += new System.Windows.Forms.PopupEventHandler(this.sharedToolTip_Popup);
             this.cbx_SearchByType.TextChanged += new System.EventHandler(this.cbx_SearchByType_TextChanged);
             this.BtnViewPanel.Click += new System.EventHandler(this.BtnViewPanel_Click);
             this.btnRefreshGSTList.Click += new System.EventHandler(this.btnRefreshGSTList_Click);

@@ -214,7 +214,7 @@ namespace GarlaNex
 
             e.Handled = true;
         }
-        private void t_Age_Leave(object sender, EventArgs e)
+        private void t_NoOfSeats_Leave(object sender, EventArgs e)
         {
             // This tag value suppresses the whole leave handling, and it is cleared at the end of
             // a normal pass.
@@ -313,11 +313,11 @@ namespace GarlaNex
             // arrays.
             t_NoOfSeats.Tag = "";
         }
-        private void chkIsNotPaxTracing_CheckedChanged(object sender, EventArgs e)
+        private void chkFetchAllPaxDetail_CheckedChanged(object sender, EventArgs e)
         {
             chkFetchAllPaxDetail.FlatStyle = FlatStyle.Flat;
         }
-        private void t_IDNumber_Leave(object sender, EventArgs e)
+        private void t_PhoneNumber_Leave(object sender, EventArgs e)
         {
             // The name is looked up only when both flags are false and a phone number is entered.
             if (cb362a66b87d8775dcdcec33b52b0c8f8 == false)

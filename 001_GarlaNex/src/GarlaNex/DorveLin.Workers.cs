@@ -190,12 +190,12 @@ namespace GarlaNex
 
 
 
-        private void cbx_SearchByType_DrawItem(object sender, DrawToolTipEventArgs e)
+        private void sharedToolTip_Draw(object sender, DrawToolTipEventArgs e)
         {
 
         }
 
-        private void cbx_SearchByType_Popup(object sender, PopupEventArgs e)
+        private void sharedToolTip_Popup(object sender, PopupEventArgs e)
         {
 
         }
