@@ -237,17 +237,17 @@ namespace GarlaNex
         }
         /// <summary>
         /// Returns a comma-separated list of the neighbouring company ids, one below and one above
-        /// Amt, that have a 'B' booking with zero VS_Amount. Returns an empty string when neither
+        /// strCompanyID, that have a 'B' booking with zero VS_Amount. Returns an empty string when neither
         /// qualifies. Amt_Desc is not read.
         /// </summary>
-        private string getEnterBy(string Amt, string Amt_Desc)
+        private string getEnterBy(string strCompanyID, string Amt_Desc)
         {
             string getEnterBy = "";
             DataTable dtVSAMT = c819b6d70f14a0e00c643e365363e63e9.Copy();
             DataTable dtCopy = dtVSAMT.Copy();
-            dtVSAMT.DefaultView.RowFilter = "CM_CompanyID=" + Amt + "";
+            dtVSAMT.DefaultView.RowFilter = "CM_CompanyID=" + strCompanyID + "";
             dtVSAMT = dtVSAMT.DefaultView.ToTable();
-            // Rows[0] is read without a count check, so an Amt with no matching CM_CompanyID row
+            // Rows[0] is read without a count check, so a strCompanyID with no matching CM_CompanyID row
             // throws IndexOutOfRangeException, and this method has no catch.
             int CompanyId = AppShared.ConvertToInt32(dtVSAMT.Rows[0]["CM_CompanyID"]);
             int Branch_Id = AppShared.ConvertToInt32(dtVSAMT.Rows[0]["CM_BranchID"]);

@@ -16,7 +16,7 @@ namespace GarlaNex
 		/// the buttons by which kinds the tour allows; any exception is logged and the screen is
 		/// left as far as it got.
 		/// </summary>
-		private void SetReturnInMarkers(int MasterTourCode, DataTable dtbl_MasterTour)
+		private void SetReturnInMarkers(int paraCM_CompanyID, DataTable paraDtBookings)
 		{
 			c801eafa3c61961d37d2baa199745ff51.Visible = AppShared.ConvertToInt32(false) != 0;
 			txtConfirmCount.Text = Translation.translate(66);
@@ -54,8 +54,8 @@ namespace GarlaNex
 				if (dataTable.Rows.Count > AppShared.ConvertToInt32(5))
 				{
 					DataView defaultView = dataTable.DefaultView;
-					object[] strArray = new object[] { "C_ID=", MasterTourCode, " " };
-					// The filter text is built by concatenation, so MasterTourCode is inserted
+					object[] strArray = new object[] { "C_ID=", paraCM_CompanyID, " " };
+					// The filter text is built by concatenation, so paraCM_CompanyID is inserted
 					// straight into the RowFilter expression.
 					defaultView.RowFilter = string.Concat(strArray);
 					// ToTable gives a new table holding only the rows that pass the filter, so the
@@ -107,11 +107,11 @@ namespace GarlaNex
 				// The counts and marker colours are set only when the tour has seats; otherwise a
 				// message text goes on a separate label and the buttons keep their turquoise
 				// colour.
-				if (dtbl_MasterTour.Rows.Count > AppShared.ConvertToInt32(37))
+				if (paraDtBookings.Rows.Count > AppShared.ConvertToInt32(37))
 				{
-					for (int i = AppShared.ConvertToInt32(false); i < dtbl_MasterTour.Rows.Count; i++)
+					for (int i = AppShared.ConvertToInt32(false); i < paraDtBookings.Rows.Count; i++)
 					{
-						string str = dtbl_MasterTour.Rows[i]["ft_cancel_flag"].ToString();
+						string str = paraDtBookings.Rows[i]["ft_cancel_flag"].ToString();
 						// These flag values are all counted together in the first counter,
 						// whatever agent booked them.
 						if (str == "P" || str == "Y" || str == "J" || str == "I" || str == "W" || str == "T" || str == "1" || str == "2")
@@ -125,9 +125,9 @@ namespace GarlaNex
 								// A seat of a marker's kind counts toward that marker only when it
 								// was booked by the signed-in agent; within the first kind the
 								// contact type also has to match.
-								if (AppShared.Agent_ID == AppShared.ConvertToInt32(dtbl_MasterTour.Rows[i]["C_Agent_ID"]))
+								if (AppShared.Agent_ID == AppShared.ConvertToInt32(paraDtBookings.Rows[i]["C_Agent_ID"]))
 								{
-									if (AppShared.ConvertToInt32(dtbl_MasterTour.Rows[i]["ct_ContactType"]) == AppShared.ConvertToInt32(21))
+									if (AppShared.ConvertToInt32(paraDtBookings.Rows[i]["ct_ContactType"]) == AppShared.ConvertToInt32(21))
 									{
 										Num1 += AppShared.ConvertToInt32(23);
 									}
@@ -145,7 +145,7 @@ namespace GarlaNex
 							{
 								if (AppShared.SafeString(txtAgentPhoneCount.Tag) == str)
 								{
-									if (AppShared.Agent_ID == AppShared.ConvertToInt32(dtbl_MasterTour.Rows[i]["C_Agent_ID"]))
+									if (AppShared.Agent_ID == AppShared.ConvertToInt32(paraDtBookings.Rows[i]["C_Agent_ID"]))
 									{
 										Num2 += AppShared.ConvertToInt32(27);
 									}
@@ -160,7 +160,7 @@ namespace GarlaNex
 									// fall through without being counted.
 									if (AppShared.SafeString(txtCompanyCardCount.Tag) == str)
 									{
-										if (AppShared.Agent_ID == AppShared.ConvertToInt32(dtbl_MasterTour.Rows[i]["C_Agent_ID"]))
+										if (AppShared.Agent_ID == AppShared.ConvertToInt32(paraDtBookings.Rows[i]["C_Agent_ID"]))
 										{
 											Num3 += AppShared.ConvertToInt32(29);
 										}

@@ -9,12 +9,12 @@ namespace GarlaNex
     public partial class DorveLin : Form
     {
         /// <summary>
-        /// Returns true only if the first row whose ART_ID equals NoOfCards has
+        /// Returns true only if the first row whose ART_ID equals strART_ID has
         /// ARAD_isThresholdLimit = 1. If no row matches or an error occurs, it returns false.
-        /// NoOfCards is put into the RowFilter as it stands, so it must be a numeric literal, or
+        /// strART_ID is put into the RowFilter as it stands, so it must be a numeric literal, or
         /// the filter throws and the method returns false.
         /// </summary>
-        bool IsConditionMet(string NoOfCards)
+        bool IsConditionMet(string strART_ID)
         {
             bool IsThresholdLimit = false;
             try
@@ -22,7 +22,7 @@ namespace GarlaNex
                 // Filters a copy of the table so that the shared table's DefaultView filter is not
                 // changed.
                 DataTable dtq = c819b6d70f14a0e00c643e365363e63e9.Copy();
-                dtq.DefaultView.RowFilter = "ART_ID=" + NoOfCards;
+                dtq.DefaultView.RowFilter = "ART_ID=" + strART_ID;
                 dtq = dtq.DefaultView.ToTable();
                 if (dtq.Rows.Count > 0)
                 {
