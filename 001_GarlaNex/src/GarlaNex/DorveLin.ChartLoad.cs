@@ -22,58 +22,58 @@ namespace GarlaNex
             if (this.routeTimeSyncPending)
             {
                 this.selectedRouteVars.MainArragementID = 0;
-                int convertToInt = 0;
-                int convertToInt2 = 0;
-                int convertToInt3 = 0;
-                int convertToInt4 = 0;
+                int intFromCityID = 0;
+                int intToCityID = 0;
+                int intTimingID = 0;
+                int intRouteID = 0;
                 // Filtering is done on a copy, so the shared table's default view is left
                 // unchanged.
                 DataTable table = this.dtRouteTimes.Copy();
-                int notUsed2 = 0;
+                int intRouteTimeID = 0;
                 // On an empty source, the id stays 0 and the filter matches nothing.
                 if (this.dtRouteTimes.Rows.Count > 0)
                 {
-                    notUsed2 = AppShared.ConvertToInt32(this.cmb_RouteTimeCount.SelectedValue);
+                    intRouteTimeID = AppShared.ConvertToInt32(this.cmb_RouteTimeCount.SelectedValue);
                 }
                 if (table.Rows.Count > 0)
                 {
                     // A selected value of 12 gives "RT_RouteTimeID=12".
-                    table.DefaultView.RowFilter = "RT_RouteTimeID=" + notUsed2;
+                    table.DefaultView.RowFilter = "RT_RouteTimeID=" + intRouteTimeID;
                 }
                 table = table.DefaultView.ToTable();
                 if (table.Rows.Count > 0)
                 {
-                    convertToInt = AppShared.ConvertToInt32(table.Rows[0]["FromCityID"]);
-                    convertToInt2 = AppShared.ConvertToInt32(table.Rows[0]["ToCityID"]);
-                    convertToInt4 = AppShared.ConvertToInt32(table.Rows[0]["RouteID"]);
-                    convertToInt3 = AppShared.ConvertToInt32(table.Rows[0]["TimingID"]);
+                    intFromCityID = AppShared.ConvertToInt32(table.Rows[0]["FromCityID"]);
+                    intToCityID = AppShared.ConvertToInt32(table.Rows[0]["ToCityID"]);
+                    intRouteID = AppShared.ConvertToInt32(table.Rows[0]["RouteID"]);
+                    intTimingID = AppShared.ConvertToInt32(table.Rows[0]["TimingID"]);
                     AppShared.SafeString(table.Rows[0]["TimeDesc"]);
                     this.GenerateDataFromXML();
                     this.suppressSelectionEvents = false;
                     // 0 means the column was missing or not numeric, so the current city selection
                     // is kept.
-                    if (convertToInt != 0)
+                    if (intFromCityID != 0)
                     {
-                        this.cmb_fcity.SelectedValue = convertToInt;
+                        this.cmb_fcity.SelectedValue = intFromCityID;
                     }
                     this.suppressSelectionEvents = false;
-                    if (convertToInt != 0)
+                    if (intFromCityID != 0)
                     {
                         this.cmb_fcity_SelectedIndexChanged(this.cmb_fcity, new EventArgs());
                     }
                     this.suppressSelectionEvents = false;
-                    if (convertToInt2 != 0)
+                    if (intToCityID != 0)
                     {
-                        this.cmb_tocity.SelectedValue = convertToInt2;
+                        this.cmb_tocity.SelectedValue = intToCityID;
                     }
                     this.suppressSelectionEvents = false;
-                    if (convertToInt2 != 0)
+                    if (intToCityID != 0)
                     {
                         this.cmb_fcity_SelectedIndexChanged(this.cmb_fcity, new EventArgs());
                     }
-                    if ((convertToInt != 0) && (convertToInt2 != 0))
+                    if ((intFromCityID != 0) && (intToCityID != 0))
                     {
-                        this.LoadServicesBetweenCities(convertToInt, convertToInt2);
+                        this.LoadServicesBetweenCities(intFromCityID, intToCityID);
                     }
                     // The status column is refreshed on the shared table, so a new copy is taken;
                     // the earlier copy is stale.
@@ -82,7 +82,7 @@ namespace GarlaNex
                     if (table.Rows.Count > 0)
                     {
                         DataView view = table.DefaultView;
-                        object[] objArray1 = new object[] { "ProgramIndicator='1' And FromCityID=", convertToInt, " And ToCityID=", convertToInt2, " And TimingID=", convertToInt3, " And RouteID=", convertToInt4 };
+                        object[] objArray1 = new object[] { "ProgramIndicator='1' And FromCityID=", intFromCityID, " And ToCityID=", intToCityID, " And TimingID=", intTimingID, " And RouteID=", intRouteID };
                         view.RowFilter = string.Concat(objArray1);
                     }
                     table = table.DefaultView.ToTable();
@@ -136,12 +136,12 @@ namespace GarlaNex
                 // Lets the progress bar repaint between stages. It also processes queued input,
                 // which is why the guard flag is already cleared.
                 Application.DoEvents();
-                int convertToInt = AppShared.ConvertToInt32(this.cmb_RouteTimeCount.SelectedValue);
+                int intRouteTimeID = AppShared.ConvertToInt32(this.cmb_RouteTimeCount.SelectedValue);
                 int userId = 0;
                 DataTable table = this.dtRouteTimes.Copy();
                 if (table.Rows.Count > 0)
                 {
-                    table.DefaultView.RowFilter = "RT_RouteTimeID=" + convertToInt;
+                    table.DefaultView.RowFilter = "RT_RouteTimeID=" + intRouteTimeID;
                 }
                 table = table.DefaultView.ToTable();
                 // With no matching row, userId stays 0. Jurisdiction rights are then skipped and

@@ -154,7 +154,7 @@ namespace GarlaNex
             int Month = 0;
             int Year = 0;
 
-            System.DateTime horaActual;
+            System.DateTime journeyDate;
             Day = dtp_date.Value.Day;
             Month = dtp_date.Value.Month;
             Year = dtp_date.Value.Year;
@@ -165,8 +165,8 @@ namespace GarlaNex
 
             // The date is rebuilt from day, month and year alone, which drops the picker's time of
             // day before it is shown.
-            horaActual = new DateTime(Year, Month, Day);
-            lblSelectedDate.Text = string.Format(Language.getMessage(45410), horaActual);
+            journeyDate = new DateTime(Year, Month, Day);
+            lblSelectedDate.Text = string.Format(Language.getMessage(45410), journeyDate);
 
             hasStopBookings = false;
             stopCityID = 0;

@@ -132,7 +132,7 @@ namespace GarlaNex
         private void cmb_RouteTimeCount_SelectedIndexChanged(object sender, EventArgs e)
         {
             cmb_RouteTimeCount_LoadChart(sender, e);
-            int count = AppShared.ConvertToInt32(cmb_RouteTimeCount.SelectedValue);
+            int intRouteTimeID = AppShared.ConvertToInt32(cmb_RouteTimeCount.SelectedValue);
             picAgentCommission.Visible = false;
             picAgentCommission.Tag = AboutAgent.BLANK;
 
@@ -144,12 +144,12 @@ namespace GarlaNex
             DataTable dtbl = dtRouteTimes.Copy();
             if (dtbl.Rows.Count > 0)
             {
-                dtbl.DefaultView.RowFilter = "RT_RouteTimeID=" + count;
+                dtbl.DefaultView.RowFilter = "RT_RouteTimeID=" + intRouteTimeID;
             }
             // Filter on RT_RouteTimeID. When no row matches, the label keeps its earlier text, but
-            // the index and count are still updated.
+            // the index and the route-time id are still updated.
             dtbl = dtbl.DefaultView.ToTable();
-            selectedRouteTimeID = count;
+            selectedRouteTimeID = intRouteTimeID;
             if (dtbl.Rows.Count > 0)
             {
 

@@ -354,12 +354,12 @@ namespace GarlaNex
             // the flag is set, and 500 when it is not.
             if (BusScheduleLink.Width > 2)
             {
-                Point farefinderpos;
+                Point busScheduleLinkPos;
                 x = BusScheduleLink.Location.X;
                 x = x - 5;
                 busScheduleLinkTicks = busScheduleLinkTicks - 5;
-                farefinderpos = BusScheduleLink.Location;
-                y = farefinderpos.Y;
+                busScheduleLinkPos = BusScheduleLink.Location;
+                y = busScheduleLinkPos.Y;
                 BusScheduleLink.Location = new Point(x, y);
                 if ((busScheduleLinkTicks < 5))
                 {
