@@ -153,6 +153,7 @@ namespace Tests
             Color[] chosen = { Color.FromArgb(0x12, 0x34, 0x56), Color.FromArgb(0xAB, 0x00, 0x10), Color.FromArgb(0x00, 0x80, 0x40), Color.FromArgb(0xFF, 0xEE, 0x01) };
             string[] labels = { "lblConfirm", "lblAgentConfirm", "lblAgentPhone", "lblAgentCompanyCard" };
             Color[] reopened = null;
+            Color themedLabel = Color.Empty;
             try
             {
                 AppShared.Theme_Id = 1; AppShared.IsSetCurrentDate = false; AppShared.PrintReportID = 0;
@@ -169,13 +170,18 @@ namespace Tests
                         Field<Button>(form, "btnSave").PerformClick();
                     }
                     using (ITSChangeSetting form = new ITSChangeSetting(bookingColours))   // reads the colours back from BookingSelectColor.dat
+                    {
                         reopened = labels.Select(l => Field<Label>(form, l).ForeColor).ToArray();
+                        form.Show();   // its labels take the saved theme's text colour
+                        themedLabel = Field<Label>(form, "lblChange").ForeColor;
+                    }
                 });
                 Assert.Equal(new[] { "Setting has been saved!" }, messages.Select(m => m.Contains("Setting has been saved!") ? "Setting has been saved!" : m));
                 Assert.Equal(new[] { 2, 1, 2 }, new[] { AppShared.Theme_Id, AppShared.IsSetCurrentDate ? 1 : 0, AppShared.PrintReportID });
                 string[] general = File.ReadAllLines(folder + "GeneralSetting.dat");   // theme, date flag (hidden-value bound), print mode
                 Assert.Equal(new[] { "2", "2" }, new[] { general[0], general[2] });
                 Assert.Equal(chosen.Select(c => c.ToArgb()), reopened.Select(c => c.ToArgb()));
+                Assert.Equal(Color.White, themedLabel);   // Dark
             }
             finally
             {

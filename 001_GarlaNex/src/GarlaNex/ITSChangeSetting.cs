@@ -207,16 +207,16 @@ namespace GarlaNex
             // APP BACKGROUND COLOR
             // 
             this.BackColor = AppShared.FormBackColor;
-            // These checks test Theme_Id values 0 to 2, while the theme combo stores 1 to 3.
-            if (AppShared.Theme_Id == 0)
+            // Theme_Id is 1 to 3 as the theme combo stores it: Default, Dark, Light.
+            if (AppShared.Theme_Id == 1)
             {
                 lblChange.ForeColor = System.Drawing.Color.Black;
             }
-            if (AppShared.Theme_Id == 1)
+            if (AppShared.Theme_Id == 2)
             {
                 lblChange.ForeColor = System.Drawing.Color.White;
             }
-            if (AppShared.Theme_Id == 2)
+            if (AppShared.Theme_Id == 3)
             {
                 lblChange.ForeColor = System.Drawing.Color.Black;
             }
@@ -239,7 +239,7 @@ namespace GarlaNex
                 // All buttons, including the four colour pickers, get the theme colours.
                 if (myControl is Button)
                 {
-                    if (AppShared.Theme_Id == 0)
+                    if (AppShared.Theme_Id == 1)
                     {
                         myControl.ForeColor = Color.Black;
                     }
