@@ -90,7 +90,7 @@ namespace GarlaNex
 
 					//'Checking whether booking city pairs match with current searching city pair
 					//'If not matching displays a message box and returns
-					if ((intFromCityID != intCurFromCityID) && (intToCityID != intCurToCityID))
+					if ((intFromCityID != intCurFromCityID) || (intToCityID != intCurToCityID))
 					{
 						string strbToCity = AppShared.SafeString(dtCancelTickInfo.Rows[0]["BookingToCity"]);
 						string strbFromCity = AppShared.SafeString(dtCancelTickInfo.Rows[0]["BookingFrmCity"]);
