@@ -59,10 +59,10 @@ namespace GarlaNex
             if (AppShared.SecretKey != "")
             {
 
-                string s1 = AppShared.EncryptString(AppShared.CurrentUserName, AppShared.SecretKey);
-                string s2 = AppShared.EncryptString(AppShared.CurrentUserPassword, AppShared.SecretKey);
-                // The user name and password go into the address only in encrypted form, each
-                // after its own query text.
+                string s1 = System.Web.HttpUtility.UrlEncode(AppShared.EncryptString(AppShared.CurrentUserName, AppShared.SecretKey));
+                string s2 = System.Web.HttpUtility.UrlEncode(AppShared.EncryptString(AppShared.CurrentUserPassword, AppShared.SecretKey));
+                // The user name and password go into the address only in encrypted and URL-encoded
+                // form, each after its own query text.
                 string URLString = AppShared.DomainName + Language.getMessage(33756) + s1 + Language.getMessage(42006) + s2;
                 Process p = Process.Start(URLString);
             }
