@@ -182,7 +182,7 @@ namespace GarlaNex
                 }
 
                 // If no inner branch set num, for example mode 1 without counter sales, it is
-                // still 0. The method then returns 0 with no added amount.
+                // still 0. The fare then passes through unchanged with no added amount.
                 if (num.ToString() != "0")
                 {
                     // The added amount is the absolute difference, so it stays positive whether
@@ -192,6 +192,7 @@ namespace GarlaNex
                 else
                 {
                     caddAMount = 0.0d;
+                    num = result;
                 }
 
                 // GST is based on whichever amount is larger, the adjusted amount or the original.
