@@ -90,15 +90,14 @@ namespace GarlaNex
                 // Both shortcuts set bNoNeedCheck before moving focus.
                 bNoNeedCheck = true;
 
-                // With an empty card box no lookup runs. The check below then uses whatever the
-                // previous lookup left in dtCompanyCardDetails.
+                // With an empty card box no lookup runs, and the card is invalid.
                 if (txt_cardNo.Text.Trim() != "")
                 {
                     cmd_search_Click(sender, e);
                     GetCompanyCardDetailData(txt_cardNo.Text.Trim());
                 }
 
-                if (dtCompanyCardDetails.Rows.Count == 0)
+                if (txt_cardNo.Text.Trim() == "" || dtCompanyCardDetails.Rows.Count == 0)
                 {
                     ITSMessageBox.Show("Invalid Card", AppShared.MessageTitle, ITSMessageBox.MessageIcon.Warning );
                     // Selects the whole card number so the agent can retype it at once.
