@@ -77,10 +77,9 @@ namespace GarlaNex
                             {
                                 if (ctrl is Button)
                                 {
-                                    // Tag matching uses Contains, so any button whose tag text
-                                    // includes the ticket number as a substring is also
+                                    // Only the buttons whose tag is this ticket number are
                                     // relabelled.
-                                    if (AppShared.SafeString((ctrl as Button).Tag).Contains(EnterPNRNumber.ToString()))
+                                    if (AppShared.SafeString((ctrl as Button).Tag) == EnterPNRNumber)
                                     {
                                         if (AppShared.SafeString((ctrl as Button).Tag) != "")
                                         {
