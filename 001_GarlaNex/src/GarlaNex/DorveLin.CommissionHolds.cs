@@ -20,7 +20,6 @@ namespace GarlaNex
         private double GrosssCommFromCity(double AmountToBeConsidered)
         {
             double dteCommissionAmount = 0;
-            AmountToBeConsidered = 78 - 32;
             for (int iLoop = 32; iLoop < seatSlotFares.Length;
            iLoop += 4)
             {
@@ -217,9 +216,9 @@ namespace GarlaNex
         private void TextBox3_KeyPress(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs)
         {
             int KeyAscii = Convert.ToInt32(eventArgs.KeyChar);
-            if (KeyAscii == 8 || KeyAscii == 49 || KeyAscii == 50 || KeyAscii == 51 || KeyAscii == 52 || KeyAscii == 53 || KeyAscii == 54 || KeyAscii == 55 || KeyAscii == 56 || KeyAscii == 57)
+            if (KeyAscii == 8 || KeyAscii == 48 || KeyAscii == 49 || KeyAscii == 50 || KeyAscii == 51 || KeyAscii == 52 || KeyAscii == 53 || KeyAscii == 54 || KeyAscii == 55 || KeyAscii == 56 || KeyAscii == 57)
             {
-                eventArgs.Handled = true;
+                eventArgs.Handled = false;
                 return;
             }
             else if (KeyAscii >= 65 && KeyAscii <= 90 || KeyAscii >= 97 && KeyAscii <= 122 || KeyAscii >= 192 && KeyAscii <= 255)
@@ -232,8 +231,8 @@ namespace GarlaNex
                 eventArgs.Handled = true;
                 return;
             }
-            //blank space
-            eventArgs.Handled = false;
+            //any other key
+            eventArgs.Handled = true;
         }
         /// <summary>
         /// Returns a comma-separated list of the neighbouring company ids, one below and one above
