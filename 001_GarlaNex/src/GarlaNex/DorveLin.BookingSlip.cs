@@ -51,6 +51,9 @@ namespace GarlaNex
                                 dr1["MarkUpAgentID"] = 0;
                                 dt.Rows.Add(dr1);
                             }
+                            (sender as ComboBox).DataSource = dt;
+                            (sender as ComboBox).DisplayMember = "MarkUpAgentName";
+                            (sender as ComboBox).ValueMember = "MarkUpAgentID";
 
                         }
                     }
@@ -208,9 +211,9 @@ namespace GarlaNex
 
 
             combo.DropDownWidth = width;
-            // Every item is shown at once, so the list has no scroll range for the agent to page
-            // through.
-            combo.MaxDropDownItems = combo.Items.Count;
+            // Every item is shown at once, up to the 100 the property allows; an empty list
+            // keeps room for one.
+            combo.MaxDropDownItems = Math.Max(1, Math.Min(100, combo.Items.Count));
 
 
         }
