@@ -52,13 +52,13 @@ namespace GarlaNex
                 (dt_AgtUsrRyt.Rows[0][CONS_TBLCOL.COL_TICKETINGTYPE]); } } } } catch (Exception ex) { AppShared.ErrorLog(GlobalMessages.MSG_METHODERRORLOG + ex.ToString()); } return _Status; }
 
         /// <summary>
-        /// This always returns false: _Status is never set to true, and the result of
+        /// Returns false only when the amount check fails; the result of
         /// _ValidateTicketingLogic is dropped. The amount check applies only to agent block-seat
         /// tickets booked as a ticket or a PP slip, and the entered amount must equal the payable
         /// amount exactly as a double.
         /// </summary>
         private bool _ValidatePPAmount(PROP_SaveTicket _SaveTkt, PROP_ModifyData td) { 
-            bool _Status = false; try { if (currentTransactionType == TransactionType.AGENTBLOCKSEATTICKET) { _ValidateTicketingLogic(td); if (td.BTM_BookingTypeID == 
+            bool _Status = true; try { if (currentTransactionType == TransactionType.AGENTBLOCKSEATTICKET) { _ValidateTicketingLogic(td); if (td.BTM_BookingTypeID == 
                 CONS_SBTRANSTYPE_BOOKING.BOOKTIKCET || td.BTM_BookingTypeID == CONS_SBTRANSTYPE_BOOKING.BOOKTIKCETPPSLIP) { if (EditedBooking.JM_PayableAmount != AppShared
                 .ConvertToDouble(txtGrandTotal.Text)) { ITSMessageBox.Show(GlobalMessages.MSG_PPAMOUNTVALIDATE + EditedBooking.JM_PayableAmount.ToString("#0.00"), 
                 AppShared.MessageTitle, ITSMessageBox.MessageIcon.Information); _Status = false; } } } } catch (Exception ex) { AppShared.ErrorLog(GlobalMessages.MSG_METHODERRORLOG + ex.ToString()); } return _Status; }
