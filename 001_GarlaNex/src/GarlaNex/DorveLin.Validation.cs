@@ -37,9 +37,8 @@ namespace GarlaNex
         /// <summary>
         /// Checks each passenger entry against the quick-entry buttons, fills the journey-type
         /// arrays, then writes the fare, sub total, service tax and grand total to the summary
-        /// labels. It returns false only when a journey-type assignment reports a message. Any
-        /// exception is logged and swallowed, and the method then returns whatever bolResult held
-        /// at that point.
+        /// labels. It returns false when a journey-type assignment reports a message, or when an
+        /// exception is thrown; the exception is logged.
         /// </summary>
         private bool IsValidData()
         {
@@ -494,6 +493,7 @@ namespace GarlaNex
             catch (Exception _ex)
             {
                 AppShared.ErrorLog(ClassConstants.CONST_EXCEPTION_MESSAGE_ISVALIDDATA + _ex.ToString());
+                bolResult = false;
             }
             return bolResult;
         }
