@@ -514,6 +514,7 @@ namespace GarlaNex
                     // IsBoardingChanged is set even though nothing was submitted.
                     GenerateDataFromXML();
                     IsBoardingChanged = true;
+                    IsPNRLoad = true;
                 }
                 else
                 {
