@@ -138,10 +138,12 @@ namespace GarlaNex
             else if (messageBoxButton == MessageButtons.YesEditNo)
             {
 
-                // In this overload Edit is not told apart from No: any result other than Yes
-                // becomes No. The overload with ShowBlackListCheck maps Retry to Edit.
+                // Retry stands for Edit, as in the overload with ShowBlackListCheck; any other
+                // result becomes No.
                 if (result == System.Windows.Forms.DialogResult.Yes)
                     messageResult = DialogResult.Yes;
+                else if (result == System.Windows.Forms.DialogResult.Retry)
+                    messageResult = DialogResult.Edit;
                 else
                     messageResult = DialogResult.No;
             }
@@ -221,8 +223,8 @@ namespace GarlaNex
         }
 
         /// <summary>
-        /// Same mapping as the overload above, except that YesEditNo returns Edit for Retry;
-        /// ShowBlackListCheck is only passed to the form.
+        /// Same mapping as the overload above, except that YesEditNo returns Cancel for a result
+        /// other than Yes, Retry (Edit) or No; ShowBlackListCheck is only passed to the form.
         /// </summary>
         public static DialogResult Show(string DisplayMessage, string MessageTitle, MessageButtons messageBoxButton,
                   MessageDefaultButton messageDefaultButton, MessageIcon messageicon,bool ShowBlackListCheck)
