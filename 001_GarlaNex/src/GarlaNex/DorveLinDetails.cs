@@ -448,8 +448,8 @@ namespace GarlaNex
                 pnlMain.BringToFront();
                 Application.DoEvents();
 
-                // pnlActiveChart is set to the panel that was just hidden, not the one drawn into.
-                // The borders and arrows below are added to that panel.
+                // pnlActiveChart is set to the panel the seats were drawn into. The borders and
+                // arrows below are added to that panel.
                 if (isMain)
                 {
                     if (FLastUpDownValue)
@@ -457,14 +457,14 @@ namespace GarlaNex
                         pnlDn.Visible = false;
                         pnlUp.Visible = true;
                         pnlUp.Controls.Clear();
-                        pnlActiveChart = pnlDn;
+                        pnlActiveChart = LControl as Panel;
                     }
                     else
                     {
                         pnlUp.Visible = false;
                         pnlDn.Visible = true;
                         pnlDn.Controls.Clear();
-                        pnlActiveChart = pnlUp;
+                        pnlActiveChart = LControl as Panel;
                     }
                     PROP_CurBookingVars pRows = GetSelectedRouteDetails();
 
